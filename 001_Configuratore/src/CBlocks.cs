@@ -15,6 +15,13 @@ namespace Configuratore
 	[Serializable]
 	public class CBlocks
 	{
+		/// <summary>
+		/// Blocco funzionale di primo livello (pagina web e display)
+		/// </summary>
+		public enum EBlockType { TIPO_FUNZ = cBlock.WEBDISPLAY };
+
+		public enum B_TYPE { T1_DRVCOIL = 4, T1_LIC = 5, T1_LRDY = 6 };
+
 		[Serializable]
 		public class cBlock : IComparable<cBlock>
         {					
@@ -42,6 +49,30 @@ namespace Configuratore
             public const int TABELLA = 10;
 			public const int LABEL = 20;
             public const int ALTRO = 0;
+
+            /// <summary>
+            /// Tipi di gruppo come li usa l'albero dei gruppi: TAB1..TAB3 le pagine (web+display, web,
+            /// display), TABLE/TABLECol/TABLERow le tabelle (tabella, prefisso uguale in colonna/riga).
+            /// </summary>
+            public enum tipoPage { TAB1 = WEBDISPLAY, TAB2 = WEB, TAB3 = DISPLAY, TABLE = TABELLA, TABLECol = 11, TABLERow = 12 };
+
+            /// <summary>
+            /// Tipi di blocco nella property grid (vedi PRITAZO.getParamVIS del blocco)
+            /// </summary>
+            public enum BlockTypes { TIPO_2_TAB = TABELLA, TIPO_3_PREFIX_COLUMN = 11, TIPO_4_PREFIX_ROW = 12, TIPO_LABEL = LABEL };
+
+            public enum Type { LABEL = cBlock.LABEL };
+
+            public static class CSubVars
+            {
+                public static class FUNZIONI
+                {
+                    /// <summary>
+                    /// Variabile semplice del blocco (funzione generale)
+                    /// </summary>
+                    public const varBlock.FunzioneVar VARIABILE = varBlock.FunzioneVar.general;
+                }
+            }
             public List<cBlock> subBlocks;
 			public List<varBlock> subVars;
 

@@ -13,10 +13,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
 using Configuratore;
-using Configuratore.Manager;
-using Configuratore.Log;
-using Configuratore.Versions;
-using Configuratore.Versions.V_2_0_7;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
 using NPOI.HSSF.Util;
@@ -25,9 +21,8 @@ using ICSharpCode.SharpZipLib.Zip;
 using MySql.Data.MySqlClient;
 using System.Linq;
 using Configuratore.Properties;
-using CExtDevice;
+using static Configuratore.CExtDevice;
 
-using CCrypto = CBaseDevice.CCrypto;
 
 namespace Configuratore
 {

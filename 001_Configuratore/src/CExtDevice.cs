@@ -1230,6 +1230,47 @@ public static string[,] configSpinwheel = new string[,] {
                 CICLICWRITE = 512,
                 POLYFUNC = 1024
             };
+            /// <summary>
+            /// Scelte della property grid della trama espresse sui bit di TipoTrama; i valori 0
+            /// sono l'alternativa senza bit (registri, RAW, normale, solo variazione).
+            /// </summary>
+            public enum TIPO_TRAMA
+            {
+                TT_LETTURA = TipoTrama.READ,
+                TT_SCRITTURA = TipoTrama.WRITE,
+                TT_VARIABILI = TipoTrama.TV,
+                TT_RAW = 0,
+                TT_BIT = TipoTrama.BIT,
+                TT_REGISTRI = 0,
+                TT_DIRTY = TipoTrama.DIRTY,
+                TT_NORMALE = 0,
+                TT_NORESET = TipoTrama.NOTRESET_ERR,
+                TT_DIRTYONERR = TipoTrama.NOTVALID_ERR,
+                TT_CYCLIC = TipoTrama.CICLICWRITE,
+                TT_VARIATIONONLY = 0,
+                TT_ENRON = TipoTrama.POLYFUNC
+            };
+            /// <summary>
+            /// Livelli di priorità come li mostra la property grid (vedi peTipoTramaToPriority)
+            /// </summary>
+            public enum TIPO_PRIORITY { PRTY_VERYHIGH = 0, PRTY_HIGH = 1, PRTY_NORMAL = 2, PRTY_LOW = 3 };
+            /// <summary>
+            /// Combinazioni di TipoTrama usate dall'import SAFE per le trame S7
+            /// </summary>
+            public enum EDTipoTrama : uint
+            {
+                TIPOCFG = TipoTrama.WRITE,
+                MASTER_W = TipoTrama.WRITE,
+                SLAVE_W = TipoTrama.WRITE,
+                ISBIT = TipoTrama.BIT,
+                DIRTY_TRAMA = TipoTrama.DIRTY,
+                CYCLING = 256,
+                PRIORITY_MASK = TipoTrama.PRIORITYLOW | TipoTrama.PRIORITYHIGH,
+                SLAVE_R_DINAMICO = TipoTrama.WRITE | TipoTrama.TV,
+                SLAVE_R_W_DINAMICO = TipoTrama.WRITE | TipoTrama.TV | TipoTrama.DIRTY,
+                MASTER_W_DINAMICO = TipoTrama.WRITE | TipoTrama.TV | TipoTrama.DIRTY,
+                MASTER_R_DINAMICO = TipoTrama.READ | TipoTrama.TV | TipoTrama.NOTVALID_ERR
+            };
             public int peFunzione;     // lettura scrittura tipo(coil, hr , is,ir) 
             /// <summary>
             /// Values 1 to 6, 0x0F and 0x10 are the standard Modbus function codes for the named

@@ -7,9 +7,9 @@
  * unique by bumping a numeric suffix, and the addnewVar and GetNext_Unused methods search
  * addresses through cMap, so cMap must be rebuilt whenever the device changes.
  */
-using CExtDevice;
-using CManager;
-using CUtility;
+using static Configuratore.CExtDevice;
+using static Configuratore.CManager;
+using static Configuratore.CUtility;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -1065,7 +1065,7 @@ namespace Configuratore
                     extraHist.type = CVariabile.EHistType.NONE;
                     foreach (CVariabile.PSHist hist in aiVar.psHist)
                     {
-                        if (hist.enabled && hist.type == CVariabile.EHistType.ISTANTANEO)
+                        if (hist.enabled && hist.type == CVariabile.EHistType.IST)
                         {
                             extraHist = hist.clone();
                             break;
@@ -1088,7 +1088,7 @@ namespace Configuratore
                     extraHist.type = CVariabile.EHistType.NONE;
                     foreach (CVariabile.PSHist hist in aiVar.psHist)
                     {
-                        if (hist.enabled && hist.type == CVariabile.EHistType.ISTANTANEO)
+                        if (hist.enabled && hist.type == CVariabile.EHistType.IST)
                         {
                             extraHist = hist.clone();
                             break;

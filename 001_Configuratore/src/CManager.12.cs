@@ -24,49 +24,19 @@ using NPOI;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using System.Security.Cryptography;
-using WSE = WClibWin.WSE;
-using WC_NET = WClibWin.WC_NET;
-using WC = WClibWin;
-using WEEK_SUNDAY_START = WClibWin.WEEK_SUNDAY_START;
-using TIMEZONE = WClibWin.TIMEZONE;
-using MSG = WClibWin.MSG;
-using WC_WIFI_IEEE = WClibWin.WC_WIFI_IEEE;
-using WC_NET_DFLT_OS = WClibWin.WC_NET_DFLT_OS;
-using WIN_SYS_VERSION = WClibWin.WIN_SYS_VERSION;
-using PE = WClibWin.WIN_DBG;
 
-using WS_WE_V1 = win_test_05_12_12.WE_V1;
-using WS_WE_MADIA = win_test_05_12_12.WE_MADIA;
-using WS_WE_THOR_CAN = win_test_05_12_12.WE_THOR_CAN;
 
-using WS_WE_AQUALOGW = winV2.WE_AQUALOGW;
-using WS_WE_PQEVO = winV2.WE_PQEVO;
 
-using WS_WE_THOR = winV2.WE_THOR;
 
-using WS_WE_AQUALOGT = winV2.WE_AQUALOGT;
-using WS_WE_GLOGPLUS = winV2.WE_GLOGPLUS;
-using WS_WE_AQUALOGTCNT = winV2.WE_AQUALOGTCNT;
 
-using WS_WE_AGV8 = winAGV8.WE_AGV8;
-using WS_WE_WEENPQ = winAGV8.WE_WEENPQ;
 
-using WS_WE_BM_MLast = WE_BM_MLast.WE_BM_MLast;
-using WS_WE_BM_AGV8Lan = WE_AGV8Lan.WE_BM_AGV8Lan;
 
-using WS_WE_AG22_AQUALOGW = WE_AQUALOGW22.WE_AQUALOGW;
-using WS_WE_AG22_PQEVO = WE_PQEVO22.WE_PQEVO;
 
-using WS_WE_AG22_THOR = WE_THOR22.WE_THOR;
 
-using WS_WE_AG22_AQUALOGT = WE_AQUALOGT22.WE_AQUALOGT;
 
-using WS_WE_AG22_AGV8 = WE_Gen22.WE_AGV8;
-using WS_WE_AG22_WEENPQ = WE_Gen22.WE_WEENPQ;
 
 using System.Xml.Serialization;
 
-using OpenVpnManager;
 
 namespace Configuratore
 {

@@ -10,7 +10,6 @@
  * SB-like devices.
  */
 using System;
-using CntParamMap;
 using System.Drawing;
 namespace Configuratore
 {
@@ -33,7 +32,7 @@ namespace Configuratore
                 {
                     #region enumerate: INOP_IEC60870
                     /// <summary>
-                    /// Values take their declaration order, 0 to 3, so reordering or inserting
+                    /// Values take their declaration order, 0 to 6, so reordering or inserting
                     /// members changes the integer each name stands for.
                     /// </summary>
                     public enum INOP_IEC60870
@@ -41,7 +40,10 @@ namespace Configuratore
                         Fast_Standard,
                         Mivanor_Old,
                         Fast_SDI,
-                        Midavio
+                        Midavio,
+                        CONFIGURABLE_STANDARD,
+                        COPE,
+                        OnlyWrite
                     }
                     #endregion
                     #region enumerate :: adVal
@@ -358,7 +360,8 @@ namespace Configuratore
                     PORTATA_STRAMAZZO = 0x0800, //2048
                     CARICA_BATTERIA = 0x0400, //1024
                     SONDA_KELLER = 0x1000, //4096
-                    GENERIC = 0x2000 //8192
+                    GENERIC = 0x2000, //8192
+                    POWER_SPIN_LIMIT = 0x0002 //2 bit of Flags_AWLog: regulator in PowerSpin mode (frmPCR)
                 }
                 
                 #endregion
@@ -457,7 +460,7 @@ namespace Configuratore
 			/// <summary>
 			/// Values count from NONE = -1, so AQL_MONITOR is 0 and each member adds one, up to
 			/// SB2_ITG at 42. GLOG_EVO is set to 44, leaving 43 unnamed. Counting resumes from
-			/// there, so PE_LOG_EVO is 45 and GLOG_EVO_ITG is 52. Inserting a member anywhere
+			/// there, so PE_LOG_EVO is 45, GLOG_EVO_ITG is 52 and BT290_SYNC is 54. Inserting a member anywhere
 			/// shifts every later implicit value.
 			/// </summary>
 			public enum idCommerciale
@@ -514,7 +517,9 @@ namespace Configuratore
                 EPLOG_EVO_FIO,//49
                 EPLOG_EVO_ITG,
                 GLOG_AW_ITG,//51
-                GLOG_EVO_ITG//52
+                GLOG_EVO_ITG,//52
+                BT290,//53
+                BT290_SYNC//54
             }
 			#endregion
 			#region proprietà e funzioni di sistema

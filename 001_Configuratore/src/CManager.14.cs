@@ -5,14 +5,13 @@
  * document. Copying runs top-down. cPage.clone calls CTable.clone for every table, which calls
  * CVars.clone for every entry, so a cloned page shares no list or entry object with its source.
  * cWebMenu maps eleven fixed long slots, reachable by name or by index 0 to 10, and turns an index
- * into a page name or link. The LORVAREN classes hold no logic beyond a default version and one
+ * into a page name or link. The ITG classes hold no logic beyond a default version and one
  * conditional-serialization rule, so their shape alone decides the JSON keys.
  */
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Xml.Serialization;
-using CONFIGURATORE;
 using Newtonsoft.Json;
 
 namespace Configuratore
@@ -585,9 +584,9 @@ namespace Configuratore
         /// Property names become JSON keys exactly as written, including case, so renaming a
         /// property changes the file format. Class names never appear in the output.
         /// </summary>
-        public class LORVAREN
+        public class ITG
         {
-            public LORVAREN() { }
+            public ITG() { }
             /// <summary>
             /// Station data block: an integer hour, the RTU type, text identifiers and name, and a
             /// set of integer codes.

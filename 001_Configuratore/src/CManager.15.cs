@@ -23,7 +23,11 @@ namespace Configuratore
             LOGICLAB = 11,
             LLPUMPINGWATER=12,
             OTHER=13,
-            JZ=14
+            JZ=14,
+            /// <summary>
+            /// The JZ slot read as the unit's network parameters (encrypted, zipped JSON Device).
+            /// </summary>
+            PARAM_RETE=JZ
         }
     }
 }

@@ -13,7 +13,6 @@ using System.Threading;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using Renci.SshNet;
-using ComInfo = System.Collections.Generic.List<Configuratore.CManager.ComPort>;
 using System.Security.Cryptography;
 using System.Net.Security;
 

@@ -17,18 +17,13 @@ using System.Linq;
 
 using System.Xml.Serialization;
 using Configuratore;
-using static Configuratore.CWirelessPNET;
-using static Configuratore.CVariabile.PSIP.ParIIX;
 using System.Reflection;
 using System.Data.Odbc;
 
 using static System.Net.Mime.MediaTypeNames;
 using System.Runtime.Remoting.Channels;
-using static Configuratore.CManager.GestAllarmi;
 using System.Windows;
-using wclBluetooth;
 using System.Runtime.CompilerServices;
-using Configuratore.CResources;
 using System.Security.Cryptography;
 using System.Collections.Concurrent;
 using NPOI.HPSF;
@@ -120,7 +115,7 @@ namespace Configuratore
 
                             // The interoperability field is kept as a number and cast to
                             // INOP_IEC60870 here. Callers can also compare the raw number.
-                            result.interoperabilità = (Device.Mapping104.INOP_IEC60870)result.vp104[Device.Mapping104.adVal.interoperabilità];
+                            result.interoperabilità = (Device.Mapping104.INOP_IEC60870)result.vp104[Device.Mapping104.adVal.interoperabilit];
 
                         }
                     }
@@ -228,7 +223,7 @@ namespace Configuratore
                 for (int p = 0; p < gcCurrentUnit.pcolComunicazioni.Count; p++)
                 {
                     if (gcCurrentUnit.pcolComunicazioni[p].mvarpcProtAppl.FirstOrDefault(q => q.peDescrittore == CComunicazione.CProtocolloApplicativo.EDescrittoreProtocolloApplicativo.DPA_IEC60870_104) != null
-                        && cMap104.vp104[Device.Mapping104.adVal.interoperabilità] == 3
+                        && cMap104.vp104[Device.Mapping104.adVal.interoperabilit] == 3
                         )
                     {
 

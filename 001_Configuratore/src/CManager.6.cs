@@ -40,6 +40,11 @@ namespace Configuratore
                 SB3_CUBE, /// Synchroboard3 in modalita' CUBE Master/ Esclave
                 CP4_LOG, /// eP_Log 
                 PQEVO, /// nuovo telecontrollo Pressure Qtrol Evo con computer a bordo
+                E__GSM_SCADA, /// GSM units kept out of the job list (frmJobsList)
+                GSM_SCADA,
+                GSM__SCADA,
+                AltriGsm,
+                TeleCAMPANIA,
                 DMS = 128 /// File binario del DMS
             }
             /// <summary>
@@ -513,16 +518,6 @@ namespace Configuratore
             public int pnAliveMinute;
             public bool Masq_b;
             /// <summary>
-            /// Implicit values NONE = 0, STD = 1, EXT = 2; a new Device starts with MasqII at NONE
-            /// because enum fields default to zero.
-            /// </summary>
-            public enum MASQ
-            {
-                NONE,
-                STD,
-                EXT,
-            };
-            /// <summary>
             /// Kept next to the separate bool Masq_b; nothing here keeps the two consistent.
             /// </summary>
             public MASQ MasqII;
@@ -608,13 +603,6 @@ namespace Configuratore
             /// parametri PID
             /// \param PCfunzione numer della modali&agrave; di regolazione PID, 
             /// ovviamente nell'enumerativo PCfunzione
-            public enum E_PCFUNZIONE
-            {
-                /// <summary>
-                /// Values 0 to 3 in order, so PCfunzione defaults to PCR_IN_OUT on a new object.
-                /// </summary>
-                PCR_IN_OUT, PCR_PID, PCR_PID_ADATTATIVO, PCR_CUSTOM
-            };/// enumerativo per il tipo funzione de PID
             public E_PCFUNZIONE PCfunzione;
             public double PCdKD, PCdSPMin;
             public int PCiURMan, PCdbyMorsPm;

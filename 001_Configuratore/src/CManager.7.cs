@@ -147,6 +147,148 @@ namespace Configuratore
 		        nFusoOrarioCentro = 60;
                 RTUfuse = 60;
 	        }
+
+			#region fields
+
+			public double CO2 = 0.015;
+			public double PCS = 43.53;
+			public double DREL = 0.65;
+			public double Tcb = 298.15;
+			public double Tpcs = 273.15;
+			public double Tb = 288.15;
+			public double Tmin = 248.14999999999998;
+			public double Tmax = 328.15;
+			public double Tfix = 293.15;
+			public double Pb = 1.01325;
+			public double Pmin = 0.8;
+			public double Pmax = 2d;
+			public double Pfix = 1.01325;
+			public double Z_Zbfix = 1d;
+			public TLog._tag_TLOGCFG tLogparam = new TLog._tag_TLOGCFG();
+			public string psSMask = string.Empty;
+			public bool[] pbFWALL = new bool[5];
+			public int[] pnFwallUser = new int[5];
+			public string sIpSecondary = "";
+			public string sSubnetSecondary = "";
+			public long pnVPNKeepAlive = 30L;
+			public string[] psAPN = new string[4];
+			public bool enwifi = true;
+			public string ipwifi = "192.168.3.234";
+			public string sub_maskwifi = "255.255.255.0";
+			public string ssid = "nnfast";
+			public int secure = 2;
+			public string passphr = "<WIFI_PASSPHRASE>";
+			public string APmac = "";
+			public bool bAPWiFi = true;
+			public bool pbDhcpServerWiFi = true;
+			public int pnRangeLDhcpWiFi = 2;
+			public int pnRangeHDhcpWiFi = 4;
+			public int[] ddns_service = new int[2];
+			public string[] ddns_user = new string[] { "", "" };
+			public string[] ddns_pass = new string[] { "", "" };
+			public string[] ddns_host = new string[] { "", "" };
+			public string[] ddns_custom = new string[] { "", "" };
+			public string sNTP1 = "193.204.114.232";
+			public string sNTP2 = "193.204.114.233";
+			public string sNTP3 = "162.23.41.10";
+			public string sNTP4 = "46.22.223.220";
+			public string sNTP5 = "144.76.115.197 ";
+			public double PCdKP = 200d;
+			public double PCdKI = 0.9;
+			public double PCdBMMin = 2d;
+			public double PCdBMMax = 3d;
+			public int PCdMaxValU = 1000;
+			public int PCdMaxValIA = 200;
+			public double PCdSPMax = 4.5;
+			public double PCdIP = 0.3;
+			public double PCdIPmVsPv = 0.2;
+			public int PCiRefresh = 15;
+			public int PCiNCycON = 3;
+			public int PCiNCycOFF = 6;
+			public int PCdbyMorsPv = 1;
+			public int PCdbyMorsP = 3;
+			public double SetPointDefault = 3d;
+
+			#endregion
+
+			/// <summary>
+			/// Costruttore con i valori di default
+			/// </summary>
+			public Device()
+			{
+				this.hwv = HWV.AQL;
+				this.nID = 0;
+				this.nTipoDevice = Device_Tipo.idCommerciale.AQL_MONITOR;
+				this.nAREA3 = 0;
+				this.expBitMask = 0;
+				this.dtDatora = System.DateTime.Now;
+				this.sUbicazione = string.Empty;
+				this.sDescrizione = string.Empty;
+				this.psPublic = string.Empty;
+				this.psIPaddr = string.Empty;
+				this.password1 = string.Empty;
+				this.password2 = string.Empty;
+				this.password3 = string.Empty;
+				this.passwordCentripeta = string.Empty;
+				this.aquaComm = new CAquaComm();
+				this.arrVar = new CListVar();
+				this.nIdRtuAddr = 1;
+				this.pnCom3 = 2;
+				this.oraInizioGiorno = 8;
+				this.oraFineGiorno = 20;
+				this.minutoInizioGiorno = 0;
+				this.minutoFineGiorno = 0;
+				this.psIPaddr = "192.168.0.234";
+				this.bVisOraLegale = true;
+				this.pbSMask = false;
+				this.psSMask = "255.255.255.0";
+				this.pfLat = (float)SimulateVal.Val(44.65);
+				this.pfLong = (float)SimulateVal.Val(10.78);
+				this.fAltitudine = (float)SimulateVal.Val(40);
+				this.pbEth1Enable = false;
+				this.pbEth2Enable = false;
+				this.pbFWALL[0] = true;
+				this.pbFWALL[1] = true;
+				this.pbFWALL[2] = true;
+				this.pbFWALL[3] = false;
+				this.pbFWALL[4] = true;
+				this.ddns_service = new int[2];
+				this.ddns_user = new string[] { "", "" };
+				this.ddns_pass = new string[] { "", "" };
+				this.ddns_host = new string[] { "", "" };
+				this.ddns_custom = new string[] { "", "" };
+				this.userSerialNumber = string.Empty;
+				this.userAttrEtichetta1 = string.Empty;
+				this.userAttrValore1 = string.Empty;
+				this.userAttrEtichetta2 = string.Empty;
+				this.userAttrValore2 = string.Empty;
+				this.psLocalita = string.Empty;
+				this.psProvincia = string.Empty;
+				this.psVia = string.Empty;
+				this.psCAP = string.Empty;
+				this.psNote = string.Empty;
+				this.dtInstallazione = new System.DateTime(System.DateTime.Now.Ticks);
+				this.dtConfCentro = new System.DateTime(System.DateTime.Now.Ticks);
+				for (int i = 0; i < this.pnFwallUser.Length; i++)
+				{
+					this.pnFwallUser[i] = 0;
+				}
+				this.sIpSecondary = "";
+				this.sSubnetSecondary = "";
+				this.pWebMenu = new cWebMenu();
+				this.pcolComunicazioni = new List<CComunicazione>();
+				this.azioniAlm = new List<Azioni_Allarme>();
+				this.blocks = new List<CBlocks.cBlock>();
+				this.tLogparam = new TLog._tag_TLOGCFG();
+				this.enableRemoteDisplay = false;
+				this.ipRemoteDisplay = "192.168.0.234";
+				this.portRemoteDisplay = 22;
+				this.pcrPercErrUp = 50d;
+				this.pcrPercErrDown = 50d;
+				this.pcrMaxNumSMSGiorno = 1000;
+				this.nFusoOrarioLoc = 60;
+				this.nFusoOrarioCentro = 60;
+			}
 }
     }
 

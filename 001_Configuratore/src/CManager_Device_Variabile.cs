@@ -21,7 +21,6 @@ namespace Configuratore
     [Serializable]
     public partial class CManager
     {
-        [Serializable]
         public partial class Device : DeviceMainInfo
         {
 

@@ -5,7 +5,7 @@ using System.Threading;
 using System.Runtime.InteropServices;
 using System.Net.Sockets;
 using System.Net;
-using CommLayerSimple;
+using static Configuratore.CommLayerSimple;
 using Configuratore.Properties;
 
  

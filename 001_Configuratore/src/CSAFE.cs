@@ -9,18 +9,15 @@
  * and load therefore depend on the same element names and the same order of dev.arrVar.
  */
 using System;
-using CTypes;
 using System.Collections.Generic;
-using CManager;
+using static Configuratore.CManager;
 using System.Xml;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.XPath;
 using System.Security.Permissions;
-using CExtDevice;
-using CBlocks;
-using CPLCBlocks;
-using CDispositivi;
+using static Configuratore.CExtDevice;
+using static Configuratore.CBlocks;
 
 namespace Configuratore
 {

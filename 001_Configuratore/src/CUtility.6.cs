@@ -12,7 +12,6 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using Configuratore.Classes.Utility;
 
 namespace Configuratore
 {

@@ -15,17 +15,6 @@ namespace Configuratore
 {
     public static partial class CUtility
     {
-        public static bool CheckForInternetConnection() {
-            try {
-                using (var client = new WebClient())
-                using (client.OpenRead("http://www.google.com"))
-                    return true;
-            } 
-            catch {
-                return false;
-            }
-        }
-
         public static bool importaURM(string filename, CManager.Device newDevice, bool bNew = true) 
         {
             try {

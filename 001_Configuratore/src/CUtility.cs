@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
+using System.Net;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Security.Principal;
@@ -471,5 +472,16 @@ namespace Configuratore
 
 			Clipboard.SetText(sb.ToString());
 		}
+
+		public static bool CheckForInternetConnection() {
+            try {
+                using (var client = new WebClient())
+                using (client.OpenRead("http://www.google.com"))
+                    return true;
+            } 
+            catch {
+                return false;
+            }
+        }
 	}
 }

@@ -7,7 +7,6 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
-using System.DirectoryServices.AccountManagement;
 using System.Security.Principal;
 using System.Security.Cryptography;
 using NPOI.SS.UserModel;

@@ -9,7 +9,7 @@ using System.Security.Principal;
 using System.Web;
 using System.Windows.Forms;
 
-using CManager;
+using static Configuratore.CManager;
 using ICSharpCode.SharpZipLib.Zip;
 using NPOI.HSSF.Util;
 using NPOI.HSSF.UserModel;

@@ -1,6 +1,5 @@
-using CManager;
+using static Configuratore.CManager;
 using Configuratore.Properties;
-using Elrovio.Utilities;
 using Renci.SshNet;
 using System;
 using System.Collections.Generic;

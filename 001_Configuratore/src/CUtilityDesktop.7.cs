@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using wclCommunication;
 using System.Diagnostics;
 using Configuratore.Properties;
 using System.ComponentModel;
@@ -14,22 +13,18 @@ using AlFrameworkLib;
 using System.Management;
 using System.Threading;
 using System.Text.RegularExpressions;
-using System.DirectoryServices.AccountManagement;
-using CrossObjects;
-using Configuratore.RemotingSink;
 using System.Linq;
 using Renci.SshNet;
 using Renci.SshNet.Sftp;
 using ICSharpCode.SharpZipLib.Zip;
 using System.IO;
-using ManagedOpenSsl.Crypto;
 using System.Net.Sockets;
 using ICSharpCode.SharpZipLib.Tar;
 
 namespace Configuratore
 {
-using static CManager;
-using static CUtility;
+using static Configuratore.CManager;
+using static Configuratore.CUtility;
 
 public static partial class CUtilityDesktop
 {

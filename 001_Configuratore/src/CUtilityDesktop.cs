@@ -201,7 +201,7 @@ namespace Configuratore
 						CManager.getMapping104(ref d, ref m104);
 						try
 						{
-							if (m104.vp104[Device.Mapping104.adVal.interoperabilit] == Device.Mapping104.adVal.OnlyWrite) BR = true;
+							if (m104.vp104[Device.Mapping104.adVal.interoperabilit] == (long)Device.Mapping104.INOP_IEC60870.OnlyWrite) BR = true;
 						}
 						catch
 						{

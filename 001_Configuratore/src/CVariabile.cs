@@ -60,6 +60,9 @@ namespace Configuratore
       ALARM_NC = 6,
       ALAMR_NnD = 7,
       ALARM_RIT = 8,
+      CNT_DR = 21,
+      CNT_DRCLAMP = 22,
+      CNTD_DCIST = 23,
     }
 
     /// <summary>
@@ -1539,7 +1542,9 @@ namespace Configuratore
       NONE = -1,
       HARDWIRED,
       ESPANSIONE,
-      VIRTUALE
+      VIRTUALE,
+      COIL,
+      INTERNAL = HARDWIRED
     };
 
 		/// <summary>
@@ -1567,7 +1572,9 @@ namespace Configuratore
       BV = 5,
       FV = 6,
       LV = 7,
-      ED = 8
+      ED = 8,
+      DigIn = DI,
+      DigOut = DO
     };
 
     public enum EGenType
@@ -2264,6 +2271,41 @@ namespace Configuratore
       LL = 3
     };
 
+    /// <summary>
+    /// Indici di pfSogliaAlm / pbAbilAlm per nome (gli stessi di ETipoSogliaAlm)
+    /// </summary>
+    public enum ESoglieAllarmeAna
+    {
+      AltissimaSoglia = 0,
+      AltaSoglia = 1,
+      BassaSoglia = 2,
+      BassissimaSoglia = 3
+    };
+
+    /// <summary>
+    /// Maschere di TLog TData.Log_Flags: invio SMS dati contatori (bit 3-4) e analogici (bit 5-6)
+    /// </summary>
+    public enum LOG_FLAGS : uint
+    {
+      CNT_MASK = 0x18,
+      CNT_MASK_OFF = 0x00,
+      CNT_MASK_30MIN = 0x08,
+      CNT_MASK_15MIN = 0x10,
+      AN_MASK = 0x60,
+      AN_MASK_OFF = 0x00,
+      AN_MASK_30MIN = 0x20,
+      AN_MASK_15MIN = 0x40
+    };
+
+    /// <summary>
+    /// Funzione del regolatore di pressione (Device.REGFunzione: 0 disabilitata, 1 abilitata)
+    /// </summary>
+    public enum ECANRegOperating
+    {
+      functioning_off = 0,
+      functioning_on = 1
+    };
+
     [Serializable]
     public struct PARAMALMDIGIT
     {
@@ -2404,7 +2446,9 @@ namespace Configuratore
       DELTA_CORRETTO,
 
       HF = 254,
-      EXT = 255
+      EXT = 255,
+      BASE = IST,
+      RAW = IST
     }
 
     /// <summary>
@@ -2447,7 +2491,10 @@ namespace Configuratore
       FLOAT_X_10_SIG = 8,
       FLOAT_X_100_SIG = 9,
       FLOAT_X_1000_SIG = 10,
-      FLOAT_TO_SHORT_SIG = 11
+      FLOAT_TO_SHORT_SIG = 11,
+
+      DWORD = 12,   //non presenti nel db: peVarTypeSBoxtoDB li salva come NONE
+      DTFLT = 13
     }
 
     #endregion
@@ -3975,6 +4022,14 @@ namespace Configuratore
       BV = 0,
       DBL = 19,
       LLV = 18,
+    }
+
+    /// <summary>
+    /// Uso del dato ED lato dispositivo: NO_USE è il formato bit (BV), cioè nessun valore numerico
+    /// </summary>
+    public static class EPaEdDatiStarbox
+    {
+      public const EDSBVar NO_USE = EDSBVar.BV;
     }
 
 		/// <summary>

@@ -6,10 +6,10 @@ namespace Configuratore
 {
 	/// <summary>Classe base per le comunicazioni (porta seriale, bluetooth, socket).</summary>
 	[System.Serializable()]
-	public class CommLayer
+	public class CommLayerSimple
 	{
 		/// <summary>Enumformato indicante il tipo di comunicazione utilizzata.</summary>
-		protected enum Layertype
+		public enum Layertype
 		{
 			/// <summary>Nessuna comunicazione.</summary>
 			NONE,
@@ -18,7 +18,11 @@ namespace Configuratore
 			/// <summary>Bluetooth.</summary>
 			BLUETOOTH,
 			/// <summary>Socket.</summary>
-			TCPIP
+			TCPIP,
+			/// <summary>Bluetooth Low Energy.</summary>
+			BLUETOOTHLE,
+			/// <summary>Bluetooth Low Energy, seconda versione del modulo.</summary>
+			BLUETOOTHLEv2
 		};
 		/// <summary>Dimensione del buffer di ricezione.</summary>
 		protected const int MAX_BUF_LEN = 8192;
@@ -34,21 +38,17 @@ namespace Configuratore
 		/// <summary>Vero se la porta seriale è stata aperta come modem.</summary>
 		private bool modem;
 		/// <summary>Tipo di comunicazione.</summary>
-		protected CommLayer.Layertype m_Layer;
+		protected CommLayerSimple.Layertype m_Layer;
+		/// <summary>Vero se il canale in uso è Bluetooth Low Energy.</summary>
+		public bool isBluetoohBLE_like { get { return m_Layer == Layertype.BLUETOOTHLE || m_Layer == Layertype.BLUETOOTHLEv2; } }
+		/// <summary>Esito dell'ultimo scambio.</summary>
+		public CommQuality lastComm = CommQuality.SUCCESS;
 		/// <summary>Porta seriale.</summary>
 		protected System.IO.Ports.SerialPort m_serialPort;
-		/// <summary>Oggetto per interrogare la presenza di dispositivi bluetooth.</summary>
-		protected wcl.wclBluetoothDiscovery m_wclBluetoothDiscovery;
-		/// <summary>Oggetto per comunicare con dispositivi bluetooth.</summary>
-		protected wcl.wclClient m_wclClient;
-		/// <summary>Oggetto che rappresenta il dongle bluetooth.</summary>
-		protected wcl.wclBluetoothRadio m_Radio;
 		/// <summary>Socket utilizzato per le comunicazioni tcp/ip.</summary>
 		protected System.Net.Sockets.Socket m_Socket;
 		/// <summary>Socket che viene messo in ascolto per una connessione in ingresso.</summary>
 		protected System.Net.Sockets.Socket m_Listener;
-		/// <summary>Indirizzo Bluetooth del dispositivo connesso.</summary>
-		protected string m_btConnectedAddress;
 		/// <summary>Lista visuale dei dispositivi trovati nella discovery.</summary>
 		protected System.Windows.Forms.ListView m_lvDevices;
 		/// <summary>Campo di testo per i messaggi dalla comunicazione.</summary>
@@ -66,7 +66,7 @@ namespace Configuratore
 		/// <param name="txtStatus">Campo di testo per i messaggi dalla comunicazione.</param>
 		/// <param name="msTimeout">Timeout di ricezione.</param>
 		/// <returns>Nessuno.</returns>
-		public CommLayer(System.Windows.Forms.ListView lvDevices, System.Windows.Forms.TextBox txtStatus, int msTimeout)
+		public CommLayerSimple(System.Windows.Forms.ListView lvDevices, System.Windows.Forms.TextBox txtStatus, int msTimeout)
 		{
 			m_lvDevices = lvDevices;
 			m_txtStatus = txtStatus;
@@ -74,10 +74,17 @@ namespace Configuratore
 			m_Layer = Layertype.NONE;
 		}
 
+		/// <param name="layer">Tipo di comunicazione (BLUETOOTHLE o BLUETOOTHLEv2 per il Bluetooth Low Energy).</param>
+		public CommLayerSimple(System.Windows.Forms.ListView lvDevices, System.Windows.Forms.TextBox txtStatus, int msTimeout, Layertype layer)
+			: this(lvDevices, txtStatus, msTimeout)
+		{
+			m_Layer = layer;
+		}
+
 		/// <summary>Costruttore della classe.</summary>
 		/// <param name="msTimeout">Timeout di ricezione.</param>
 		/// <returns>Nessuno.</returns>
-		public CommLayer(int msTimeout)
+		public CommLayerSimple(int msTimeout)
 		{
 			m_lvDevices = null;
 			m_txtStatus = null;
@@ -89,7 +96,7 @@ namespace Configuratore
 		/// <param name="sck">Il socket utilizzato per la comunicazione.</param>
 		/// <param name="msTimeout">Timeout per il tempo di ricezione dei dati.</param>
 		/// <returns>Nessuno.</returns>
-		public CommLayer(System.Net.Sockets.Socket sck, long msTimeout)
+		public CommLayerSimple(System.Net.Sockets.Socket sck, long msTimeout)
 		{
 			m_lvDevices = null;
 			m_txtStatus = null;
@@ -111,7 +118,7 @@ namespace Configuratore
 		{
 			try
 			{
-				m_serialPort = new System.IO.Ports.SerialPort(ComName);
+				m_serialPort = new System.IO.Ports.SerialPort(portPath(ComName));
 				m_serialPort.BaudRate = BaudRate;
 				if (Parity.ToUpper().Equals("EVEN"))
 					m_serialPort.Parity = System.IO.Ports.Parity.Even;
@@ -140,6 +147,13 @@ namespace Configuratore
 				m_Layer = Layertype.NONE;
 				return false;
 			}
+		}
+
+		/// <summary>Percorso della porta: la variabile d'ambiente con il nome della porta (es. COM3=/dev/pts/4), se c'è, altrimenti il nome.</summary>
+		protected static string portPath(string ComName)
+		{
+			string path = Environment.GetEnvironmentVariable(ComName);
+			return string.IsNullOrEmpty(path) ? ComName : path;
 		}
 
 		public string getSerialPort()
@@ -176,139 +190,6 @@ namespace Configuratore
 				return true;
 			else
 				return false;
-		}
-		#endregion
-
-		#region Bluetooth
-		/// <summary>Apre il canale di comunicazione bluetooth.</summary>
-		/// <param name="errnr">Numero di errore in caso di fallimento.</param>
-		/// <returns>Vero se ha successo.</returns>
-		public bool btOpen(out int errnr)
-		{
-			try
-			{
-				if (Program.m_wclAPI != null)
-				{
-					if (Program.m_wclAPI.Active)
-					{
-						Program.m_wclAPI.Unload();
-					}
-					Program.m_wclAPI.Dispose();
-				}
-				Program.m_wclAPI = new wcl.wclAPI();
-				m_wclBluetoothDiscovery = new wcl.wclBluetoothDiscovery();
-				m_wclBluetoothDiscovery.OnDiscoveryStarted += new wcl.wclBluetoothDiscoveryStartedEventHandler(this.wclBluetoothDiscovery_OnDiscoveryStarted);
-				m_wclBluetoothDiscovery.OnDiscoveryComplete += new wcl.wclBluetoothDiscoveryCompleteEventHandler(this.wclBluetoothDiscovery_OnDiscoveryComplete);
-				m_wclClient = new wcl.wclClient();
-				m_wclClient.OnDisconnect += new System.EventHandler(this.wclClient_OnDisconnect);
-				m_wclClient.OnData += new wcl.wclDataEventHandler(this.wclClient_OnData);
-				m_wclClient.OnConnect += new wcl.wclConnectEventHandler(this.wclClient_OnConnect);
-				errnr = Program.m_wclAPI.Load();
-				if (errnr == wcl.wclErrors.WCL_E_SUCCESS)
-				{
-					m_Radio = GetSelectedRadio();
-					if (m_Radio != null)
-					{
-						m_rxQueue.Clear();
-						m_Layer = Layertype.BLUETOOTH;
-						return true;
-					}
-					else
-					{
-						Program.m_wclAPI.Unload();
-						errnr = 998;
-					}
-				}
-			}
-			catch (Exception e)
-			{
-				LogToFile("btOpen: " + e.GetType().Name);
-				m_Layer = Layertype.NONE;
-				errnr = 999;
-			}
-			if (Program.m_wclAPI != null)
-			{
-				string s = "Bluetooth transport exists: " + Program.m_wclAPI.IsTransportExists(wcl.wclTransport.WCL_T_BLUETOOTH);
-				s += "; BlueSoleil exists: " + Program.m_wclAPI.IsBluetoothAPIExists(wcl.wclBluetoothAPI.WCL_BT_API_BLUESOLEIL);
-				s += "; Microsoft exists: " + Program.m_wclAPI.IsBluetoothAPIExists(wcl.wclBluetoothAPI.WCL_BT_API_MICROSOFT);
-				s += "; Toshiba exists: " + Program.m_wclAPI.IsBluetoothAPIExists(wcl.wclBluetoothAPI.WCL_BT_API_TOSHIBA);
-				s += "; WidComm exists: " + Program.m_wclAPI.IsBluetoothAPIExists(wcl.wclBluetoothAPI.WCL_BT_API_WIDCOMM);
-				s += "; WidComm exists: " + Program.m_wclAPI.IsTransportExists(wcl.wclTransport.WCL_T_BLUETOOTH);
-				LogToFile("btOpen info: " + s);
-			}
-			return false;
-		}
-
-		/// <summary>Chiude il canale di comunicazione bluetooth.</summary>
-		/// <returns>Nessuno.</returns>
-		public void btClose()
-		{
-			try
-			{
-				if (Program.m_wclAPI != null)
-				{
-					if (Program.m_wclAPI.Active)
-					{
-						Program.m_wclAPI.Unload();
-					}
-					m_wclClient.Dispose();
-					m_wclBluetoothDiscovery.Dispose();
-					Program.m_wclAPI.Dispose();
-					Program.m_wclAPI = null;
-				}
-				m_Layer = Layertype.NONE;
-			}
-			catch (Exception e)
-			{
-				LogToFile("btClose: " + e.GetType().Name);
-			}
-		}
-
-		/// <summary>Apre il canale di comuniazione bluetooth in modalità client.</summary>
-		/// <param name="sAddress">Indirizzo del server.</param>
-		/// <param name="sPIN">Codice di pairing utilizzato.</param>
-		/// <param name="msTimeout">Timeout per la connessione.</param>
-		/// <returns>Vero se ha successo.</returns>
-		public bool btConnect(string sAddress, string sPIN, uint msTimeout)
-		{
-			try
-			{
-				if (btOpen(out int errnr))
-				{
-					m_btConnectedAddress = sAddress;
-					if (btPair(m_btConnectedAddress, sPIN))
-					{
-						m_wclClient.BluetoothParams.Address = m_btConnectedAddress;
-						m_wclClient.BluetoothParams.Radio = m_Radio;
-						m_wclClient.BluetoothParams.Service = wcl.wclUUIDs.SerialPortServiceClass_UUID;
-						m_wclClient.Transport = wcl.wclTransport.WCL_T_BLUETOOTH;
-						m_wclClient.ConnectTimeout = msTimeout;
-						errnr = m_wclClient.Connect();
-						if (errnr == wcl.wclErrors.WCL_E_SUCCESS)
-						{
-							return true;
-						}
-						else
-						{
-							m_txtStatus.Text += "Connect error N. " + errnr + ".\r\n";
-						}
-					}
-				}
-				else if (errnr == 0)
-				{
-					System.Windows.Forms.MessageBox.Show(Properties.Resources.Errore_driver_Bluetooth_non_in + " (no devices found)", "RtuConsole", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
-				}
-				else
-				{
-					System.Windows.Forms.MessageBox.Show(Properties.Resources.Errore_driver_Bluetooth_non_in + " (error nr. " + errnr + ")", "RtuConsole", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
-				}
-			}
-			catch (Exception e)
-			{
-				m_txtStatus.Text += "Connect: " + e.GetType().Name + "\r\n";
-				LogToFile("btConnect: " + e.GetType().Name);
-			}
-			return false;
 		}
 		#endregion
 
@@ -456,8 +337,6 @@ namespace Configuratore
 				modemClose();
 			tcpClose();
 			serialClose();
-			btDisconnect();
-			btClose();
 		}
 
 		/// <summary>Handler per la ricezione dati dalla porta seriale.</summary>
@@ -481,279 +360,6 @@ namespace Configuratore
 			m_rxLock.ReleaseMutex();
 		}
 
-		/// <summary>Ricerca il dispositivo che rappresenta il dongle bluetooth.</summary>
-		/// <returns>Handle dell'oggetto.</returns>
-		protected wcl.wclBluetoothRadio GetSelectedRadio()
-		{
-			wcl.wclBluetoothRadio radio = null;
-			try
-			{
-				wcl.wclBluetoothRadios radios = new wcl.wclBluetoothRadios();
-				if (m_wclBluetoothDiscovery.EnumRadios(radios) == wcl.wclErrors.WCL_E_SUCCESS && radios.Count > 0)
-				{
-					radio = new wcl.wclBluetoothRadio();
-					radio.Assign(radios[0]);
-				}
-				if (radio == null)
-				{
-					LogToFile("GetSelectedRadio: No Bluetooth dongle was found.");
-				}
-			}
-			catch (Exception e)
-			{
-				LogToFile("GetSelectedRadio: " + e.GetType().Name);
-			}
-			return radio;
-		}
-
-		/// <summary>Effettua una ricerca dei dispositivi bluetooth su raggio locale.</summary>
-		/// <param name="secTimeout">Timeout di durata della ricerca.</param>
-		/// <returns>Vero se ha successo.</returns>
-		public bool btDiscover(byte secTimeout)
-		{
-			try
-			{
-				int err = m_wclBluetoothDiscovery.Discovery(m_Radio, secTimeout);
-				if (err == wcl.wclErrors.WCL_E_SUCCESS)
-				{
-					return true;
-				}
-				else
-				{
-					m_txtStatus.Text += "Discovery error N. " + err + ".\r\n";
-				}
-			}
-			catch (Exception e)
-			{
-				m_txtStatus.Text += "Discovery: " + e.GetType().Name + "\r\n";
-				LogToFile("btDiscover: " + e.GetType().Name);
-			}
-			return false;
-		}
-
-		/// <summary>Handler per la ricezione dell'evento di avvio ricerca dispositivi bluetooth su raggio locale.</summary>
-		/// <param name="sender">Mittente dell'evento.</param>
-		/// <param name="e">Parametri dell'evento.</param>
-		protected void wclBluetoothDiscovery_OnDiscoveryStarted(object sender, wcl.wclBluetoothDiscoveryStartedEventArgs e)
-		{
-			m_lvDevices.Items.Clear();
-			m_txtStatus.Text += "Discovery started...\r\n";
-		}
-
-		/// <summary>Handler per la ricezione dell'evento di fine ricerca dispositivi bluetooth su raggio locale.</summary>
-		/// <param name="sender">Mittente dell'evento.</param>
-		/// <param name="e">Parametri dell'evento.</param>
-		protected void wclBluetoothDiscovery_OnDiscoveryComplete(object sender, wcl.wclBluetoothDiscoveryCompleteEventArgs e)
-		{
-			try
-			{
-				if (e.Devices == null)
-				{
-					m_txtStatus.Text += "Error discovering.\r\n";
-				}
-				else if (e.Devices.Count == 0)
-				{
-					m_txtStatus.Text += "No devices found.\r\n";
-				}
-				else
-				{
-					m_txtStatus.Text += "Discovery complete. Found " + e.Devices.Count + " devices.\r\n";
-					for (uint iDev = 0; iDev < e.Devices.Count; ++iDev)
-					{
-						wcl.wclBluetoothDevice device = e.Devices[iDev];
-						string deviceName = device.Address;
-						System.Windows.Forms.ListViewItem lvi;
-						if (device.GetName(e.Radio, ref deviceName) == wcl.wclErrors.WCL_E_SUCCESS)
-						{
-							if (deviceName.Length > 0)
-								lvi = m_lvDevices.Items.Add(deviceName);
-							else
-								lvi = m_lvDevices.Items.Add("[........]");
-						}
-						else
-						{
-							lvi = m_lvDevices.Items.Add("Unknown " + iDev);
-						}
-						lvi.Name = device.Address;
-					}
-				}
-			}
-			catch (Exception ex)
-			{
-				m_txtStatus.Text += "wclBluetoothDiscovery_OnDiscoveryComplete: " + ex.GetType().Name + "\r\n";
-				LogToFile("wclBluetoothDiscovery_OnDiscoveryComplete: " + ex.GetType().Name);
-			}
-		}
-
-		/// <summary>Aggiorna la lista dei dispositivi bluetooth locali.</summary>
-		/// <returns>Nessuno.</returns>
-		public void btRefresh()
-		{
-			try
-			{
-				wcl.wclBluetoothDevice device = new wcl.wclBluetoothDevice();
-				device.Address = m_lvDevices.SelectedItems[0].Name;
-				string name = device.Address;
-				if (device.GetName(m_Radio, ref name) == wcl.wclErrors.WCL_E_SUCCESS)
-				{
-					m_lvDevices.SelectedItems[0].Text = name;
-				}
-			}
-			catch (Exception e)
-			{
-				m_txtStatus.Text += "Refresh: " + e.GetType().Name + "\r\n";
-				LogToFile("btRefresh: " + e.GetType().Name);
-			}
-		}
-
-		/// <summary>ABBINA UN DISPOSITIVO BLUETOOTH.</summary>
-		/// <param name="Address">Indirizzo del dispositivo.</param>
-		/// <param name="sPIN">Codice di pairing utilizzato.</param>
-		/// <returns>Vero se ha successo.</returns>
-		protected bool btPair(string Address, string sPIN)
-		{
-			try
-			{
-				wcl.wclBluetoothDevice device = new wcl.wclBluetoothDevice();
-				device.Address = Address;
-				Unpair(device);
-				int err = device.Pair(m_Radio, sPIN);
-				if (err == wcl.wclErrors.WCL_E_SUCCESS)
-				{
-					return true;
-				}
-				else
-				{
-					m_txtStatus.Text += "Pair error N. " + err + ".\r\n";
-				}
-			}
-			catch (Exception e)
-			{
-				m_txtStatus.Text += "Pair: " + e.GetType().Name + "\r\n";
-				LogToFile("btPair: " + e.GetType().Name);
-			}
-			return false;
-		}
-
-		/// <summary>DISABBINA UN DISPOSITIVO BLUETOOTH.</summary>
-		/// <returns>NULLA.</returns>
-		protected void Unpair(string Address)
-		{
-			try
-			{
-				if (m_lvDevices.SelectedItems.Count > 0)
-				{
-					wcl.wclBluetoothDevice device = new wcl.wclBluetoothDevice();
-					device.Address = Address;
-					bool paired = false;
-					int err = device.GetPaired(m_Radio, ref paired);
-					if (err == wcl.wclErrors.WCL_E_SUCCESS)
-					{
-						if (paired)
-						{
-							err = device.Unpair(m_Radio);
-							if (err != wcl.wclErrors.WCL_E_SUCCESS)
-							{
-								m_txtStatus.Text += "Unpair error N. " + err + ".\r\n";
-							}
-						}
-					}
-					else
-					{
-						m_txtStatus.Text += "Getpaired error N. " + err + ".\r\n";
-					}
-				}
-			}
-			catch (Exception e)
-			{
-				m_txtStatus.Text += "Unpair: " + e.GetType().Name + "\r\n";
-				LogToFile("btUnpair: " + e.GetType().Name);
-			}
-		}
-
-		/// <summary>DISABBINA UN DISPOSITIVO BLUETOOTH.</summary>
-		/// <returns>NULLA.</returns>
-		protected void Unpair(wcl.wclBluetoothDevice Device)
-		{
-			try
-			{
-				bool paired = false;
-				int err = Device.GetPaired(m_Radio, ref paired);
-				if (err == wcl.wclErrors.WCL_E_SUCCESS)
-				{
-					if (paired)
-					{
-						err = Device.Unpair(m_Radio);
-						if (err != wcl.wclErrors.WCL_E_SUCCESS)
-						{
-							m_txtStatus.Text += "Unpair error N. " + err + ".\r\n";
-						}
-					}
-				}
-				else
-				{
-					m_txtStatus.Text += "Getpaired error N. " + err + ".\r\n";
-				}
-			}
-			catch (Exception e)
-			{
-				m_txtStatus.Text += "Unpair: " + e.GetType().Name + "\r\n";
-				LogToFile("btUnpair: " + e.GetType().Name);
-			}
-		}
-
-		/// <summary>Handler per la ricezione dell'evento di connessione bluetooth ricevuto su socket client.</summary>
-		/// <param name="sender">Mittente dell'evento.</param>
-		/// <param name="e">Parametri dell'evento.</param>
-		protected void wclClient_OnConnect(object sender, wcl.wclConnectEventArgs e)
-		{
-			if (e.Error != wcl.wclErrors.WCL_E_SUCCESS)
-			{
-				m_txtStatus.Text += "Unable connect: " + e.Error.ToString() + "\r\n";
-				return;
-			}
-			m_txtStatus.Text += "Connected.\r\n";
-		}
-
-		/// <summary>Chiude il canale di comunicazione bluetooth.</summary>
-		/// <returns>Nessuno.</returns>
-		public void btDisconnect()
-		{
-			try
-			{
-				if (m_wclClient != null)
-				{
-					if (m_wclClient.State == wcl.wclClientState.csConnected)
-					{
-						Unpair(m_btConnectedAddress);
-						m_wclClient.Disconnect();
-					}
-				}
-			}
-			catch (Exception e)
-			{
-				LogToFile("btDisconnect: " + e.GetType().Name);
-			}
-		}
-
-		/// <summary>Restituisce lo stato di connessione di un client bluetooth.</summary>
-		/// <returns>Vero se è connesso.</returns>
-		public bool btConnected()
-		{
-			if (m_wclClient.State == wcl.wclClientState.csConnected)
-				return true;
-			else
-				return false;
-		}
-
-		/// <summary>Handler per la ricezione dell'evento di disconnessione bluetooth ricevuto su socket client.</summary>
-		/// <param name="sender">Mittente dell'evento.</param>
-		/// <param name="e">Parametri dell'evento.</param>
-		protected void wclClient_OnDisconnect(object sender, System.EventArgs e)
-		{
-			m_txtStatus.Text += "Disconnected.\r\n";
-		}
-
 		/// <summary>Invia un comando utilizzando il CanaleCurrentCommLayer.</summary>
 		/// <param name="Buf">Buffer su cui sono memorizzati i caratteri da inviare.</param>
 		/// <returns>Vero se ha successo.</returns>
@@ -775,11 +381,7 @@ namespace Configuratore
 		{
 			try
 			{
-				if (m_Layer == Layertype.BLUETOOTH)
-				{
-					return wcl.wclErrors.WCL_E_SUCCESS == m_wclClient.Write(Buf, (uint)count);
-				}
-				else if (m_Layer == Layertype.SERIALCOM)
+				if (m_Layer == Layertype.SERIALCOM)
 				{
 					m_serialPort.Write(Buf, 0, count);
 					return true;
@@ -857,20 +459,6 @@ namespace Configuratore
 			if (n > 0)
 				return System.Text.Encoding.ASCII.GetString(ContentsBuffer, 0, n);
 			return string.Empty;
-		}
-
-		/// <summary>Handler per la ricezione dei dati.</summary>
-		/// <param name="sender">Mittente dell'evento.</param>
-		/// <param name="e">Parametri dell'evento.</param>
-		protected void wclClient_OnData(object sender, wcl.wclDataEventArgs e)
-		{
-			m_rxLock.WaitOne();
-			uint i, n = e.Size;
-			for (i = 0; i < n; i++)
-			{
-				m_rxQueue.Enqueue(e.Data[i]);
-			}
-			m_rxLock.ReleaseMutex();
 		}
 
 		public StatusCall ModemStartConnection(string phoneNumber)

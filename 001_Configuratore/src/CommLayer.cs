@@ -18,6 +18,7 @@ using System.Collections.Generic;
 using wcl;
 using wclBluetooth;
 using wclCommunication;
+using wclCommon;
 using System.Linq;
 using Configuratore.Properties;
 
@@ -1067,6 +1068,19 @@ namespace Configuratore
         protected void wclClient_OnDisconnect(object sender, EventArgs e)
         {
             this.m_txtStatus.Text += "Disconnected.\r\n";
+        }
+        /// <summary>Handler per la ricezione dei dati.</summary>
+        /// <param name="sender">Mittente dell'evento.</param>
+        /// <param name="e">Parametri dell'evento.</param>
+        protected void wclClient_OnData(object sender, wclDataEventArgs e)
+        {
+            m_rxLock.WaitOne();
+            uint i, n = e.Size;
+            for (i = 0; i < n; i++)
+            {
+                m_rxQueue.Enqueue(e.Data[i]);
+            }
+            m_rxLock.ReleaseMutex();
         }
         public bool Send(byte[] Buf)
         {

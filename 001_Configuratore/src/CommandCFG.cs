@@ -43,7 +43,9 @@ namespace Configuratore
             /// <summary>Invio a dispositivo</summary>
             SEND = 0,
             /// <summary>Ricezione da dispositivo</summary>
-            RECV = 1
+            RECV = 1,
+            /// <summary>Lettura della configurazione dal dispositivo (come RECV)</summary>
+            READ = RECV
         };
 
         //----------------------------------------------------------------------------------

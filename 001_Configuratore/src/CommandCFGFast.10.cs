@@ -7,7 +7,7 @@ using System.Web;
 
 namespace Configuratore
 {
-    class CommandCFGFast : CommandCFG
+    partial class CommandCFGFast : CommandCFG
     {
         public static bool ReadFileSBConfig(ref CManager.Device gcCurrentUnit, string pXMLPath)
         {

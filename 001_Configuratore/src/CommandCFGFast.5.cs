@@ -12,7 +12,7 @@ using System.Reflection;
 
 namespace Configuratore
 {
-    class CommandCFGFast : CommandCFG
+    partial class CommandCFGFast : CommandCFG
     {
         /// <summary>
         /// AnalizzaDatablockCOMM

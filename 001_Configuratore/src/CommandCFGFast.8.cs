@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Configuratore.CManager;
+using static Configuratore.CManager;
 using System.IO;
 using Microsoft.VisualBasic.Devices;
 using Microsoft.VisualBasic;
-using Configuratore.AlarmAssistant2;
 using System.Xml;
 using System.Reflection;
 

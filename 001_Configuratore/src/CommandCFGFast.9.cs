@@ -4,15 +4,11 @@ using System.Drawing.Drawing2D;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Configuratore.Manager;
-using Configuratore.Grid;
-using SharpSerializerXML;
 using System.Data.SqlServerCe;
 using ICSharpCode.SharpZipLib.Zip;
 using Microsoft.VisualBasic;
 using ICSharpCode.SharpZipLib;
 using System.Windows.Forms.DataVisualization.Charting;
-using Configuratore.Win_Form;
 using System.Xml;
 
 namespace Configuratore

@@ -1,4 +1,4 @@
-using CManager;
+using static Configuratore.CManager;
 using MBroker;
 using System;
 

@@ -7,7 +7,7 @@ using System.IO;
 using Newtonsoft.Json;
 using System.Windows.Forms;
 using Microsoft.CSharp.RuntimeBinder;
-using CManager;
+using static Configuratore.CManager;
 using static Configuratore.Program;
 
 namespace Configuratore

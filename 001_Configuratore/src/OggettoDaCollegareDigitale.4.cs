@@ -8,12 +8,12 @@
  * is fixed. The panel refresh calls at the end sit outside that try, so they still run when a
  * value fails to load.
  */
-using CManager;
+using static Configuratore.CManager;
 using System;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
-using static CManager.CSQLGlobalDataReader;
+using static Configuratore.CSQLGlobalDataReader;
 
 namespace Configuratore
 {

@@ -18,7 +18,7 @@ using Microsoft.VisualBasic;
 using System.IO;
 using Configuratore.Properties;
 using System.Reflection;
-using CManager;
+using static Configuratore.CManager;
 using ListItem = System.Web.UI.WebControls.ListItem;
 using static global::Configuratore.VisPar;
 

@@ -7,7 +7,7 @@
  * same group of controls once per measured quantity. The only handler here closes the form and
  * does not change any public field.
  */
-using CManager;
+using static Configuratore.CManager;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

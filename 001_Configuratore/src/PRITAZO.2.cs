@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Configuratore
 {
-    public static class PRITAZO
+    public static partial class PRITAZO
     {
         public static void getParamVIS(ref CManager.Variabile v, out VisPar[] visPar, CManager.Device dev, bool changeTyp, bool preservTagMb = false, List<int> usedI =null,int [] eqDiffChang=null)
         {

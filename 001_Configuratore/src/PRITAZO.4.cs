@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace Configuratore
 {
-    public static class PRITAZO
+    public static partial class PRITAZO
     {
         public static void getParamVIS(ref CComunicazione.CProtocolloApplicativo c, out VisPar [] visPar, ref CManager.Device dev)
         {

@@ -1,10 +1,9 @@
 using System;
 using System.Linq;
 using System.Security.Cryptography;
-using Configuratore.Externals;
 using System.Resources;
 using NPOI.POIFS.Properties;
-using CComunicazione;
+using static Configuratore.CComunicazione;
 using Renci.SshNet.Common;
 using static Configuratore.cStore;
 using System.Web.Configuration;
@@ -14,7 +13,7 @@ using System.Reflection.Emit;
 using System.ComponentModel.Design;
 using NPOI.XWPF.UserModel;
 using NPOI.SS.Formula.Functions;
-using static CComunicazione.CProtocolloApplicativo;
+using static Configuratore.CComunicazione.CProtocolloApplicativo;
 using static ICSharpCode.SharpZipLib.Zip.ExtendedUnixData;
 using System.Security.Cryptography.X509Certificates;
 

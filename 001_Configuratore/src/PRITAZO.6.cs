@@ -1,11 +1,11 @@
-using CBlocks;
+using static Configuratore.CBlocks;
 using System.Linq;
 using Configuratore.Properties;
-using static CBlocks.varBlock;
+using static Configuratore.CBlocks.varBlock;
 
 namespace Configuratore
 {
-    public static class PRITAZO
+    public static partial class PRITAZO
     {
 
         public static void getParamVIS(ref varBlock vb, out VisPar[] visPar)

@@ -232,7 +232,7 @@ namespace Configuratore
                     visPar[idx] = new VisPar(VisPar.TipoDato.DOUBLE, "Altitudine", (double)d.fAltitudine); break;
 
                 case (int)PVIndex.GenInfo_SysLang:
-                    var tVarLang = d.arrVar.FirstOrDefault(k => k.nCanale == (int)C_VAR1_CODE.USR_LANG + 1 && k.nTipoCanale == CVariabile.ECanTypeLog.SE);
+                    var tVarLang = d.arrVar.FirstOrDefault(k => k.lMBAddr == 65456 && k.area() == CMappatore.AREA.HR);
                     if (tVarLang != null)
                         d.Sys_Lang = tVarLang.fPreset > 0 ? 1 : 0;
                     visPar[idx] = new VisPar("Sys Lang", d.Sys_Lang, new String[] { "IT", "EN" }, new Int64[] { 0, 1 });
@@ -1100,5 +1100,381 @@ namespace Configuratore
                     break;
             }
         }
+
+        // indici dei parametri VIS del dispositivo (gli stessi numeri di ImpostaParamVis)
+        private enum PVIndex
+        {
+            CO2 = 84,
+            PCS = 85,
+            DREL = 86,
+            H2 = 87,
+            Tcb = 88,
+            Tpcs = 89,
+            Tb = 90,
+            Tmin = 91,
+            Tmax = 92,
+            Tfix = 93,
+            Pb = 94,
+            Pmin = 95,
+            Pmax = 96,
+            Pfix = 97,
+            Z_Zbfix = 98,
+            N2 = 99,
+            FWRelease = 109,
+            SimPIN = 110,
+            SimPassword = 111,
+            NumeroCentroOperativo = 112,
+            OraInvioSMS = 113,
+            MinutoInvioSMS = 114,
+            NumeroCentroOperativoDati = 115,
+            NumeroCentroOperativoBackup = 116,
+            GiornoConCampum = 117,
+            OraConCampum = 118,
+            MinutoConCampum = 119,
+            NumeroAusiliario1 = 120,
+            NumeroAusiliario2 = 121,
+            NumeroMAXSMGiornalieri = 122,
+            NumeroMAXConnessioniRete = 123,
+            NumeroTentativi = 124,
+            IntervalloFraTentativi = 125,
+            IntervalloRisveglioGSM = 126,
+            SampleInterval = 127,
+            OraInizioGiornoFiscale = 128,
+            MaxTempoGsmOn = 129,
+            SecondiAccensioneGSM = 130,
+            Debounce = 131,
+            Analog_Fir = 132,
+            Arch2Interval = 133,
+            LOG_Flags = 134,
+            LOG_Flags_AN = 135,
+            Password_disabled = 136,
+            Log_Start = 140,
+            Log_Stop = 141,
+            STL_Month = 150,
+            SLT_Day = 151,
+            SLT_Hour = 152,
+            LTS_Month = 153,
+            LTS_Day = 154,
+            LTS_Hour = 155,
+            DDNS_Service_1 = 200,
+            DDNS_User_1 = 201,
+            DDNS_Pass_1 = 202,
+            DDNS_Host_1 = 203,
+            DDNS_Custom_1 = 204,
+            DDNS_Service_2 = 210,
+            DDNS_User_2 = 211,
+            DDNS_Pass_2 = 212,
+            DDNS_Host_2 = 213,
+            DDNS_Custom_2 = 214,
+            CP_Route_Net_1 = 220,
+            CP_Route_SubMask_1 = 221,
+            CP_Route_Gw_1 = 222,
+            CP_Route_IntGw_1 = 223,
+            CP_Route_Net_2 = 230,
+            CP_Route_SubMask_2 = 231,
+            CP_Route_Gw_2 = 232,
+            CP_Route_IntGw_2 = 233,
+            VLAN = 234,
+            VLAN_Secondary = 235,
+            GenInfo_SerialNum = 1001,
+            GenInfo_Custom1 = 1002,
+            GenInfo_Custom2 = 1003,
+            GenInfo_Custom3 = 1004,
+            GenInfo_Custom4 = 1005,
+            GenInfo_location = 1010,
+            GenInfo_province = 1011,
+            GenInfo_address = 1012,
+            GenInfo_zip = 1013,
+            GenInfo_notes = 1014,
+            GenInfo_altitude = 1015,
+            GenInfo_SysLang = 1016,
+            GenInfo_CustomLang1 = 1017,
+            GenInfo_CustomLang2 = 1018,
+            GenInfo_InstallationDate = 1020,
+            GenInfo_ConfigDate = 1021,
+            GenInfo_IP = 1022,
+            MySqlGenInfo_Revision = 1023,
+            MySqlGenInfo_StateClient = 1024,
+            MySqlGenInfo_StateServer = 1025,
+            MySqlGenInfo_IdDevDbRem = 1026,
+            MySqlGenInfo_DbRem = 1027,
+            MySqlGenInfo_DateCommit = 1028,
+            MySqlGenInfo_UserServer = 1029,
+            MySqlGenInfo_DateWithdraw = 1030,
+            MySqlGenInfo_DateLogSent = 1031,
+            isModified = 1033,
+            Nat1 = 1060,
+            Nat2 = 1061,
+            Nat3 = 1062,
+            Nat4 = 1063,
+            Nat5 = 1064,
+            PCRegolatoreOnOff = 1090,
+            PCregolatoreMode = 1095,
+            PCregolatorefaultpressreg = 1099,
+            PCregolatorekp = 1100,
+            PCregolatoreki = 1101,
+            PCregolatorekd = 1102,
+            PCregolatorebandamin = 1103,
+            PCregolatorebandamax = 1104,
+            PCregolatoremaxvalu = 1105,
+            PCregolatoremaxvalia = 1106,
+            PCregolatorespmin = 1107,
+            PCregolatorespmax = 1108,
+            PCregolatoreisteresip = 1109,
+            PCregolatoreperiodorefresh = 1111,
+            PCregolatorevuscman = 1112,
+            PCregolatorencycon = 1113,
+            PCregolatorencycoff = 1114,
+            PCregolatormorstopmonte = 1115,
+            PCregolatormorstovalle = 1116,
+            PCregolatormorstoportata = 1117,
+            PCregolatorespreali = 1118,
+            PCregolatorediagnostica = 1119
+        }
+
+        private enum PVIPCRIndex
+        {
+            SetPointDefault = 1120,
+            PCregolatorevusc = 1121,
+            PCregolatorespfasce1 = 1122,
+            PCregolatorepfasce1 = 1123,
+            PCregolatorespfasce2 = 1124,
+            PCregolatorepfasce2 = 1125,
+            PCregolatorespfasce3 = 1126,
+            PCregolatorepfasce3 = 1127,
+            PCregolatorespfasce4 = 1128,
+            PCregolatorepfasce4 = 1129,
+            PCregolatorespfasce5 = 1130,
+            PCregolatorepfasce5 = 1131,
+            PCregolatorespfasce6 = 1132,
+            PCregolatorepfasce6 = 1133,
+            PCregolatorespfasce7 = 1134,
+            PCregolatorepfasce7 = 1135,
+            PCregolatorespfasce8 = 1136,
+            PCregolatorepfasce8 = 1137,
+            PCregolatorespfasce9 = 1138,
+            PCregolatorepfasce9 = 1139,
+            PCregolatorespfasce10 = 1140,
+            PCregolatorepfasce10 = 1141,
+            PCregolatorespfasceemergenza = 1142,
+            PCregolatorepfasceemergenza = 1143,
+            FlowModulation_NonLineare = 1144,
+            FlowModulation_time_sp_modnli = 1145,
+            FlowModulation_time_do = 1146,
+            FlowModulation_time_power_spin_do = 1147,
+            SPFasce1 = 1148,
+            SPFasce2 = 1149,
+            SPFasce3 = 1150,
+            SPFasce4 = 1151
+        }
+
+        private enum PVComunicazione
+        {
+            pcrHostRegolatore = 1152,
+            pcrPercErrUp = 1178,
+            pcrMaxPortata = 1179,
+            pcrMaxPortata1 = 1180,
+            pcrPercErrDown = 1181,
+            pcrPeriferica = 1182,
+            pcrSPgiorno = 1183,
+            pcrSPnotte = 1184,
+            pcrOraBeginGiorno = 1185,
+            pcrMinutiBeginGiorno = 1186,
+            pcrOraEndGiorno = 1187,
+            pcrMinutiEndGiorno = 1188,
+            pcrBandaMorta = 1189,
+            pcrTempoRetrySMS = 1190,
+            pcrMaxNumSMSGiorno = 1191,
+            pcrIndirizzoRTURegol = 1192,
+            pcrRitardoFuoriSoglia = 1193,
+            pcrNumTelRegol = 1194,
+            pcrMorstoFCup = 1195,
+            pcrMorstoFCDOWN = 1196
+        }
+
+        private enum PVIRPR
+        {
+            SPFasce1 = 1197,
+            SPFasce2 = 1198,
+            SPFasce3 = 1199,
+            SPFasce4 = 1200,
+            SPFasce5 = 1201,
+            SPFasce6 = 1202,
+            SPFasce7 = 1203,
+            SPFasce8 = 1204,
+            SPFasce9 = 1205,
+            SPFasce10 = 1206,
+            SPFasce11 = 1207,
+            SPFasce12 = 1208,
+            SPFasce13 = 1209,
+            SPFasce14 = 1210,
+            SPFasce15 = 1212,
+            SPFasce16 = 1213,
+            SPFasce17 = 1214,
+            SPFasce18 = 1215,
+            SPFasce19 = 1216,
+            SPFasce20 = 1217,
+            DurataRampa = 1218,
+            FlagsRampaSP = 1219,
+            MorsettoSP420 = 1220,
+            DurataImpulsoMinimoPwSpin = 1221,
+            SPFasce1Festiva = 1602,
+            SPFasce2Festiva = 1603,
+            SPFasce3Festiva = 1604,
+            SPFasce4Festiva = 1605,
+            SPFasce5Festiva = 1606,
+            SPFasce6Festiva = 1607,
+            SPFasce7Festiva = 1608,
+            SPFasce8Festiva = 1609,
+            SPFasce9Festiva = 1610,
+            SPFasce10Festiva = 1611,
+            SPFasce11Festiva = 1612,
+            SPFasce12Festiva = 1613,
+            SPFasce13Festiva = 1614,
+            SPFasce14Festiva = 1615,
+            SPFasce15Festiva = 1616,
+            SPFasce16Festiva = 1617,
+            SPFasce17Festiva = 1618,
+            SPFasce18Festiva = 1619,
+            SPFasce19Festiva = 1620,
+            SPFasce20Festiva = 1621
+        }
+
+        private enum PVALPPL
+        {
+            PPL_Abil_min = 1230,
+            PPL_Abil_max = 1231,
+            PPL_Abill_pres = 1232,
+            PPL_Abill_temp = 1233,
+            PPL_Freq = 1234,
+            PPL_min = 1235,
+            PPL_max = 1236,
+            PPL_temp_run = 1237,
+            PPL_temp_spec = 1238,
+            PPL_comunicazione = 1300
+        }
+
+        private enum PVGRPRES
+        {
+            EnableEvcIndex = 1294
+        }
+
+        private enum PVCNTRES
+        {
+            P_OFFSET_1 = 1295,
+            P_OFFSET_2 = 1296,
+            P_OFFSET_3 = 1297,
+            T_OFFSET_1 = 1298,
+            T_OFFSET_2 = 1299,
+            P_ATM = 1500
+        }
+
+        private enum PVVALUES
+        {
+            pcrSL_DeltaAltezza = 1310,
+            pcrSL_DeltaPMin = 1311,
+            pcrSL_DeltaPMax = 1312,
+            pcrSL_NumHourFromLastTableUpdate = 1313,
+            pcrSL_Adaptive_Max_Flow_Reg = 1314,
+            pcrSL_Day_SP_PPCR = 1315,
+            pcrSL_Night_SP_PPCR = 1316,
+            pcrSL_Day_Hour_SP_PPCR = 1317,
+            pcrSL_Day_Min_SP_PPCR = 1318,
+            pcrSL_Night_Hour_SP_PPCR = 1319,
+            pcrSL_Night_Min_SP_PPCR = 1320,
+            incCall_bitmaskAbilChiamata = 1350,
+            incCall_TCPPort = 1351,
+            incCall_REM_ModbusAddr = 1352,
+            incCall_RemPswBuff = 1353,
+            incCall_RemHistNumToRead = 1354,
+            finestra = 1355,
+            finestraMin = 1356,
+            finestraDurata = 1357,
+            PPL_CL_PressureForecast = 1380,
+            enablePressureForecast = 1381,
+            Sec_ON_PCR_CL = 1382,
+            Sec_OFF_PCR_CL = 1383
+        }
+
+        private enum PVLORA
+        {
+            LoRaWANEnable = 1400,
+            LoRaWANDevAddr = 1401,
+            LoRaWANAppKey = 1402,
+            LoRaWANNwkSKey = 1403,
+            LoRaWANAppSKey = 1404,
+            LoRaWANAppEUI = 1405,
+            LoRaWANDevEUI = 1406,
+            LoRaWANFrequenza_tx = 1407,
+            LoRaWANDutyCycle = 1408,
+            LoRaWANActivationMode = 1409,
+            LoRaWANAdaptiveDataRate = 1410,
+            LoRaWANPublicNetwork = 1411,
+            LoRaWANConfirmedUplink = 1412,
+            LoRaWANLowPower = 1413,
+            LoRaWANClassC = 1414,
+            LoRaWANUplinkFormat = 1430,
+            LoRaWANDownlinkFunction = 1435,
+            LoRaWANDownlinkParams = 1436
+        }
+
+        private enum PVSTRAV
+        {
+            TipoFormula = 1450,
+            Par1 = 1451,
+            AltezzaStramazzo = 1452,
+            Primovalorestramazzo = 1453,
+            deltaTraVariazioni = 1454,
+            numeroValori = 1455,
+            tabella = 1456,
+            morsttoWave = 1457
+        }
+
+        private enum PVEXP
+        {
+            FreqAccSensore = 1550,
+            TStabSensore = 1551,
+            FreqAccTorbidity = 1552,
+            TStabTorbidity = 1553,
+            UltrasonicoTipoFiltro = 1556,
+            UltrasonicoFattoreFiltro = 1557,
+            FlagsAwLog = 1558,
+            DisableLast4Anl = 1559,
+            CodificaComunicazione = 1600,
+            AlimentazioneEspansione = 1601
+        }
+
+        private enum PVNBIOT
+        {
+            Enable = 1560,
+            Tipo = 1561,
+            ServerAddress = 1562,
+            Port = 1563,
+            PublishTopic = 1564,
+            SubscribeTopic = 1565,
+            Frequenza_tx = 1566,
+            Username = 1567,
+            QosPublish = 1568,
+            UplinkFormat = 1569,
+            DownlinkFunction = 1570,
+            DownlinkParams = 1571,
+            MqttPassword = 1594,
+            MqttAuth = 1595,
+            UseTLS = 1596,
+            CAServer = 1597,
+            ClientCert = 1598,
+            PrivateKey = 1599
+        }
+
+        private enum PVNTP
+        {
+            NTP1 = 1572,
+            NTP2 = 1573,
+            NTP3 = 1574,
+            NTP4 = 1575,
+            NTP5 = 1576
+        }
+
+        public static bool showMQTTFiles = true;
     }
 }

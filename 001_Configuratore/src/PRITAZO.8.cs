@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace Configuratore
 {
-    public static class PRITAZO
+    public static partial class PRITAZO
     {
         public static void ImpostaParamVis(ref CManager.Device d, ref VisPar[] visPar, ref int tmpInd, int idx)
         {

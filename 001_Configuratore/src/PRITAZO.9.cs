@@ -101,7 +101,7 @@ namespace Configuratore
             int cnt = 0;
             foreach (RealtimeVar r in rtList)
             {
-                if (r.eLogic == CVariabile.ECanTypeLog.BDETCARO || r.eLogic == CVariabile.ECanTypeLog.BV)
+                if (r.eLogic == CVariabile.ECanTypeLog.DI || r.eLogic == CVariabile.ECanTypeLog.BV)
                 {
                     visPar[cnt] = new VisPar(VisPar.TipoDato.INT,r.descr + (r.bValid?"":"- NOTVALID -"),r.bValoreDigit == true ? 1 : 0, true, true, false, false);
                 }

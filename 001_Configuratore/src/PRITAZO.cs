@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace Configuratore
 {
-    public static class PRITAZO
+    public static partial class PRITAZO
     {
         
         // ora scrive tutti i parametri sul campo "other", perch col nuovo metodo di salvataggio, non ho

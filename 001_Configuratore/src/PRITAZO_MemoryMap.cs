@@ -1,4 +1,4 @@
-using CManager;
+using static Configuratore.CManager;
 using System;
 using System.Linq;
 using System.Windows.Forms;

@@ -13,7 +13,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Linq;
-using CComunicazione;
+using static Configuratore.CComunicazione;
 using ListItem = System.Web.UI.WebControls.ListItem;
 
 namespace Configuratore

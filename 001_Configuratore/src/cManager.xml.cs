@@ -38,7 +38,7 @@ namespace Configuratore
             /// outer catch is logged and the device is not added, and the caller's UI culture is
             /// always restored.
             /// </summary>
-            public void AddDevice(Device devin,
+            public void AddDevice(CManager.Device devin,
                 bool importOnlyUsed,
                 bool importSys,
                 bool useNew = true)
@@ -54,7 +54,7 @@ namespace Configuratore
                 // The map is regenerated on the input device before cloning. From here on the code
                 // reads the clone dev, though a few checks further down still read devin.
                 devin.arrVar.regenMap(devin);
-                Device dev = devin.clone();
+                CManager.Device dev = devin.clone();
                 try
                 {
                     // The extension-bus signal list is built before the culture switch. It is used
@@ -65,7 +65,7 @@ namespace Configuratore
                     // Switched only for the duration of this method; the finally block restores
                     // the saved value even on exception.
                     System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
-                    Device.Mapping104 mapp104 = new Device.Mapping104();
+                    CManager.Device.Mapping104 mapp104 = new CManager.Device.Mapping104();
                     // Fills mapp104 from the device. Its Is104 flag later decides whether each
                     // variable gets an IOA60870 string, and it is exported as IEC60870_104.
                     CManager.getMapping104(ref dev, ref mapp104);
@@ -486,7 +486,7 @@ namespace Configuratore
                                                     // has the GENERIC expansion and either its version
                                                     // supports the new generic expansion or no version
                                                     // is set.
-                                                    if (devin.has_AWLog_Exp(Device.AW_BITMASK.GENERIC)
+                                                    if (devin.has_AWLog_Exp(CManager.Device.AW_BITMASK.GENERIC)
                                                         && (devin.Version_AWHasNewGenericExp()
                                                             || string.IsNullOrEmpty(devin.version)))
                                                     {
@@ -505,7 +505,7 @@ namespace Configuratore
                                                 // Per-history register address, computed by
                                                 // Device.getAddrHistCalc from the variable, this
                                                 // history entry and the device.
-                                                int iMBAddrHist = Device.getAddrHistCalc(v, v.psHist[cnt], dev);
+                                                int iMBAddrHist = CManager.Device.getAddrHistCalc(v, v.psHist[cnt], dev);
                                                 variabile_storico.MODBUS_ADDRESS = CSQLGlobalDataReader.CWriter.Int32(iMBAddrHist);
                                                 variabile_storico.TypeLogic = ((int)v.varTypeLogic).ToString();
                                                 variabile_storico.VAR_MODBUS = v.lMBAddr.ToString();

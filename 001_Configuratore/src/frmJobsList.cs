@@ -13,7 +13,6 @@ using System;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Threading;
-using dllMB;
 using System.Data.SqlClient;
 using System.IO;
 using Configuratore.Properties;

@@ -15,8 +15,7 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using CalibratoreWPF.Helpers;
-using CManager;
+using static Configuratore.CManager;
 
 namespace Configuratore
 {

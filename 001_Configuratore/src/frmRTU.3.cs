@@ -18,16 +18,13 @@ using System.Reflection;
 using System.Data.SqlServerCe;
 using MySql.Data.MySqlClient;
 using System.Web.UI.WebControls;
-using CManager;
-using CManagerNavigationManager;
+using static Configuratore.CManager;
 using MessageBox = System.Windows.Forms.MessageBox;
 using Button = System.Windows.Forms.Button;
 using TextBox = System.Windows.Forms.TextBox;
 using Label = System.Windows.Forms.Label;
 using Image = System.Drawing.Image;
 using Microsoft.VisualBasic.Devices;
-using CManager.BACKUP;
-using Configuratore.NuoviClass;
 
 namespace Configuratore
 {

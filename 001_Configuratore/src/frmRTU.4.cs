@@ -15,8 +15,7 @@ using System.Web.UI.WebControls;
 using System.Security.Cryptography;
 using System.Web;
 using System.Reflection;
-using CManager;
-using CDBManager;
+using static Configuratore.CManager;
 
 namespace Configuratore
 {

@@ -37,8 +37,6 @@ using System.Security.Cryptography;
 using System.Timers;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using wcl;
-using wclBluetooth;
 using wclCommon;
 
 namespace Configuratore

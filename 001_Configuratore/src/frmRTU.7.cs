@@ -4,8 +4,7 @@
  * flag is merged back into this form's. The calibration array lives on the shared Device object
  * and is built on first use, so later runs reuse it.
  */
-using CManager;
-using Configuratore.Add;
+using static Configuratore.CManager;
 using Configuratore.Properties;
 using System;
 using System.ComponentModel;
@@ -13,7 +12,6 @@ using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
-using wclBluetooth;
 
 namespace Configuratore
 {

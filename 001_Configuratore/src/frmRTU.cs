@@ -15,10 +15,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
-using Utility;
 using System.DirectoryServices.AccountManagement;
 using System.Reflection;
-using CManager;
+using static Configuratore.CManager;
 using Configuratore.Properties;
 using System.Data.SqlClient;
 using Microsoft.VisualBasic.PowerPacks;
@@ -27,8 +26,6 @@ using static System.Net.WebRequestMethods;
 using Renci.SshNet;
 using Renci.SshNet.Security;
 using System.Net.NetworkInformation;
-using static Configuratore.Ecommerce;
-using static Configuratore.frmConfSimulato;
 
 
 namespace Configuratore

@@ -12,11 +12,10 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using CExtDevice;
+using static Configuratore.CExtDevice;
 using Microsoft.VisualBasic.PowerPacks;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
-using wclCommunication;
 
 namespace Configuratore
   {

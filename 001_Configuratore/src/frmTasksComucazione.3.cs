@@ -15,7 +15,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using FormStyle.Comunication;
 using static Configuratore.frmTasksComucazione;
 
 namespace Configuratore

@@ -16,8 +16,8 @@ using System.Linq.Expressions;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using CExtDevice;
-using CManager;
+using static Configuratore.CExtDevice;
+using static Configuratore.CManager;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 
@@ -873,6 +873,135 @@ namespace Configuratore
             // The clicked button's Tag is stored in importRemote before the form closes.
             importRemote = ((Button)sender).Tag;
             this.Close();
+        }
+            /// <summary>
+        /// Creates the default IO variables of a spinwheel regulator from configSpinwheel: one
+        /// virtual variable per row that curDev does not hold yet, BV for the CO rows and FV for the
+        /// others, at the row's default register, presettable when the row is writable (RW).
+        /// </summary>
+        private void genIoSpinWheel()
+        {
+            var conf = CExtDevice.CExtDev.configSpinwheel;
+            for (int r = 0; r <= conf.GetUpperBound(0); r++)
+            {
+                string tag = conf[r, (int)CExtDevice.CExtDev.colName.Tag];
+                if (curDev.arrVar.FirstOrDefault(p => p.sTag == tag) != null)
+                    continue;
+                var sbtype = conf[r, (int)CExtDevice.CExtDev.colName.formato] == "CO" ? CVariabile.EDSBVar.BV : CVariabile.EDSBVar.FV;
+                bool preset = conf[r, (int)CExtDevice.CExtDev.colName.Scrittura].Contains("W");
+                int addr = int.Parse(conf[r, (int)CExtDevice.CExtDev.colName.RegistroDefault]);
+                Variabile v = curDev.arrVar.addnewVarVirtual(sbtype, tag, curDev, true, preset, addr);
+                if (v != null)
+                    v.sDescrizione = conf[r, (int)CExtDevice.CExtDev.colName.Descrizione];
+            }
+        }
+
+        /// <summary>
+        /// "Create from Tag XLS": reads the sheet Variabili (columns TAG, TIPO_DATO, REGISTRO, BIT),
+        /// sorts the tags by REGISTRO and builds read frames on dev as the guide in
+        /// guidaXlsExtCreateTra describes: BIT tags (Read CO, Bit grouping) never share a frame with
+        /// the others (Read HR); a tag's byte offset is (REGISTRO - first register) * 2, and a tag
+        /// that would pass 200 bytes starts a new frame. Tags missing from curDev are created as
+        /// virtual ED variables, Bit when BIT is given and Long otherwise.
+        /// </summary>
+        private void createXlsTra(CExtDevice.CExtDev dev, CReteExt rete, CExtDevice.CTramaExt trama, string fileNamewithPath = "")
+        {
+            var filePathToOpen = fileNamewithPath;
+            if (string.IsNullOrWhiteSpace(filePathToOpen))
+            {
+                OpenFileDialog FileDialog = new OpenFileDialog();
+                FileDialog.CheckPathExists = true;
+                FileDialog.CheckFileExists = true;
+                FileDialog.DefaultExt = "xls";
+                FileDialog.Multiselect = false;
+                FileDialog.Filter = "File excel |*.xls;*.xlsx";
+                if (FileDialog.ShowDialog() != DialogResult.OK)
+                    return;
+                filePathToOpen = FileDialog.FileName;
+            }
+            bool red;
+            int nSheets;
+            string sheetName;
+            DataTable rows = null;
+            var sheet = CUtilityDesktop.GetFileStream(filePathToOpen, 0, out red, out sheetName, out nSheets);
+            for (int i = 0; i < nSheets && !red; i++)
+            {
+                if (i != 0)
+                    sheet = CUtilityDesktop.GetFileStream(filePathToOpen, i, out red, out sheetName, out nSheets);
+                if (!red && sheetName == "Variabili")
+                {
+                    rows = sheet;
+                    break;
+                }
+            }
+            string[] header = { "TAG", "TIPO_DATO", "REGISTRO", "BIT" };
+            if (rows == null || rows.Rows.Count == 0 || rows.Rows[0].ItemArray.Length < 4 ||
+                Enumerable.Range(0, 4).Any(c => rows.Rows[0][c].ToString().Trim().ToUpper() != header[c]))
+            {
+                MessageBox.Show("Foglio Variabili con colonne |TAG| |TIPO_DATO| |REGISTRO| |BIT| non trovato", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            var tags = new List<Tuple<string, string, int, int>>();
+            var errors = new List<string>();
+            for (int r = 1; r < rows.Rows.Count; r++)
+            {
+                string tag = CUtility.RemoveSpecialCharacters(rows.Rows[r][0].ToString().Trim());
+                string tipo = rows.Rows[r][1].ToString().Trim().ToUpper();
+                string sBit = rows.Rows[r][3].ToString().Trim();
+                int reg, bit = -1;
+                if (tag == "" || !int.TryParse(rows.Rows[r][2].ToString().Trim(), out reg) ||
+                    (tipo != "WORD" && tipo != "DWORD" && tipo != "FLOAT" && tipo != "BIT"))
+                {
+                    errors.Add((r + 1) + ": " + tag);
+                    continue;
+                }
+                if (sBit != "")
+                {
+                    int max = tipo == "WORD" ? 15 : tipo == "DWORD" ? 31 : -1;
+                    if (!int.TryParse(sBit, out bit) || bit < 0 || bit > max)
+                    {
+                        errors.Add((r + 1) + ": " + tag + " BIT " + sBit);
+                        continue;
+                    }
+                }
+                tags.Add(Tuple.Create(tag, tipo, reg, bit));
+            }
+            CExtDevice.CTramaExt tra = null;
+            int lastEnd = 0;
+            foreach (var t in tags.OrderBy(p => p.Item3))
+            {
+                bool isBit = t.Item2 == "BIT";
+                int size = (t.Item2 == "DWORD" || t.Item2 == "FLOAT") ? 4 : 2;
+                bool traBit = tra != null && (tra.peTipoTrama & (long)CExtDevice.CTramaExt.TipoTrama.BIT) != 0;
+                if (tra == null || traBit != isBit || (t.Item3 - tra.plFirstReg) * 2 + size > 200)
+                {
+                    if (tra != null)
+                        tra.pnNumDati = lastEnd / 2;
+                    tra = new CExtDevice.CTramaExt();
+                    tra.peFunzione = (int)(isBit ? CExtDevice.CTramaExt.ModBus.MB_TIPO_READ_COIL : CExtDevice.CTramaExt.ModBus.MB_TIPO_READ_HR);
+                    tra.peTipoTrama = (long)CExtDevice.CTramaExt.TipoTrama.READ | (isBit ? (long)CExtDevice.CTramaExt.TipoTrama.BIT : 0);
+                    tra.plFirstReg = t.Item3;
+                    dev.pcolTrame.Add(tra);
+                }
+                int offs = (t.Item3 - (int)tra.plFirstReg) * 2;
+                lastEnd = offs + size;
+                Variabile v = curDev.arrVar.FirstOrDefault(p => p.sTag == t.Item1);
+                if (v == null)
+                    v = curDev.arrVar.addnewVarVirtual(t.Item4 >= 0 || isBit ? CVariabile.EDSBVar.BV : CVariabile.EDSBVar.LV, t.Item1, curDev, true, false, 1022);
+                if (v == null)
+                    continue;
+                if (v.varTypeLogic == CVariabile.ECanTypeLog.ED)
+                {
+                    var ed = v.psParam.ED;
+                    ed.pnEdDatiDEV = isBit ? CVariabile.EDDevVar.COIL : (CVariabile.EDDevVar)Enum.Parse(typeof(CVariabile.EDDevVar), t.Item2);
+                    v.psParam.ED = ed;
+                }
+                tra.addVar(new CExtDevice.varExt(v.sTag, offs, t.Item4 >= 0 ? t.Item4 : 0));
+            }
+            if (tra != null)
+                tra.pnNumDati = lastEnd / 2;
+            if (errors.Count > 0)
+                MessageBox.Show(string.Join("\r\n", errors), "Errore", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
     }
 }

@@ -87,22 +87,6 @@ namespace Configuratore
         ListViewColumnSorter lvwColumnSorter1,lvwColumnSorter2,lvwColumnSorter3;
 
         /// <summary>
-        /// Node kinds derived from node names. The EXT values are the external network, device,
-        /// frame and variable levels (D_ names), and COMRETE and COMTASK are central-station
-        /// connections and their protocols (C_ names). ETH, COM, USB and MPI are channel nodes, and
-        /// NULL covers the root and any unrecognised name.
-        /// </summary>
-        enum nodeType{
-            NULL = -1,
-            EXTRETE = 0,
-            EXTDEV = 1,
-            EXTTRA = 2,
-            EXTVAR = 3,
-            COMRETE = 4,
-            COMTASK = 5,
-            ETH = 6, COM = 7, USB = 8, MPI = 9
-        }
-        /// <summary>
         /// Classifies a node from the Name that refresh builds positionally. Channel keys are
         /// tested first, so COM4 is COM before the C_ test can see it. A D name's depth is its
         /// number of underscore-separated parts: D_1 has 2 (EXTRETE), D_1_0 has 3 (EXTDEV), D_1_0_2
@@ -2233,78 +2217,6 @@ namespace Configuratore
             this.listView1.Sort();
 
             this.listView1.EndUpdate();
-        }
-        /// <summary>
-        /// Same toggle logic for frames, using lvwColumnSorter2; Counter is column 5 here as well.
-        /// </summary>
-        private void listView2_ColumnClick(object sender, ColumnClickEventArgs e)
-        {
-            this.listView2.BeginUpdate();
-            
-            if (e.Column == lvwColumnSorter2.SortColumn)
-            {
-                // Inverte il verso di ordinamento se è già la colonna corrente. 
-                if (lvwColumnSorter2.Order == SortOrder.Ascending)
-                {
-                    lvwColumnSorter2.Order = SortOrder.Descending;
-                }
-                else
-                {
-                    lvwColumnSorter2.Order = SortOrder.Ascending;
-                }
-            }
-            else
-            {
-                // Imposta il numero di colonna da ordinare se si sceglie un'altra colonna
-                lvwColumnSorter2.SortColumn = e.Column;
-                lvwColumnSorter2.Order = SortOrder.Ascending;
-            }
-            // Esegue l'ordinamento
-            this.listView2.Sort();
-
-            this.listView2.EndUpdate();
-        }
-        /// <summary>
-        /// Same toggle logic for variables, using lvwColumnSorter3; Counter is column 13.
-        /// </summary>
-        private void listView3_ColumnClick(object sender, ColumnClickEventArgs e)
-        {
-            this.listView3.BeginUpdate();
-
-            if (e.Column == lvwColumnSorter3.SortColumn)
-            {
-                // Inverte il verso di ordinamento se è già la colonna corrente. 
-                if (lvwColumnSorter3.Order == SortOrder.Ascending)
-                {
-                    lvwColumnSorter3.Order = SortOrder.Descending;
-                }
-                else
-                {
-                    lvwColumnSorter3.Order = SortOrder.Ascending;
-                }
-            }
-            else
-            {
-                // Imposta il numero di colonna da ordinare se si sceglie un'altra colonna
-                lvwColumnSorter3.SortColumn = e.Column;
-                lvwColumnSorter3.Order = SortOrder.Ascending;
-            }
-            // Esegue l'ordinamento
-            this.listView3.Sort();
-
-            this.listView3.EndUpdate();
-        }
-
-        /// <summary>
-        /// Closing any way other than btOk or btAnnulla, such as the title-bar close, asks whether
-        /// to save. The answer only sets saveit, and the close still goes ahead.
-        /// </summary>
-        private void frmTasksComucazione_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            if (xButton)
-            {
-                this.saveit = MessageBox.Show(Resources.Salvare_le_modifiche, "Example Systems", MessageBoxButtons.YesNo)==DialogResult.Yes;
-            }
         }
     }
 }

@@ -28,6 +28,8 @@ namespace Configuratore
             this.listView2 = new System.Windows.Forms.ListView();
             this.tabPage3 = new System.Windows.Forms.TabPage();
             this.listView3 = new System.Windows.Forms.ListView();
+            this.btAggiungiVariabile = new System.Windows.Forms.Button();
+            this.btRimuoviVariabile = new System.Windows.Forms.Button();
             this.pnlctrl = new System.Windows.Forms.Panel();
             this.btOKSub = new System.Windows.Forms.Button();
             this.splitContainer3 = new System.Windows.Forms.SplitContainer();
@@ -163,6 +165,20 @@ namespace Configuratore
             // tabPage3
             // 
             this.tabPage3.Controls.Add(this.listView3);
+            this.tabPage3.Controls.Add(this.btAggiungiVariabile);
+            this.tabPage3.Controls.Add(this.btRimuoviVariabile);
+            // 
+            // btAggiungiVariabile
+            // 
+            this.btAggiungiVariabile.Name = "btAggiungiVariabile";
+            this.btAggiungiVariabile.Text = global::Configuratore.Properties.Resources.Aggiungi_variabile;
+            this.btAggiungiVariabile.Click += new System.EventHandler(this.addVar);
+            // 
+            // btRimuoviVariabile
+            // 
+            this.btRimuoviVariabile.Name = "btRimuoviVariabile";
+            this.btRimuoviVariabile.Text = global::Configuratore.Properties.Resources.Rimuovi_variabile;
+            this.btRimuoviVariabile.Click += new System.EventHandler(this.elimina);
             resources.ApplyResources(this.tabPage3, "tabPage3");
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.UseVisualStyleBackColor = true;

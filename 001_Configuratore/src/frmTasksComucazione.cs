@@ -57,6 +57,25 @@ namespace Configuratore
         public bool saveit = false;
         public List<SerialPort> serial;
         /// <summary>
+        /// Node kinds derived from node names. The EXT values are the external network, device,
+        /// frame and variable levels (D_ names), and COMRETE and COMTASK are central-station
+        /// connections and their protocols (C_ names). ETH, COM, USB and MPI are channel nodes, and
+        /// NULL covers the root and any unrecognised name. ANL is the analog channel node; EXTRET is
+        /// the name the button panel uses for the external network level, EXTRETE.
+        /// </summary>
+        enum nodeType{
+            NULL = -1,
+            EXTRETE = 0,
+            EXTDEV = 1,
+            EXTTRA = 2,
+            EXTVAR = 3,
+            COMRETE = 4,
+            COMTASK = 5,
+            ETH = 6, COM = 7, USB = 8, MPI = 9,
+            ANL = 10,
+            EXTRET = EXTRETE
+        }
+        /// <summary>
         /// Maps a tree node Name to its kind, testing the three-letter prefixes first and then the
         /// "D" and "C_" forms. The name must be at least three characters long, because
         /// Substring(0, 3) runs before any other test.
@@ -178,23 +197,6 @@ namespace Configuratore
         private varExt selectedVar;
         private bool skip;
 
-        private System.ComponentModel.IContainer components;
-        public System.Windows.Forms.TreeView treeView1;
-        private System.Windows.Forms.SplitContainer splitContainer1;
-        private System.Windows.Forms.SplitContainer splitContainer2;
-        private System.Windows.Forms.SplitContainer splitContainer3;
-        private System.Windows.Forms.Button btAnnulla;
-        private System.Windows.Forms.Button btOk;
-        private System.Windows.Forms.Button btOKSub;
-        private System.Windows.Forms.Panel pnlctrl;
-        private System.Windows.Forms.TabControl tabControl1;
-        private System.Windows.Forms.TabPage tabPage1;
-        private System.Windows.Forms.TabPage tabPage2;
-        private System.Windows.Forms.TabPage tabPage3;
-        private System.Windows.Forms.ListView listView1;
-        private System.Windows.Forms.ListView listView2;
-        private System.Windows.Forms.ListView listView3;
-        private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btAggiungiVariabile;
         private System.Windows.Forms.Button btRimuoviVariabile;
 
@@ -221,12 +223,12 @@ namespace Configuratore
                 // Root-level nodes are never passed to Conferma.
                 if (lastselectNode != null && lastselectNode.Level > 0)
                 {
-                    if (getNodeType(lastselectNode.Name) == nodeType.EXTTRA) //da varaible
+                    if (getNodeType(lastselectNode.Name) == frmTasksComucazione.nodeType.EXTTRA) //da varaible
                     {
                         // A frame node combined with a variable as the last kind shown means the
                         // variable child named selectedVar.sVarName is the one to pass to
                         // Conferma. If no child matches, nothing is passed.
-                        if (tipoNodo == nodeType.EXTVAR)
+                        if (tipoNodo == frmTasksComucazione.nodeType.EXTVAR)
                         {
                             int foundIndex = -1;
                             for (int i = 0; i < lastselectNode.Nodes.Count; i++)
@@ -848,5 +850,78 @@ namespace Configuratore
             }
         }
         #endregion Funzioni updateListView
+
+        /// <summary>
+        /// Same toggle logic for frames, using lvwColumnSorter2; Counter is column 5 here as well.
+        /// </summary>
+        private void listView2_ColumnClick(object sender, ColumnClickEventArgs e)
+        {
+            this.listView2.BeginUpdate();
+            
+            if (e.Column == lvwColumnSorter2.SortColumn)
+            {
+                // Inverte il verso di ordinamento se è già la colonna corrente. 
+                if (lvwColumnSorter2.Order == SortOrder.Ascending)
+                {
+                    lvwColumnSorter2.Order = SortOrder.Descending;
+                }
+                else
+                {
+                    lvwColumnSorter2.Order = SortOrder.Ascending;
+                }
+            }
+            else
+            {
+                // Imposta il numero di colonna da ordinare se si sceglie un'altra colonna
+                lvwColumnSorter2.SortColumn = e.Column;
+                lvwColumnSorter2.Order = SortOrder.Ascending;
+            }
+            // Esegue l'ordinamento
+            this.listView2.Sort();
+
+            this.listView2.EndUpdate();
+        }
+        /// <summary>
+        /// Same toggle logic for variables, using lvwColumnSorter3; Counter is column 13.
+        /// </summary>
+        private void listView3_ColumnClick(object sender, ColumnClickEventArgs e)
+        {
+            this.listView3.BeginUpdate();
+
+            if (e.Column == lvwColumnSorter3.SortColumn)
+            {
+                // Inverte il verso di ordinamento se è già la colonna corrente. 
+                if (lvwColumnSorter3.Order == SortOrder.Ascending)
+                {
+                    lvwColumnSorter3.Order = SortOrder.Descending;
+                }
+                else
+                {
+                    lvwColumnSorter3.Order = SortOrder.Ascending;
+                }
+            }
+            else
+            {
+                // Imposta il numero di colonna da ordinare se si sceglie un'altra colonna
+                lvwColumnSorter3.SortColumn = e.Column;
+                lvwColumnSorter3.Order = SortOrder.Ascending;
+            }
+            // Esegue l'ordinamento
+            this.listView3.Sort();
+
+            this.listView3.EndUpdate();
+        }
+
+        /// <summary>
+        /// Closing any way other than btOk or btAnnulla, such as the title-bar close, asks whether
+        /// to save. The answer only sets saveit, and the close still goes ahead.
+        /// </summary>
+        private void frmTasksComucazione_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (xButton)
+            {
+                this.saveit = MessageBox.Show(Resources.Salvare_le_modifiche, "Example Systems", MessageBoxButtons.YesNo)==DialogResult.Yes;
+            }
+        }
     }
 }

@@ -6,13 +6,13 @@
  * empty slots shown as Free rows. addVar and the Free-row path share the same colouring and regex
  * filter, and OK collects the selected rows into retString and retMb.
  */
-using CManager;
+using static Configuratore.CManager;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static CManager.Device;
+using static Configuratore.CManager.Device;
 using System.Text.RegularExpressions;
 
 namespace Configuratore

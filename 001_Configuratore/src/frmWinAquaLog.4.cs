@@ -8,7 +8,6 @@
  * file and calls readSamples in a loop until the remaining sample count it updates by ref reaches
  * zero. A CSV file is deleted when the final quality says the read failed.
  */
-using Configuratore.UCGestTrascinamenti;
 using Microsoft.VisualBasic;
 using System;
 using System.Data;
@@ -20,7 +19,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using VP_RT;
+using static Configuratore.VP_RT;
 
 namespace Configuratore
 {
@@ -442,7 +441,7 @@ namespace Configuratore
         {
             if (toolTip1 == null)
             {
-                System.Drawing.Point point = oDG1.Parent.PointToClient(Cursor.Position);
+                System.Drawing.Point point = oDG1.Parent.PointToClient(System.Windows.Forms.Cursor.Position);
                 toolTip1 = new ToolTip();
                 toolTip1.Show(Configuratore.Properties.Resources.Batteria_esaurita, oDG1.Parent, point);
             }
@@ -462,7 +461,7 @@ namespace Configuratore
         {
             if (toolTip2 == null)
             {
-                System.Drawing.Point point = oDG2.Parent.PointToClient(Cursor.Position);
+                System.Drawing.Point point = oDG2.Parent.PointToClient(System.Windows.Forms.Cursor.Position);
                 toolTip2 = new ToolTip();
                 toolTip2.Show(Configuratore.Properties.Resources.Errore_ADC, oDG2.Parent, point);
             }
@@ -479,7 +478,7 @@ namespace Configuratore
         {
             if (toolTip3 == null)
             {
-                System.Drawing.Point point = oDG3.Parent.PointToClient(Cursor.Position);
+                System.Drawing.Point point = oDG3.Parent.PointToClient(System.Windows.Forms.Cursor.Position);
                 toolTip3 = new ToolTip();
                 toolTip3.Show(Configuratore.Properties.Resources.Non_calibrato, oDG3.Parent, point);
             }
@@ -496,7 +495,7 @@ namespace Configuratore
         {
             if (toolTip4 == null)
             {
-                System.Drawing.Point point = oDG4.Parent.PointToClient(Cursor.Position);
+                System.Drawing.Point point = oDG4.Parent.PointToClient(System.Windows.Forms.Cursor.Position);
                 toolTip4 = new ToolTip();
                 toolTip4.Show(Configuratore.Properties.Resources.Non_inizializzato, oDG4.Parent, point);
             }
@@ -513,7 +512,7 @@ namespace Configuratore
         {
             if (toolTip5 == null)
             {
-                System.Drawing.Point point = oDG5.Parent.PointToClient(Cursor.Position);
+                System.Drawing.Point point = oDG5.Parent.PointToClient(System.Windows.Forms.Cursor.Position);
                 toolTip5 = new ToolTip();
                 toolTip5.Show(Configuratore.Properties.Resources.Errore_HW, oDG5.Parent, point);
             }
@@ -530,7 +529,7 @@ namespace Configuratore
         {
             if (toolTip6 == null)
             {
-                System.Drawing.Point point = oDG6.Parent.PointToClient(Cursor.Position);
+                System.Drawing.Point point = oDG6.Parent.PointToClient(System.Windows.Forms.Cursor.Position);
                 toolTip6 = new ToolTip();
                 toolTip6.Show(Configuratore.Properties.Resources.Contatori_fuori_freq, oDG6.Parent, point);
             }
@@ -847,7 +846,7 @@ namespace Configuratore
         {
             if (toolTipSLEEP == null)
             {
-                System.Drawing.Point point = oSLEEP.Parent.PointToClient(Cursor.Position);
+                System.Drawing.Point point = oSLEEP.Parent.PointToClient(System.Windows.Forms.Cursor.Position);
                 toolTipSLEEP = new ToolTip();
                 toolTipSLEEP.Show("Sleep", oSLEEP.Parent, point);
             }

@@ -17,12 +17,10 @@ using System.Runtime;
 using System.Reflection;
 using System.Linq;
 using System.Globalization;
-using CommLayerSimple;
+using static Configuratore.CommLayerSimple;
 using Configuratore.Properties;
-using CManager;
+using static Configuratore.CManager;
 using System.Deployment.Application;
-using CManager.Quadri;
-using CManager.wclCommunication;
 
 namespace Configuratore
 {

@@ -80,6 +80,7 @@ namespace wclCommon
   {
     skDefault,
     skNone,
+    mskLock = skDefault, // the broadcaster's default name for skDefault
   };
 
   public delegate void wclMessageEvent(wclMessage Message);
