@@ -260,7 +260,7 @@ namespace Configuratore
             /// branches test the same flag, so each lookup adds a found variable at most once, but
             /// a variable referenced from several entries or levels is passed to Add each time.
             /// </summary>
-            public CListVar listSubVarsReadWrite(CListVar arrvar, bool read, bool onlythislevel = false)
+            public CListVar listSubVarsReadWrite(CListVar arrvar, bool read = true, bool onlythislevel = false)
             {
                 CListVar ret = arrvar.cloneEmpty();
 
@@ -310,7 +310,7 @@ namespace Configuratore
             /// Returns at the first variable found with the requested flag, checking this level
             /// before any child.
             /// </summary>
-            public bool hasSubVarsReadWrite(CListVar arrvar, bool read, bool onlythislevel=false, bool jollyChar = false)
+            public bool hasSubVarsReadWrite(CListVar arrvar, bool read = true, bool onlythislevel=false, bool jollyChar = false)
             {
                 bool ret = false;
 

@@ -52,6 +52,11 @@ namespace Configuratore
             TTC_RADIOMODEM,
             TTC_P2P_TCPIP,
             TTC_GPRS_DIALUP,
+            /// <summary>
+            /// Number of task types above; TTC_VUOTO is the empty task (TTC_NONE).
+            /// </summary>
+            TTC_MAXNUM,
+            TTC_VUOTO = TTC_NONE,
         }
 
 

@@ -153,6 +153,13 @@ namespace Configuratore
                 TRE_EXT_POT,
                 TRE_EXT_DEDIMPFC2,
                 TRE_EXT_GOLEM0,
+                /// <summary>
+                /// Number of network types above (numProtocol); the two types after it are not
+                /// implemented in this version and no network takes them.
+                /// </summary>
+                TRE_EXT_NUM_MAX,
+                TRE_EXT_EQUIPMENTCOMBOX,
+                TRE_EXT_I2CPOWERO3C_MASTER_485,
             }
 
             /// <summary>

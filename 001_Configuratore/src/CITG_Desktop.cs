@@ -1,4 +1,5 @@
 using System;
+using static Configuratore.CUtilityDesktop;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;

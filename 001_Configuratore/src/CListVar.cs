@@ -27,6 +27,13 @@ namespace Configuratore
     public class CListVar : List<Variabile>
     {
         /// <summary>
+        /// Classe della variabile come la restituisce CMappatore.isSys_Var_Attr_Unmapp_Deriv_CntD
+        /// (0 sistema, 1 normale, 2 area attributi, 3 non mappata, 4 derivata, 5 derivata da contatore);
+        /// ATTRIBUTO_FISICO non è restituita dal classificatore.
+        /// </summary>
+        public enum ENormalAttrUnmapSysvar { VAR_SISTEMA = 0, VAR_NORMALE = 1, ATTRIBUTO_LOGICO = 2, ATTRIBUTO_MAPPATA = 3, ATTRIBUTO_DERIVATA = 4, ATTRIBUTO_DERIVATO_VIRTUALE = 5, ATTRIBUTO_FISICO = 6 };
+
+        /// <summary>
         /// Address map for the current device, set by regenMap or copied by the clone methods. The
         /// parameterless constructor leaves it null, and Add, the address searches and
         /// reduceToFisic all read it.

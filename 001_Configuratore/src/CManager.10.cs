@@ -34,12 +34,12 @@ namespace Configuratore
             /// <returns>Ritorna il dispositivo con le variabili dal database</returns>
             public Device readJZ(ref CSQLGlobal m_clsDBManager, int nId)
             {
-                // Reads the DEVCFG record for this device's nID, turns its text back into JSON
+                // Reads the JZ record (FileId.JZ) for this device's nID, turns its text back into JSON
                 // with MBroker.DecriptDeZipString2 and deserializes it into a new Device.
                 try
                 {
                     //********************READ FILE FROM DB =****************
-                    string a = CManager.FileReadOnDBHex(ref m_clsDBManager, nID, (int)ClsIcarusUtils.DBRecType.DEVCFG);
+                    string a = CManager.FileReadOnDBHex(ref m_clsDBManager, nID, (int)FileId.JZ);
 
                     if (!string.IsNullOrWhiteSpace(a))
                     {

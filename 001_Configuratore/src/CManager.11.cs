@@ -408,17 +408,17 @@ namespace Configuratore
                                 }
                             }
 
-                            // The call without the flag feeds the read page, and the call with
+                            // The call with true feeds the read page, and the call with
                             // false feeds the write page. Each builds its own "Main" table, or one
                             // named after the block when the name contains "Gruppo ".
-                            if (block.hasSubVarsReadWrite(arrVar))
+                            if (block.hasSubVarsReadWrite(arrVar, true))
                             {
                                 tableMain = new CTable();
                                 tableMain.pnTipo = 1;
                                 tableMain.pnColonne = 3;
                                 tableMain.psNome = "Main";
                                 if (block.nome.Contains("Gruppo ")) tableMain.psNome = block.nome;
-                                foreach (var item in block.listSubVarsReadWrite(arrVar))
+                                foreach (var item in block.listSubVarsReadWrite(arrVar, true))
                                 {
                                     // Listed variables are removed from the absent list. They are
                                     // also mirrored into whatever tableMainIstant currently holds:

@@ -402,7 +402,7 @@ public static void GetAquaCom(CSQLGlobal m_clsDBManager, int nID_Rtu, out CAquaC
 
 }
 
-public static void ReadAquaCommFromRecord(CSQLGlobalDataReader rdr, out CAquaComm clsAquaComm, CManager.Device dev)
+public static void ReadAquaCommFromRecord(CSQLGlobalDataReader rdr, out CAquaComm clsAquaComm, CManager.Device dev = null)
 {
 	clsAquaComm = new CAquaComm();
 			clsAquaComm.lSecOFF = (int)CSQLGlobalDataReader.CReader.Int32(rdr, "lSecON");

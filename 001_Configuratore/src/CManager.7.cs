@@ -3,7 +3,8 @@
  * constructor runs first, then this body fills every setting with a fixed starting value: network,
  * firewall, DDNS and routes, working hours, location, remote display, SMS limits and time offsets.
  * The lists, the communication object and the variable list are created empty, so a caller fills
- * them after construction.
+ * them after construction. The fields block and the parameterless Device() below come from the
+ * older piece CManager.4.2.cs (left out of the build); Json.NET and ClientRB use Device().
  */
 using System;
 using System.Windows;

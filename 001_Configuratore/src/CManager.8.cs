@@ -208,7 +208,7 @@ namespace Configuratore
                 this.dtSaveOnDB = new DateTime(2020, 1, 1);
                 aquaComm = new CAquaComm();
                 // The new variable list is built with this device as its owner.
-                arrVar = new CManager.CListVar(this);
+                arrVar = new CListVar(this);
                 this.azioniAlm = new List<Azioni_Allarme>();
                 this.pcolComunicazioni = new List<CComunicazione>();
                 this.pcolRetiExt = new List<CExtDevice.CReteExt>();
@@ -228,7 +228,7 @@ namespace Configuratore
                 query += " ID_DEVICE=" + this.nID.ToString();
                 m_clsDBManager.ExecuteNonQuery(query);
             }
-            public void insert_Device_Log(ref CSQLGlobal m_clsDBManager, codiceLog cod, string message)
+            public void insert_Device_Log(ref CSQLGlobal m_clsDBManager, codiceLog cod, string message = "")
             {
                 // For the send and read codes listed in canBeFromLocalRaibow, the message is
                 // prefixed with its origin, which is found by scanning the call stack. All other
@@ -253,7 +253,7 @@ namespace Configuratore
             /// <param name="idDev">id della device</param>
             /// <param name="cod">tipo azione di log</param>
             /// <param name="message">messaggio da loggare</param>
-            static public void insert_Device_Log(ref CSQLGlobal m_clsDBManager, int idDev, codiceLog cod, string message)
+            static public void insert_Device_Log(ref CSQLGlobal m_clsDBManager, int idDev, codiceLog cod, string message = "")
             {
                 // The Omnia call here gets no device ids: idDev is appended to the message text,
                 // and -1 is passed for both id arguments.

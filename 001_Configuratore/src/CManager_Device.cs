@@ -135,7 +135,7 @@ namespace Configuratore
                 // This follows the same rebuild pattern as the communications: an empty list when
                 // the source has none, and null entries dropped before each remaining network is
                 // cloned.
-                devDest.pcolRetiExt = new List<CManager.CExtDevice.CReteExt>();
+                devDest.pcolRetiExt = new List<CExtDevice.CReteExt>();
                 if (devSource.pcolRetiExt != null) {
                     for (int i = 0; i < devSource.pcolRetiExt.Count; i++) {
                         if (devSource.pcolRetiExt[i] != null) {

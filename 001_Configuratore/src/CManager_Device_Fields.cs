@@ -92,6 +92,38 @@ namespace Configuratore
                 us3_EnableDisable = 10,     // versioni
             }
 
+            /// <summary>
+            /// Modbus address (Variabile.nAddr) of the variables drawn on the live chart, as the
+            /// live console reads them: AI channels 0-6 and 18-24 (frmWinAquaLog.3 publishes
+            /// channel i under AI address i), totals from 9160 published as CNT 970 + 2 x position,
+            /// monitored flows as FV 6032 + 2 x position.
+            /// </summary>
+            public enum code
+            {
+                pressure_1 = 0,
+                pressure_2 = 1,
+                pressure_3 = 2,
+                analog_1 = 3,
+                analog_2 = 4,
+                analog_3 = 5,
+                liquid_press = 6,
+                test_flow_tot_l = 970,
+                tot_flow_tot_l = 972,
+                compl_flow_tot_l = 974,
+                tot_rush_tot_l = 976,
+                pump_ton_l = 978,
+                hours_l = 980,
+                mon_adot1 = 6032,
+                mon_adot2 = 6034,
+                analog_8 = 18,
+                analog_9 = 19,
+                analog_10 = 20,
+                analog_11 = 21,
+                analog_12 = 22,
+                analog_13 = 23,
+                level_l = 24,
+            }
+
             #endregion
 
             #region fields
@@ -226,7 +258,87 @@ namespace Configuratore
             public Dictionary<int, string> listaMorsettiAIConfigurati = new Dictionary<int, string>();
             public List<int> listaMorsettiCNTNonConfigurati = new List<int>();
 
+            /// <summary>
+            /// Guards the swap of pcolRetiExt when the external networks are read (CManager.10).
+            /// </summary>
+            private readonly object _retiExtSync = new object();
+
             #endregion
+
+            /// <summary>
+            /// IEC 60870-5-104 address (IOA) of a variable. On the SB path the 104 parameters give,
+            /// per group, the first Modbus address (..._BASE), the group size (...size..._BASE) and
+            /// the first IOA (..._EXT): analogs take two registers each (measure M_ME, set point
+            /// C_SE), digitals one coil each (status M_SP, command C_SC), the same offsets
+            /// CManager.setConfigFrom_json_ITG uses. Without the parameters (AQL path) the IOA is
+            /// the Modbus address. A variable in both a read and a write group gets both IOAs,
+            /// labelled "R: a / W: b" when withLabels is set, "a/b" otherwise; outside every
+            /// group the result is empty.
+            /// </summary>
+            public string getString_iec_104(bool withLabels, Variabile v, ref Mapping104 m104)
+            {
+                if (m104 == null || !m104.Is104 || v == null)
+                    return string.Empty;
+                int addr = CMappatore.realMbAddress(v.varTypeLogic, v.lMBAddr, 0);
+                if (m104.vp104 == null)
+                    return addr.ToString();
+
+                long read = -1, write = -1;
+                if (!v.isDigital())
+                {
+                    read = ioa104(m104, addr, Mapping104.adVal.hr1stM_ME_NC_BASE, Mapping104.adVal.hrsizeM_ME_NC_BASE, Mapping104.adVal.hr1stM_ME_EXT, 2, 6 * 128);
+                    write = ioa104(m104, addr, Mapping104.adVal.hr1stC_SE_NC_BASE, Mapping104.adVal.hrsizeC_SE_NC_BASE, Mapping104.adVal.hr1stC_SE_EXT, 2, 256);
+                }
+                else
+                {
+                    read = ioa104(m104, v.lMBAddr, Mapping104.adVal.co1stM_SP_NA_BASE, Mapping104.adVal.cosizeM_SP_NA_BASE, Mapping104.adVal.co1stM_SP_EXT, 1, 7 * 256);
+                    write = ioa104(m104, v.lMBAddr, Mapping104.adVal.co1stC_SC_NA_BASE, Mapping104.adVal.cosizeC_SC_NA_BASE, Mapping104.adVal.co1stC_SC_EXT, 1, 3 * 256);
+                }
+                if (read >= 0 && write >= 0)
+                    return withLabels ? "R: " + read.ToString() + " / W: " + write.ToString() : read.ToString() + "/" + write.ToString();
+                if (read >= 0)
+                    return read.ToString();
+                if (write >= 0)
+                    return write.ToString();
+                return string.Empty;
+            }
+
+            /// <summary>
+            /// IOA of addr in one group, or -1 when addr is outside it; a group size of 0 means the
+            /// default size maxLen.
+            /// </summary>
+            private static long ioa104(Mapping104 m104, int addr, Mapping104.adVal first, Mapping104.adVal size, Mapping104.adVal firstIoa, int step, int maxLen)
+            {
+                long b, n, ioa;
+                if (!m104.vp104.TryGetValue(first, out b))
+                    return -1;
+                if (!m104.vp104.TryGetValue(size, out n) || n <= 0)
+                    n = maxLen;
+                m104.vp104.TryGetValue(firstIoa, out ioa);
+                long idx = addr - b;
+                if (idx < 0 || idx % step != 0 || idx / step >= n)
+                    return -1;
+                return ioa + idx / step;
+            }
+
+            /// <summary>
+            /// The unit's configuration parameters min..max as VIS parameters, for the parameter
+            /// panels (PRITAZO.getParamVIS on this unit).
+            /// </summary>
+            public VisPar[] getParamVIS(int min, int max)
+            {
+                Device d = this;
+                return PRITAZO.getParamVIS(ref d, min, max);
+            }
+
+            /// <summary>
+            /// Writes back the VIS parameters min..max edited on a panel (PRITAZO.setParamVIS).
+            /// </summary>
+            public void setParamVIS(VisPar[] visPar, int min, int max)
+            {
+                Device d = this;
+                PRITAZO.setParamVIS(ref d, visPar, min, max);
+            }
 
             /// <summary>
             /// Same date prefix as the other SB Modbus checks (secure 85, SNAM 87): LORVATOR over

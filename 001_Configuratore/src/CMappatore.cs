@@ -1408,7 +1408,11 @@ namespace Configuratore
             /// <summary>
             /// NONE is -1, apart from the four real areas numbered from 0.
             /// </summary>
-            NONE=-1, IS=0, IR=1, CO=2, HR=3
+            NONE=-1, IS=0, IR=1, CO=2, HR=3,
+            /// <summary>
+            /// Bit memory area, addressed bit by bit like CO; no variable of this version maps to it.
+            /// </summary>
+            BM=4
     };
 
         /// <summary>

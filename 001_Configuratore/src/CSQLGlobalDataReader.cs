@@ -7,9 +7,9 @@
  * forwards typed field reads to per-engine helpers, while CWriter builds SQL literal text and
  * picks MySQL or T-SQL quoting from a CSQLGlobal. Callers finish with Close or Dispose.
  */
-using CSqlDBManager;
-using CSqlMySqlManager;
-using CSqlOleManager;
+using static Configuratore.CSqlDBManager;
+using static Configuratore.CSqlMySqlManager;
+using static Configuratore.CSqlOleManager;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -16,7 +16,7 @@ using System.Drawing.Drawing2D;
 
 namespace Configuratore
 {
-    public static class CUtility
+    public static partial class CUtility
     {
         /// <summary>
         /// Returns true only when stemp ends on a field that is not readonly and whose name

@@ -62,7 +62,7 @@ namespace Configuratore
             catch (Exception ex) { Logger.Log(MethodBase.GetCurrentMethod(), ex); MessageBox.Show(Configuratore.Properties.Resources.Errore + " " + file + " ex:" + ex.Message + "\r\n"); }
         }
 
-        public static void istructionCloneXls(object parDev, string starter = "", bool sostituisci = false)
+        public static void istructionCloneXls(object parDev, string starter = "", bool Sostituisci = false)
         {
             string strSole = String.Empty;
             if (String.IsNullOrEmpty(starter))
@@ -71,7 +71,7 @@ namespace Configuratore
                 strSole += Configuratore.Properties.Resources._1_Creare_un_file_excel_con_un;
                 strSole += Configuratore.Properties.Resources._2_Creare_una_riga_di_intestaz;
             }
-            strSole += fillIstructionCloneXls(parDev, "", sostituisci);
+            strSole += fillIstructionCloneXls(parDev, "", Sostituisci);
             var myfrmText = new frmText();
             myfrmText.strText = strSole;
             myfrmText.ShowDialog();

@@ -1382,35 +1382,6 @@ public class CVariabile : IComparable<CVariabile>
     return 0;
   }
 
-  public int CalcolaLogicAddrEsteso() {
-    int logicHiWord = 0;
-    int logicLoWord = lMBAddr % OFFS_HI_WORD;
-
-    switch (varTypeLogic) {
-    case ECanTypeLog.AI: logicHiWord = 0; break;
-    case ECanTypeLog.DI: logicHiWord = 100; break;
-    case ECanTypeLog.CNT: logicHiWord = 200; break;
-    case ECanTypeLog.DO: logicHiWord = 300 + (lMBAddr / OFFS_HI_WORD); break;
-    case ECanTypeLog.AO: logicHiWord = 400; break;
-    case ECanTypeLog.FV: logicHiWord = 500 + (lMBAddr / OFFS_HI_WORD); break;
-    case ECanTypeLog.LV: logicHiWord = 600 + (lMBAddr / OFFS_HI_WORD); break;
-    case ECanTypeLog.BV: logicHiWord = 700 + (lMBAddr / OFFS_HI_WORD); break;
-    case ECanTypeLog.ED:
-      if (psParam.ED.pnEdDatiStarbox == EDSBVar.LV) {
-        logicHiWord = 600 + (lMBAddr / OFFS_HI_WORD);
-      }
-      else if (psParam.ED.pnEdDatiStarbox == EDSBVar.FV) {
-        logicHiWord = 500 + (lMBAddr / OFFS_HI_WORD);
-      }
-      else if (psParam.ED.pnEdDatiStarbox == EDSBVar.BV) {
-        logicHiWord = 700 + (lMBAddr / OFFS_HI_WORD);
-      }
-      break;
-    default: logicHiWord = 0; break;
-    }
-    return logicLoWord + (logicHiWord * OFFS_HI_WORD);
-  }
-
   public string GetNomeTipo() {
     return GetNomeTipo(varTypeLogic);
   }

@@ -8,8 +8,6 @@
  * psParam.CNT.derived, which checkRitAlarm, nHist and clone walk through, while writeVar and
  * readVar move descriptions, units, security level and state labels to and from XML.
  */
-using Configuratore.Classi.Commesse;
-using Configuratore.Code.FlowMeter;
 using System;
 using System.Reflection;
 using System.Web;
@@ -2611,6 +2609,18 @@ namespace Configuratore
     /// </summary>
     public int lMBAddr = 0;
     /// <summary>
+    /// Indirizzo Modbus della variabile (lo stesso di lMBAddr)
+    /// </summary>
+    public int nAddr { get { return lMBAddr; } }
+    /// <summary>
+    /// Nome della variabile come lo riportano i blocchi (varBlock.psvarName), cioè sTag
+    /// </summary>
+    public string psvarName { get { return sTag; } }
+    /// <summary>
+    /// Classi restituite da CMappatore.isSys_Var_Attr_Unmapp_Deriv_CntD
+    /// </summary>
+    public enum eSystem_Gen_Deriv_Attr_Unm { Generic = 0, Modified = 1, Unmapped = 3, Derived = 4 };
+    /// <summary>
     /// Variabile di stringa che contiene la "descrizione" dell'ingresso
     /// </summary>
     public string sDescrizione = string.Empty;
@@ -3137,6 +3147,45 @@ namespace Configuratore
         }
       }
       return log2 + logicNumber;
+    }
+
+    /// <summary>
+    /// Indirizzo logico esteso: parola bassa lMBAddr % 65536, parola alta 100 per tipo (AI 0, DI 100,
+    /// CNT 200, DO 300, AO 400, FV 500, LV 600, BV 700, ED secondo pnEdDatiStarbox) più l'eventuale
+    /// parte alta di lMBAddr per DO, FV, LV, BV ed ED.
+    /// </summary>
+    public int CalcolaLogicAddrEsteso()
+    {
+      int logicHiWord = 0;
+      int logicLoWord = lMBAddr % OFFS_HI_WORD;
+
+      switch (varTypeLogic)
+      {
+        case ECanTypeLog.AI: logicHiWord = 0; break;
+        case ECanTypeLog.DI: logicHiWord = 100; break;
+        case ECanTypeLog.CNT: logicHiWord = 200; break;
+        case ECanTypeLog.DO: logicHiWord = 300 + (lMBAddr / OFFS_HI_WORD); break;
+        case ECanTypeLog.AO: logicHiWord = 400; break;
+        case ECanTypeLog.FV: logicHiWord = 500 + (lMBAddr / OFFS_HI_WORD); break;
+        case ECanTypeLog.LV: logicHiWord = 600 + (lMBAddr / OFFS_HI_WORD); break;
+        case ECanTypeLog.BV: logicHiWord = 700 + (lMBAddr / OFFS_HI_WORD); break;
+        case ECanTypeLog.ED:
+          if (psParam.ED.pnEdDatiStarbox == EDSBVar.LV)
+          {
+            logicHiWord = 600 + (lMBAddr / OFFS_HI_WORD);
+          }
+          else if (psParam.ED.pnEdDatiStarbox == EDSBVar.FV)
+          {
+            logicHiWord = 500 + (lMBAddr / OFFS_HI_WORD);
+          }
+          else if (psParam.ED.pnEdDatiStarbox == EDSBVar.BV)
+          {
+            logicHiWord = 700 + (lMBAddr / OFFS_HI_WORD);
+          }
+          break;
+        default: logicHiWord = 0; break;
+      }
+      return logicLoWord + (logicHiWord * OFFS_HI_WORD);
     }
 
     public string GetNomeTipo()

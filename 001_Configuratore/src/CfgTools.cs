@@ -31,7 +31,9 @@ namespace Configuratore {
         /// </summary>
         public enum STATO : byte
         {
-            NEW = 0, STEP = 1, SUCCESS = 2, CANCEL = 4, SMS_TO_SEND = 10, OUTGOING = 20
+            NEW = 0, STEP = 1, SUCCESS = 2, CANCEL = 4, SMS_TO_SEND = 10, OUTGOING = 20,
+            WAIT = NEW,     // in attesa
+            DONE = SUCCESS  // concluso
         }
         
         /// <summary>

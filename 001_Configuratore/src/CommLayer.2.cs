@@ -433,6 +433,9 @@ namespace Configuratore
 		public int Receive(byte[] Buf, int offset, int count)
 		{
 			int n = 0;
+			// Mono never raises DataReceived: bytes waiting on the serial port are queued here.
+			if (m_Layer == Layertype.SERIALCOM && m_serialPort != null && m_serialPort.IsOpen && m_serialPort.BytesToRead > 0)
+				DataReceviedHandler(m_serialPort, null);
 			m_rxLock.WaitOne();
 			try
 			{

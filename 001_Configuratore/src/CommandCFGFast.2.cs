@@ -365,7 +365,7 @@ namespace Configuratore
         static public byte[] FillOtherparamAcquaBit(CManager.Device currentUnit, int index)
         {
             byte[] DatiScrittura = new byte[2];
-            if (currentUnit.PCfunzione == index) DatiScrittura[0] = 0xFF;
+            if ((int)currentUnit.PCfunzione == index) DatiScrittura[0] = 0xFF;
             return DatiScrittura;
         }
 
@@ -447,12 +447,12 @@ namespace Configuratore
         /// </summary>
         static public void AnalizzaparamAcquaBit(byte[] arraydati, ref CManager.Device currrentUnit)
         {
-            currrentUnit.PCfunzione = 0;
+            currrentUnit.PCfunzione = (CManager.Device.E_PCFUNZIONE)0;
 
-            if ((arraydati[0] & (char)1) != 0) { currrentUnit.PCfunzione = 0; return; }
-            if ((arraydati[0] & (char)2) != 0) { currrentUnit.PCfunzione = 1; return; }
-            if ((arraydati[0] & (char)4) != 0) { currrentUnit.PCfunzione = 2; return; }
-            if ((arraydati[0] & (char)8) != 0) { currrentUnit.PCfunzione = 3; return; }
+            if ((arraydati[0] & (char)1) != 0) { currrentUnit.PCfunzione = (CManager.Device.E_PCFUNZIONE)0; return; }
+            if ((arraydati[0] & (char)2) != 0) { currrentUnit.PCfunzione = (CManager.Device.E_PCFUNZIONE)1; return; }
+            if ((arraydati[0] & (char)4) != 0) { currrentUnit.PCfunzione = (CManager.Device.E_PCFUNZIONE)2; return; }
+            if ((arraydati[0] & (char)8) != 0) { currrentUnit.PCfunzione = (CManager.Device.E_PCFUNZIONE)3; return; }
         }
     }
 }

@@ -61,7 +61,7 @@ namespace Configuratore
                     pccomm.peTipoTask = (CComunicazione.ETipoTaskComm)(Bytes2ToUnsingInt(arraydati[plStart + 4], arraydati[plStart + 3]));
 
                     //for local ,modem, radiomodem,gprsdialup
-                    if ((pccomm.peTipoTask == CComunicazione.ETipoTaskComm.TTC_LOCAL)
+                    if ((pccomm.peTipoTask == CComunicazione.ETipoTaskComm.TTC_P2P_SERIALE)
                         || (pccomm.peTipoTask == CComunicazione.ETipoTaskComm.TTC_MODEM_COMMUTATA)
                         || (pccomm.peTipoTask == CComunicazione.ETipoTaskComm.TTC_MODEM_DEDICATA)
                         || (pccomm.peTipoTask == CComunicazione.ETipoTaskComm.TTC_RADIOMODEM)
@@ -203,7 +203,7 @@ namespace Configuratore
                     }
 
 
-                    if (pccomm.peTipoTask == CComunicazione.ETipoTaskComm.TTC_LOCAL)
+                    if (pccomm.peTipoTask == CComunicazione.ETipoTaskComm.TTC_P2P_SERIALE)
                     {
                         lenTaskTmp = 8;
                     }

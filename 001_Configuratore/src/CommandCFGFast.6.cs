@@ -58,7 +58,7 @@ namespace Configuratore
 
 
                if (rete.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7USB ||
-                  rete.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_NULLO ||
+                  rete.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_NONE ||
                   rete.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_ASCII ||
                   rete.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_M_BUSDEV ||
                   rete.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_STECAGRIDDEV ||
@@ -488,12 +488,12 @@ namespace Configuratore
                               posdato += 2;
                               if (rete.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_DLMS)
                               {
-                                 vare = new CExtDevice.varExt(gcCurrentUnit.arrVar, ss, false, CVariabile.EDSBVar.FV);
+                                 vare = new CExtDevice.varExt(gcCurrentUnit.arrVar, ss, gcCurrentUnit, false, CVariabile.EDSBVar.FV);
                                  posdato += 2;
                               }
                               else
                               {
-                                 vare = new CExtDevice.varExt(gcCurrentUnit.arrVar, ss,
+                                 vare = new CExtDevice.varExt(gcCurrentUnit.arrVar, ss, gcCurrentUnit,
                                     Bytes2ToUnsingInt(arraydati[posdato + 1], arraydati[posdato]),
                                     Bytes2ToUnsingInt(arraydati[posdato + 3], arraydati[posdato + 2]),
                                     false,
@@ -611,7 +611,7 @@ namespace Configuratore
                               }
                               posdato += 2;
 
-                              vare = new CExtDevice.varExt(gcCurrentUnit.arrVar, ss,
+                              vare = new CExtDevice.varExt(gcCurrentUnit.arrVar, ss, gcCurrentUnit,
                               Bytes2ToUnsingInt(arraydati[posdato + 1], arraydati[posdato]),
                               Bytes2ToUnsingInt(arraydati[posdato + 3], arraydati[posdato + 2]),
                               false,
@@ -681,10 +681,10 @@ namespace Configuratore
                                     break;
                                  }
                               }
-                              vare = new CExtDevice.varExt(gcCurrentUnit.arrVar, ss, false, CVariabile.EDSBVar.FV);
+                              vare = new CExtDevice.varExt(gcCurrentUnit.arrVar, ss, gcCurrentUnit, false, CVariabile.EDSBVar.FV);
                               posdato += 2;
 
-                              vare = new CExtDevice.varExt(gcCurrentUnit.arrVar, ss,
+                              vare = new CExtDevice.varExt(gcCurrentUnit.arrVar, ss, gcCurrentUnit,
                                  Bytes2ToUnsingInt(arraydati[posdato + 1], arraydati[posdato]),
                                  0,
                                  false,
@@ -742,8 +742,8 @@ namespace Configuratore
                             {
                                 if (ehT.type == CVariabile.EHistType.EXT)
                                 {
-                                    CMappatore.setIndirizzo(CMappatore.realMbAddress(var.varTypeLogic, var.lMBAddr, 0), CMappatore.LogicTypeTostringArea(var.varTypeLogic, var.psParam.ED.pnEdDatiStarbox));
-                                    if (traleng == CMappatore.numeroStorico[discard])
+                                    gcCurrentUnit.arrVar.cMap.setIndirizzo(CMappatore.realMbAddress(var.varTypeLogic, var.lMBAddr, 0), CMappatore.LogicTypeTostringArea(var.varTypeLogic, var.psParam.ED.pnEdDatiStarbox));
+                                    if (traleng == gcCurrentUnit.arrVar.cMap.numeroStorico[discard])
                                     {
                                             ed.psOther = ed.psOther + var.sTag.Trim(' ') + "|";
                                             discard = -2; /* se e' -2 devo uscire dal ciclo esterno*/
@@ -792,7 +792,7 @@ namespace Configuratore
                                  }
                               }
                               posdato += 2;
-                              vare = new CExtDevice.varExt(gcCurrentUnit.arrVar, ss,
+                              vare = new CExtDevice.varExt(gcCurrentUnit.arrVar, ss, gcCurrentUnit,
                                  Bytes2ToUnsingInt(arraydati[posdato + 1], arraydati[posdato]),
                                  0,
                                  false,
@@ -861,7 +861,7 @@ namespace Configuratore
                                  }
                               }
                               posdato += 2;
-                              vare = new CExtDevice.varExt(gcCurrentUnit.arrVar, ss,
+                              vare = new CExtDevice.varExt(gcCurrentUnit.arrVar, ss, gcCurrentUnit,
                                  Bytes2ToUnsingInt(arraydati[posdato + 1], arraydati[posdato]),
                                  0,
                                  false,

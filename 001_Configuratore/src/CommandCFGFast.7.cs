@@ -75,7 +75,7 @@ namespace Configuratore
                     k1 = i;
 
                     // fare lunghezza
-                    if (netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7USB | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_LTW77 | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MODBUS | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_ASCII | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_M_BUSDEV | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_STECAGRIDDEV | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_SUNMASTER | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_AS511 | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_SMRCPL | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_OMRON_HOSTLINK | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_REGAS | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_OMRON_FINS | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_AURORA_POWERONE | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_DLMS | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_POWERONE | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_SEPAM | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TYTRONIC | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_AREVA | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_DIALUP | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TCP | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TCP_INC | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7PLC | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7TCP_SIMPLE | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7MPI | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_SNMP | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_TCPSOLUTRONIC | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_SUNDOG | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_IEC6205621ISKRA | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_ITRON)
+                    if (netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7USB | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_LTW77 | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_RTU | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_ASCII | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_M_BUSDEV | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_STECAGRIDDEV | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_SUNMASTER | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_AS511 | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_SMRCPL | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_OMRON_HOSTLINK | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_REGAS | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_OMRON_FINS | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_AURORA_POWERONE | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_DLMS | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_POWERONE | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_SEPAM | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TYTRONIC | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_AREVA | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_DIALUP | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TCP | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TCP_INC | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7PLC | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7TCP_SIMPLE | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7MPI | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_SNMP | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_TCPSOLUTRONIC | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_SUNDOG | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_IEC6205621ISKRA | netExt.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_ITRON)
                     {
                         // Lunghezza
                         lenAll = 6;
@@ -811,8 +811,8 @@ namespace Configuratore
                                                 if (s.Trim(' ') == varx.sTag.Trim(' '))
                                                 {
                                                     num_var = psvar;
-                                                    CMappatore.setIndirizzo(CMappatore.realMbAddress(varx.varTypeLogic, varx.lMBAddr, 0), CMappatore.LogicTypeTostringArea(varx.varTypeLogic, varx.psParam.ED.pnEdDatiStarbox));
-                                                    dec = CMappatore.numeroStorico[0];
+                                                    gcCurrentUnit.arrVar.cMap.setIndirizzo(CMappatore.realMbAddress(varx.varTypeLogic, varx.lMBAddr, 0), CMappatore.LogicTypeTostringArea(varx.varTypeLogic, varx.psParam.ED.pnEdDatiStarbox));
+                                                    dec = gcCurrentUnit.arrVar.cMap.numeroStorico[0];
                                                     break;
                                                 }
                                             }
@@ -1305,13 +1305,13 @@ namespace Configuratore
                                     if (s.Trim(' ') == varx.sTag.Trim(' '))
                                     {
                                         psvar = 0;
-                                        CMappatore.setIndirizzo(CMappatore.realMbAddress(varx.varTypeLogic, varx.lMBAddr, 0), CMappatore.LogicTypeTostringArea(varx.varTypeLogic, varx.psParam.ED.pnEdDatiStarbox));
+                                        gcCurrentUnit.arrVar.cMap.setIndirizzo(CMappatore.realMbAddress(varx.varTypeLogic, varx.lMBAddr, 0), CMappatore.LogicTypeTostringArea(varx.varTypeLogic, varx.psParam.ED.pnEdDatiStarbox));
 
                                         foreach (CVariabile.PSHist storice in varx.psHist)
                                         {
                                             if (storice.type == CVariabile.EHistType.EXT)
                                             {
-                                                UnsingIntTo2Bytes(CMappatore.numeroStorico[psvar], out b1, out b2);
+                                                UnsingIntTo2Bytes(gcCurrentUnit.arrVar.cMap.numeroStorico[psvar], out b1, out b2);
                                                 psvar = -2;
                                                 break;
                                             }

@@ -265,6 +265,7 @@ namespace Configuratore
             int step = 0;
             try
             {
+                CMappatore cMap = gcCurrentUnit.arrVar.cMap ?? new CMappatore(gcCurrentUnit);
                 oByte = null;
                 oCoByte = null;
                 oByteHRMB = null;
@@ -292,7 +293,7 @@ namespace Configuratore
 
                 foreach (CManager.Variabile item in gcCurrentUnit.arrVar)
                 {
-                    if (item.isPresettable())
+                    if (item.isPresettable(gcCurrentUnit))
                     {
                         if (!item.isDigital())
                         {
@@ -338,13 +339,13 @@ namespace Configuratore
                             oCoByte[item.lMBAddr - 1325] = Convert.ToByte((item.fPreset == 0 ? 0 : 1));
                         }
                     }
-                    if (item.bAllarme && CMappatore.setIndirizzo(CMappatore.realMbAddress(item.varTypeLogic, item.lMBAddr, 0), CMappatore.LogicTypeTostringArea(item.varTypeLogic, item.psParam.ED.pnEdDatiStarbox)) >= 0)
+                    if (item.bAllarme && cMap.setIndirizzo(CMappatore.realMbAddress(item.varTypeLogic, item.lMBAddr, 0), CMappatore.LogicTypeTostringArea(item.varTypeLogic, item.psParam.ED.pnEdDatiStarbox)) >= 0)
                     {
-                        oCoByteALM = new byte[CMappatore.lunghezzaCO + 1];
-                        oByteHRMB = new byte[CMappatore.lunghezzaHR * 2 + 1];
+                        oCoByteALM = new byte[cMap.lunghezzaCO + 1];
+                        oByteHRMB = new byte[cMap.lunghezzaHR * 2 + 1];
 
 
-                        address = (CMappatore.indirizzoRitardo[0] - CMappatore.indirizzoHRInizio) * 2;
+                        address = (cMap.indirizzoRitardo[0] - cMap.indirizzoHRInizio) * 2;
                         CommandCFG.LongTo4Bytes(item.psParamAlm.plRitardoAlmA, out b1, out b2, out b3, out b4);
                         oByteHRMB[address] = b4;
                         oByteHRMB[address + 1] = b3;
@@ -352,19 +353,19 @@ namespace Configuratore
                         oByteHRMB[address + 3] = b1;
 
 
-                        address = (CMappatore.indirizzoRitardo[1] - CMappatore.indirizzoHRInizio) * 2;
+                        address = (cMap.indirizzoRitardo[1] - cMap.indirizzoHRInizio) * 2;
                         CommandCFG.LongTo4Bytes(item.psParamAlm.plRitardoAlmR, out b1, out b2, out b3, out b4);
                         oByteHRMB[address] = b4;
                         oByteHRMB[address + 1] = b3;
                         oByteHRMB[address + 2] = b2;
                         oByteHRMB[address + 3] = b1;
 
-                        address = (CMappatore.indirizzoDisattivaAllarme - CMappatore.indirizzoCOInizio);
+                        address = (cMap.indirizzoDisattivaAllarme - cMap.indirizzoCOInizio);
                         oCoByteALM[address] = (item.psParamAlm.bDisabilita ? (byte)1 : (byte)0);
 
                         if (item.isDigital())
                         {
-                            address = (CMappatore.indirizzoLogicaInvertita - CMappatore.indirizzoCOInizio);
+                            address = (cMap.indirizzoLogicaInvertita - cMap.indirizzoCOInizio);
                             oCoByteALM[address] = (item.psParamAlm.DIGIT.bNC ? (byte)1 : (byte)0);
                         }
                         else
@@ -373,7 +374,7 @@ namespace Configuratore
                             {
                                 if (i <= 4) //<=4  FLOAT
                                 {
-                                    address = (int)(CMappatore.indirizzoSoglia[i - 1] - CMappatore.indirizzoHRInizio) * 2;
+                                    address = (int)(cMap.indirizzoSoglia[i - 1] - cMap.indirizzoHRInizio) * 2;
                                     CommandCFG.SingleTo4Bytes((float)item.psParamAlm.FLOAT.pfSogliaAlm[i - 1], out b1, out b2, out b3, out b4);
                                     oByteHRMB[address] = b4;
                                     oByteHRMB[address + 1] = b3;
@@ -384,15 +385,15 @@ namespace Configuratore
                                 {
                                     for (int j = 0; j <= 3; j++)
                                     {
-                                        address = (int)(CMappatore.indirizzoAbilitazioneSoglie[j] - CMappatore.indirizzoCOInizio);
+                                        address = (int)(cMap.indirizzoAbilitazioneSoglie[j] - cMap.indirizzoCOInizio);
                                         oCoByteALM[address] = (item.psParamAlm.FLOAT.pbAbilAlm[j] ? (byte)1 : (byte)0);
                                     }
-                                    address = (int)(CMappatore.indirizzoAbliGiornoNotte - CMappatore.indirizzoCOInizio);
+                                    address = (int)(cMap.indirizzoAbliGiornoNotte - cMap.indirizzoCOInizio);
                                     oCoByteALM[address] = (item.psParamAlm.FLOAT.bGiornoNotte ? (byte)1 : (byte)0);
                                 }
                                 else //6 HYSTERESIS
                                 {
-                                    address = (int)(CMappatore.indirizzoIsteresi - CMappatore.indirizzoHRInizio) * 2;
+                                    address = (int)(cMap.indirizzoIsteresi - cMap.indirizzoHRInizio) * 2;
                                     CommandCFG.SingleTo4Bytes((float)item.psParamAlm.FLOAT.pfIsteresi, out b1, out b2, out b3, out b4);
                                     oByteHRMB[address] = b4;
                                     oByteHRMB[address + 1] = b3;
@@ -402,8 +403,8 @@ namespace Configuratore
                             }
                         }
 
-                        cPaksHR.addPack(CMappatore.indirizzoHRInizio, CMappatore.lunghezzaHR, oByteHRMB);
-                        cPaksCO.addPack(CMappatore.indirizzoCOInizio, CMappatore.lunghezzaCO, oCoByteALM);
+                        cPaksHR.addPack(cMap.indirizzoHRInizio, cMap.lunghezzaHR, oByteHRMB);
+                        cPaksCO.addPack(cMap.indirizzoCOInizio, cMap.lunghezzaCO, oCoByteALM);
 
 
                     }

@@ -1,5 +1,5 @@
 using static Configuratore.CManager;
-using MBroker;
+using static Configuratore.MBroker;
 using System;
 
 namespace Configuratore
@@ -38,6 +38,10 @@ namespace Configuratore
     public int knockPort2;
     public int knockPort3;
     public ServerSettingRB omnia = new ServerSettingRB();
+    /// <summary>
+    /// Default connection of AW units: 1 COM, 2 IP, 3 Bluetooth (row AWDefaultConnectionType).
+    /// </summary>
+    public int AWDefaultConnectionType;
     public bool bDuplicate_RTU_Address;
     public const bool BETATeltabex = false;
     public int opt_Used_Var = -1;
@@ -122,6 +126,7 @@ namespace Configuratore
         }
       },
       bDuplicate_RTU_Address = this.bDuplicate_RTU_Address,
+      AWDefaultConnectionType = this.AWDefaultConnectionType,
       opt_Used_Var = this.opt_Used_Var,
       opt_System_Var = this.opt_System_Var,
       lastUpdate = this.lastUpdate

@@ -186,6 +186,15 @@ namespace Configuratore
                 PQEVO_THOR = 46,
                 M_LOG_PLUS = 47
     }
+    /// <summary>
+    /// Class codes of CMappatore.isSys_Var_Attr_Unmapp_Deriv_CntD: 0 reserved system address,
+    /// 1 physical or mapped, 2 attribute area, 3 unmapped, 4 derived block, 5 counter-derived block
+    /// (the same numbers as CVariabile.eSystem_Gen_Deriv_Attr_Unm).
+    /// </summary>
+    public static class Enums
+    {
+        public enum WhoIs { syncD = 0, FisicoSys = 1, attrCntD = 2, Unmapp = 3, derivD = 4, cntD = 5 }
+    }
     public enum TypeLogic
     {
         DI = 0,

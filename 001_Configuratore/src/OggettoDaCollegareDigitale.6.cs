@@ -199,7 +199,7 @@ namespace Configuratore
                 Device.arrVar.Remove(clsVar);
                 if (tlogic != CVariabile.ECanTypeLog.DO && Device.hwv == DeviceMainInfo.HWV.SB3 && nMorsetto > 8)
                 {
-                    CManager.Variabile clsVar2 = Device.GetSingleVariable(nMorsetto - 8, CManager.CVariabile.ECanTypeLog.AI);
+                    CManager.Variabile clsVar2 = Device.GetSingleVariable(nMorsetto - 8, CVariabile.ECanTypeLog.AI);
                     Device.arrVar.Remove(clsVar2);
                 }
 
@@ -310,7 +310,7 @@ namespace Configuratore
                 // The new template gets the HARDWIRED physical type and the current logic type,
                 // which popoloWzdSensore filters on, so it shows up in the rebuilt list.
                 clsW = new Variabile();
-                clsW.varTypeFisic = CManager.CVariabile.ECanTypeFis.HARDWIRED;
+                clsW.varTypeFisic = CVariabile.ECanTypeFis.HARDWIRED;
                 clsW.varTypeLogic = tlogic;
                 salva(clsW);
                 CManager.Device.InsertVariabile(ref Program.m_clsDBManager, clsW, -255, Device, false, -1);
@@ -392,14 +392,14 @@ namespace Configuratore
                             if (clsW.psParam.CNT.derived[j] == null)
                             {
                                 clsW.psParam.CNT.derived[j] = new Variabile();
-                                clsW.psParam.CNT.derived[j].varTypeLogic = CManager.CVariabile.ECanTypeLog.FV;
+                                clsW.psParam.CNT.derived[j].varTypeLogic = CVariabile.ECanTypeLog.FV;
                             }
                         }
                         j = 0;
                         foreach (Variabile clsDrv in clsWae.FindAll(p => p.idWzdDerivedSource == clsW.nID_Variabile))
                         {
                             clsW.psParam.CNT.derived[j] = clsDrv;
-                            clsW.psParam.CNT.derived[j].varTypeLogic = CManager.CVariabile.ECanTypeLog.FV;
+                            clsW.psParam.CNT.derived[j].varTypeLogic = CVariabile.ECanTypeLog.FV;
                             j++;
                             if (j >= 4) break;
                         }

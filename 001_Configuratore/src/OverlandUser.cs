@@ -9,6 +9,11 @@ public class OverlandUser
     public enum VersionUserOmnia : int { FAULT_USER = 9999, FAULT_PASSWORD=9998, ADMIN_USER = 0, CLEAR_USER = 100, WRITE_CLDS = 150, WRITE_USER = 200, READ_SEND_USER = 300, READ_USER = 400 };
     public VersionUserOmnia userOmniaLevel = VersionUserOmnia.FAULT_USER;
 
+    /// <summary>
+    /// Valori di pnTipoUtente (ID_TIPO_UTENTE); 2 è l'utente generico di default
+    /// </summary>
+    public enum TiposUtente : int { Amministratore = 0, Scrittura = 1, Manutentore = 3 };
+
     public OverlandUser()
     {
         m_nID = -1;//int

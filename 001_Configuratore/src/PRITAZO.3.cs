@@ -35,7 +35,7 @@ namespace Configuratore
                                     if (sName != sOldName)
                                     {
                                         while (device.arrVar.existVarName(sOldName))
-                                            sOldName = CListVar.Incr(sOldName);
+                                            sOldName = CListVar.Incr(sOldName, 1);
                                     }
 
                                     device.arrVar.changeName(v, sOldName, device.pcolRetiExt, device.blocks, device);

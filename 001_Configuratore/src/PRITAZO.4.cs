@@ -18,7 +18,7 @@ namespace Configuratore
                     sPar = CComunicazione.CProtocolloApplicativo.formatpsIPAddrCentro_Update(c.peDescrittore, sPar, c.psIPAddrCentro);
                 }
             }
-            visPar = new VisPar[CComunicazione.CProtocolloApplicativo.getNumParamVIS(ref c, c.AreaEnabled)];
+            visPar = new VisPar[getNumParamVIS(ref c, c.AreaEnabled)];
             bool isControlArea = false;
             long tmpAreaDim = 0;
             for (int i = 0; i < visPar.Count(); i++)

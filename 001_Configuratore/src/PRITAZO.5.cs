@@ -5,7 +5,6 @@ using System.Resources;
 using NPOI.POIFS.Properties;
 using static Configuratore.CComunicazione;
 using Renci.SshNet.Common;
-using static Configuratore.cStore;
 using System.Web.Configuration;
 using Microsoft.VisualBasic.ApplicationServices;
 using static NPOI.HSSF.Util.HSSFColor;

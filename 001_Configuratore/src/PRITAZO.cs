@@ -292,6 +292,404 @@ namespace Configuratore
             return true;
         }
 
+        // parametri del dispositivo esterno, nello stesso ordine in cui li legge setParamVIS
+        public static void getParamVIS(ref CExtDevice.CExtDev dev, out VisPar[] visPar, CExtDevice.CReteExt.ETipoReteExt peTipoRete, CListVar arrvar = null)
+        {
+            visPar = new VisPar[getNumParamVIS(ref dev, peTipoRete)];
+            string[] other = (dev.psOther ?? "").Split('|');
+            Func<int, string> os = k => (k < other.Length) ? other[k] : "";
+            Func<int, long> ol = k => (long)SimulateVal.Val(os(k));
+
+            for (int i = 0; i < visPar.Count(); i++)
+            {
+                long val;
+
+                if (CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_SPINWHEEL == peTipoRete && i > 3)
+                {
+                    int row = i - 4;
+                    string sval = os(i - 3);
+                    if (string.IsNullOrWhiteSpace(sval))
+                        sval = CExtDevice.CExtDev.configSpinwheel[row, (int)CExtDevice.CExtDev.colName.RegistroDefault];
+                    visPar[i] = new VisPar(CExtDevice.CExtDev.configSpinwheel[row, (int)CExtDevice.CExtDev.colName.formato] == "CO" ? VisPar.TipoDato.VARCO : VisPar.TipoDato.VARHR,
+                        CExtDevice.CExtDev.configSpinwheel[row, (int)CExtDevice.CExtDev.colName.Descrizione], (long)SimulateVal.Val(sval));
+                    continue;
+                }
+
+                switch (i)
+                {
+                    case 0:
+                        visPar[i] = new VisPar(VisPar.TipoDato.STRING, Configuratore.Properties.Resources.Descrizione, dev.sDesc ?? "");
+                        break;
+                    case 1:
+                        visPar[i] = new VisPar(VisPar.TipoDato.VARCO, Configuratore.Properties.Resources.BV_Abilitazione_Comunicazione, (int)dev.pnElableAddr);
+                        break;
+                    case 2:
+                        visPar[i] = new VisPar(VisPar.TipoDato.VARCO, Configuratore.Properties.Resources.BV_Allarme_Comunicazione, dev.pnAlarmAddr);
+                        break;
+                    case 3:
+                        if (peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7MPI)
+                        {
+                            visPar[i] = new VisPar(VisPar.TipoDato.INT, "Slot", (dev.pnModbusAddr / 256) % 256);
+                            i++;
+                            visPar[i] = new VisPar(VisPar.TipoDato.INT, "MPI", dev.pnModbusAddr % 256);
+                        }
+                        else if (peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_SNAM)
+                        {
+                            visPar[i] = new VisPar(VisPar.TipoDato.VARCO, "Serial Port Enable CO", ol(1));
+                            i++;
+                            visPar[i] = new VisPar(VisPar.TipoDato.INT, Configuratore.Properties.Resources.Frequenza + " (min)", ol(2));
+                            i++;
+                            visPar[i] = new VisPar(VisPar.TipoDato.VARED, Configuratore.Properties.Resources.Numero_file_storico, os(3));
+                            i++;
+                            visPar[i] = new VisPar(VisPar.TipoDato.BOOL, "Totalizzatore da Parziali", (ol(4) & 1) != 0);
+                            i++;
+                            visPar[i] = new VisPar(VisPar.TipoDato.BOOL, "Parziali", (ol(4) & 2) == 0);
+                            i++;
+                            visPar[i] = new VisPar(VisPar.TipoDato.VARHR, "Offset HrLV", ol(5));
+                            i++;
+                            visPar[i] = new VisPar(VisPar.TipoDato.VARHR, "Totalizzatore HrLV", ol(6));
+                        }
+                        else
+                        {
+                            switch (peTipoRete)
+                            {
+                                case CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7PLC:
+                                case CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7TCP_SIMPLE:
+                                    visPar[i] = new VisPar(VisPar.TipoDato.INT, Configuratore.Properties.Resources.Indirizzo_Device, dev.pnModbusAddr, false);
+                                    break;
+                                default:
+                                    visPar[i] = new VisPar(VisPar.TipoDato.INT, Configuratore.Properties.Resources.Indirizzo_Device, dev.pnModbusAddr);
+                                    break;
+                            }
+                        }
+                        break;
+                    case 4:
+                        if (CExtDevice.CReteExt.isTipoEth(peTipoRete))
+                        {
+                            if (CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TCP_INC == peTipoRete)
+                            {
+                                visPar[i] = new VisPar(VisPar.TipoDato.IP, Configuratore.Properties.Resources.Indirizzo_IP, "127.0.0.1", true, false);
+                            }
+                            else
+                            {
+                                visPar[i] = new VisPar(VisPar.TipoDato.IP, Configuratore.Properties.Resources.Indirizzo_IP, dev.psIPDev ?? "");
+                            }
+                            i++;
+                            visPar[i] = new VisPar(VisPar.TipoDato.PORT, Configuratore.Properties.Resources.Porta, (long)dev.plPortDev);
+                        }
+                        else if (peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_ATTUATORE_SMC)
+                        {
+                            visPar[i] = new VisPar(VisPar.TipoDato.INT, "Parametro 1", ol(1));
+                            i++;
+                            visPar[i] = new VisPar(VisPar.TipoDato.INT, "Parametro 2", ol(2));
+                        }
+                        else if (peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_DEDIMPFC2)
+                        {
+                            for (int k = 1; k <= 4; k++, i++)
+                                visPar[i] = new VisPar(VisPar.TipoDato.INT, "Parametro " + k.ToString(), ol(k));
+                            i--;
+                        }
+                        break;
+                    case 6:
+                        if (CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TCP == peTipoRete || CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TCP_INC == peTipoRete ||
+                            CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_DIALUP == peTipoRete || CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TCP_LOOPBACK == peTipoRete)
+                        {
+                            val = 0;
+                            if (SimulateVal.IsNumeric(os(2)))
+                            {
+                                val = ol(2);
+                            }
+
+                            visPar[i] = new VisPar(VisPar.TipoDato.STRING, "Password", os(1), 16);
+                            i++;
+                            visPar[i] = new VisPar(VisPar.TipoDato.BOOL, "Modbus Norvia S.p.A", (val & 1) == 0);
+                            i++;
+                            visPar[i] = new VisPar(VisPar.TipoDato.BOOL, "MonoSocket", !((val & 2) == 0));
+                            if (CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TCP == peTipoRete || CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TCP_LOOPBACK == peTipoRete)
+                            {
+                                i++;
+                                visPar[i] = new VisPar(VisPar.TipoDato.BOOL, "MB RTU", !((val & 4) == 0));
+                                i++;
+                                visPar[i] = new VisPar(VisPar.TipoDato.BOOL, "Incoming", false, true, false);
+                                i++;
+                                visPar[i] = new VisPar(VisPar.TipoDato.BOOL, "Coil HR", !((val & 16) == 0));
+                            }
+                            else if (CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TCP_INC == peTipoRete)
+                            {
+                                i++;
+                                visPar[i] = new VisPar(VisPar.TipoDato.BOOL, "MB RTU", false, true, false);
+                                i++;
+                                visPar[i] = new VisPar(VisPar.TipoDato.BOOL, "Incoming", true, true, false);
+                                i++;
+                                visPar[i] = new VisPar(VisPar.TipoDato.BOOL, "Coil HR", !((val & 16) == 0));
+                            }
+                        }
+                        else if (peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7PLC || peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7TCP_SIMPLE)
+                        {
+                            visPar[i] = new VisPar(VisPar.TipoDato.INT, "Rack", (dev.pnModbusAddr / 256) % 256);
+                            i++;
+                            visPar[i] = new VisPar(VisPar.TipoDato.INT, "Slot", dev.pnModbusAddr % 256);
+                        }
+                        else if (peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_ATTUATORE_SMC)
+                        {
+                            visPar[i] = new VisPar(VisPar.TipoDato.INT, "Parametro 3", ol(3));
+                            i++;
+                            visPar[i] = new VisPar(VisPar.TipoDato.INT, "Parametro 4", ol(4));
+                        }
+                        else if (peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_DOSA_ODOR)
+                        {
+                            visPar[i] = new VisPar(VisPar.TipoDato.DOUBLE, "Parametro", SimulateVal.Val(os(1)));
+                        }
+                        break;
+                    case 8:
+                        if (peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7PLC)
+                        {
+                            // psOther: |8|9|...|22|24|25|26|23|
+                            visPar[i] = new VisPar(VisPar.TipoDato.BOOL, "Enable", ol(1) != 0);
+                            i++;
+                            visPar[i] = new VisPar(VisPar.TipoDato.STRING, "Use order", os(2));
+                            i++;
+                            visPar[i] = new VisPar(VisPar.TipoDato.BOOL, "Remote Stsrl", ol(3) != 0);
+                            i++;
+                            visPar[i] = new VisPar(VisPar.TipoDato.STRING, "Remote IP address", os(4));
+                            i++;
+                            visPar[i] = new VisPar(VisPar.TipoDato.INT, "Remote port", ol(5));
+                            i++;
+                            visPar[i] = new VisPar(VisPar.TipoDato.BOOL, "Read fw timeout", ol(6) != 0);
+                            i++;
+                            visPar[i] = new VisPar(VisPar.TipoDato.STRING, "Node address", os(7));
+                            string[] labels = { "Read user timeout", "Write station error timeout", "Write fw timeout", "Write user timeout",
+                                "UDP timeout", "Reset dirty flag time", "Close connection kind", "Unsolicited data collect timeout" };
+                            for (int k = 0; k < labels.Length; k++)
+                            {
+                                i++;
+                                visPar[i] = new VisPar(VisPar.TipoDato.INT, labels[k], ol(8 + k));
+                            }
+                            i++;
+                            visPar[i] = new VisPar(VisPar.TipoDato.INT, "Timeout", ol(19));
+                            i++;
+                            visPar[i] = new VisPar(VisPar.TipoDato.INT, "Reset ram timeout", ol(16));
+                            i++;
+                            visPar[i] = new VisPar(VisPar.TipoDato.INT, "Wait time for reverse connection", ol(17));
+                            i++;
+                            visPar[i] = new VisPar(VisPar.TipoDato.INT, "Min time alive for reverse connection", ol(18));
+                        }
+                        else if (peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_ATTUATORE_SMC)
+                        {
+                            visPar[i] = new VisPar(VisPar.TipoDato.INT, "Parametro 5", ol(5));
+                        }
+                        break;
+                    case 9:
+                        if (peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_ATTUATORE_SMC)
+                        {
+                            visPar[i] = new VisPar(VisPar.TipoDato.INT, "Parametro 6", ol(6));
+                        }
+                        break;
+                    case 10:
+                        if (peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_ATTUATORE_SMC)
+                        {
+                            visPar[i] = new VisPar(VisPar.TipoDato.INT, "Parametro 7", ol(7));
+                        }
+                        break;
+                }
+            }
+        }
+
+        public static VisPar[] getParamVIS(ref CExtDevice.CExtDev dev, CExtDevice.CReteExt.ETipoReteExt peTipoRete, CListVar arrvar = null)
+        {
+            VisPar[] visPar;
+            getParamVIS(ref dev, out visPar, peTipoRete, arrvar);
+            return visPar;
+        }
+
+        #region PARAMETRI RETE ESTERNA
+        public static void getParamVIS(ref CExtDevice.CReteExt c, out VisPar[] visPar)
+        {
+            visPar = new VisPar[getNumParamVIS(ref c)];
+            c.CheckpsOther();
+            for (int i = 0; i < visPar.Count(); i++)
+            {
+                string[] str;
+                if (i == 0)
+                {
+                    visPar[i] = new VisPar(VisPar.TipoDato.STRING, Configuratore.Properties.Resources.Descrizione, c.sNome);
+                }
+                else
+                {
+                    switch (c.peTipoRete)
+                    {
+                        case CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7PLC:
+                            if (i == 1)
+                            {
+                                visPar[i] = new VisPar(VisPar.TipoDato.VARCO, Configuratore.Properties.Resources.BV_abil_scrittura_sono_Master_, 0, true);
+                                str = c.psOther.Split('|');
+                                if (str.Count() > 1 && !String.IsNullOrEmpty(str[1]))
+                                {
+                                    visPar[i].setval((int)SimulateVal.Val(str[1]));
+                                }
+                            }
+                            break;
+
+                        case CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7USB:
+                            if (i == 1)
+                            {
+                                visPar[i] = new VisPar(VisPar.TipoDato.INT, Configuratore.Properties.Resources.ID_MPI_perif_FAST, 1); // ID_MPI_USB
+                                str = c.psOther.Split('|');
+                                if (str.Count() > 1 && !String.IsNullOrEmpty(str[1]))
+                                {
+                                    visPar[i].setval((int)SimulateVal.Val(str[1]));
+                                }
+                            }
+                            break;
+
+                        case CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7MPI:
+                            if (i == 1)
+                            {
+                                visPar[i] = new VisPar(VisPar.TipoDato.INT, Configuratore.Properties.Resources.ID_MPI_perif_FAST, 1); // ID_MPI_USB
+                                str = c.psOther.Split('|');
+                                if (str.Count() > 1 && !String.IsNullOrEmpty(str[1]))
+                                {
+                                    visPar[i].setval((int)SimulateVal.Val(str[1]));
+                                }
+                            }
+                            break;
+                    }
+                }
+            }
+        }
+
+        public static VisPar[] getParamVIS(ref CExtDevice.CReteExt c)
+        {
+            VisPar[] visPar;
+            getParamVIS(ref c, out visPar);
+            return visPar;
+        }
+
+        public static void setParamVIS(ref CExtDevice.CReteExt c, VisPar[] visPar)
+        {
+            c.psOther = "|";
+
+            for (int i = 0; i < visPar.Count(); i++)
+            {
+                if (i == 0)
+                {
+                    c.sNome = visPar[i].getval().ToString();
+                }
+                else
+                {
+                    switch (c.peTipoRete)
+                    {
+                        case CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7PLC:
+                        case CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7USB:
+                        case CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7MPI:
+                            if (i == 1)
+                            {
+                                c.psOther = c.psOther + visPar[i].getval().ToString() + "|";
+                            }
+                            break;
+                    }
+                }
+            }
+        }
+
+        public static int getNumParamVIS(ref CExtDevice.CReteExt c)
+        {
+            switch (c.peTipoRete)
+            {
+                case CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7PLC:
+                case CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7USB:
+                case CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7MPI:
+                    return 2;
+            }
+            return 1;
+        }
+        #endregion
+
+        #region PARAMETRI PORTA SERIALE
+        public static void getParamVIS(ref CExtDevice.SerialPort s, out VisPar[] visPar)
+        {
+            visPar = new VisPar[getNumParamVIS(ref s)];
+            visPar[0] = new VisPar(VisPar.TipoDato.INT, Configuratore.Properties.Resources.Porta_seriale0, s.pnComPort);
+            visPar[1] = new VisPar("Baud rate", s.plBaud,
+                new string[] { "1200", "2400", "4800", "9600", "19200", "38400", "57600", "115200" },
+                new long[] { 1200, 2400, 4800, 9600, 19200, 38400, 57600, 115200 });
+            visPar[2] = new VisPar("Data bit", s.pnDataBit, new string[] { "7", "8" }, new long[] { 7, 8 });
+            visPar[3] = new VisPar("Parity", (long)s.plParity, new string[] { "N", "E", "O" },
+                new long[] { (long)CExtDevice.Parity.N, (long)CExtDevice.Parity.E, (long)CExtDevice.Parity.O });
+            visPar[4] = new VisPar("Stop bit", s.pnStopBit, new string[] { "1", "2" }, new long[] { 1, 2 });
+        }
+
+        public static VisPar[] getParamVIS(ref CExtDevice.SerialPort s)
+        {
+            VisPar[] visPar;
+            getParamVIS(ref s, out visPar);
+            return visPar;
+        }
+
+        public static void setParamVIS(ref CExtDevice.SerialPort s, VisPar[] visPar)
+        {
+            for (int i = 0; i < visPar.Count(); i++)
+            {
+                switch (i)
+                {
+                    case 0:
+                        s.pnComPort = (long)visPar[i].getval();
+                        break;
+                    case 1:
+                        s.plBaud = (long)visPar[i].getval();
+                        break;
+                    case 2:
+                        s.pnDataBit = (long)visPar[i].getval();
+                        break;
+                    case 3:
+                        s.plParity = (CExtDevice.Parity)(byte)(long)visPar[i].getval();
+                        break;
+                    case 4:
+                        s.pnStopBit = (long)visPar[i].getval();
+                        break;
+                }
+            }
+        }
+
+        public static int getNumParamVIS(ref CExtDevice.SerialPort s)
+        {
+            return 5;
+        }
+        #endregion
+
+        // numero di variabili di trama che usano la variabile ED varname; includeDisabled false salta le reti disabilitate
+        public static int checkVarisEDused(string varname, List<CExtDevice.CReteExt> pcolRetiExt, bool includeDisabled)
+        {
+            int count = 0;
+            foreach (CExtDevice.CReteExt vsR in pcolRetiExt)
+            {
+                if (!includeDisabled && vsR.disabled)
+                    continue;
+                foreach (CExtDevice.CExtDev vpDevExt in vsR.pcolExtDev)
+                {
+                    foreach (CExtDevice.CTramaExt vpTramaExt in vpDevExt.pcolTrame)
+                    {
+                        count += vpTramaExt.pcolTV.Count(p => p.sVarName == varname);
+                    }
+                }
+            }
+
+            return (count);
+        }
+
+        // numero di dispositivi esterni che usano il coil lMBAddr come abilitazione o allarme di comunicazione
+        public static int checkVarisCOused(int lMBAddr, List<CExtDevice.CReteExt> pcolRetiExt, bool includeDisabled)
+        {
+            int count = 0;
+            foreach (CExtDevice.CReteExt vsR in pcolRetiExt)
+            {
+                if (!includeDisabled && vsR.disabled)
+                    continue;
+                count += vsR.pcolExtDev.Count(p => p.pnElableAddr == lMBAddr || p.pnAlarmAddr == lMBAddr);
+            }
+            return count;
+        }
+
         public static void getParamVIS(ref CExtDevice.CTramaExt tra, out VisPar[] visPar, CExtDevice.CReteExt.ETipoReteExt peTipoRete)
         {
             visPar = new VisPar[getNumParamVIS(ref tra, peTipoRete)];

@@ -306,7 +306,7 @@ namespace Configuratore
                 m_strConnPUBB += "Max Database Size=2048;";
 
                 //rainbow
-                m_clsDBManager = new CSQLGlobal((CSQLGlobal.TypeDB)(bICompactEditionSqlCE ? CSQLGlobal.TypeDB.SqlCE : CSQLGlobal.TypeDB.SqlClient), m_strConnPUBB);
+                m_clsDBManager = new CSQLGlobal((CSQLGlobal.TypeDB)(bICompactEditionSqlCE ? CSQLGlobal.TypeDB.SqlCe : CSQLGlobal.TypeDB.SqlClient), m_strConnPUBB);
                 m_SuperVisor = new CSQLGlobal(CSQLGlobal.TypeDB.SqlClient, Properties.Settings.Default.ConnStringSupervisor);
                 m_SuperVisorTMP = new CSQLGlobal(CSQLGlobal.TypeDB.SqlClient, Properties.Settings.Default.ConnStringSupervisorTMP);
 
@@ -343,12 +343,13 @@ namespace Configuratore
                 //SQL CE multi-instance policy:
                 //must check available DB (and ask user) AFTER language selection dialog has closed,
                 //and BEFORE opening CSQLGlobal/DB selection and connecting.
-                if (bICompactEditionSqlCE)
+                // A file that does not exist yet (the first start) is not switched to: the
+                // connect below then fails and the user selects a database or creates a new one.
+                if (bICompactEditionSqlCE && File.Exists(sNuovoDBSelezionato))
                 {
                     string chosen;
                     // A false result ends startup without opening anything. It happens when the
-                    // requested file does not exist, when the user declines a compare copy, or
-                    // when no mutex could be taken.
+                    // user declines a compare copy, or when no mutex could be taken.
                     if (!TrySwitchSqlCeDatabaseWithMutex(sNuovoDBSelezionato, allowCompareCopy: true, out chosen))
                         return;
 
@@ -802,7 +803,7 @@ private static void CleanupCompareTempDbFiles()
             m_strConnPUBB += "Max Database Size=2048;";
 
             //rainbow
-            m_clsDBManager = new CSQLGlobal((CSQLGlobal.TypeDB)(pbICompactEditionSqlCE ? CSQLGlobal.TypeDB.SqlCE : CSQLGlobal.TypeDB.SqlClient), m_strConnPUBB);
+            m_clsDBManager = new CSQLGlobal((CSQLGlobal.TypeDB)(pbICompactEditionSqlCE ? CSQLGlobal.TypeDB.SqlCe : CSQLGlobal.TypeDB.SqlClient), m_strConnPUBB);
         }
 
         /// <summary>

@@ -603,7 +603,7 @@ namespace Configuratore
                                 // Only the DIR bit is stored, so the value is rebuilt from k:
                                 // counters 1 and 2 get B5 and counters 3 and 4 get B5 plus one, or
                                 // 0 when the bit is clear.
-                                Var.psParam.CNT.bandierina = ((data[i] & TLog._tag_SET_COUNTER.CNT_CFG_DIR) != 0) ? (byte)((k >> 1) + (int)CDefinizioni.EBandierine.B5) : (byte)0;
+                                Var.psParam.CNT.bandierina = ((data[i] & TLog._tag_SET_COUNTER.CNT_CFG_DIR) != 0) ? (byte)((k >> 1) + 5) : (byte)0;
                             }
                         }
                         i += 8;

@@ -958,13 +958,13 @@ namespace Configuratore
                                                 // are not already in the list. The chosen item's
                                                 // address (retMb[0]) is written into the box.
                                                 frmVars fvarR = new frmVars();
-                                                List<CVariabile> tArrVar = device.arrVar.FindAll(p => p.area() == (visPar[i].tipoDato == TipoDato.VARCO ? CMappatore.AREA.CO : CMappatore.AREA.HR));
+                                                List<CManager.Variabile> tArrVar = device.arrVar.FindAll(p => p.area() == (visPar[i].tipoDato == TipoDato.VARCO ? CMappatore.AREA.CO : CMappatore.AREA.HR));
                                                 fvarR.arrVar = new CListVar(device);
-                                                foreach (CVariabile t in tArrVar)
+                                                foreach (CManager.Variabile t in tArrVar)
                                                 {
                                                     fvarR.arrVar.Add(t);
                                                 }
-                                                foreach (CVariabile item in arrvar)
+                                                foreach (CManager.Variabile item in arrvar)
                                                 {
                                                     if (!fvarR.arrVar.Exists(p => p.area() == item.area() && p.lMBAddr == item.lMBAddr))
                                                         fvarR.arrVar.Add(item);
@@ -1049,13 +1049,13 @@ namespace Configuratore
                             if (string.IsNullOrEmpty(visPar[i].getval().ToString().Trim()) && device != null)
                             {
                                 frmVars fvarR = new frmVars();
-                                List<CVariabile> tArrVar;
+                                List<CManager.Variabile> tArrVar;
                                 if (visPar[i].tipoDato == TipoDato.VARED || visPar[i].tipoDato == TipoDato.VAREDHIST)
                                     tArrVar = device.arrVar.FindAll(p => p.varTypeLogic == CVariabile.ECanTypeLog.ED);
                                 else
                                     tArrVar = device.arrVar.FindAll(p => p.sTag.Length > 0);
                                 fvarR.arrVar = new CListVar(device);
-                                foreach (CVariabile t in tArrVar)
+                                foreach (CManager.Variabile t in tArrVar)
                                 {
                                     fvarR.arrVar.Add(t);
                                 }
@@ -1511,7 +1511,7 @@ namespace Configuratore
                         else
                         {
                             frmVars fvarR = new frmVars();
-                            List<CVariabile> tArrVar = ((TextBoxDev)sender).dev.arrVar.FindAll(p => p.varTypeLogic == CVariabile.ECanTypeLog.ED && p.area() == CMappatore.AREA.HR
+                            List<CManager.Variabile> tArrVar = ((TextBoxDev)sender).dev.arrVar.FindAll(p => p.varTypeLogic == CVariabile.ECanTypeLog.ED && p.area() == CMappatore.AREA.HR
                     && p.psHist.Count(q => q.type == CVariabile.EHistType.EXT) > 0);
                             if (tArrVar.Count == 0)
                             {
@@ -1526,7 +1526,7 @@ namespace Configuratore
                             else
                             {
                                 fvarR.arrVar = fvar.device.arrVar.cloneEmpty();
-                                foreach (CVariabile t in tArrVar)
+                                foreach (CManager.Variabile t in tArrVar)
                                 {
                                     fvarR.arrVar.Add(t);
                                 }
@@ -1598,7 +1598,7 @@ namespace Configuratore
                             else
                             {
                                 frmVars fvarR = new frmVars();
-                                List<CVariabile> tArrVar = ((TextBoxDev)sender).dev.arrVar.FindAll(p => p.area() == CMappatore.AREA.CO);
+                                List<CManager.Variabile> tArrVar = ((TextBoxDev)sender).dev.arrVar.FindAll(p => p.area() == CMappatore.AREA.CO);
                                 if (tArrVar.Count == 0)
                                 {
                                     MessageBox.Show(Properties.Resources.Non_ci_sono_variabili_ulterior,
@@ -1608,7 +1608,7 @@ namespace Configuratore
                                 else
                                 {
                                     fvarR.arrVar = fvar.device.arrVar.cloneEmpty();
-                                    foreach (CVariabile t in tArrVar)
+                                    foreach (CManager.Variabile t in tArrVar)
                                     {
                                         fvarR.arrVar.Add(t);
                                     }
@@ -1722,7 +1722,7 @@ namespace Configuratore
                             else
                             {
                                 frmVars fvarR = new frmVars();
-                                List<CVariabile> tArrVar = ((TextBoxDev)sender).dev.arrVar.FindAll(p => p.area() == CMappatore.AREA.HR);
+                                List<CManager.Variabile> tArrVar = ((TextBoxDev)sender).dev.arrVar.FindAll(p => p.area() == CMappatore.AREA.HR);
                                 if (tArrVar.Count == 0)
                                 {
                                     MessageBox.Show(Properties.Resources.Non_ci_sono_variabili_ulterior,
@@ -1732,7 +1732,7 @@ namespace Configuratore
                                 else
                                 {
                                     fvarR.arrVar = fvar.device.arrVar.cloneEmpty();
-                                    foreach (CVariabile t in tArrVar)
+                                    foreach (CManager.Variabile t in tArrVar)
                                     {
                                         fvarR.arrVar.Add(t);
                                     }
@@ -1740,7 +1740,7 @@ namespace Configuratore
                                     // candidate whose area and address are not already present.
                                     // The chosen address is then matched against that combined
                                     // list, so a generated candidate can also be selected.
-                                    foreach (CVariabile item in allarrvar)
+                                    foreach (CManager.Variabile item in allarrvar)
                                     {
                                         if (!fvarR.arrVar.Exists(p => p.area() == item.area() && p.lMBAddr == item.lMBAddr))
                                             fvarR.arrVar.Add(item);

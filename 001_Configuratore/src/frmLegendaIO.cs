@@ -1580,7 +1580,7 @@ namespace Configuratore
 
                         // The provider type follows Program.pbICompactEditionSqlCE; the device
                         // list is then limited to SB-like hardware.
-                        db = new CSQLGlobal(Program.pbICompactEditionSqlCE ? CSQLGlobal.TypeDB.SQL_SERVERCE : CSQLGlobal.TypeDB.SQL_SERVER, CONN);
+                        db = new CSQLGlobal(Program.pbICompactEditionSqlCE ? CSQLGlobal.TypeDB.SqlCe : CSQLGlobal.TypeDB.SqlClient, CONN);
 
                         listDev = CManager.GetListaDevice(ref db).FindAll(p => CManager.DeviceMainInfo.isSBLike(p.hwv));
 

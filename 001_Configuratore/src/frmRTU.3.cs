@@ -236,6 +236,24 @@ namespace Configuratore
         }
 
         /// <summary>
+        /// Load handler. Keeps the four terminal pages so clearIO can rebuild them, fills the form
+        /// from the device (CaricaDatiDB), draws the terminals, locks the controls an ITG device
+        /// does not use, and takes the snapshot the close handler compares against.
+        /// </summary>
+        private void AcqualogMonitor_Load(object sender, EventArgs e)
+        {
+            tp0 = TabDI;
+            tp1 = TabAI;
+            tp2 = TabDO;
+            tp3 = TabAO;
+            CaricaDatiDB();
+            clearloadIO();
+            if (Device.isCommercialITG())
+                NascondiControlliPerITG();
+            lastDeviceSaved = Device.clone();
+        }
+
+        /// <summary>
         /// Puts the tag in the text box, reloads Device when fromDB is set, and then fills the
         /// form; with fromDB false the in-memory Device is shown as it is.
         /// </summary>

@@ -67,7 +67,7 @@ namespace Configuratore
                     // Stays OK when no editor process is found, so the project is packed and the
                     // state drops to 1.
                     DialogResult rr = DialogResult.OK;
-                    Process p = CUtilityDesktop.LogicLab.GetLogicLabInstance(filePWLL);
+                    var p = CUtilityDesktop.LogicLab.GetLogicLabInstance(filePWLL);
                     if (p != null)
                     {
                         // Starts as Cancel so the requireclos branch, which only shows an error,

@@ -58,7 +58,7 @@ namespace Configuratore
 								// Max Database Size raises the size cap, in megabytes, that SQL
 								// Server Compact allows for the opened file.
 								connStr += "Max Database Size=2048;";
-								vDatabase = new CSQLGlobal(Program.pbICompactEditionSqlCE ? CSQLGlobal.TypeDB.ICOMPACT : CSQLGlobal.TypeDB.SQL_SCE, connStr);
+								vDatabase = new CSQLGlobal(Program.pbICompactEditionSqlCE ? CSQLGlobal.TypeDB.SqlCe : CSQLGlobal.TypeDB.SqlClient, connStr);
 								listDev = CManager.GetListaDevice(ref vDatabase, false, false, false, false, false).FindAll(p => CManager.DeviceMainInfo.isSBLike(p.hwv));
 								Cursor.Current = Cursors.Default;
 								localSel = true;

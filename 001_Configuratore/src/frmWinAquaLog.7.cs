@@ -327,7 +327,7 @@ namespace Configuratore
             Panel pnl = getPanelFromIndex(indexPan);
             // The lookup runs before the thread check, so a call from a worker thread performs it
             // once there and again after Invoke re-enters on the UI thread.
-            CMappatore.VisPar[] mapVar = PRITAZO.getParamVIS(ref gcCurrentUnit, id_VP, id_VP);
+            VisPar[] mapVar = PRITAZO.getParamVIS(ref gcCurrentUnit, id_VP, id_VP);
             if (pnl == null || mapVar.Length == 0)
                 return;
 

@@ -40,6 +40,7 @@ namespace Configuratore
             public string username = "";
             public string password = "";
             public string version = "";
+            [Newtonsoft.Json.JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
             public CodiceOperazione CodiceTipoOperazione = CodiceOperazione.NONE;
             public object oFrame;
             public string sFrame = "";
@@ -61,6 +62,7 @@ namespace Configuratore
 
         public class FrameToClient
         {
+            [Newtonsoft.Json.JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
             public RetCode retcode = RetCode.ERROR;
             public string descRet = "";
             public object oFrame;

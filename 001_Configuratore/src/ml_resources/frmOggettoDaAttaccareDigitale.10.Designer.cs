@@ -1048,13 +1048,6 @@ namespace Configuratore.ml_resources {
                 return ResourceManager.GetString("chbNormalmenteChiuso.Text", resourceCulture);
             }
         }
-        
-        public static System.Drawing.ContentAlignment chbTotAbilitaAllarme_CheckAlign {
-            get {
-                object obj = ResourceManager.GetObject("chbTotAbilitaAllarme.CheckAlign", resourceCulture);
-                return ((System.Drawing.ContentAlignment)(obj));
-            }
-        }
     }
 }
 

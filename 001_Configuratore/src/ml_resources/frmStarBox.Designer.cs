@@ -9,7 +9,7 @@ namespace Configuratore.ml_resources {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    public class frmStarBox {
+    public partial class frmStarBox {
         
         private static global::System.Resources.ResourceManager resourceMan;
         

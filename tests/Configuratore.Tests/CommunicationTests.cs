@@ -1,0 +1,273 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Configuratore;
+using Xunit;
+
+namespace Configuratore.Tests
+{
+    /// <summary>Starts a device stand-in of stubs/ as a child process and stops it at the end.</summary>
+    internal sealed class StandIn : IDisposable
+    {
+        private readonly Process p;
+        public readonly string FirstLine;
+
+        public static string Root
+        {
+            get
+            {
+                string d = AppDomain.CurrentDomain.BaseDirectory;
+                while (d != null && !Directory.Exists(Path.Combine(d, "stubs", "RtuStandIn")))
+                    d = Path.GetDirectoryName(d.TrimEnd(Path.DirectorySeparatorChar));
+                return d ?? throw new InvalidOperationException("stubs/ not found above " + AppDomain.CurrentDomain.BaseDirectory);
+            }
+        }
+
+        public StandIn(string program, string args)
+        {
+            p = Process.Start(new ProcessStartInfo(program, args)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                WorkingDirectory = Root,
+            });
+            FirstLine = p.StandardOutput.ReadLine() ?? throw new InvalidOperationException(program + " " + args + ": " + p.StandardError.ReadToEnd());
+        }
+
+        public static StandIn Python(string script, string args)
+        {
+            return new StandIn("python3", Path.Combine(Root, "stubs", script) + " " + args);
+        }
+
+        /// <summary>The port in a first line such as "...on 127.0.0.1:40123".</summary>
+        public int Port { get { return int.Parse(FirstLine.Split(':').Last().Split(',')[0].Trim()); } }
+
+        public void Dispose()
+        {
+            try { if (!p.HasExited) p.Kill(); } catch { }
+            p.Dispose();
+        }
+    }
+
+    public class CommunicationTests
+    {
+        private const string PWD = "pw3";
+
+        private static string TempDir()
+        {
+            string d = Path.Combine(Path.GetTempPath(), "cfgcomm-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(d);
+            return d;
+        }
+
+        /// <summary>Runs a worker to its end; returns its Result and the progress messages.</summary>
+        private static object Run(BackgroundWorker bw, List<string> messages, int seconds = 240)
+        {
+            ConcurrentQueue<string> q = new ConcurrentQueue<string>();
+            object result = null;
+            Exception error = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            bw.ProgressChanged += (s, e) => { if (e.UserState is string m) q.Enqueue(m); };
+            bw.RunWorkerCompleted += (s, e) => { error = e.Error; result = e.Cancelled ? null : e.Result; done.Set(); };
+            bw.RunWorkerAsync();
+            Assert.True(done.WaitOne(seconds * 1000), "worker did not end: " + string.Concat(q));
+            Thread.Sleep(200);
+            messages.AddRange(q);
+            Assert.Null(error);
+            return result;
+        }
+
+        private static BackgroundWorker Worker()
+        {
+            return new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+        }
+
+        private static CModbusLayer Connect(int port)
+        {
+            CModbusLayer m = new CModbusLayer(3000);
+            Assert.True(m.tcpConnect("127.0.0.1", port));
+            return m;
+        }
+
+        private static CManager.Device SampleDevice()
+        {
+            CManager.Device dev = new CManager.Device(CManager.Device_Tipo.idCommerciale.G_LOG);
+            dev.tag = "PUMP7";
+            dev.nIdRtuAddr = 7;
+            dev.password3 = PWD;
+            CManager.Variabile ai = dev.arrVar.addnewVarHardwired(CVariabile.ECanTypeLog.AI, "LEVEL", true, 0);
+            ai.psParam.ANL.dFondoScala_min = 0;
+            ai.psParam.ANL.dFondoScala_max = 10;
+            ai.sUmis = "m";
+            ai.psHist[0].enabled = true;
+            ai.psHist[0].type = CVariabile.EHistType.MED;
+            ai.psHist[0].numSample = 1440;
+            CManager.Variabile di = dev.arrVar.addnewVarHardwired(CVariabile.ECanTypeLog.DI, "DOOR", true, 1);
+            di.bDigHist = true;
+            return dev;
+        }
+
+        private static CommandCFGFast Fast(ref BackgroundWorker bw, ref CModbusLayer m, CommandCFG.VERSO v, string pwd)
+        {
+            CSQLGlobal db = new CSQLGlobal();
+            return new CommandCFGFast(ref db, ref db, true, ref bw, ref m, v, "127.0.0.1", 22, false, false, false, false, pwd, false);
+        }
+
+        [Fact]
+        public void ModbusConfiguration_WrittenToTheRtu_IsReadBackEqual()
+        {
+            string dir = TempDir();
+            using (StandIn rtu = StandIn.Python("RtuStandIn/rtu_standin.py", "--tcp 0 --password " + PWD + " --state " + Path.Combine(dir, "rtu.json")))
+            {
+                CManager.Device sent = SampleDevice();
+                BackgroundWorker bw = Worker();
+                CModbusLayer m = Connect(rtu.Port);
+                CommandCFGFast cmd = Fast(ref bw, ref m, CommandCFG.VERSO.SEND, PWD);
+                cmd.gcCurrentUnit = sent;
+                List<string> log = new List<string>();
+                Assert.Equal(100, Run(bw, log));
+                m.closeAll();
+
+                bw = Worker();
+                m = Connect(rtu.Port);
+                CManager.Device read = new CManager.Device(CManager.Device_Tipo.idCommerciale.G_LOG);
+                cmd = Fast(ref bw, ref m, CommandCFG.VERSO.READ, PWD);
+                cmd.gcCurrentUnit = read;
+                Assert.Equal(100, Run(bw, log));
+                m.closeAll();
+
+                Assert.Equal(sent.tag, read.tag);
+                Assert.Equal(sent.nIdRtuAddr, read.nIdRtuAddr);
+                Assert.Equal(sent.password3, read.password3);
+                List<CManager.Variabile> io = sent.arrVar.Where(x => x.genType == CVariabile.EGenType.VAR || x.genType == CVariabile.EGenType.CNTD).ToList();
+                Assert.Equal(io.Count, read.arrVar.Count);
+                foreach (CManager.Variabile v in io)
+                {
+                    CManager.Variabile r = read.arrVar.Single(x => x.sTag == v.sTag);
+                    Assert.Equal(v.varTypeLogic, r.varTypeLogic);
+                    Assert.Equal(v.lMBAddr, r.lMBAddr);
+                    Assert.Equal(v.sUmis.Trim(), r.sUmis.Trim());
+                    Assert.Equal(v.bDigHist, r.bDigHist);
+                    Assert.Equal(v.psParam.ANL.dFondoScala_max, r.psParam.ANL.dFondoScala_max);
+                    Assert.Equal(v.psHist[0].enabled, r.psHist[0].enabled);
+                    Assert.Equal(v.psHist[0].numSample, r.psHist[0].numSample);
+                }
+            }
+        }
+
+        [Fact]
+        public void TlogConfiguration_WrittenToTheUnit_IsReadBackEqual()
+        {
+            using (StandIn unit = StandIn.Python("TlogStandIn/tlog_standin.py", "--tcp 0 --id TL42"))
+            {
+                CManager.Device sent = new CManager.Device(CManager.Device_Tipo.idCommerciale.TLOG);
+                TLog._tag_TLOGCFG.FillCfg(out byte[] before, sent);
+                CSQLGlobal db = new CSQLGlobal();
+                BackgroundWorker bw = Worker();
+                CTLogLayer t = new CTLogLayer(3000);
+                Assert.True(t.tcpConnect("127.0.0.1", unit.Port));
+                new CommandCFGTlog(ref db, ref db, true, ref bw, ref t, CommandCFG.VERSO.SEND, false, false, "") { gcCurrentUnit = sent };
+                List<string> log = new List<string>();
+                Assert.Equal(100, Run(bw, log));
+                t.closeAll();
+
+                CManager.Device read = new CManager.Device(CManager.Device_Tipo.idCommerciale.TLOG);
+                bw = Worker();
+                t = new CTLogLayer(3000);
+                Assert.True(t.tcpConnect("127.0.0.1", unit.Port));
+                new CommandCFGTlog(ref db, ref db, true, ref bw, ref t, CommandCFG.VERSO.READ, false, false, "") { gcCurrentUnit = read };
+                Assert.Equal(100, Run(bw, log));
+                t.closeAll();
+
+                TLog._tag_TLOGCFG.FillCfg(out byte[] a, sent);
+                TLog._tag_TLOGCFG.FillCfg(out byte[] b, read);
+                Assert.Equal(a, b);
+            }
+        }
+
+        [Fact]
+        public void LivePoll_ReturnsTheValuesOfTheRtu()
+        {
+            using (StandIn rtu = StandIn.Python("RtuStandIn/rtu_standin.py", "--tcp 0 --password " + PWD + " --hr 1030=4321 --co 1400=1"))
+            {
+                CModbusLayer m = Connect(rtu.Port);
+                byte[] pwd = new byte[256];
+                Encoding.UTF8.GetBytes(PWD).CopyTo(pwd, 0);
+                Assert.Equal(CommLayerSimple.CommQuality.SUCCESS, m.modbusWriteHR(255, AddrSM.STARBOXCFG_PSW_FIRST_ACC, 8, pwd));
+                Assert.Equal(CommLayerSimple.CommQuality.SUCCESS, m.readHR(1030, 2, out byte[] hr));
+                Assert.Equal(4321, CommandCFG.Bytes2ToUnsingInt(hr[0], hr[1]));
+                byte[] co = new byte[2];
+                Assert.Equal(CommLayerSimple.CommQuality.SUCCESS, m.modbusReadCO(255, 1400, 1, co));
+                Assert.Equal(1, co[0] & 1);
+                m.closeAll();
+            }
+        }
+
+        [Fact]
+        public void RtuCallingTheListener_IsServed()
+        {
+            CModbusLayer listener = new CModbusLayer(3000);
+            int port;
+            using (TcpListener probe = new TcpListener(IPAddress.Loopback, 0)) { probe.Start(); port = ((IPEndPoint)probe.LocalEndpoint).Port; probe.Stop(); }
+            Assert.True(listener.tcpListen("127.0.0.1", port));
+            using (StandIn rtu = StandIn.Python("RtuStandIn/rtu_standin.py", "--call 127.0.0.1:" + port + " --password " + PWD + " --address 12 --name CALLER"))
+            {
+                CModbusLayer incoming = listener.tcpAccept();
+                Assert.NotNull(incoming);
+                CSQLGlobal db = new CSQLGlobal();
+                BackgroundWorker bw = Worker();
+                CommandCFGFast cmd = new CommandCFGFast(ref db, ref db, true, ref bw, ref incoming) { bPassword_Unknown = PWD };
+                Run(bw, new List<string>());
+                Assert.NotNull(cmd.gcCurrentUnit);
+                Assert.Equal(12, cmd.gcCurrentUnit.nIdRtuAddr);
+                Assert.Equal("CALLER", cmd.gcCurrentUnit.tag);
+            }
+            listener.closeAll();
+        }
+
+        [Fact]
+        public void Sms_IsSentThroughTheModem()
+        {
+            string dir = TempDir();
+            string a = Path.Combine(dir, "ttyCFG"), b = Path.Combine(dir, "ttyMODEM"), smsLog = Path.Combine(dir, "sms.log");
+            using (StandIn pty = new StandIn("socat", "-d -d pty,raw,echo=0,link=" + a + " pty,raw,echo=0,link=" + b))
+            {
+                for (int i = 0; i < 50 && !(File.Exists(a) && File.Exists(b)); i++) Thread.Sleep(100);
+                using (StandIn modem = StandIn.Python("ModemStandIn/modem_standin.py", "--serial " + b + " --sms-log " + smsLog))
+                {
+                    Environment.SetEnvironmentVariable("COM9", a);
+                    CModbusLayer layer = new CModbusLayer(3000);
+                    Assert.True(layer.modemOpen("COM9"), "the COM9 port (" + a + ") did not open; under Mono a pty needs LD_PRELOAD=stubs/PtyShim/libptyshim.so");
+                    Assert.True(layer.SendSMS("+390000001", "level high"));
+                    layer.closeAll();
+                    Assert.Contains("+390000001\tlevel high", File.ReadAllText(smsLog));
+                }
+            }
+        }
+
+        [Fact]
+        public void WrongPassword_IsRefused_WithTheAuthenticationMessage()
+        {
+            using (StandIn rtu = StandIn.Python("RtuStandIn/rtu_standin.py", "--tcp 0 --password " + PWD))
+            {
+                BackgroundWorker bw = Worker();
+                CModbusLayer m = Connect(rtu.Port);
+                CommandCFGFast cmd = Fast(ref bw, ref m, CommandCFG.VERSO.SEND, "wrong");
+                cmd.gcCurrentUnit = SampleDevice();
+                List<string> log = new List<string>();
+                Assert.Equal(-2, Run(bw, log));
+                Assert.Contains(log, l => l.Contains(Properties.Resources.Autenticazione_fallita_con_pas + " 'wrong'"));
+                m.closeAll();
+            }
+        }
+    }
+}

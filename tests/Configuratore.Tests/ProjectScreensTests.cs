@@ -1,0 +1,446 @@
+// Project-level screens: each test builds the form the main window opens, fills its controls as a user
+// would and calls its handlers, without showing it. Message boxes, input boxes and the SMS dialog
+// the handlers open are answered by ProjectScreensUi (a WinForms timer that runs inside their modal
+// loops). WinForms needs a display: run under Xvfb (`xvfb-run -a`), with MONO_IOMAP=all.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Configuratore.Tests
+{
+    /// <summary>Answers the modal dialogs a handler opens, in order, and records what they said.</summary>
+    internal sealed class ProjectScreensUi : IDisposable
+    {
+        private readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+        private readonly HashSet<Form> seen = new HashSet<Form>();
+        public readonly List<string> Shown = new List<string>();
+
+        public ProjectScreensUi()
+        {
+            timer.Interval = 100;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Modal || seen.Contains(f) || !f.Visible) continue;
+                    seen.Add(f);
+                    Shown.Add(f.GetType().Name + ": " + f.Text + " | " + MessageText(f));
+                    Action<Form> a = answers.Count > 0 ? answers.Dequeue() : (x => x.DialogResult = DialogResult.Cancel);
+                    a(f);
+                }
+            };
+            timer.Start();
+        }
+
+        public ProjectScreensUi Then(DialogResult r) { answers.Enqueue(f => f.DialogResult = r); return this; }
+        public ProjectScreensUi Then(Action<Form> a) { answers.Enqueue(a); return this; }
+        /// <summary>Types text in the first text box of an input box and presses OK.</summary>
+        public ProjectScreensUi Type(string text)
+        {
+            answers.Enqueue(f => { TextBoxes(f).First().Text = text; f.DialogResult = DialogResult.OK; });
+            return this;
+        }
+
+        public static IEnumerable<TextBox> TextBoxes(Control c)
+        {
+            foreach (Control x in c.Controls)
+            {
+                if (x is TextBox) yield return (TextBox)x;
+                foreach (TextBox t in TextBoxes(x)) yield return t;
+            }
+        }
+
+        private static string MessageText(Form f)
+        {
+            FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return fi == null ? "" : (fi.GetValue(f) as string ?? "");
+        }
+
+        public void Dispose() { timer.Stop(); timer.Dispose(); }
+    }
+
+    /// <summary>The program's state for these tests: folders, a configuration database and the device types.</summary>
+    internal static class ProjectScreensEnv
+    {
+        public static readonly string Root = Path.Combine(Path.GetTempPath(), "ps_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+
+        /// <summary>Writes a new database from the program's template and opens it, as Program.newDB does.</summary>
+        public static string NewDb(string name)
+        {
+            Directory.CreateDirectory(Root);
+            Program.path = Root;
+            typeof(Program).GetField("bICompactEditionSqlCE", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, true);
+            if (Program.device_tipo == null)
+                Program.device_tipo = ProjectScreensEnv.DeviceTypes();
+            string file = Root + name + ".sdf";
+            File.WriteAllBytes(file, Properties.Resources.DataBase_sdf);
+            Open(file);
+            Program.checkDBTable();
+            CManagerDB.CheckTableImpostazioniInternzionaliExist();
+            return file;
+        }
+
+        public static void Open(string file)
+        {
+            if (Program.m_clsDBManager != null) Program.m_clsDBManager.Disconnect();
+            Program.m_strNomeDB = file;
+            Program.sNuovoDBSelezionato = file;
+            Program.setStrConnAndclsDbManager(file);
+            Program.m_clsDBManager.Connect();
+            Program.pathConfig = file.Substring(0, file.Length - 4) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(Program.pathConfig);
+        }
+
+        /// <summary>Some of the models Program.Main lists.</summary>
+        public static List<CManager.Device_Tipo> DeviceTypes()
+        {
+            return new List<CManager.Device_Tipo>
+            {
+                new CManager.Device_Tipo(CManager.Device_Tipo.idCommerciale.G_LOG, "G-LOG", "Contoso Ltd.", "RTU per GRF", Properties.Resources.G_LOG, "G_LOG"),
+                new CManager.Device_Tipo(CManager.Device_Tipo.idCommerciale.SB2, "StarBox 2", "Contoso Ltd.", "RTU multipurpose", Properties.Resources.starbox2, "starbox2"),
+                new CManager.Device_Tipo(CManager.Device_Tipo.idCommerciale.TLOG, "TLOG", "Contoso Ltd.", "RTU Teltabex", Properties.Resources.TLOG, "TLOG"),
+            };
+        }
+
+        /// <summary>What the main window fills before it opens a screen.</summary>
+        public static List<CManager.Device> Devices()
+        {
+            List<CManager.Device> l = CManager.GetListaDevice(ref Program.m_clsDBManager, true);
+            Program.usedName = l.Select(p => p.tag).ToList();
+            Program.usedPublicIP = l.Where(p => p.pbPublic).Select(p => p.psPublic).ToList();
+            return l;
+        }
+
+        /// <summary>Runs a test body on an STA thread, with its dialogs answered by a ProjectScreensUi.</summary>
+        public static void Sta(Action<ProjectScreensUi> a)
+        {
+            Exception err = null;
+            Thread t = new Thread(() =>
+            {
+                try { using (ProjectScreensUi ui = new ProjectScreensUi()) a(ui); }
+                catch (Exception ex) { err = ex; }
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            if (!t.Join(TimeSpan.FromMinutes(3)))
+                throw new TimeoutException("UI test did not end");
+            if (err != null)
+                throw new Exception("UI test failed", err);
+        }
+
+        public static object Call(object o, string method, params object[] args)
+        {
+            MethodInfo m = o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            return m.Invoke(o, args);
+        }
+
+        public static T Get<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        public static void Set(object o, string field, object value)
+        {
+            o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(o, value);
+        }
+
+        /// <summary>Adds a device through frmAggiungiPeriferica as a user would; returns the form.</summary>
+        public static frmAggiungiPeriferica AddDevice(string tag, CManager.Device_Tipo.idCommerciale tipo)
+        {
+            frmAggiungiPeriferica f = new frmAggiungiPeriferica();
+            f.used = Devices();
+            f.nTipo = tipo;
+            Call(f, "AggiungiPeriferica_Load", f, EventArgs.Empty);
+            Get<TextBox>(f, "txtTag").Text = tag;
+            Call(f, "btnSalva_Click", f, EventArgs.Empty);
+            return f;
+        }
+    }
+
+    /// <summary>
+    /// The project's stand-ins (stubs/): the AT modem on a socat pty pair and the Omnia central server.
+    /// </summary>
+    internal sealed class ProjectScreensHost : IDisposable
+    {
+        private readonly List<System.Diagnostics.Process> procs = new List<System.Diagnostics.Process>();
+        public string Port;
+        public string SmsLog;
+        public int OmniaPort;
+
+        public static string Stubs()
+        {
+            string d = AppDomain.CurrentDomain.BaseDirectory;
+            while (d != null && !Directory.Exists(Path.Combine(d, "stubs")))
+                d = Path.GetDirectoryName(d.TrimEnd(Path.DirectorySeparatorChar));
+            return Path.Combine(d, "stubs");
+        }
+
+        private System.Diagnostics.Process Start(string exe, string args, bool readOut = false)
+        {
+            System.Diagnostics.Process p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(exe, args)
+            { UseShellExecute = false, RedirectStandardOutput = readOut });
+            procs.Add(p);
+            return p;
+        }
+
+        /// <summary>Modem stand-in: the program opens Port; each SMS sent goes to SmsLog.</summary>
+        public static ProjectScreensHost Modem(string dir)
+        {
+            ProjectScreensHost h = new ProjectScreensHost();
+            h.Port = Path.Combine(dir, "ttyMODEM");
+            string other = Path.Combine(dir, "ttyMODEM_standin");
+            h.SmsLog = Path.Combine(dir, "sms.log");
+            h.Start("socat", "pty,raw,echo=0,link=" + h.Port + " pty,raw,echo=0,link=" + other);
+            for (int i = 0; i < 50 && !(File.Exists(h.Port) && File.Exists(other)); i++) Thread.Sleep(100);
+            h.Start("python3", Path.Combine(Stubs(), "ModemStandIn", "modem_standin.py") + " --serial " + other + " --sms-log " + h.SmsLog);
+            Thread.Sleep(1000);
+            return h;
+        }
+
+        /// <summary>Omnia server stand-in on a free port of 127.0.0.1, keeping its store in dir.</summary>
+        public static ProjectScreensHost Omnia(string dir)
+        {
+            ProjectScreensHost h = new ProjectScreensHost();
+            string exe = Path.Combine(Stubs(), "OmniaServer", "bin", "Debug", "net48", "OmniaServer.exe");
+            System.Diagnostics.Process p = h.Start("mono", exe + " --port 0 --store " + dir, true);
+            string line = p.StandardOutput.ReadLine();
+            h.OmniaPort = int.Parse(line.Split(':')[2].Split(',')[0]);
+            return h;
+        }
+
+        public void Dispose()
+        {
+            foreach (System.Diagnostics.Process p in procs)
+                try { p.Kill(); } catch { }
+        }
+    }
+
+    [Collection("Program state")]
+    public class ProjectScreensTests
+    {
+        [Fact]
+        public void Devices_are_added_and_a_used_tag_is_refused()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                ProjectScreensEnv.NewDb("add");
+                Program.gblSet.Dispositivi = -1;
+                int shown = ui.Shown.Count;
+                Assert.True(ProjectScreensEnv.AddDevice("PUMP1", CManager.Device_Tipo.idCommerciale.G_LOG).bSalva);
+                Assert.True(ProjectScreensEnv.AddDevice("PUMP2", CManager.Device_Tipo.idCommerciale.SB2).bSalva);
+                Assert.Equal(shown, ui.Shown.Count);
+                ui.Then(DialogResult.OK);
+                Assert.False(ProjectScreensEnv.AddDevice("PUMP1", CManager.Device_Tipo.idCommerciale.G_LOG).bSalva);
+                Assert.Equal(shown + 1, ui.Shown.Count);
+                List<CManager.Device> l = ProjectScreensEnv.Devices();
+                Assert.Equal(new[] { "PUMP1", "PUMP2" }, l.Select(p => p.tag).OrderBy(p => p).ToArray());
+                Assert.Equal(CManager.Device_Tipo.idCommerciale.SB2, l.First(p => p.tag == "PUMP2").nTipoDevice);
+            });
+        }
+
+        [Fact]
+        public void A_project_is_added_and_switched_to()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                // With plantB open, add it to the project list (name typed, no image chosen).
+                string other = ProjectScreensEnv.NewDb("plantB");
+                frmProject f = new frmProject();
+                f.nowPath = other;
+                ProjectScreensEnv.Call(f, "frmProject_Load", f, EventArgs.Empty);
+                ui.Type("PlantB").Then(DialogResult.Cancel);
+                ProjectScreensEnv.Call(f, "btAddThis_Click", f, EventArgs.Empty);
+                ProjectScreensEnv.Call(f, "frmProject_FormClosing", f, new FormClosingEventArgs(CloseReason.UserClosing, false));
+                Assert.True(File.Exists(Program.path + "FilePrj.xml"));
+
+                // Another database is open; the list read back from FilePrj.xml switches to PlantB.
+                ProjectScreensEnv.NewDb("plantA");
+                frmProject g = new frmProject();
+                g.nowPath = Program.sNuovoDBSelezionato;
+                ProjectScreensEnv.Call(g, "frmProject_Load", g, EventArgs.Empty);
+                ListView lv = ProjectScreensEnv.Get<ListView>(g, "listView1");
+                lv.Items.Cast<ListViewItem>().Single(i => i.Text == "PlantB").Selected = true;
+                ProjectScreensEnv.Call(g, "listView1_MouseDoubleClick", g, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                Assert.Equal(other, g.newPath);
+                Program.m_clsDBManager.Disconnect();
+                string chosen;
+                Assert.True(Program.TrySwitchSqlCeDatabaseWithMutex(g.newPath, false, out chosen));
+                Assert.Equal(other, chosen);
+                Assert.Equal(other, Program.sNuovoDBSelezionato);
+            });
+        }
+
+        [Fact]
+        public void Devices_are_imported_from_a_second_database_and_a_clashing_tag_renamed()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                string source = ProjectScreensEnv.NewDb("source");
+                Program.gblSet.Dispositivi = -1;
+                ProjectScreensEnv.AddDevice("TANK", CManager.Device_Tipo.idCommerciale.G_LOG);
+                ProjectScreensEnv.AddDevice("WELL", CManager.Device_Tipo.idCommerciale.G_LOG);
+                ProjectScreensEnv.NewDb("target");
+                Program.gblSet.Dispositivi = -1;
+                ProjectScreensEnv.AddDevice("TANK", CManager.Device_Tipo.idCommerciale.G_LOG);
+
+                frmImportFromDB f = new frmImportFromDB();
+                f.currentlistDevice = ProjectScreensEnv.Devices();
+                ProjectScreensEnv.Set(f, "file", source);
+                ProjectScreensEnv.Call(f, "PopolaListView", "");
+                ListView lv = ProjectScreensEnv.Get<ListView>(f, "LBDevice");
+                Assert.Equal(2, lv.Items.Count);
+                Assert.Equal(System.Drawing.Color.Blue, lv.Items.Cast<ListViewItem>().Single(i => i.Text.StartsWith("TANK,")).BackColor);
+                foreach (ListViewItem i in lv.Items) i.Selected = true;
+                ui.Then(DialogResult.OK);
+                ProjectScreensEnv.Call(f, "btnImporta_Click", f, EventArgs.Empty);
+                Assert.Equal(2, f.listDevicetoImport.Count);
+                ui.Then(DialogResult.OK);
+                ProjectScreensEnv.Call(f, "frmImportFromDB_FormClosing", f, new FormClosingEventArgs(CloseReason.UserClosing, false));
+                Assert.Equal(new[] { "TANK", "TANK1", "WELL" }, ProjectScreensEnv.Devices().Select(p => p.tag).OrderBy(p => p).ToArray());
+            });
+        }
+
+        [Fact]
+        public void The_event_log_of_a_device_is_shown()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                ProjectScreensEnv.NewDb("log");
+                Program.gblSet.Dispositivi = -1;
+                ProjectScreensEnv.AddDevice("LOGGED", CManager.Device_Tipo.idCommerciale.G_LOG);
+                CManager.Device d = ProjectScreensEnv.Devices().Single();
+                Storia s = new Storia();
+                s.idd = d.nID;
+                IntPtr h = s.Handle;
+                ProjectScreensEnv.Call(s, "Storia_Load", s, EventArgs.Empty);
+                Assert.Contains(s.elog, l => l.codicelog == CManager.Device.codiceLog.CREATO);
+                Assert.Equal(s.elog.Count, ProjectScreensEnv.Get<DataGridView>(s, "dataGridView1").Rows.Count);
+            });
+        }
+
+        [Fact]
+        public void Rescan_settings_are_saved_and_read_back()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                ProjectScreensEnv.NewDb("rac");
+                frmRac f = new frmRac();
+                ProjectScreensEnv.Get<CheckBox>(f, "chkAbil").Checked = true;
+                ProjectScreensEnv.Get<CheckBox>(f, "chkPing").Checked = false;
+                ProjectScreensEnv.Get<TextBox>(f, "txtIp1").Text = "10.0.0.1";
+                ProjectScreensEnv.Get<TextBox>(f, "txtIp2").Text = "10.0.0.20";
+                ProjectScreensEnv.Call(f, "btnPoll_Click", f, EventArgs.Empty);
+                ProjectScreensEnv.Get<TextBox>(f, "txtIp1").Text = "10.0.0.5";
+                ProjectScreensEnv.Get<TextBox>(f, "txtIp2").Text = "10.0.0.6";
+                ProjectScreensEnv.Call(f, "btnExc_Click", f, EventArgs.Empty);
+                ui.Then(DialogResult.Yes);
+                ProjectScreensEnv.Call(f, "btnClose_Click", f, EventArgs.Empty);
+
+                Program.rac = new RAC();
+                CManagerDB.CheckTableImpostazioniInternzionaliExist();
+                frmRac g = new frmRac();
+                Assert.True(ProjectScreensEnv.Get<CheckBox>(g, "chkAbil").Checked);
+                Assert.False(ProjectScreensEnv.Get<CheckBox>(g, "chkPing").Checked);
+                Assert.Equal(new[] { "10.0.0.1-10.0.0.20" }, ProjectScreensEnv.Get<ListView>(g, "lstPoll").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+                Assert.Equal(new[] { "10.0.0.5-10.0.0.6" }, ProjectScreensEnv.Get<ListView>(g, "lstExc").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+            });
+        }
+
+        [Fact]
+        public void A_read_job_is_queued_and_its_sms_sent_to_the_modem()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                ProjectScreensEnv.NewDb("jobs");
+                Program.gblSet.Dispositivi = -1;
+                using (ProjectScreensHost modem = ProjectScreensHost.Modem(ProjectScreensEnv.Root))
+                {
+                    ProjectScreensEnv.AddDevice("FIELD1", CManager.Device_Tipo.idCommerciale.G_LOG);
+                    Program.gblSet.sCOMMPORT = modem.Port;
+                    frmJobsList f = new frmJobsList();
+                    ProjectScreensEnv.Call(f, "JobsList_Load", f, EventArgs.Empty);
+                    ListView units = ProjectScreensEnv.Get<ListView>(f, "listView1");
+                    units.Items.Cast<ListViewItem>().Single(i => i.Text == "FIELD1").Checked = true;
+                    ProjectScreensEnv.Get<RadioButton>(f, "optRECV").Checked = true;
+                    // Wake-up SMS: yes; one window for all units: yes; then the SMS dialog: an
+                    // inbound GPRS command to 127.0.0.1:5000, sent to the unit's number.
+                    ui.Then(DialogResult.Yes).Then(DialogResult.Yes).Then(form =>
+                    {
+                        ProjectScreensEnv.Get<TextBox>(form, "txtNumero").Text = "3331234567";
+                        ProjectScreensEnv.Get<ComboBox>(form, "cmbCommand").SelectedItem = SmsTool.TypeCommand.INBOUNDGPRS;
+                        TextBox[] p = ProjectScreensEnv.Get<TextBox[]>(form, "txtParam");
+                        p[0].Text = "127.0.0.1"; p[1].Text = "5000"; p[2].Text = "3";
+                        ProjectScreensEnv.Call(form, "btOK_Click", form, EventArgs.Empty);
+                    });
+                    int shown = ui.Shown.Count;
+                    ProjectScreensEnv.Call(f, "btnAdd_Click", f, EventArgs.Empty);
+                    Assert.Equal(shown + 3, ui.Shown.Count);
+                    string[] sms = File.ReadAllLines(modem.SmsLog);
+                    Assert.Single(sms);
+                    // SMS-SUBMIT to a 10-digit number, its digits in swapped nibbles.
+                    Assert.Contains("0011000A813313325476", sms[0]);
+                }
+                CSQLGlobalDataReader dr = Program.m_clsDBManager.Query("SELECT STATO, TIPO FROM SERVER_JOBS", -1);
+                Assert.True(dr.Read());
+                Assert.Equal((int)Server_Job.STATO.NEW, CSQLGlobalDataReader.CReader.Int32(dr, "STATO"));
+                Assert.Equal((int)CommandCFG.VERSO.RECV, CSQLGlobalDataReader.CReader.Int32(dr, "TIPO"));
+                Assert.False(dr.Read());
+                dr.Close();
+                Assert.Contains("SmsLog", string.Join(",", Directory.GetFiles(Program.pathConfig)));
+            });
+        }
+
+        [Fact]
+        public void A_device_is_committed_to_and_downloaded_from_the_omnia_server()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                ProjectScreensEnv.NewDb("omniaA");
+                Program.gblSet.Dispositivi = -1;
+                using (ProjectScreensHost omnia = ProjectScreensHost.Omnia(ProjectScreensEnv.Root + "omnia"))
+                {
+                    Program.gblSet.omnia_ip = "127.0.0.1";
+                    Program.gblSet.omnia_port = omnia.OmniaPort;
+                    Program.gblSet.omnia.username = "tester";
+                    ProjectScreensEnv.AddDevice("REMOTE1", CManager.Device_Tipo.idCommerciale.G_LOG);
+                    CManager.Device d = ProjectScreensEnv.Devices().Single();
+                    d = CManagerDB.GetDevice(d.nID);
+                    d.sDescrizione = "pumping station";
+                    CManagerDB.savetoDB(ref Program.m_clsDBManager, ref d);
+
+                    // Workstation A commits its device.
+                    frmImportFromOmnia f = new frmImportFromOmnia();
+                    ProjectScreensEnv.Call(f, "frmImportFromOmnia_Load", f, EventArgs.Empty);
+                    ListView lv = ProjectScreensEnv.Get<ListView>(f, "LBDevice");
+                    lv.Items.Cast<ListViewItem>().Single(i => i.Text == "REMOTE1").Selected = true;
+                    int shown = ui.Shown.Count;
+                    ui.Type("first version");
+                    ProjectScreensEnv.Call(f, "itmCommit_Click", f, EventArgs.Empty);
+                    Assert.True(File.Exists(Path.Combine(ProjectScreensEnv.Root + "omnia", "devices", "REMOTE1.json")));
+
+                    // Workstation B, with an empty database, downloads it locked for editing.
+                    ProjectScreensEnv.NewDb("omniaB");
+                    frmImportFromOmnia g = new frmImportFromOmnia();
+                    ProjectScreensEnv.Call(g, "frmImportFromOmnia_Load", g, EventArgs.Empty);
+                    lv = ProjectScreensEnv.Get<ListView>(g, "LBDevice");
+                    lv.Items.Cast<ListViewItem>().Single(i => i.Text == "REMOTE1").Selected = true;
+                    ProjectScreensEnv.Call(g, "itmBlockMode_Click", g, EventArgs.Empty);
+                    Assert.True(g.bChanged);
+                    // Only the description was asked: no server error was shown.
+                    Assert.Equal(shown + 1, ui.Shown.Count);
+                }
+                CManager.Device got = ProjectScreensEnv.Devices().Single();
+                Assert.Equal("REMOTE1", got.tag);
+                Assert.Equal("pumping station", CManagerDB.GetDevice(got.nID).sDescrizione);
+            });
+        }
+    }
+}

@@ -1,0 +1,470 @@
+// Variables, communication profiles, parameters and exports: each test works on a device in a new
+// configuration database (the program's template) through the classes the screens call: CListVar
+// and CMappatore for the variables, CBlocks for the display groups, CExtDevice for the external
+// networks, PRITAZO for the parameter grids, CManager.xml/cRtuGenXml for rtugen.xml, ITGExcelLoader
+// and CITG_Desktop for the ITG workbook, CSAFE for safe.xml and URM for a .urm file. Run with
+// MONO_IOMAP=all (the program writes backslash paths).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Xml;
+using Xunit;
+
+namespace Configuratore.Tests
+{
+    internal static class VariablesEnv
+    {
+        public static readonly Assembly App = typeof(CVariabile).Assembly;
+
+        public static string NewDb()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "var_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(root);
+            Program.path = root;
+            typeof(Program).GetField("bICompactEditionSqlCE", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, true);
+            Program.device_tipo = new List<CManager.Device_Tipo>
+            {
+                new CManager.Device_Tipo(CManager.Device_Tipo.idCommerciale.SB2, "StarBox 2", "Contoso Ltd.", "RTU", null, "starbox2"),
+                new CManager.Device_Tipo(CManager.Device_Tipo.idCommerciale.G_LOG, "G-LOG", "Contoso Ltd.", "RTU", null, "G_LOG"),
+                new CManager.Device_Tipo(CManager.Device_Tipo.idCommerciale.SB_URM, "StarBox URM", "Contoso Ltd.", "RTU", null, "starbox2"),
+            };
+            if (Program.gblSet == null) Program.gblSet = new GBLSettings();
+            string file = root + "Variables.sdf";
+            File.WriteAllBytes(file, Properties.Resources.DataBase_sdf);
+            if (Program.m_clsDBManager != null) Program.m_clsDBManager.Disconnect();
+            Program.m_strNomeDB = file;
+            Program.sNuovoDBSelezionato = file;
+            Program.setStrConnAndclsDbManager(file);
+            Program.m_clsDBManager.Connect();
+            Program.pathConfig = file.Substring(0, file.Length - 4) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(Program.pathConfig);
+            Program.checkDBTable();
+            CManagerDB.CheckTableImpostazioniInternzionaliExist();
+            return root;
+        }
+
+        /// <summary>A device of type tipo on a new DEVICE row.</summary>
+        public static CManager.Device NewDevice(CManager.Device_Tipo.idCommerciale tipo, string tag)
+        {
+            CManager.Device row = CManagerDB.InsertDevice(ref Program.m_clsDBManager, tag, tipo, 0, 1, 0);
+            CManager.Device d = new CManager.Device(tipo);
+            d.nID = row.nID;
+            d.tag = tag;
+            d.nIdRtuAddr = 1;
+            return d;
+        }
+
+        /// <summary>Saves the device and reads it back as the device editor opens it.</summary>
+        public static CManager.Device SaveAndRead(CManager.Device d, CManager.Device_Tipo.idCommerciale tipo)
+        {
+            CManagerDB.savetoDB(ref Program.m_clsDBManager, ref d);
+            CManager.Device r = new CManager.Device(tipo);
+            Assert.True(CManagerDB.GetDevice(ref r, d.nID));
+            r.getAllFromDB(Program.m_clsDBManager, false);
+            return r;
+        }
+
+        /// <summary>Runs a on an STA thread, as the program's UI thread, and rethrows what it threw.</summary>
+        public static void Sta(Action a)
+        {
+            Exception err = null;
+            System.Threading.Thread t = new System.Threading.Thread(() => { try { a(); } catch (Exception ex) { err = ex; } });
+            t.SetApartmentState(System.Threading.ApartmentState.STA);
+            t.Start();
+            if (!t.Join(TimeSpan.FromMinutes(3)))
+                throw new TimeoutException("UI test did not end");
+            if (err != null)
+                throw new Exception("UI test failed", err);
+        }
+
+        /// <summary>Calls a static method of an internal class of the program; ref/out values come back in args.</summary>
+        public static object CallStatic(string type, string method, object[] args)
+        {
+            Type t = App.GetType("Configuratore." + type, true);
+            MethodInfo m = t.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
+                .First(x => x.Name == method && x.GetParameters().Length == args.Length);
+            return m.Invoke(null, args);
+        }
+    }
+
+    /// <summary>Answers the message boxes a call opens, in order (then OK), and records their titles.</summary>
+    internal sealed class VariablesUi : IDisposable
+    {
+        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+        readonly HashSet<System.Windows.Forms.Form> seen = new HashSet<System.Windows.Forms.Form>();
+        readonly Queue<System.Windows.Forms.DialogResult> answers;
+        public readonly List<string> Shown = new List<string>();
+
+        public VariablesUi(params System.Windows.Forms.DialogResult[] answers)
+        {
+            this.answers = new Queue<System.Windows.Forms.DialogResult>(answers);
+            timer.Interval = 100;
+            timer.Tick += (s, e) =>
+            {
+                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+                {
+                    if (!f.Modal || !f.Visible || seen.Contains(f)) continue;
+                    seen.Add(f);
+                    Shown.Add(f.Text);
+                    f.DialogResult = this.answers.Count > 0 ? this.answers.Dequeue() : System.Windows.Forms.DialogResult.OK;
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose() { timer.Stop(); timer.Dispose(); }
+    }
+
+    [Collection("Program state")]
+    public class VariablesTests
+    {
+        // --- variables: added, cloned with an offset, mapped, saved and read back -------------------
+
+        [Fact]
+        public void Variables_added_cloned_with_offset_are_mapped_saved_and_read_back()
+        {
+            VariablesEnv.NewDb();
+            CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "VARS");
+            d.arrVar.regenMap(d);
+
+            CManager.Variabile lv = d.arrVar.addnewVarVirtual(CVariabile.ECanTypeLog.LV, "LEVEL1", true, d);
+            Assert.NotNull(lv);
+            Assert.Equal(CMappatore.AREA.HR, lv.area());
+            Assert.Equal((int)CListVar.ENormalAttrUnmapSysvar.VAR_NORMALE,
+                d.arrVar.cMap.isSys_Var_Attr_Unmapp_Deriv_CntD(lv.varTypeLogic, lv.lMBAddr, d, lv.psParam.ED.pnEdDatiStarbox, true));
+
+            // clone with offset as the variable list does it: same variable, address moved, tag incremented
+            CManager.Variabile c = lv.clone(d);
+            c.lMBAddr = lv.lMBAddr + 10;
+            c.sTag = CListVar.Incr(lv.sTag, 1);
+            Assert.True(d.arrVar.Add(c, true));
+            Assert.Equal("LEVEL2", c.sTag);
+            Assert.False(d.arrVar.Add(lv.clone(d), true)); // the same address again is refused
+
+            CManager.Device r = VariablesEnv.SaveAndRead(d, CManager.Device_Tipo.idCommerciale.SB2);
+            CManager.Variabile r1 = r.arrVar.retExistVarName("LEVEL1");
+            CManager.Variabile r2 = r.arrVar.retExistVarName("LEVEL2");
+            Assert.NotNull(r1);
+            Assert.NotNull(r2);
+            Assert.Equal(lv.lMBAddr, r1.lMBAddr);
+            Assert.Equal(lv.lMBAddr + 10, r2.lMBAddr);
+            Assert.Equal(CVariabile.ECanTypeLog.LV, r2.varTypeLogic);
+            Assert.Equal(r2.lMBAddr % 65536 + 600 * 65536, r2.CalcolaLogicAddrEsteso());
+        }
+
+        [Fact]
+        public void Extended_logic_address_puts_the_type_in_the_high_word()
+        {
+            CManager.Variabile v = new CManager.Variabile { varTypeLogic = CVariabile.ECanTypeLog.ED, lMBAddr = 65536 + 12 };
+            v.psParam.ED.pnEdDatiStarbox = CVariabile.EDSBVar.FV;
+            Assert.Equal(12 + 501 * 65536, v.CalcolaLogicAddrEsteso());
+            v.varTypeLogic = CVariabile.ECanTypeLog.DI;
+            Assert.Equal(12 + 100 * 65536, v.CalcolaLogicAddrEsteso());
+        }
+
+        // --- display group of blocks ---------------------------------------------------------------
+
+        [Fact]
+        public void Display_group_of_blocks_lists_its_readable_variables_and_shows_table_parameters()
+        {
+            VariablesEnv.NewDb();
+            CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "BLK");
+            d.arrVar.regenMap(d);
+            CManager.Variabile v = d.arrVar.addnewVarVirtual(CVariabile.ECanTypeLog.LV, "FLOW", true, d);
+            v.bReadableHMI = true;
+
+            CBlocks.cBlock page = new CBlocks.cBlock("Pagina", 0) { tipo = (int)CBlocks.cBlock.tipoPage.TAB1 };
+            CBlocks.cBlock table = new CBlocks.cBlock("Tabella", 1) { tipo = (int)CBlocks.cBlock.tipoPage.TABLE };
+            table.subVars.Add(new CBlocks.varBlock { psvarName = "FLOW", tagvis = "Portata" });
+            page.subBlocks.Add(table);
+            d.blocks.Add(page);
+
+            Assert.True(page.hasSubVarsReadWrite(d.arrVar));
+            Assert.Equal("FLOW", table.listSubVarsReadWrite(d.arrVar).Single().sTag);
+            Assert.False(page.hasSubVarsReadWrite(d.arrVar, false)); // nothing writable
+
+            // a table has a column count, kept between 2 and 4
+            table.numeroColonne = 9;
+            VisPar[] p = PRITAZO.getParamVIS(ref table);
+            Assert.Equal(6, p.Length);
+            Assert.Equal(3, table.numeroColonne);
+            p[5].setval(4L);
+            PRITAZO.setParamVIS(ref table, p);
+            Assert.Equal(4, table.numeroColonne);
+
+            CManager.Device r = VariablesEnv.SaveAndRead(d, CManager.Device_Tipo.idCommerciale.SB2);
+            CBlocks.cBlock rp = r.blocks.Single(b => b.nome == "Pagina");
+            Assert.Equal((int)CBlocks.cBlock.tipoPage.TAB1, rp.tipo);
+            Assert.Equal("FLOW", rp.subBlocks.Single().subVars.Single().psvarName);
+        }
+
+        // --- external network, device and frame -----------------------------------------------------
+
+        [Fact]
+        public void External_network_with_device_and_frame_is_edited_through_its_parameters_and_saved()
+        {
+            VariablesEnv.NewDb();
+            CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "EXT");
+            d.arrVar.regenMap(d);
+            CManager.Variabile ed = d.arrVar.addnewVarVirtual(CVariabile.EDSBVar.FV, "EXT_P", d, true);
+            Assert.NotNull(ed);
+
+            CExtDevice.CReteExt rete = new CExtDevice.CReteExt { peTipoRete = CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TCP };
+            CExtDevice.CExtDev dev = new CExtDevice.CExtDev();
+            CExtDevice.CTramaExt tra = new CExtDevice.CTramaExt();
+            tra.pcolTV.Add(new CExtDevice.varExt("EXT_P", 0, 0));
+            dev.pcolTrame.Add(tra);
+            rete.pcolExtDev.Add(dev);
+            d.pcolRetiExt.Add(rete);
+
+            // device: address, IP, port and the Modbus TCP options, read back from the grid as set
+            VisPar[] pd = PRITAZO.getParamVIS(ref dev, rete.peTipoRete, d.arrVar);
+            Assert.Equal(PRITAZO.getNumParamVIS(ref dev, rete.peTipoRete), pd.Length);
+            pd[3].setval(17L);
+            pd[4].setval("127.0.0.1");
+            pd[5].setval(1502L);
+            pd[6].setval("secret");
+            pd[8].setval(true);   // MonoSocket
+            PRITAZO.setParamVIS(ref dev, pd, rete.peTipoRete, d.arrVar);
+            Assert.Equal(17, dev.pnModbusAddr);
+            Assert.Equal("127.0.0.1", dev.psIPDev);
+            Assert.Equal(1502, dev.plPortDev);
+            VisPar[] again = PRITAZO.getParamVIS(ref dev, rete.peTipoRete);
+            Assert.Equal("secret", again[6].getval());
+            Assert.True((bool)again[8].getval());
+            Assert.True((bool)again[7].getval());
+
+            // frame: a read frame of registers with variables, on function 3 from register 100
+            VisPar[] pt = PRITAZO.getParamVIS(ref tra, rete.peTipoRete);
+            pt[0].setval((long)CExtDevice.CTramaExt.TIPO_TRAMA.TT_LETTURA);
+            pt[3].setval((long)CExtDevice.CTramaExt.TIPO_TRAMA.TT_VARIABILI);
+            pt[7].setval(100L);
+            pt[8].setval(2L);
+            pt[11].setval(3L);
+            PRITAZO.setParamVIS(ref tra, pt, rete.peTipoRete);
+            Assert.Equal((long)(CExtDevice.CTramaExt.TipoTrama.READ | CExtDevice.CTramaExt.TipoTrama.TV), tra.peTipoTrama & 0x0F);
+            Assert.Equal(100, tra.plFirstReg);
+
+            Assert.Equal(1, PRITAZO.checkVarisEDused("EXT_P", d.pcolRetiExt, true));
+            Assert.Equal(0, PRITAZO.checkVarisEDused("OTHER", d.pcolRetiExt, true));
+
+            CManager.Device r = VariablesEnv.SaveAndRead(d, CManager.Device_Tipo.idCommerciale.SB2);
+            CExtDevice.CReteExt rr = r.pcolRetiExt.Single();
+            Assert.Equal(CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TCP, rr.peTipoRete);
+            CExtDevice.CExtDev rd = rr.pcolExtDev.Single();
+            Assert.Equal("127.0.0.1", rd.psIPDev);
+            Assert.Equal(100, rd.pcolTrame.Single().plFirstReg);
+            Assert.Equal("EXT_P", rd.pcolTrame.Single().pcolTV.Single().sVarName);
+        }
+
+        [Fact]
+        public void Serial_port_parameters_round_trip()
+        {
+            CExtDevice.SerialPort s = new CExtDevice.SerialPort { pnComPort = 1, plBaud = 9600, pnDataBit = 8, plParity = CExtDevice.Parity.N, pnStopBit = 1 };
+            VisPar[] p = PRITAZO.getParamVIS(ref s);
+            p[0].setval(3L);
+            p[1].setval(19200L);
+            p[3].setval((long)CExtDevice.Parity.E);
+            PRITAZO.setParamVIS(ref s, p);
+            Assert.Equal(3, s.pnComPort);
+            Assert.Equal(19200, s.plBaud);
+            Assert.Equal(CExtDevice.Parity.E, s.plParity);
+            Assert.Equal("COM3|19200|8|E|1", s.getStringCompact());
+        }
+
+        // --- VIS parameters of the device -----------------------------------------------------------
+
+        [Fact]
+        public void Device_parameters_are_set_and_read_through_PRITAZO_by_index()
+        {
+            CManager.Device d = new CManager.Device(CManager.Device_Tipo.idCommerciale.SB2);
+
+            VisPar[] p = PRITAZO.getParamVIS(ref d, 200, 204);
+            Assert.Equal(PRITAZO.getNumParamVIS(ref d) + 1, p.Length);
+            Assert.Null(p[199]);
+            p[201].setval("admin");
+            p[203].setval("rtu.example.org");
+            PRITAZO.setParamVIS(ref d, p, 200, 204);
+            Assert.Equal("admin", d.ddns_user[0]);
+            Assert.Equal("rtu.example.org", d.ddns_host[0]);
+
+            // the NAT rows repeat every 6 indexes: 1066 is the port of the second rule
+            p = PRITAZO.getParamVIS(ref d, 1066, 1070);
+            p[1067].setval(8081L);
+            PRITAZO.setParamVIS(ref d, p, 1066, 1070);
+            Assert.Equal(8081, d.nat[1].extport);
+            Assert.Equal(8081L, PRITAZO.getParamVIS(ref d, new[] { 1067 })[1067].getval());
+        }
+
+        // --- rtugen.xml -----------------------------------------------------------------------------
+
+        [Fact]
+        public void Rtugen_xml_is_written_for_a_device_with_its_variables()
+        {
+            string root = VariablesEnv.NewDb();
+            CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "RTUGEN");
+            d.arrVar.regenMap(d);
+            CManager.Variabile v = d.arrVar.addnewVarVirtual(CVariabile.ECanTypeLog.LV, "TANK_LEVEL", true, d);
+            v.bReadableHMI = true;
+            CManagerDB.savetoDB(ref Program.m_clsDBManager, ref d);
+
+            object[] args = { Program.m_clsDBManager, new List<CManager.Device> { d }, false, false, root, null, true };
+            Assert.True((bool)VariablesEnv.CallStatic("CUtilityDesktop", "exportCfgToXml", args));
+            string file = (string)args[5];
+            Assert.Equal(root + "rtugen.xml", file);
+
+            XmlDocument x = new XmlDocument();
+            x.Load(file);
+            Assert.Contains("RTUGEN", x.OuterXml);
+            Assert.Contains("TANK_LEVEL", x.OuterXml);
+
+            // the program reads it back with the same serializer
+            cRtuGenXml.RtuGen rt;
+            using (FileStream fs = File.OpenRead(file))
+                rt = (cRtuGenXml.RtuGen)new System.Xml.Serialization.XmlSerializer(typeof(cRtuGenXml.RtuGen)).Deserialize(fs);
+            Assert.Equal("RTUGEN", rt.listDevice.Single().param.TAG);
+        }
+
+        // --- ITG workbook ---------------------------------------------------------------------------
+
+        [Fact]
+        public void ITG_workbook_written_from_a_profile_reads_back_into_a_device()
+        {
+            string root = VariablesEnv.NewDb();
+            CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "ITG");
+
+            CManager.ITG.RootObject ro = new CManager.ITG.RootObject { IEC_104_Slave = new CManager.ITG.IEC104Slave() };
+            CManager.ITG.IEC104Slave s = ro.IEC_104_Slave;
+            s.COPT = new CManager.ITG.COPT { nomeCabina = "Cabina Nord", codiceREMI = 34512 };
+            s.ID = new CManager.ITG.ID { ID_RTU = 77 };
+            s.Info = new CManager.ITG.Info { marca = "Contoso", Server1 = new CManager.ITG.Server1 { ip = "127.0.0.1", port = 2404 }, Server2 = new CManager.ITG.Server2() };
+            s.Wakeup = new CManager.ITG.Wakeup { hours = 6, Apn = "apn.test", IntervalloPressioneFondoRete = new CManager.ITG.IntervalloPressioneFondoRete() };
+            s.ProtocolConfig = new CManager.ITG.ProtocolConfig { port = 2404, K = new CManager.ITG.K { value = 12 }, W = new CManager.ITG.W(), T0 = new CManager.ITG.T0(), T1 = new CManager.ITG.T1(), T2 = new CManager.ITG.T2(), T3 = new CManager.ITG.T3() };
+            s.Input = new CManager.ITG.Input
+            {
+                Analogs = new CManager.ITG.Analogs { Analog = new List<CManager.ITG.Analog> { new CManager.ITG.Analog { description = "Pressione monte", physicalChannel = "1", ioa = 1001, unitOfMeasure = "bar" } } },
+                Digitals = new CManager.ITG.Digitals { Digital = new List<CManager.ITG.Digital> { new CManager.ITG.Digital { description = "Porta", physicalChannel = "2", ioa = 2001, Alarms = new CManager.ITG.Alarms { Alarm = new List<CManager.ITG.Alarm> { new CManager.ITG.Alarm { value = 1, immediateSend = true } } } } } },
+            };
+            s.Output = new CManager.ITG.Output
+            {
+                Analogs = new CManager.ITG.Analogs2 { Analog = new List<CManager.ITG.Analog2>() },
+                Digitals = new CManager.ITG.Digitals2 { Digital = new List<CManager.ITG.Digital2>() },
+            };
+            s.Counters = new CManager.ITG.Counters { Counter = new List<CManager.ITG.Counter> { new CManager.ITG.Counter { description = "Volume", physicalChannel = "1", ioa = 3001, period = 60 } } };
+            s.CountersWeighted = new CManager.ITG.CountersWeighted { CounterWeighted = new List<CManager.ITG.CounterWeighted>() };
+            s.Parameters = new CManager.ITG.Parameters
+            {
+                Analogs = new CManager.ITG.Analogs3 { Analog = new List<CManager.ITG.Analog3> { new CManager.ITG.Analog3 { name = "SP", description = "Set point", value = 2.5, ioaRef = 4001 } } },
+                Digitals = new CManager.ITG.Digitals3 { Digital = new List<CManager.ITG.Digital3>() },
+            };
+
+            string hex = ITGExcelLoader.getNewXlsx(root, Newtonsoft.Json.JsonConvert.SerializeObject(ro));
+            string xlsx = root + "profile.xlsx";
+            File.WriteAllBytes(xlsx, Enumerable.Range(0, hex.Length / 2).Select(i => Convert.ToByte(hex.Substring(i * 2, 2), 16)).ToArray());
+            Assert.False(File.Exists(root + "Empty.xlsx")); // the template is removed after use
+
+            object[] args = { d, null, null, null, xlsx };
+            Assert.True((bool)VariablesEnv.CallStatic("CITG_Desktop", "readXls", args));
+            CManager.ITG.RootObject back = (CManager.ITG.RootObject)args[1];
+            Assert.Equal("Cabina Nord", back.IEC_104_Slave.COPT.nomeCabina);
+            Assert.Equal(34512, back.IEC_104_Slave.COPT.codiceREMI);
+            Assert.Equal(77, back.IEC_104_Slave.ID.ID_RTU);
+            Assert.Equal("127.0.0.1", back.IEC_104_Slave.Info.Server1.ip);
+            Assert.Equal("apn.test", back.IEC_104_Slave.Wakeup.Apn);
+            Assert.Equal(12, back.IEC_104_Slave.ProtocolConfig.K.value);
+            Assert.Equal("Pressione monte", back.IEC_104_Slave.Input.Analogs.Analog.Single().description);
+            Assert.Equal(1001, back.IEC_104_Slave.Input.Analogs.Analog.Single().ioa);
+            Assert.True(back.IEC_104_Slave.Input.Digitals.Digital.Single().Alarms.Alarm.Single().immediateSend);
+            Assert.Equal(60, back.IEC_104_Slave.Counters.Counter.Single().period);
+            Assert.Equal(2.5, back.IEC_104_Slave.Parameters.Analogs.Analog.Single().value);
+            Assert.NotNull(args[3]); // the JSON payload the device is sent
+        }
+
+        // --- SAFE -----------------------------------------------------------------------------------
+
+        [Fact]
+        public void SAFE_xml_written_for_a_device_is_read_back_into_another()
+        {
+            string root = VariablesEnv.NewDb();
+            CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "SAFE");
+            d.arrVar.regenMap(d);
+            CManager.Variabile v = d.arrVar.addnewVarVirtual(CVariabile.ECanTypeLog.LV, "PUMP_STATE", true, d);
+            CBlocks.cBlock page = new CBlocks.cBlock("Stazione", 0) { tipo = (int)CBlocks.cBlock.tipoPage.TAB1 };
+            page.subVars.Add(new CBlocks.varBlock { psvarName = "PUMP_STATE", tagvis = "Stato pompa" });
+            d.blocks.Add(page);
+
+            VariablesEnv.CallStatic("CSAFE", "generateXML", new object[] { d, root });
+            Assert.True(File.Exists(root + "safe.xml"));
+
+            CManager.Device r = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "SAFE2");
+            r.arrVar.regenMap(r);
+            r.arrVar.addnewVarVirtual(CVariabile.ECanTypeLog.LV, "PUMP_STATE", true, r);
+            object[] args = { r, root };
+            Assert.True((bool)VariablesEnv.CallStatic("CSAFE", "parseXML", args));
+            r = (CManager.Device)args[0];
+            CBlocks.cBlock rp = r.blocks.Single(b => b.nome == "Stazione");
+            Assert.Equal("Stato pompa", rp.subVars.Single().tagvis);
+        }
+
+        // --- URM ------------------------------------------------------------------------------------
+
+        [Fact]
+        public void URM_file_is_imported_into_a_new_device_and_saved()
+        {
+            string root = VariablesEnv.NewDb();
+            CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB_URM, "URM1");
+            string urm = root + "station.urm";
+            File.WriteAllText(urm, "[URMX]\nStazione di sollevamento\n\n[RTUADDRESS]\n12\n[URMALIVE]\n5\n[END URM]\n");
+
+            bool ok = false;
+            List<string> shown = null;
+            VariablesEnv.Sta(() =>
+            {
+                using (VariablesUi ui = new VariablesUi(System.Windows.Forms.DialogResult.Yes)) // "save the changes?"
+                {
+                    object[] args = { Program.m_clsDBManager, urm, d, true, false };
+                    ok = (bool)VariablesEnv.CallStatic("URM", "importaURM", args);
+                    shown = ui.Shown;
+                }
+            });
+            Assert.True(ok);
+            Assert.Equal(2, shown.Count); // the save question and the saved message
+            Assert.Equal("Stazione di sollevamento", d.sDescrizione);
+            Assert.Equal(12, d.nIdRtuAddr);
+            CManager.Variabile alive = d.arrVar.retExistVarName("URMALIVE");
+            Assert.NotNull(alive);
+            Assert.Equal(CVariabile.ECanTypeLog.DO, alive.varTypeLogic);
+            Assert.Equal(4, alive.lMBAddr);
+
+            CManager.Device r = new CManager.Device(CManager.Device_Tipo.idCommerciale.SB_URM);
+            Assert.True(CManagerDB.GetDevice(ref r, d.nID));
+            r.getAllFromDB(Program.m_clsDBManager, false);
+            Assert.NotNull(r.arrVar.retExistVarName("URMALIVE"));
+            Assert.Contains(r.blocks, b => b.nome == "Principale");
+        }
+
+        [Fact]
+        public void URM_file_without_end_marker_is_refused_with_a_message()
+        {
+            string root = VariablesEnv.NewDb();
+            CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB_URM, "URM2");
+            string urm = root + "broken.urm";
+            File.WriteAllText(urm, "[URMX]\nSenza fine\n\n");
+            bool ok = true;
+            List<string> shown = null;
+            VariablesEnv.Sta(() =>
+            {
+                using (VariablesUi ui = new VariablesUi())
+                {
+                    object[] args = { Program.m_clsDBManager, urm, d, true, false };
+                    ok = (bool)VariablesEnv.CallStatic("URM", "importaURM", args);
+                    shown = ui.Shown;
+                }
+            });
+            Assert.False(ok);
+            Assert.Single(shown);
+        }
+    }
+}
