@@ -503,7 +503,7 @@ namespace Configuratore
 
                         while (step != ParsingStep.END_PARSING)
                         {
-                            Application.DoEvents();
+                            if (Application.MessageLoop) Application.DoEvents(); // only a thread with a message loop has events to pump
                             nRx = Receive(rx, rd, 8192 - rd);
                             if (nRx > 0)
                             {
@@ -652,7 +652,7 @@ namespace Configuratore
 
                         while (step != ParsingStep.END_PARSING)
                         {
-                            Application.DoEvents();
+                            if (Application.MessageLoop) Application.DoEvents(); // only a thread with a message loop has events to pump
                             nRx = Receive(rx, rd, 8192 - rd);
                             if (nRx > 0)
                             {
@@ -844,7 +844,7 @@ namespace Configuratore
                     rxLen = 8192; // Attende di oltre la lunghezza massima pacchetto Modbus
                     while (step != ParsingStep.END_PARSING)
                     {
-                        Application.DoEvents();
+                        if (Application.MessageLoop) Application.DoEvents(); // only a thread with a message loop has events to pump
                         nRx = Receive(rx, rd, 8192 - rd);
                         if (nRx > 0)
                         {
@@ -979,7 +979,7 @@ namespace Configuratore
                         rxLen = 8192;  // Attende di oltre la lunghezza massima pacchetto Modbus
                         while (step != ParsingStep.END_PARSING)
                         {
-                            Application.DoEvents();
+                            if (Application.MessageLoop) Application.DoEvents(); // only a thread with a message loop has events to pump
                             nRx = Receive(rx, rd, 8192 - rd);
                             if (nRx > 0)
                             {
@@ -1164,7 +1164,7 @@ namespace Configuratore
                     rxLen = 8192; // Attende di oltre la lunghezza massima pacchetto Modbus
                     while (step != ParsingStep.END_PARSING)
                     {
-                        Application.DoEvents();
+                        if (Application.MessageLoop) Application.DoEvents(); // only a thread with a message loop has events to pump
                         nRx = Receive(rx, rd, 8192 - rd);
                         if (nRx > 0)
                         {
@@ -1298,7 +1298,7 @@ namespace Configuratore
                         rxLen = 8192;  // Attende di oltre la lunghezza massima pacchetto Modbus
                         while (step != ParsingStep.END_PARSING)
                         {
-                            Application.DoEvents();
+                            if (Application.MessageLoop) Application.DoEvents(); // only a thread with a message loop has events to pump
                             nRx = Receive(rx, rd, 8192 - rd);
                             if (nRx > 0)
                             {
@@ -1500,7 +1500,7 @@ namespace Configuratore
                     rxLen = 8192; // Attende di oltre la lunghezza massima pacchetto Modbus
                     while (step != ParsingStep.END_PARSING)
                     {
-                        Application.DoEvents();
+                        if (Application.MessageLoop) Application.DoEvents(); // only a thread with a message loop has events to pump
                         nRx = Receive(rx, rd, 8192 - rd);
                         if (nRx > 0)
                         {
@@ -1630,7 +1630,7 @@ namespace Configuratore
                         rxLen = 8192;  // Attende di oltre la lunghezza massima pacchetto Modbus
                         while (step != ParsingStep.END_PARSING)
                         {
-                            Application.DoEvents();
+                            if (Application.MessageLoop) Application.DoEvents(); // only a thread with a message loop has events to pump
                             nRx = Receive(rx, rd, 8192 - rd);
                             if (nRx > 0)
                             {
@@ -1824,7 +1824,7 @@ namespace Configuratore
                     rxLen = 8192; // Attende di oltre la lunghezza massima pacchetto Modbus
                     while (step != ParsingStep.END_PARSING)
                     {
-                        Application.DoEvents();
+                        if (Application.MessageLoop) Application.DoEvents(); // only a thread with a message loop has events to pump
                         nRx = Receive(rx, rd, 8192 - rd);
                         if (nRx > 0)
                         {
@@ -1960,7 +1960,7 @@ namespace Configuratore
                         rxLen = 8192;  // Attende di oltre la lunghezza massima pacchetto Modbus
                         while (step != ParsingStep.END_PARSING)
                         {
-                            Application.DoEvents();
+                            if (Application.MessageLoop) Application.DoEvents(); // only a thread with a message loop has events to pump
                             nRx = Receive(rx, rd, 8192 - rd);
                             if (nRx > 0)
                             {

@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Threading;
 using System.Diagnostics;
-using Configuratore.UIForms;
 
 namespace Configuratore
 {

@@ -539,10 +539,10 @@ namespace Configuratore
             return cModbus.writeHR(baseOf(cr), b.Length, b, UI);
         }
 
-        /// <summary>Reads the table of the selected block.</summary>
+        /// <summary>Reads the table of the selected block; an empty table reads as a block of no entries.</summary>
         private CommLayerSimple.CommQuality readBlock(CR cr, out byte[] data)
         {
-            data = new byte[0];
+            data = new byte[2];
             byte[] l = new byte[4];
             CommLayerSimple.CommQuality q = cModbus.modbusReadHR(UI, AddrSM.STARBOXCFG_BASETABLE_START, 2, l);
             if (q != CommLayerSimple.CommQuality.SUCCESS)

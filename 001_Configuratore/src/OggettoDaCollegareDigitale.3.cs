@@ -94,7 +94,7 @@ namespace Configuratore
 					Device.arrVar.Add(clsVar);
 					// After the insert, a notice is shown if any block of tipo 1, 2 or 3 reports
 					// read/write sub-variables for the new list; it does not stop the save.
-					if (Device.blocks.Exists((CBlocks.cBlock p) => (p.tipo == 1 || p.tipo == 2 || p.tipo == 3) && p.hasSubVarsReadWrite(Device.arrVar, true, false, ignore_generichedefault: false)))
+					if (Device.blocks.Exists((CBlocks.cBlock p) => (p.tipo == 1 || p.tipo == 2 || p.tipo == 3) && p.hasSubVarsReadWrite(Device.arrVar, true, false)))
 					{
 						MessageBox.Show(Configuratore.Properties.Resources.La_configurazione_attuale_cont, Configuratore.Properties.Resources.Raggruppamenti, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					}

@@ -1,15 +1,14 @@
 /*
  * Trends of the history stored in DATI_STORICI for one unit (Device). cmbVar lists the variables
- * that have history, dtStart/dtEnd bound the time window and button1 draws the samples in a chart
- * inside panel1; invalid samples are drawn red and samples with a comment get a marker. A click on
- * a sample shows its time and comment; button3 saves the comment into DATI_STORICI_COMMENTI when
+ * that have history, dtStart/dtEnd bound the time window and button1 draws the samples as a line in
+ * panel1 (drawn in its Paint handler); invalid samples are marked red and samples with a comment get
+ * a larger marker. A click picks the sample nearest in time and shows its time and comment; button3 saves the comment into DATI_STORICI_COMMENTI when
  * it may be changed, button2 writes the shown samples to CSV and button4 closes.
  */
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 using static Configuratore.CManager;
 
 namespace Configuratore
@@ -38,7 +37,6 @@ namespace Configuratore
         private Button button3;
         private Button button4;
         private Panel panel1;
-        private Chart chart1;
         private TextBox txtDataOra;
         private TextBox txtCommento;
 
@@ -56,8 +54,7 @@ namespace Configuratore
             button2 = new Button() { Text = "CSV" };
             button3 = new Button() { Text = "Salva commento", Enabled = false };
             button4 = new Button() { Text = "Chiudi", DialogResult = DialogResult.Cancel };
-            panel1 = new Panel() { BorderStyle = BorderStyle.FixedSingle };
-            chart1 = new Chart() { Dock = DockStyle.Fill };
+            panel1 = new Panel() { BorderStyle = BorderStyle.FixedSingle, BackColor = Color.White };
             txtDataOra = new TextBox() { ReadOnly = true };
             txtCommento = new TextBox() { ReadOnly = true };
 
@@ -80,10 +77,9 @@ namespace Configuratore
             foreach (Control c in new Control[] { label4, txtDataOra, label5, txtCommento, button3, button4 })
                 c.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
 
-            chart1.ChartAreas.Add(new ChartArea("area"));
-            chart1.ChartAreas[0].AxisX.LabelStyle.Format = "dd/MM HH:mm";
-            chart1.MouseClick += new MouseEventHandler(chart1_MouseClick);
-            panel1.Controls.Add(chart1);
+            panel1.Paint += new PaintEventHandler(panel1_Paint);
+            panel1.MouseClick += new MouseEventHandler(panel1_MouseClick);
+            panel1.Resize += (s, e) => panel1.Invalidate();
 
             button1.Click += new EventHandler(button1_Click);
             button2.Click += new EventHandler(button2_Click);
@@ -132,23 +128,7 @@ namespace Configuratore
             listDati = reader.GetAllDatiStorici(ref Program.m_clsDBManager, secondi(dtStart.Value), secondi(dtEnd.Value), Device.nID, sTag);
             listCommenti = reader.GetAllCommentiStorici(ref Program.m_clsDBManager, secondi(dtStart.Value), secondi(dtEnd.Value), Device.nID, sTag);
 
-            chart1.Series.Clear();
-            Series ser = new Series(sTag);
-            ser.ChartType = SeriesChartType.Line;
-            ser.XValueType = ChartValueType.DateTime;
-            foreach (DatiStorici d in listDati)
-            {
-                int i = ser.Points.AddXY(d.dtTimeStamp, d.dDato);
-                ser.Points[i].Tag = d;
-                if (!d.bValid)
-                    ser.Points[i].Color = Color.Red;
-                if (listCommenti.Exists(c => c.sTag == d.sTag && c.nTimeStamp == d.nTimeStamp))
-                {
-                    ser.Points[i].MarkerStyle = MarkerStyle.Diamond;
-                    ser.Points[i].MarkerSize = 9;
-                }
-            }
-            chart1.Series.Add(ser);
+            panel1.Invalidate();
             selezionato = null;
             txtDataOra.Text = "";
             txtCommento.Text = "";
@@ -166,15 +146,77 @@ namespace Configuratore
         }
 
         /// <summary>
-        /// Shows the clicked sample's time and comment. The comment can be edited unless its row
-        /// says it may not.
+        /// Plot area inside panel1 and the ranges it shows: time of the first to the last sample,
+        /// lowest to highest value (widened by one when they are equal).
         /// </summary>
-        private void chart1_MouseClick(object sender, MouseEventArgs e)
+        private bool scala(out Rectangle area, out long t0, out long t1, out double v0, out double v1)
         {
-            HitTestResult hit = chart1.HitTest(e.X, e.Y);
-            if (hit.ChartElementType != ChartElementType.DataPoint || hit.Series == null)
+            area = new Rectangle(60, 10, Math.Max(1, panel1.ClientSize.Width - 70), Math.Max(1, panel1.ClientSize.Height - 40));
+            t0 = t1 = 0; v0 = v1 = 0;
+            if (listDati.Count == 0)
+                return false;
+            t0 = listDati[0].nTimeStamp; t1 = listDati[listDati.Count - 1].nTimeStamp;
+            v0 = double.MaxValue; v1 = double.MinValue;
+            foreach (DatiStorici d in listDati)
+            {
+                v0 = Math.Min(v0, d.dDato);
+                v1 = Math.Max(v1, d.dDato);
+            }
+            if (t1 == t0) t1 = t0 + 1;
+            if (v1 == v0) { v0 -= 1; v1 += 1; }
+            return true;
+        }
+
+        private PointF punto(DatiStorici d, Rectangle area, long t0, long t1, double v0, double v1)
+        {
+            return new PointF(area.Left + (float)((d.nTimeStamp - t0) * area.Width / (double)(t1 - t0)),
+                area.Bottom - (float)((d.dDato - v0) * area.Height / (v1 - v0)));
+        }
+
+        private void panel1_Paint(object sender, PaintEventArgs e)
+        {
+            Rectangle area; long t0, t1; double v0, v1;
+            if (!scala(out area, out t0, out t1, out v0, out v1))
                 return;
-            mostraCampione((DatiStorici)hit.Series.Points[hit.PointIndex].Tag);
+            Graphics g = e.Graphics;
+            g.DrawRectangle(Pens.Gray, area);
+            g.DrawString(v1.ToString("0.###"), Font, Brushes.Black, 2, area.Top);
+            g.DrawString(v0.ToString("0.###"), Font, Brushes.Black, 2, area.Bottom - Font.Height);
+            g.DrawString(listDati[0].dtTimeStamp.ToString("dd/MM/yyyy HH:mm"), Font, Brushes.Black, area.Left, area.Bottom + 4);
+            string fine = listDati[listDati.Count - 1].dtTimeStamp.ToString("dd/MM/yyyy HH:mm");
+            g.DrawString(fine, Font, Brushes.Black, area.Right - g.MeasureString(fine, Font).Width, area.Bottom + 4);
+            PointF prec = PointF.Empty;
+            for (int i = 0; i < listDati.Count; i++)
+            {
+                DatiStorici d = listDati[i];
+                PointF p = punto(d, area, t0, t1, v0, v1);
+                if (i > 0)
+                    g.DrawLine(Pens.Blue, prec, p);
+                prec = p;
+                float r = listCommenti.Exists(c => c.sTag == d.sTag && c.nTimeStamp == d.nTimeStamp) ? 4 : 2;
+                g.FillRectangle(d.bValid ? Brushes.Blue : Brushes.Red, p.X - r, p.Y - r, 2 * r, 2 * r);
+                if (d == selezionato)
+                    g.DrawRectangle(Pens.Black, p.X - 5, p.Y - 5, 10, 10);
+            }
+        }
+
+        /// <summary>
+        /// Picks the sample nearest in time to the click.
+        /// </summary>
+        private void panel1_MouseClick(object sender, MouseEventArgs e)
+        {
+            Rectangle area; long t0, t1; double v0, v1;
+            if (!scala(out area, out t0, out t1, out v0, out v1))
+                return;
+            DatiStorici best = null;
+            float dist = float.MaxValue;
+            foreach (DatiStorici d in listDati)
+            {
+                float dx = Math.Abs(punto(d, area, t0, t1, v0, v1).X - e.X);
+                if (dx < dist) { dist = dx; best = d; }
+            }
+            mostraCampione(best);
+            panel1.Invalidate();
         }
 
         private void mostraCampione(DatiStorici d)

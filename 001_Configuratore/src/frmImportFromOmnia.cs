@@ -212,12 +212,15 @@ namespace Configuratore
             }
         }
 
-        /// <summary>The local copy of a server device: same Omnia id, or same tag and RTU address.</summary>
+        /// <summary>
+        /// The local copy of a server device: same Omnia id, or same tag and RTU address. A device
+        /// never sent to the server reads back with Omnia id 0 (or -1), so only ids above 0 count.
+        /// </summary>
         private CManager.Device findLocal(CManager.Device dev)
         {
             if (currentlistDevice == null)
                 return null;
-            if (dev.omnia_iddev >= 0)
+            if (dev.omnia_iddev > 0)
             {
                 CManager.Device d = currentlistDevice.Find(p => p.omnia_iddev == dev.omnia_iddev);
                 if (d != null)
@@ -301,7 +304,7 @@ namespace Configuratore
                     continue;
                 CManager.Device full = CManagerDB.GetDevice(local.nID);
                 full.getAllFromDB(Program.m_clsDBManager, true);
-                CManager.Device dl = ClientRB.CommitDev(ref Program.m_clsDBManager, full, local.omnia_iddev < 0, desc);
+                CManager.Device dl = ClientRB.CommitDev(ref Program.m_clsDBManager, full, local.omnia_iddev <= 0, desc);
                 if (dl == null)
                     break;
                 saveLocal(dl, local);

@@ -11,7 +11,7 @@
 //   ALTER TABLE t ALTER COLUMN ...   -> nothing (SQLite columns have no length or size limit)
 //   ALTER TABLE t ADD CONSTRAINT c PRIMARY KEY (cols) -> CREATE UNIQUE INDEX c ON t (cols)
 //   ALTER TABLE t ADD [COLUMN] a ..., b ...           -> one ALTER TABLE t ADD COLUMN per column
-//   CREATE TABLE ... c int IDENTITY(s,i) ... PRIMARY KEY (c) -> c INTEGER PRIMARY KEY AUTOINCREMENT
+//   DELETE t WHERE ...               -> DELETE FROM t WHERE ...
 // [bracketed] names, nvarchar/ntext/image/bit/datetime types and DEFAULT (v) are SQLite syntax already.
 using System.Collections.Generic;
 using System.IO;
@@ -147,40 +147,15 @@ namespace System.Data.SqlServerCe
                     }
                 }
             }
-            if (s.Count >= 2 && t[s[0]].Is("CREATE") && t[s[1]].Is("TABLE"))
+            if (s.Count >= 2 && t[s[0]].Is("DELETE") && !t[s[1]].Is("FROM"))
             {
-                yield return Identity(t);
+                List<Tok> r = new List<Tok>(t.GetRange(0, s[1]));
+                r.AddRange(Parse("FROM "));
+                r.AddRange(t.GetRange(s[1], t.Count - s[1]));
+                yield return r;
                 yield break;
             }
             yield return t;
-        }
-
-        /// <summary>The column typed "int IDENTITY(s,i)" becomes the table's INTEGER PRIMARY KEY AUTOINCREMENT.</summary>
-        private static List<Tok> Identity(List<Tok> t)
-        {
-            List<int> s = SigIndexes(t);
-            int at = -1;
-            for (int i = 2; i + 5 < s.Count; i++)
-                if (t[s[i]].Is("IDENTITY") && t[s[i + 1]].IsP("(") && t[s[i + 5]].IsP(")")) { at = i; break; }
-            if (at < 2) return t;
-            string column = Bare(t[s[at - 2]].Text);
-            List<Tok> r = new List<Tok>(t.GetRange(0, s[at - 1]));
-            r.AddRange(Parse("INTEGER PRIMARY KEY AUTOINCREMENT"));
-            r.AddRange(t.GetRange(s[at + 5] + 1, t.Count - s[at + 5] - 1));
-
-            // drop the table-level [CONSTRAINT name] PRIMARY KEY (column) that named it, with its comma
-            s = SigIndexes(r);
-            for (int i = 0; i + 4 < s.Count; i++)
-            {
-                if (!(r[s[i]].Is("PRIMARY") && r[s[i + 1]].Is("KEY") && r[s[i + 2]].IsP("(") && r[s[i + 4]].IsP(")"))) continue;
-                if (!string.Equals(Bare(r[s[i + 3]].Text), column, StringComparison.OrdinalIgnoreCase)) continue;
-                int start = i;
-                if (start >= 2 && r[s[start - 2]].Is("CONSTRAINT")) start -= 2;
-                if (start >= 1 && r[s[start - 1]].IsP(",")) start -= 1;
-                r.RemoveRange(s[start], s[i + 4] - s[start] + 1);
-                break;
-            }
-            return r;
         }
 
         // ---- tokens ----

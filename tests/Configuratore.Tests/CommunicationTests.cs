@@ -31,7 +31,7 @@ namespace Configuratore.Tests
             }
         }
 
-        public StandIn(string program, string args)
+        public StandIn(string program, string args, bool waitFirstLine = true)
         {
             p = Process.Start(new ProcessStartInfo(program, args)
             {
@@ -40,7 +40,8 @@ namespace Configuratore.Tests
                 RedirectStandardError = true,
                 WorkingDirectory = Root,
             });
-            FirstLine = p.StandardOutput.ReadLine() ?? throw new InvalidOperationException(program + " " + args + ": " + p.StandardError.ReadToEnd());
+            if (waitFirstLine)
+                FirstLine = p.StandardOutput.ReadLine() ?? throw new InvalidOperationException(program + " " + args + ": " + p.StandardError.ReadToEnd());
         }
 
         public static StandIn Python(string script, string args)
@@ -58,6 +59,7 @@ namespace Configuratore.Tests
         }
     }
 
+    [Collection("Program state")]
     public class CommunicationTests
     {
         private const string PWD = "pw3";
@@ -101,6 +103,7 @@ namespace Configuratore.Tests
         private static CManager.Device SampleDevice()
         {
             CManager.Device dev = new CManager.Device(CManager.Device_Tipo.idCommerciale.G_LOG);
+            dev.clearForRead();
             dev.tag = "PUMP7";
             dev.nIdRtuAddr = 7;
             dev.password3 = PWD;
@@ -212,24 +215,58 @@ namespace Configuratore.Tests
             }
         }
 
+        /// <summary>A new configuration database from the program's template, as Program.newDB makes it.</summary>
+        private static void NewDb(string dir)
+        {
+            Program.path = dir + Path.DirectorySeparatorChar;
+            typeof(Program).GetField("bICompactEditionSqlCE", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, true);
+            if (Program.gblSet == null) Program.gblSet = new GBLSettings();
+            string file = Path.Combine(dir, "Comm.sdf");
+            File.WriteAllBytes(file, Properties.Resources.DataBase_sdf);
+            if (Program.m_clsDBManager != null) Program.m_clsDBManager.Disconnect();
+            Program.m_strNomeDB = file;
+            Program.sNuovoDBSelezionato = file;
+            Program.setStrConnAndclsDbManager(file);
+            Program.m_clsDBManager.Connect();
+            Program.pathConfig = file.Substring(0, file.Length - 4) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(Program.pathConfig);
+            Program.checkDBTable();
+            CManagerDB.CheckTableImpostazioniInternzionaliExist();
+        }
+
         [Fact]
         public void RtuCallingTheListener_IsServed()
         {
+            string dir = TempDir();
+            string state = Path.Combine(dir, "rtu.json");
+            NewDb(dir);
+            // The RTU got its configuration earlier.
+            using (StandIn rtu = StandIn.Python("RtuStandIn/rtu_standin.py", "--tcp 0 --password " + PWD + " --state " + state))
+            {
+                BackgroundWorker w = Worker();
+                CModbusLayer m = Connect(rtu.Port);
+                CommandCFGFast send = Fast(ref w, ref m, CommandCFG.VERSO.SEND, PWD);
+                send.gcCurrentUnit = SampleDevice();
+                Assert.Equal(100, Run(w, new List<string>()));
+                m.closeAll();
+            }
+
             CModbusLayer listener = new CModbusLayer(3000);
-            int port;
-            using (TcpListener probe = new TcpListener(IPAddress.Loopback, 0)) { probe.Start(); port = ((IPEndPoint)probe.LocalEndpoint).Port; probe.Stop(); }
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
             Assert.True(listener.tcpListen("127.0.0.1", port));
-            using (StandIn rtu = StandIn.Python("RtuStandIn/rtu_standin.py", "--call 127.0.0.1:" + port + " --password " + PWD + " --address 12 --name CALLER"))
+            using (StandIn rtu = StandIn.Python("RtuStandIn/rtu_standin.py", "--call 127.0.0.1:" + port + " --password " + PWD + " --state " + state))
             {
                 CModbusLayer incoming = listener.tcpAccept();
                 Assert.NotNull(incoming);
-                CSQLGlobal db = new CSQLGlobal();
                 BackgroundWorker bw = Worker();
-                CommandCFGFast cmd = new CommandCFGFast(ref db, ref db, true, ref bw, ref incoming) { bPassword_Unknown = PWD };
-                Run(bw, new List<string>());
-                Assert.NotNull(cmd.gcCurrentUnit);
-                Assert.Equal(12, cmd.gcCurrentUnit.nIdRtuAddr);
-                Assert.Equal("CALLER", cmd.gcCurrentUnit.tag);
+                CommandCFGFast cmd = new CommandCFGFast(ref Program.m_clsDBManager, ref Program.m_SuperVisor, true, ref bw, ref incoming) { bPassword_Unknown = PWD };
+                Assert.Equal(100, Run(bw, new List<string>()));
+                Assert.Equal(7, cmd.gcCurrentUnit.nIdRtuAddr);
+                Assert.Equal("PUMP7", cmd.gcCurrentUnit.tag);
+                Assert.Equal(2, cmd.gcCurrentUnit.arrVar.Count);
             }
             listener.closeAll();
         }
@@ -239,7 +276,7 @@ namespace Configuratore.Tests
         {
             string dir = TempDir();
             string a = Path.Combine(dir, "ttyCFG"), b = Path.Combine(dir, "ttyMODEM"), smsLog = Path.Combine(dir, "sms.log");
-            using (StandIn pty = new StandIn("socat", "-d -d pty,raw,echo=0,link=" + a + " pty,raw,echo=0,link=" + b))
+            using (StandIn pty = new StandIn("socat", "pty,raw,echo=0,link=" + a + " pty,raw,echo=0,link=" + b, false))
             {
                 for (int i = 0; i < 50 && !(File.Exists(a) && File.Exists(b)); i++) Thread.Sleep(100);
                 using (StandIn modem = StandIn.Python("ModemStandIn/modem_standin.py", "--serial " + b + " --sms-log " + smsLog))

@@ -23,6 +23,7 @@ namespace Configuratore.Tests
             string root = Path.Combine(Path.GetTempPath(), "dm_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(root);
             Program.path = root;
+            Program.SILENT = true;
             typeof(Program).GetField("bICompactEditionSqlCE", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, true);
             Program.device_tipo = new List<CManager.Device_Tipo>
             {
@@ -64,6 +65,7 @@ namespace Configuratore.Tests
         {
             d.sDescrizione = "Pumping station " + d.tag;
             d.psIPaddr = "10.1.2.3";
+            d.psNumTelefono = "3330000000";
             d.psSMask = "255.255.0.0";
             d.sNTP1 = "127.0.0.1";
             d.ServerSMTP = "127.0.0.1";
@@ -78,6 +80,23 @@ namespace Configuratore.Tests
             d.incCall_AccOra[2] = 7;
             d.Files[(int)CManager.FileId.LADDER] = "0A0B0C";
             d.Files[(int)CManager.FileId.OTHER] = "414243";
+            d.arrVar.addnewVarHardwired(CVariabile.ECanTypeLog.AI, "LEVEL", true, 0);
+            if (d.isSBLike())
+                d.arrVar.addnewVarVirtual(CVariabile.ECanTypeLog.FV, "FLOW_A", d, true);
+        }
+
+        /// <summary>The device as the main window's list holds it (what its menu commands receive).</summary>
+        public static CManager.Device Listed(int nID)
+        {
+            return CManager.GetListaDevice(ref Program.m_clsDBManager).First(p => p.nID == nID);
+        }
+
+        /// <summary>The device as the device editor holds it: the listed device read with its variables.</summary>
+        public static CManager.Device Loaded(int nID)
+        {
+            CManager.Device r = Listed(nID);
+            r.getAllFromDB(Program.m_clsDBManager, false);
+            return r;
         }
 
         public static void Sta(Action a)
@@ -93,7 +112,7 @@ namespace Configuratore.Tests
         }
     }
 
-    /// <summary>Answers every modal dialog (the folder dialog, a message) with OK and records its title.</summary>
+    /// <summary>Answers every modal dialog (the folder dialog, a message) with OK and records what it said.</summary>
     internal sealed class DeviceModelUi : IDisposable
     {
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
@@ -109,7 +128,8 @@ namespace Configuratore.Tests
                 {
                     if (!f.Modal || !f.Visible || seen.Contains(f)) continue;
                     seen.Add(f);
-                    Shown.Add(f.GetType().Name + ": " + f.Text);
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Shown.Add(f.GetType().Name + ": " + f.Text + (text == null ? "" : " | " + text.GetValue(f)));
                     f.DialogResult = DialogResult.OK;
                 }
             };
@@ -133,17 +153,26 @@ namespace Configuratore.Tests
             DeviceModelEnv.Fill(d);
             int nVar = d.arrVar.Count;
 
-            CManagerDB.savetoDB(ref Program.m_clsDBManager, ref d);
-
+            // Saving may warn the user (e.g. about the history archives); the warnings are answered OK.
             CManager.Device r = new CManager.Device(tipo);
-            Assert.True(CManagerDB.GetDevice(ref r, d.nID));
-            r.getAllFromDB(Program.m_clsDBManager, false);
+            bool found = false;
+            DeviceModelEnv.Sta(() =>
+            {
+                using (DeviceModelUi ui = new DeviceModelUi())
+                {
+                    CManagerDB.savetoDB(ref Program.m_clsDBManager, ref d);
+                    found = CManagerDB.GetDevice(ref r, d.nID);
+                    r.getAllFromDB(Program.m_clsDBManager, false);
+                }
+            });
+            Assert.True(found);
 
             Assert.Equal(d.tag, r.tag);
             Assert.Equal(tipo, r.nTipoDevice);
             Assert.Equal(d.nIdRtuAddr, r.nIdRtuAddr);
             Assert.Equal(d.sDescrizione, r.sDescrizione);
             Assert.Equal(d.psIPaddr, r.psIPaddr);
+            Assert.Equal(d.psNumTelefono, r.psNumTelefono);
             Assert.Equal(d.psSMask, r.psSMask);
             Assert.Equal(d.sNTP1, r.sNTP1);
             Assert.Equal(d.ServerSMTP, r.ServerSMTP);
@@ -177,7 +206,7 @@ namespace Configuratore.Tests
             Assert.Equal("0011223344556677", dst.lora_AppEUI);
             Assert.Equal("10.1.2.10", dst.nat[0].localip);
             Assert.Equal(8080, dst.nat[0].extport);
-            Assert.Equal(src.arrVar.Count, dst.arrVar.Count);
+            Assert.Equal(src.arrVar.Select(v => v.sTag), dst.arrVar.Select(v => v.sTag));
             src.Files[(int)CManager.FileId.LADDER] = "FF";
             src.route_gw[1] = "changed";
             src.incCall_AccOra[2] = 9;
@@ -199,7 +228,7 @@ namespace Configuratore.Tests
             {
                 using (DeviceModelUi ui = new DeviceModelUi())
                 {
-                    CUtilityDesktop.backupToJZ(new List<CManager.Device> { d });
+                    CUtilityDesktop.backupToJZ(new List<CManager.Device> { DeviceModelEnv.Listed(d.nID) });
                     shown = ui.Shown;
                 }
             });
@@ -229,7 +258,7 @@ namespace Configuratore.Tests
             {
                 using (DeviceModelUi ui = new DeviceModelUi())
                 {
-                    CUtilityDesktop.esportaMappaModbus(new List<CManager.Device> { d });
+                    CUtilityDesktop.esportaMappaModbus(new List<CManager.Device> { DeviceModelEnv.Loaded(d.nID) });
                     shown = ui.Shown;
                 }
             });
@@ -237,9 +266,11 @@ namespace Configuratore.Tests
             string csv = Path.Combine(root, "ModbusMap_MAP_RTU_12.csv");
             Assert.True(File.Exists(csv), "dialogs: " + string.Join(" / ", shown));
             string[] lines = File.ReadAllLines(csv);
+            Assert.True(lines.Length > 2, "dialogs: " + string.Join(" / ", shown));
             Assert.Equal("RTU;Descr;IDRTU;IDMODBUS;PUBLIC IP;PHONE;COMM PATTERN;OUTBOUND;ON-LINE;MODEL", lines[0]);
-            Assert.StartsWith("MAP_RTU;Pumping station MAP_RTU;12;12;10.1.2.3:502;", lines[1]);
+            Assert.StartsWith("MAP_RTU;Pumping station MAP_RTU;12;12;10.1.2.3:502;3330000000;", lines[1]);
             Assert.Contains(lines, l => l.Contains("ModBus Addr (HR)"));
+            Assert.Contains(lines, l => l.StartsWith("LEVEL;") || l.StartsWith("FLOW_A;"));
         }
 
         [Fact]

@@ -1,7 +1,9 @@
 // Project-level screens: each test builds the form the main window opens, fills its controls as a user
 // would and calls its handlers, without showing it. Message boxes, input boxes and the SMS dialog
 // the handlers open are answered by ProjectScreensUi (a WinForms timer that runs inside their modal
-// loops). WinForms needs a display: run under Xvfb (`xvfb-run -a`), with MONO_IOMAP=all.
+// loops). WinForms needs a display: run under Xvfb (`xvfb-run -a`), with MONO_IOMAP=all; the SMS test opens a
+// pty (socat) with Mono's SerialPort, which needs LD_PRELOAD=stubs/PtyShim/libptyshim.so. The Omnia tests start
+// stubs/OmniaServer (built with the solution), the SMS test stubs/ModemStandIn/modem_standin.py.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -32,9 +34,10 @@ namespace Configuratore.Tests
                 {
                     if (!f.Modal || seen.Contains(f) || !f.Visible) continue;
                     seen.Add(f);
-                    Shown.Add(f.GetType().Name + ": " + f.Text + " | " + MessageText(f));
+                    Shown.Add(f.GetType().Name + ": " + f.Text + " | " + MessageText(f).Replace("\r", " ").Replace("\n", " / "));
                     Action<Form> a = answers.Count > 0 ? answers.Dequeue() : (x => x.DialogResult = DialogResult.Cancel);
-                    a(f);
+                    // Run after this tick returns, so a dialog the answer itself opens is seen by a later tick.
+                    f.BeginInvoke((Action)(() => a(f)));
                 }
             };
             timer.Start();
@@ -113,7 +116,7 @@ namespace Configuratore.Tests
         /// <summary>What the main window fills before it opens a screen.</summary>
         public static List<CManager.Device> Devices()
         {
-            List<CManager.Device> l = CManager.GetListaDevice(ref Program.m_clsDBManager, true);
+            List<CManager.Device> l = CManager.GetListaDevice(ref Program.m_clsDBManager);
             Program.usedName = l.Select(p => p.tag).ToList();
             Program.usedPublicIP = l.Where(p => p.pbPublic).Select(p => p.psPublic).ToList();
             return l;
@@ -123,9 +126,10 @@ namespace Configuratore.Tests
         public static void Sta(Action<ProjectScreensUi> a)
         {
             Exception err = null;
+            List<string> shown = null;
             Thread t = new Thread(() =>
             {
-                try { using (ProjectScreensUi ui = new ProjectScreensUi()) a(ui); }
+                try { using (ProjectScreensUi ui = new ProjectScreensUi()) { shown = ui.Shown; a(ui); } }
                 catch (Exception ex) { err = ex; }
             });
             t.SetApartmentState(ApartmentState.STA);
@@ -133,7 +137,7 @@ namespace Configuratore.Tests
             if (!t.Join(TimeSpan.FromMinutes(3)))
                 throw new TimeoutException("UI test did not end");
             if (err != null)
-                throw new Exception("UI test failed", err);
+                throw new Exception("UI test failed; dialogs shown: " + string.Join(" || ", shown ?? new List<string>()), err);
         }
 
         public static object Call(object o, string method, params object[] args)
@@ -145,6 +149,14 @@ namespace Configuratore.Tests
         public static T Get<T>(object o, string field)
         {
             return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        /// <summary>Selects the matching rows of a list as a click would (a ListView keeps a selection only once it has a handle).</summary>
+        public static void Pick(ListView lv, Func<ListViewItem, bool> which)
+        {
+            IntPtr h = lv.Handle;
+            foreach (ListViewItem i in lv.Items)
+                i.Selected = which(i);
         }
 
         public static void Set(object o, string field, object value)
@@ -267,7 +279,8 @@ namespace Configuratore.Tests
                 g.nowPath = Program.sNuovoDBSelezionato;
                 ProjectScreensEnv.Call(g, "frmProject_Load", g, EventArgs.Empty);
                 ListView lv = ProjectScreensEnv.Get<ListView>(g, "listView1");
-                lv.Items.Cast<ListViewItem>().Single(i => i.Text == "PlantB").Selected = true;
+                Assert.Single(lv.Items.Cast<ListViewItem>(), i => i.Text == "PlantB");
+                ProjectScreensEnv.Pick(lv, i => i.Text == "PlantB");
                 ProjectScreensEnv.Call(g, "listView1_MouseDoubleClick", g, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
                 Assert.Equal(other, g.newPath);
                 Program.m_clsDBManager.Disconnect();
@@ -298,7 +311,7 @@ namespace Configuratore.Tests
                 ListView lv = ProjectScreensEnv.Get<ListView>(f, "LBDevice");
                 Assert.Equal(2, lv.Items.Count);
                 Assert.Equal(System.Drawing.Color.Blue, lv.Items.Cast<ListViewItem>().Single(i => i.Text.StartsWith("TANK,")).BackColor);
-                foreach (ListViewItem i in lv.Items) i.Selected = true;
+                ProjectScreensEnv.Pick(lv, i => true);
                 ui.Then(DialogResult.OK);
                 ProjectScreensEnv.Call(f, "btnImporta_Click", f, EventArgs.Empty);
                 Assert.Equal(2, f.listDevicetoImport.Count);
@@ -407,31 +420,43 @@ namespace Configuratore.Tests
                 Program.gblSet.Dispositivi = -1;
                 using (ProjectScreensHost omnia = ProjectScreensHost.Omnia(ProjectScreensEnv.Root + "omnia"))
                 {
-                    Program.gblSet.omnia_ip = "127.0.0.1";
-                    Program.gblSet.omnia_port = omnia.OmniaPort;
-                    Program.gblSet.omnia.username = "tester";
+                    Action useOmnia = () =>
+                    {
+                        Program.gblSet.omnia_ip = "127.0.0.1";
+                        Program.gblSet.omnia_port = omnia.OmniaPort;
+                        Program.gblSet.omnia.username = "tester";
+                    };
+                    useOmnia();
                     ProjectScreensEnv.AddDevice("REMOTE1", CManager.Device_Tipo.idCommerciale.G_LOG);
                     CManager.Device d = ProjectScreensEnv.Devices().Single();
                     d = CManagerDB.GetDevice(d.nID);
                     d.sDescrizione = "pumping station";
+                    // The list a user is shown holds the devices of that user: the server keeps the
+                    // committing user, the stand-in keeps the device as it was sent.
+                    d.omnia_userserver = "tester";
                     CManagerDB.savetoDB(ref Program.m_clsDBManager, ref d);
 
                     // Workstation A commits its device.
                     frmImportFromOmnia f = new frmImportFromOmnia();
                     ProjectScreensEnv.Call(f, "frmImportFromOmnia_Load", f, EventArgs.Empty);
                     ListView lv = ProjectScreensEnv.Get<ListView>(f, "LBDevice");
-                    lv.Items.Cast<ListViewItem>().Single(i => i.Text == "REMOTE1").Selected = true;
+                    Assert.Single(lv.Items.Cast<ListViewItem>(), i => i.Text == "REMOTE1");
+                    ProjectScreensEnv.Pick(lv, i => i.Text == "REMOTE1");
                     int shown = ui.Shown.Count;
                     ui.Type("first version");
                     ProjectScreensEnv.Call(f, "itmCommit_Click", f, EventArgs.Empty);
                     Assert.True(File.Exists(Path.Combine(ProjectScreensEnv.Root + "omnia", "devices", "REMOTE1.json")));
+                    // A device the server never had goes as a first load.
+                    Assert.Contains("\"CodiceTipoOperazione\":\"FirstLoad\"", File.ReadAllText(Path.Combine(ProjectScreensEnv.Root + "omnia", "frames.jsonl")));
 
                     // Workstation B, with an empty database, downloads it locked for editing.
                     ProjectScreensEnv.NewDb("omniaB");
+                    useOmnia();
                     frmImportFromOmnia g = new frmImportFromOmnia();
                     ProjectScreensEnv.Call(g, "frmImportFromOmnia_Load", g, EventArgs.Empty);
                     lv = ProjectScreensEnv.Get<ListView>(g, "LBDevice");
-                    lv.Items.Cast<ListViewItem>().Single(i => i.Text == "REMOTE1").Selected = true;
+                    Assert.Single(lv.Items.Cast<ListViewItem>(), i => i.Text == "REMOTE1");
+                    ProjectScreensEnv.Pick(lv, i => i.Text == "REMOTE1");
                     ProjectScreensEnv.Call(g, "itmBlockMode_Click", g, EventArgs.Empty);
                     Assert.True(g.bChanged);
                     // Only the description was asked: no server error was shown.
@@ -440,6 +465,91 @@ namespace Configuratore.Tests
                 CManager.Device got = ProjectScreensEnv.Devices().Single();
                 Assert.Equal("REMOTE1", got.tag);
                 Assert.Equal("pumping station", CManagerDB.GetDevice(got.nID).sDescrizione);
+            });
+        }
+
+        [Fact]
+        public void A_rescan_range_ending_below_its_start_is_refused()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                ProjectScreensEnv.NewDb("racbad");
+                frmRac f = new frmRac();
+                ProjectScreensEnv.Get<TextBox>(f, "txtIp1").Text = "10.0.0.9";
+                ProjectScreensEnv.Get<TextBox>(f, "txtIp2").Text = "10.0.0.2";
+                int shown = ui.Shown.Count;
+                ui.Then(DialogResult.OK);
+                ProjectScreensEnv.Call(f, "btnPoll_Click", f, EventArgs.Empty);
+                Assert.Equal(shown + 1, ui.Shown.Count);
+                Assert.Empty(ProjectScreensEnv.Get<ListView>(f, "lstPoll").Items);
+            });
+        }
+
+        [Fact]
+        public void A_download_the_omnia_server_refuses_leaves_the_local_database_unchanged()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                ProjectScreensEnv.NewDb("omniaC");
+                Program.gblSet.Dispositivi = -1;
+                using (ProjectScreensHost omnia = ProjectScreensHost.Omnia(ProjectScreensEnv.Root + "omniaC_srv"))
+                {
+                    Program.gblSet.omnia_ip = "127.0.0.1";
+                    Program.gblSet.omnia_port = omnia.OmniaPort;
+                    Program.gblSet.omnia.username = "tester";
+                    ProjectScreensEnv.AddDevice("LOCAL1", CManager.Device_Tipo.idCommerciale.G_LOG);
+                    CManager.Device d = CManagerDB.GetDevice(ProjectScreensEnv.Devices().Single().nID);
+                    CManagerDB.savetoDB(ref Program.m_clsDBManager, ref d);
+
+                    frmImportFromOmnia f = new frmImportFromOmnia();
+                    ProjectScreensEnv.Call(f, "frmImportFromOmnia_Load", f, EventArgs.Empty);
+                    ListView lv = ProjectScreensEnv.Get<ListView>(f, "LBDevice");
+                    // Never committed: listed as a local device only.
+                    Assert.Equal("", lv.Items.Cast<ListViewItem>().Single(i => i.Text == "LOCAL1").SubItems[2].Text);
+                    ProjectScreensEnv.Pick(lv, i => i.Text == "LOCAL1");
+                    int shown = ui.Shown.Count;
+                    ui.Then(DialogResult.OK);
+                    ProjectScreensEnv.Call(f, "itmBlockMode_Click", f, EventArgs.Empty);
+                    Assert.Equal(shown + 1, ui.Shown.Count);
+                    Assert.Contains("Device not found", ui.Shown.Last());
+                    Assert.False(f.bChanged);
+                }
+                Assert.Equal("LOCAL1", ProjectScreensEnv.Devices().Single().tag);
+            });
+        }
+
+        [Fact]
+        public void Each_project_screen_opens_with_its_layout_and_closes()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                ProjectScreensEnv.NewDb("open");
+                Program.gblSet.Dispositivi = -1;
+                ProjectScreensEnv.AddDevice("SHOWN", CManager.Device_Tipo.idCommerciale.G_LOG);
+                Func<Form>[] screens =
+                {
+                    () => new frmAggiungiPeriferica { used = ProjectScreensEnv.Devices() },
+                    () => new frmProject { nowPath = Program.sNuovoDBSelezionato },
+                    () => new frmImportFromDB { currentlistDevice = ProjectScreensEnv.Devices() },
+                    () => new Storia { idd = ProjectScreensEnv.Devices().Single().nID },
+                    () => new frmRac(),
+                    () => new frmJobsList(),
+                    () => new frmJobsListOmnia(),
+                    () => new frmImportFromOmnia(),
+                    () => new FormSmsTool("3331234567"),
+                    () => new frmEditCommPat(),
+                };
+                foreach (Func<Form> make in screens)
+                {
+                    Form f = make();
+                    f.Show();
+                    Application.DoEvents();
+                    Assert.True(f.Visible, f.GetType().Name);
+                    Assert.NotEmpty(f.Controls);
+                    Assert.True(f.ClientSize.Width > 100 && f.ClientSize.Height > 50, f.GetType().Name);
+                    f.Close();
+                    f.Dispose();
+                }
             });
         }
     }

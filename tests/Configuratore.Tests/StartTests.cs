@@ -30,7 +30,8 @@ namespace Configuratore.Tests
             {
                 if (File.Exists("/tmp/.X" + n + "-lock"))
                     continue;
-                xvfb = Process.Start(new ProcessStartInfo("Xvfb", ":" + n + " -screen 0 1280x1024x24 -nolisten tcp") { UseShellExecute = false });
+                // -terminate: the server ends when its last client (this test process) goes.
+                xvfb = Process.Start(new ProcessStartInfo("Xvfb", ":" + n + " -screen 0 1280x1024x24 -nolisten tcp -terminate") { UseShellExecute = false });
                 for (int i = 0; i < 50 && !File.Exists("/tmp/.X11-unix/X" + n); i++)
                     Thread.Sleep(100);
                 Environment.SetEnvironmentVariable("DISPLAY", ":" + n);
@@ -57,6 +58,12 @@ namespace Configuratore.Tests
         public readonly string Root;
         public readonly List<string> Messages = new List<string>();
         public readonly List<string> Unexpected = new List<string>();
+        /// <summary>
+        /// Message boxes that came up after the start, during the other tests; each is answered
+        /// with its first button so that no test hangs on it.
+        /// </summary>
+        public readonly List<string> LateMessages = new List<string>();
+        private volatile bool started;
         public bool MainWindowShown;
         public int MainWindowDevices = -1;
         public string CultureAfterStart;
@@ -86,7 +93,7 @@ namespace Configuratore.Tests
             Thread driver = new Thread(Drive) { IsBackground = true };
             driver.Start();
             P.GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new string[] { "offlineMe" } });
-            done = true;
+            started = true;
             CultureAfterStart = Thread.CurrentThread.CurrentUICulture.Name;
         }
 
@@ -121,7 +128,14 @@ namespace Configuratore.Tests
         {
             if (!f.Visible)
                 return;
-            if (f is SelectLanguage)
+            if (started)
+            {
+                string text = f.GetType().Name == "MessageBoxForm" ? MessageText(f) : f.GetType().FullName + " '" + f.Text + "'";
+                lock (LateMessages) LateMessages.Add(text);
+                Button first = All(f).OfType<Button>().FirstOrDefault();
+                if (first != null) first.PerformClick(); else f.Close();
+            }
+            else if (f is SelectLanguage)
             {
                 ListBox l = All(f).OfType<ListBox>().First();
                 l.SelectedItem = l.Items.Cast<CultureInfo>().First(c => c.Name == "it-IT");
@@ -131,7 +145,12 @@ namespace Configuratore.Tests
             else if (f.GetType().Name == "MessageBoxForm")
             {
                 // The only question on this path is "database not found, select one?" (OK/Cancel).
-                Messages.Add(MessageText(f));
+                string text = MessageText(f);
+                Messages.Add(text);
+                if (!new[] { "Database_non_trovato_seleziona", "Operazione_completata", "Sono_stati_effettuati_dei_camb" }
+                        .Select(k => Res.GetString(k)).Any(v => !string.IsNullOrEmpty(v) && text.Contains(v))
+                    && !text.Contains("SW Version check disabled."))
+                    Unexpected.Add("message: " + text);
                 if (All(f).OfType<Button>().Any(b => b.Text == "Cancel"))
                     Click(f, "Cancel");
                 else
@@ -170,7 +189,7 @@ namespace Configuratore.Tests
                 catch { continue; }
                 foreach (Form f in forms)
                 {
-                    try { f.Invoke((Action)(() => { if (DateTime.Now > end) f.Close(); else Answer(f); })); }
+                    try { f.Invoke((Action)(() => { if (DateTime.Now > end && !started) f.Close(); else Answer(f); })); }
                     catch { }
                 }
             }
@@ -178,6 +197,8 @@ namespace Configuratore.Tests
 
         public void Dispose()
         {
+            done = true;
+            try { Directory.Delete(Root, true); } catch { }
             Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(LangKey, false);
             if (savedLang != null)
                 using (Microsoft.Win32.RegistryKey k = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(LangKey))
@@ -197,12 +218,20 @@ namespace Configuratore.Tests
             this.fx = fx;
         }
 
+        private void NoMessagesSince(int before)
+        {
+            lock (fx.LateMessages)
+                Assert.True(fx.LateMessages.Count == before, string.Join(" / ", fx.LateMessages.Skip(before)));
+        }
+
         [Fact]
         public void First_start_makes_a_new_database_and_opens_the_main_window_on_it()
         {
-            string db = fx.ConfigDir + "FirstDb.sdf";
+            // newDB proposes the per-user folder and joins the name typed with a backslash.
+            string db = (string)StartFixture.Get("sNuovoDBSelezionato");
+            Assert.StartsWith(fx.ConfigDir, db);
+            Assert.EndsWith("FirstDb.sdf", db);
             Assert.True(File.Exists(db), "new database " + db + "; unexpected: " + string.Join(", ", fx.Unexpected));
-            Assert.Equal(db, (string)StartFixture.Get("sNuovoDBSelezionato"));
             XmlDocument ini = new XmlDocument();
             ini.Load(fx.ConfigDir + "FileINI.xml");
             Assert.Equal(db, ini.SelectSingleNode("database//stringa1").InnerText);
@@ -233,6 +262,7 @@ namespace Configuratore.Tests
         [Fact]
         public void Devices_added_are_listed_in_LBDevice_and_deleted_from_it()
         {
+            int before = fx.LateMessages.Count;
             CSQLGlobal db = StartFixture.Db;
             CManagerDB.InsertDevice(ref db, "PUMP_A", CManager.Device_Tipo.idCommerciale.SB2, 0, 1, 0);
             CManagerDB.InsertDevice(ref db, "PUMP_B", CManager.Device_Tipo.idCommerciale.G_LOG, 0, 1, 0);
@@ -251,11 +281,13 @@ namespace Configuratore.Tests
                 Assert.Contains("PUMP_B", tags);
                 Assert.DoesNotContain("PUMP_A", (List<string>)StartFixture.Get("usedName"));
             }
+            NoMessagesSince(before);
         }
 
         [Fact]
         public void Global_settings_saved_are_read_back_as_at_the_next_start()
         {
+            int before = fx.LateMessages.Count;
             using (frmImpostazioniGlobali f = new frmImpostazioniGlobali())
             {
                 f.Controls.Find("txtCOMPORT", true)[0].Text = "COM7";
@@ -276,6 +308,7 @@ namespace Configuratore.Tests
             Assert.Equal("127.0.0.1", g.server_smtp_host);
             Assert.Equal(4321, g.knockPort2);
             Assert.True(g.knockEnable);
+            NoMessagesSince(before);
         }
 
         private static string RepoFile(string rel)
@@ -324,6 +357,9 @@ namespace Configuratore.Tests
                 Assert.Equal("99.1.0.0", newRel);
                 Assert.Equal("1.2.0.0", oldRel);
                 Assert.False(Update.checkVersion(out newRel, out oldRel, "99.1.0.0", "1.0.0.0", fx.Root, out message));
+                // The stand-in logs each request it served, a moment after answering it.
+                for (int i = 0; i < 50 && requests.Count(r => r == "GET /versions.txt") < 2; i++)
+                    Thread.Sleep(100);
                 lock (requests) Assert.Equal(2, requests.Count(r => r == "GET /versions.txt"));
             }
             finally

@@ -79,6 +79,24 @@ namespace Configuratore.Tests
                 throw new Exception("UI test failed", err);
         }
 
+        /// <summary>
+        /// Runs a test body on an STA thread with every dialog answered OK and returns the dialogs
+        /// shown, so a message the program shows ends the call instead of waiting for a user.
+        /// </summary>
+        public static List<string> Ui(Action a)
+        {
+            List<string> shown = null;
+            Sta(() =>
+            {
+                using (VariablesUi ui = new VariablesUi())
+                {
+                    a();
+                    shown = ui.Shown;
+                }
+            });
+            return shown;
+        }
+
         /// <summary>Calls a static method of an internal class of the program; ref/out values come back in args.</summary>
         public static object CallStatic(string type, string method, object[] args)
         {
@@ -125,33 +143,37 @@ namespace Configuratore.Tests
         [Fact]
         public void Variables_added_cloned_with_offset_are_mapped_saved_and_read_back()
         {
-            VariablesEnv.NewDb();
-            CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "VARS");
-            d.arrVar.regenMap(d);
+            List<string> shown = VariablesEnv.Ui(() =>
+            {
+                VariablesEnv.NewDb();
+                CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "VARS");
+                d.arrVar.regenMap(d);
 
-            CManager.Variabile lv = d.arrVar.addnewVarVirtual(CVariabile.ECanTypeLog.LV, "LEVEL1", true, d);
-            Assert.NotNull(lv);
-            Assert.Equal(CMappatore.AREA.HR, lv.area());
-            Assert.Equal((int)CListVar.ENormalAttrUnmapSysvar.VAR_NORMALE,
-                d.arrVar.cMap.isSys_Var_Attr_Unmapp_Deriv_CntD(lv.varTypeLogic, lv.lMBAddr, d, lv.psParam.ED.pnEdDatiStarbox, true));
+                CManager.Variabile lv = d.arrVar.addnewVarVirtual(CVariabile.ECanTypeLog.LV, "LEVEL1", true, d);
+                Assert.NotNull(lv);
+                Assert.Equal(CMappatore.AREA.HR, lv.area());
+                Assert.Equal((int)CListVar.ENormalAttrUnmapSysvar.VAR_NORMALE,
+                    d.arrVar.cMap.isSys_Var_Attr_Unmapp_Deriv_CntD(lv.varTypeLogic, lv.lMBAddr, d, lv.psParam.ED.pnEdDatiStarbox, true));
 
-            // clone with offset as the variable list does it: same variable, address moved, tag incremented
-            CManager.Variabile c = lv.clone(d);
-            c.lMBAddr = lv.lMBAddr + 10;
-            c.sTag = CListVar.Incr(lv.sTag, 1);
-            Assert.True(d.arrVar.Add(c, true));
-            Assert.Equal("LEVEL2", c.sTag);
-            Assert.False(d.arrVar.Add(lv.clone(d), true)); // the same address again is refused
+                // clone with offset as the variable list does it: same variable, address moved, tag incremented
+                CManager.Variabile c = lv.clone(d);
+                c.lMBAddr = lv.lMBAddr + 10;
+                c.sTag = CListVar.Incr(lv.sTag, 1);
+                Assert.True(d.arrVar.Add(c, true));
+                Assert.Equal("LEVEL2", c.sTag);
+                Assert.False(d.arrVar.Add(lv.clone(d), true)); // the same address again is refused
 
-            CManager.Device r = VariablesEnv.SaveAndRead(d, CManager.Device_Tipo.idCommerciale.SB2);
-            CManager.Variabile r1 = r.arrVar.retExistVarName("LEVEL1");
-            CManager.Variabile r2 = r.arrVar.retExistVarName("LEVEL2");
-            Assert.NotNull(r1);
-            Assert.NotNull(r2);
-            Assert.Equal(lv.lMBAddr, r1.lMBAddr);
-            Assert.Equal(lv.lMBAddr + 10, r2.lMBAddr);
-            Assert.Equal(CVariabile.ECanTypeLog.LV, r2.varTypeLogic);
-            Assert.Equal(r2.lMBAddr % 65536 + 600 * 65536, r2.CalcolaLogicAddrEsteso());
+                CManager.Device r = VariablesEnv.SaveAndRead(d, CManager.Device_Tipo.idCommerciale.SB2);
+                CManager.Variabile r1 = r.arrVar.retExistVarName("LEVEL1");
+                CManager.Variabile r2 = r.arrVar.retExistVarName("LEVEL2");
+                Assert.NotNull(r1);
+                Assert.NotNull(r2);
+                Assert.Equal(lv.lMBAddr, r1.lMBAddr);
+                Assert.Equal(lv.lMBAddr + 10, r2.lMBAddr);
+                Assert.Equal(CVariabile.ECanTypeLog.LV, r2.varTypeLogic);
+                Assert.Equal(r2.lMBAddr % 65536 + 600 * 65536, r2.CalcolaLogicAddrEsteso());
+            });
+            Assert.Empty(shown);
         }
 
         [Fact]
@@ -169,35 +191,39 @@ namespace Configuratore.Tests
         [Fact]
         public void Display_group_of_blocks_lists_its_readable_variables_and_shows_table_parameters()
         {
-            VariablesEnv.NewDb();
-            CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "BLK");
-            d.arrVar.regenMap(d);
-            CManager.Variabile v = d.arrVar.addnewVarVirtual(CVariabile.ECanTypeLog.LV, "FLOW", true, d);
-            v.bReadableHMI = true;
+            List<string> shown = VariablesEnv.Ui(() =>
+            {
+                VariablesEnv.NewDb();
+                CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "BLK");
+                d.arrVar.regenMap(d);
+                CManager.Variabile v = d.arrVar.addnewVarVirtual(CVariabile.ECanTypeLog.LV, "FLOW", true, d);
+                v.bReadableHMI = true;
 
-            CBlocks.cBlock page = new CBlocks.cBlock("Pagina", 0) { tipo = (int)CBlocks.cBlock.tipoPage.TAB1 };
-            CBlocks.cBlock table = new CBlocks.cBlock("Tabella", 1) { tipo = (int)CBlocks.cBlock.tipoPage.TABLE };
-            table.subVars.Add(new CBlocks.varBlock { psvarName = "FLOW", tagvis = "Portata" });
-            page.subBlocks.Add(table);
-            d.blocks.Add(page);
+                CBlocks.cBlock page = new CBlocks.cBlock("Pagina", 0) { tipo = (int)CBlocks.cBlock.tipoPage.TAB1 };
+                CBlocks.cBlock table = new CBlocks.cBlock("Tabella", 1) { tipo = (int)CBlocks.cBlock.tipoPage.TABLE };
+                table.subVars.Add(new CBlocks.varBlock { psvarName = "FLOW", tagvis = "Portata" });
+                page.subBlocks.Add(table);
+                d.blocks.Add(page);
 
-            Assert.True(page.hasSubVarsReadWrite(d.arrVar));
-            Assert.Equal("FLOW", table.listSubVarsReadWrite(d.arrVar).Single().sTag);
-            Assert.False(page.hasSubVarsReadWrite(d.arrVar, false)); // nothing writable
+                Assert.True(page.hasSubVarsReadWrite(d.arrVar));
+                Assert.Equal("FLOW", table.listSubVarsReadWrite(d.arrVar).Single().sTag);
+                Assert.False(page.hasSubVarsReadWrite(d.arrVar, false)); // nothing writable
 
-            // a table has a column count, kept between 2 and 4
-            table.numeroColonne = 9;
-            VisPar[] p = PRITAZO.getParamVIS(ref table);
-            Assert.Equal(6, p.Length);
-            Assert.Equal(3, table.numeroColonne);
-            p[5].setval(4L);
-            PRITAZO.setParamVIS(ref table, p);
-            Assert.Equal(4, table.numeroColonne);
+                // a table has a column count, kept between 2 and 4
+                table.numeroColonne = 9;
+                VisPar[] p = PRITAZO.getParamVIS(ref table);
+                Assert.Equal(6, p.Length);
+                Assert.Equal(3, table.numeroColonne);
+                p[5].setval(4L);
+                PRITAZO.setParamVIS(ref table, p);
+                Assert.Equal(4, table.numeroColonne);
 
-            CManager.Device r = VariablesEnv.SaveAndRead(d, CManager.Device_Tipo.idCommerciale.SB2);
-            CBlocks.cBlock rp = r.blocks.Single(b => b.nome == "Pagina");
-            Assert.Equal((int)CBlocks.cBlock.tipoPage.TAB1, rp.tipo);
-            Assert.Equal("FLOW", rp.subBlocks.Single().subVars.Single().psvarName);
+                CManager.Device r = VariablesEnv.SaveAndRead(d, CManager.Device_Tipo.idCommerciale.SB2);
+                CBlocks.cBlock rp = r.blocks.Single(b => b.nome == "Pagina");
+                Assert.Equal((int)CBlocks.cBlock.tipoPage.TAB1, rp.tipo);
+                Assert.Equal("FLOW", rp.subBlocks.Single().subVars.Single().psvarName);
+            });
+            Assert.Empty(shown);
         }
 
         // --- external network, device and frame -----------------------------------------------------
@@ -205,58 +231,62 @@ namespace Configuratore.Tests
         [Fact]
         public void External_network_with_device_and_frame_is_edited_through_its_parameters_and_saved()
         {
-            VariablesEnv.NewDb();
-            CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "EXT");
-            d.arrVar.regenMap(d);
-            CManager.Variabile ed = d.arrVar.addnewVarVirtual(CVariabile.EDSBVar.FV, "EXT_P", d, true);
-            Assert.NotNull(ed);
+            List<string> shown = VariablesEnv.Ui(() =>
+            {
+                VariablesEnv.NewDb();
+                CManager.Device d = VariablesEnv.SaveAndRead(VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "EXT"), CManager.Device_Tipo.idCommerciale.SB2);
+                d.arrVar.regenMap(d);
+                CManager.Variabile ed = d.arrVar.addnewVarVirtual(CVariabile.EDSBVar.FV, "EXT_P", d, true, false);
+                Assert.NotNull(ed);
 
-            CExtDevice.CReteExt rete = new CExtDevice.CReteExt { peTipoRete = CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TCP };
-            CExtDevice.CExtDev dev = new CExtDevice.CExtDev();
-            CExtDevice.CTramaExt tra = new CExtDevice.CTramaExt();
-            tra.pcolTV.Add(new CExtDevice.varExt("EXT_P", 0, 0));
-            dev.pcolTrame.Add(tra);
-            rete.pcolExtDev.Add(dev);
-            d.pcolRetiExt.Add(rete);
+                CExtDevice.CReteExt rete = new CExtDevice.CReteExt { peTipoRete = CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TCP };
+                CExtDevice.CExtDev dev = new CExtDevice.CExtDev();
+                CExtDevice.CTramaExt tra = new CExtDevice.CTramaExt();
+                tra.pcolTV.Add(new CExtDevice.varExt("EXT_P", 0, 0));
+                dev.pcolTrame.Add(tra);
+                rete.pcolExtDev.Add(dev);
+                d.pcolRetiExt.Add(rete);
 
-            // device: address, IP, port and the Modbus TCP options, read back from the grid as set
-            VisPar[] pd = PRITAZO.getParamVIS(ref dev, rete.peTipoRete, d.arrVar);
-            Assert.Equal(PRITAZO.getNumParamVIS(ref dev, rete.peTipoRete), pd.Length);
-            pd[3].setval(17L);
-            pd[4].setval("127.0.0.1");
-            pd[5].setval(1502L);
-            pd[6].setval("secret");
-            pd[8].setval(true);   // MonoSocket
-            PRITAZO.setParamVIS(ref dev, pd, rete.peTipoRete, d.arrVar);
-            Assert.Equal(17, dev.pnModbusAddr);
-            Assert.Equal("127.0.0.1", dev.psIPDev);
-            Assert.Equal(1502, dev.plPortDev);
-            VisPar[] again = PRITAZO.getParamVIS(ref dev, rete.peTipoRete);
-            Assert.Equal("secret", again[6].getval());
-            Assert.True((bool)again[8].getval());
-            Assert.True((bool)again[7].getval());
+                // device: address, IP, port and the Modbus TCP options, read back from the grid as set
+                VisPar[] pd = PRITAZO.getParamVIS(ref dev, rete.peTipoRete, d.arrVar);
+                Assert.Equal(PRITAZO.getNumParamVIS(ref dev, rete.peTipoRete), pd.Length);
+                pd[3].setval(17L);
+                pd[4].setval("127.0.0.1");
+                pd[5].setval(1502L);
+                pd[6].setval("secret");
+                pd[8].setval(true);   // MonoSocket
+                PRITAZO.setParamVIS(ref dev, pd, rete.peTipoRete, d.arrVar);
+                Assert.Equal(17, dev.pnModbusAddr);
+                Assert.Equal("127.0.0.1", dev.psIPDev);
+                Assert.Equal(1502, dev.plPortDev);
+                VisPar[] again = PRITAZO.getParamVIS(ref dev, rete.peTipoRete);
+                Assert.Equal("secret", again[6].getval());
+                Assert.True((bool)again[8].getval());
+                Assert.True((bool)again[7].getval());
 
-            // frame: a read frame of registers with variables, on function 3 from register 100
-            VisPar[] pt = PRITAZO.getParamVIS(ref tra, rete.peTipoRete);
-            pt[0].setval((long)CExtDevice.CTramaExt.TIPO_TRAMA.TT_LETTURA);
-            pt[3].setval((long)CExtDevice.CTramaExt.TIPO_TRAMA.TT_VARIABILI);
-            pt[7].setval(100L);
-            pt[8].setval(2L);
-            pt[11].setval(3L);
-            PRITAZO.setParamVIS(ref tra, pt, rete.peTipoRete);
-            Assert.Equal((long)(CExtDevice.CTramaExt.TipoTrama.READ | CExtDevice.CTramaExt.TipoTrama.TV), tra.peTipoTrama & 0x0F);
-            Assert.Equal(100, tra.plFirstReg);
+                // frame: a read frame of registers with variables, on function 3 from register 100
+                VisPar[] pt = PRITAZO.getParamVIS(ref tra, rete.peTipoRete);
+                pt[0].setval((long)CExtDevice.CTramaExt.TIPO_TRAMA.TT_LETTURA);
+                pt[3].setval((long)CExtDevice.CTramaExt.TIPO_TRAMA.TT_VARIABILI);
+                pt[7].setval(100L);
+                pt[8].setval(2L);
+                pt[11].setval(3L);
+                PRITAZO.setParamVIS(ref tra, pt, rete.peTipoRete);
+                Assert.Equal((long)(CExtDevice.CTramaExt.TipoTrama.READ | CExtDevice.CTramaExt.TipoTrama.TV), tra.peTipoTrama & 0x0F);
+                Assert.Equal(100, tra.plFirstReg);
 
-            Assert.Equal(1, PRITAZO.checkVarisEDused("EXT_P", d.pcolRetiExt, true));
-            Assert.Equal(0, PRITAZO.checkVarisEDused("OTHER", d.pcolRetiExt, true));
+                Assert.Equal(1, PRITAZO.checkVarisEDused("EXT_P", d.pcolRetiExt, true));
+                Assert.Equal(0, PRITAZO.checkVarisEDused("OTHER", d.pcolRetiExt, true));
 
-            CManager.Device r = VariablesEnv.SaveAndRead(d, CManager.Device_Tipo.idCommerciale.SB2);
-            CExtDevice.CReteExt rr = r.pcolRetiExt.Single();
-            Assert.Equal(CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TCP, rr.peTipoRete);
-            CExtDevice.CExtDev rd = rr.pcolExtDev.Single();
-            Assert.Equal("127.0.0.1", rd.psIPDev);
-            Assert.Equal(100, rd.pcolTrame.Single().plFirstReg);
-            Assert.Equal("EXT_P", rd.pcolTrame.Single().pcolTV.Single().sVarName);
+                CManager.Device r = VariablesEnv.SaveAndRead(d, CManager.Device_Tipo.idCommerciale.SB2);
+                CExtDevice.CReteExt rr = r.pcolRetiExt.Single();
+                Assert.Equal(CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TCP, rr.peTipoRete);
+                CExtDevice.CExtDev rd = rr.pcolExtDev.Single();
+                Assert.Equal("127.0.0.1", rd.psIPDev);
+                Assert.Equal(100, rd.pcolTrame.Single().plFirstReg);
+                Assert.Equal("EXT_P", rd.pcolTrame.Single().pcolTV.Single().sVarName);
+            });
+            Assert.Empty(shown);
         }
 
         [Fact]
@@ -303,28 +333,32 @@ namespace Configuratore.Tests
         [Fact]
         public void Rtugen_xml_is_written_for_a_device_with_its_variables()
         {
-            string root = VariablesEnv.NewDb();
-            CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "RTUGEN");
-            d.arrVar.regenMap(d);
-            CManager.Variabile v = d.arrVar.addnewVarVirtual(CVariabile.ECanTypeLog.LV, "TANK_LEVEL", true, d);
-            v.bReadableHMI = true;
-            CManagerDB.savetoDB(ref Program.m_clsDBManager, ref d);
+            List<string> shown = VariablesEnv.Ui(() =>
+            {
+                string root = VariablesEnv.NewDb();
+                CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "RTUGEN");
+                d.arrVar.regenMap(d);
+                CManager.Variabile v = d.arrVar.addnewVarVirtual(CVariabile.ECanTypeLog.LV, "TANK_LEVEL", true, d);
+                v.bReadableHMI = true;
+                CManagerDB.savetoDB(ref Program.m_clsDBManager, ref d);
 
-            object[] args = { Program.m_clsDBManager, new List<CManager.Device> { d }, false, false, root, null, true };
-            Assert.True((bool)VariablesEnv.CallStatic("CUtilityDesktop", "exportCfgToXml", args));
-            string file = (string)args[5];
-            Assert.Equal(root + "rtugen.xml", file);
+                object[] args = { Program.m_clsDBManager, new List<CManager.Device> { d }, false, false, root, null, true };
+                Assert.True((bool)VariablesEnv.CallStatic("CUtilityDesktop", "exportCfgToXml", args));
+                string file = (string)args[5];
+                Assert.Equal(root + "rtugen.xml", file);
 
-            XmlDocument x = new XmlDocument();
-            x.Load(file);
-            Assert.Contains("RTUGEN", x.OuterXml);
-            Assert.Contains("TANK_LEVEL", x.OuterXml);
+                XmlDocument x = new XmlDocument();
+                x.Load(file);
+                Assert.Contains("RTUGEN", x.OuterXml);
+                Assert.Contains("TANK_LEVEL", x.OuterXml);
 
-            // the program reads it back with the same serializer
-            cRtuGenXml.RtuGen rt;
-            using (FileStream fs = File.OpenRead(file))
-                rt = (cRtuGenXml.RtuGen)new System.Xml.Serialization.XmlSerializer(typeof(cRtuGenXml.RtuGen)).Deserialize(fs);
-            Assert.Equal("RTUGEN", rt.listDevice.Single().param.TAG);
+                // the program reads it back with the same serializer
+                cRtuGenXml.RtuGen rt;
+                using (FileStream fs = File.OpenRead(file))
+                    rt = (cRtuGenXml.RtuGen)new System.Xml.Serialization.XmlSerializer(typeof(cRtuGenXml.RtuGen)).Deserialize(fs);
+                Assert.Equal("RTUGEN", rt.listDevice.Single().param.TAG);
+            });
+            Assert.Empty(shown);
         }
 
         // --- ITG workbook ---------------------------------------------------------------------------
@@ -332,54 +366,58 @@ namespace Configuratore.Tests
         [Fact]
         public void ITG_workbook_written_from_a_profile_reads_back_into_a_device()
         {
-            string root = VariablesEnv.NewDb();
-            CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "ITG");
-
-            CManager.ITG.RootObject ro = new CManager.ITG.RootObject { IEC_104_Slave = new CManager.ITG.IEC104Slave() };
-            CManager.ITG.IEC104Slave s = ro.IEC_104_Slave;
-            s.COPT = new CManager.ITG.COPT { nomeCabina = "Cabina Nord", codiceREMI = 34512 };
-            s.ID = new CManager.ITG.ID { ID_RTU = 77 };
-            s.Info = new CManager.ITG.Info { marca = "Contoso", Server1 = new CManager.ITG.Server1 { ip = "127.0.0.1", port = 2404 }, Server2 = new CManager.ITG.Server2() };
-            s.Wakeup = new CManager.ITG.Wakeup { hours = 6, Apn = "apn.test", IntervalloPressioneFondoRete = new CManager.ITG.IntervalloPressioneFondoRete() };
-            s.ProtocolConfig = new CManager.ITG.ProtocolConfig { port = 2404, K = new CManager.ITG.K { value = 12 }, W = new CManager.ITG.W(), T0 = new CManager.ITG.T0(), T1 = new CManager.ITG.T1(), T2 = new CManager.ITG.T2(), T3 = new CManager.ITG.T3() };
-            s.Input = new CManager.ITG.Input
+            List<string> shown = VariablesEnv.Ui(() =>
             {
-                Analogs = new CManager.ITG.Analogs { Analog = new List<CManager.ITG.Analog> { new CManager.ITG.Analog { description = "Pressione monte", physicalChannel = "1", ioa = 1001, unitOfMeasure = "bar" } } },
-                Digitals = new CManager.ITG.Digitals { Digital = new List<CManager.ITG.Digital> { new CManager.ITG.Digital { description = "Porta", physicalChannel = "2", ioa = 2001, Alarms = new CManager.ITG.Alarms { Alarm = new List<CManager.ITG.Alarm> { new CManager.ITG.Alarm { value = 1, immediateSend = true } } } } } },
-            };
-            s.Output = new CManager.ITG.Output
-            {
-                Analogs = new CManager.ITG.Analogs2 { Analog = new List<CManager.ITG.Analog2>() },
-                Digitals = new CManager.ITG.Digitals2 { Digital = new List<CManager.ITG.Digital2>() },
-            };
-            s.Counters = new CManager.ITG.Counters { Counter = new List<CManager.ITG.Counter> { new CManager.ITG.Counter { description = "Volume", physicalChannel = "1", ioa = 3001, period = 60 } } };
-            s.CountersWeighted = new CManager.ITG.CountersWeighted { CounterWeighted = new List<CManager.ITG.CounterWeighted>() };
-            s.Parameters = new CManager.ITG.Parameters
-            {
-                Analogs = new CManager.ITG.Analogs3 { Analog = new List<CManager.ITG.Analog3> { new CManager.ITG.Analog3 { name = "SP", description = "Set point", value = 2.5, ioaRef = 4001 } } },
-                Digitals = new CManager.ITG.Digitals3 { Digital = new List<CManager.ITG.Digital3>() },
-            };
+                string root = VariablesEnv.NewDb();
+                CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "ITG");
 
-            string hex = ITGExcelLoader.getNewXlsx(root, Newtonsoft.Json.JsonConvert.SerializeObject(ro));
-            string xlsx = root + "profile.xlsx";
-            File.WriteAllBytes(xlsx, Enumerable.Range(0, hex.Length / 2).Select(i => Convert.ToByte(hex.Substring(i * 2, 2), 16)).ToArray());
-            Assert.False(File.Exists(root + "Empty.xlsx")); // the template is removed after use
+                CManager.ITG.RootObject ro = new CManager.ITG.RootObject { IEC_104_Slave = new CManager.ITG.IEC104Slave() };
+                CManager.ITG.IEC104Slave s = ro.IEC_104_Slave;
+                s.COPT = new CManager.ITG.COPT { nomeCabina = "Cabina Nord", codiceREMI = 34512 };
+                s.ID = new CManager.ITG.ID { ID_RTU = 77 };
+                s.Info = new CManager.ITG.Info { marca = "Contoso", Server1 = new CManager.ITG.Server1 { ip = "127.0.0.1", port = 2404 }, Server2 = new CManager.ITG.Server2() };
+                s.Wakeup = new CManager.ITG.Wakeup { hours = 6, Apn = "apn.test", IntervalloPressioneFondoRete = new CManager.ITG.IntervalloPressioneFondoRete() };
+                s.ProtocolConfig = new CManager.ITG.ProtocolConfig { port = 2404, K = new CManager.ITG.K { value = 12 }, W = new CManager.ITG.W(), T0 = new CManager.ITG.T0(), T1 = new CManager.ITG.T1(), T2 = new CManager.ITG.T2(), T3 = new CManager.ITG.T3() };
+                s.Input = new CManager.ITG.Input
+                {
+                    Analogs = new CManager.ITG.Analogs { Analog = new List<CManager.ITG.Analog> { new CManager.ITG.Analog { description = "Pressione monte", physicalChannel = "1", ioa = 1001, unitOfMeasure = "bar" } } },
+                    Digitals = new CManager.ITG.Digitals { Digital = new List<CManager.ITG.Digital> { new CManager.ITG.Digital { description = "Porta", physicalChannel = "2", ioa = 2001, Alarms = new CManager.ITG.Alarms { Alarm = new List<CManager.ITG.Alarm> { new CManager.ITG.Alarm { value = 1, immediateSend = true } } } } } },
+                };
+                s.Output = new CManager.ITG.Output
+                {
+                    Analogs = new CManager.ITG.Analogs2 { Analog = new List<CManager.ITG.Analog2>() },
+                    Digitals = new CManager.ITG.Digitals2 { Digital = new List<CManager.ITG.Digital2>() },
+                };
+                s.Counters = new CManager.ITG.Counters { Counter = new List<CManager.ITG.Counter> { new CManager.ITG.Counter { description = "Volume", physicalChannel = "1", ioa = 3001, period = 60 } } };
+                s.CountersWeighted = new CManager.ITG.CountersWeighted { CounterWeighted = new List<CManager.ITG.CounterWeighted>() };
+                s.Parameters = new CManager.ITG.Parameters
+                {
+                    Analogs = new CManager.ITG.Analogs3 { Analog = new List<CManager.ITG.Analog3> { new CManager.ITG.Analog3 { name = "SP", description = "Set point", value = 2.5, ioaRef = 4001 } } },
+                    Digitals = new CManager.ITG.Digitals3 { Digital = new List<CManager.ITG.Digital3>() },
+                };
 
-            object[] args = { d, null, null, null, xlsx };
-            Assert.True((bool)VariablesEnv.CallStatic("CITG_Desktop", "readXls", args));
-            CManager.ITG.RootObject back = (CManager.ITG.RootObject)args[1];
-            Assert.Equal("Cabina Nord", back.IEC_104_Slave.COPT.nomeCabina);
-            Assert.Equal(34512, back.IEC_104_Slave.COPT.codiceREMI);
-            Assert.Equal(77, back.IEC_104_Slave.ID.ID_RTU);
-            Assert.Equal("127.0.0.1", back.IEC_104_Slave.Info.Server1.ip);
-            Assert.Equal("apn.test", back.IEC_104_Slave.Wakeup.Apn);
-            Assert.Equal(12, back.IEC_104_Slave.ProtocolConfig.K.value);
-            Assert.Equal("Pressione monte", back.IEC_104_Slave.Input.Analogs.Analog.Single().description);
-            Assert.Equal(1001, back.IEC_104_Slave.Input.Analogs.Analog.Single().ioa);
-            Assert.True(back.IEC_104_Slave.Input.Digitals.Digital.Single().Alarms.Alarm.Single().immediateSend);
-            Assert.Equal(60, back.IEC_104_Slave.Counters.Counter.Single().period);
-            Assert.Equal(2.5, back.IEC_104_Slave.Parameters.Analogs.Analog.Single().value);
-            Assert.NotNull(args[3]); // the JSON payload the device is sent
+                string hex = ITGExcelLoader.getNewXlsx(root, Newtonsoft.Json.JsonConvert.SerializeObject(ro));
+                string xlsx = root + "profile.xlsx";
+                Assert.True(CUtility.FileFromHexString(hex, xlsx));
+                Assert.False(File.Exists(root + "Empty.xlsx")); // the template is removed after use
+
+                CManager.ITG.RootObject back;
+                string hexXls, json;
+                Assert.True(CITG_Desktop.readXls(ref d, out back, out hexXls, out json, xlsx));
+                Assert.Equal("Cabina Nord", back.IEC_104_Slave.COPT.nomeCabina);
+                Assert.Equal(34512, back.IEC_104_Slave.COPT.codiceREMI);
+                Assert.Equal(77, back.IEC_104_Slave.ID.ID_RTU);
+                Assert.Equal("127.0.0.1", back.IEC_104_Slave.Info.Server1.ip);
+                Assert.Equal("apn.test", back.IEC_104_Slave.Wakeup.Apn);
+                Assert.Equal(12, back.IEC_104_Slave.ProtocolConfig.K.value);
+                Assert.Equal("Pressione monte", back.IEC_104_Slave.Input.Analogs.Analog.Single().description);
+                Assert.Equal(1001, back.IEC_104_Slave.Input.Analogs.Analog.Single().ioa);
+                Assert.True(back.IEC_104_Slave.Input.Digitals.Digital.Single().Alarms.Alarm.Single().immediateSend);
+                Assert.Equal(60, back.IEC_104_Slave.Counters.Counter.Single().period);
+                Assert.Equal(2.5, back.IEC_104_Slave.Parameters.Analogs.Analog.Single().value);
+                Assert.Contains("Cabina Nord", json); // the JSON payload the device is sent
+            });
+            Assert.Empty(shown);
         }
 
         // --- SAFE -----------------------------------------------------------------------------------
@@ -387,25 +425,33 @@ namespace Configuratore.Tests
         [Fact]
         public void SAFE_xml_written_for_a_device_is_read_back_into_another()
         {
-            string root = VariablesEnv.NewDb();
-            CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "SAFE");
-            d.arrVar.regenMap(d);
-            CManager.Variabile v = d.arrVar.addnewVarVirtual(CVariabile.ECanTypeLog.LV, "PUMP_STATE", true, d);
-            CBlocks.cBlock page = new CBlocks.cBlock("Stazione", 0) { tipo = (int)CBlocks.cBlock.tipoPage.TAB1 };
-            page.subVars.Add(new CBlocks.varBlock { psvarName = "PUMP_STATE", tagvis = "Stato pompa" });
-            d.blocks.Add(page);
+            List<string> shown = VariablesEnv.Ui(() =>
+            {
+                string root = VariablesEnv.NewDb();
+                CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "SAFE");
+                d.arrVar.regenMap(d);
+                CManager.Variabile v = d.arrVar.addnewVarVirtual(CVariabile.ECanTypeLog.LV, "PUMP_STATE", true, d);
+                CBlocks.cBlock page = new CBlocks.cBlock("Stazione", 0);
+                page.SetTipoFromstring("P");
+                CBlocks.cBlock ai = new CBlocks.cBlock(CSAFE.getStrfromvartipo(CSAFE.VARTYPE.INPUT_ANALOGICO), 0);
+                ai.subVars.Add(new CBlocks.varBlock { psvarName = "PUMP_STATE", tagvis = "Stato pompa" });
+                page.subBlocks.Add(ai);
+                d.blocks.Add(page);
 
-            VariablesEnv.CallStatic("CSAFE", "generateXML", new object[] { d, root });
-            Assert.True(File.Exists(root + "safe.xml"));
+                CSAFE.generateXML(d, root);
+                Assert.True(File.Exists(root + "safe.xml"));
 
-            CManager.Device r = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "SAFE2");
-            r.arrVar.regenMap(r);
-            r.arrVar.addnewVarVirtual(CVariabile.ECanTypeLog.LV, "PUMP_STATE", true, r);
-            object[] args = { r, root };
-            Assert.True((bool)VariablesEnv.CallStatic("CSAFE", "parseXML", args));
-            r = (CManager.Device)args[0];
-            CBlocks.cBlock rp = r.blocks.Single(b => b.nome == "Stazione");
-            Assert.Equal("Stato pompa", rp.subVars.Single().tagvis);
+                CManager.Device r = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "SAFE2");
+                r.arrVar.regenMap(r);
+                r.arrVar.addnewVarVirtual(CVariabile.ECanTypeLog.LV, "PUMP_STATE", true, r);
+                Assert.True(CSAFE.parseXML(ref r, root));
+                CBlocks.cBlock rp = r.blocks.Single(b => b.nome == "Stazione");
+                Assert.Equal("P", rp.tipoTostring());
+                CBlocks.varBlock rv = rp.subBlocks.Single(b => b.nome == "INPUT ANALOGICO").subVars.Single();
+                Assert.Equal("PUMP_STATE", rv.psvarName);
+                Assert.Equal("Stato pompa", rv.tagvis);
+            });
+            Assert.Empty(shown);
         }
 
         // --- URM ------------------------------------------------------------------------------------
@@ -413,19 +459,18 @@ namespace Configuratore.Tests
         [Fact]
         public void URM_file_is_imported_into_a_new_device_and_saved()
         {
-            string root = VariablesEnv.NewDb();
-            CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB_URM, "URM1");
-            string urm = root + "station.urm";
-            File.WriteAllText(urm, "[URMX]\nStazione di sollevamento\n\n[RTUADDRESS]\n12\n[URMALIVE]\n5\n[END URM]\n");
-
             bool ok = false;
             List<string> shown = null;
+            CManager.Device d = null;
             VariablesEnv.Sta(() =>
             {
+                string root = VariablesEnv.NewDb();
+                d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB_URM, "URM1");
+                string urm = root + "station.urm";
+                File.WriteAllText(urm, "[URMX]\nStazione di sollevamento\n\n[RTUADDRESS]\n12\n[URMALIVE]\n5\n[END URM]\n");
                 using (VariablesUi ui = new VariablesUi(System.Windows.Forms.DialogResult.Yes)) // "save the changes?"
                 {
-                    object[] args = { Program.m_clsDBManager, urm, d, true, false };
-                    ok = (bool)VariablesEnv.CallStatic("URM", "importaURM", args);
+                    ok = URM.importaURM(ref Program.m_clsDBManager, urm, d, true, false);
                     shown = ui.Shown;
                 }
             });
@@ -438,30 +483,27 @@ namespace Configuratore.Tests
             Assert.Equal(CVariabile.ECanTypeLog.DO, alive.varTypeLogic);
             Assert.Equal(4, alive.lMBAddr);
 
-            CManager.Device r = new CManager.Device(CManager.Device_Tipo.idCommerciale.SB_URM);
-            Assert.True(CManagerDB.GetDevice(ref r, d.nID));
-            r.getAllFromDB(Program.m_clsDBManager, false);
-            Assert.NotNull(r.arrVar.retExistVarName("URMALIVE"));
-            Assert.Contains(r.blocks, b => b.nome == "Principale");
+            VariablesEnv.Ui(() =>
+            {
+                CManager.Device r = new CManager.Device(CManager.Device_Tipo.idCommerciale.SB_URM);
+                Assert.True(CManagerDB.GetDevice(ref r, d.nID));
+                r.getAllFromDB(Program.m_clsDBManager, false);
+                Assert.NotNull(r.arrVar.retExistVarName("URMALIVE"));
+                Assert.Contains(r.blocks, b => b.nome == "Principale");
+            });
         }
 
         [Fact]
         public void URM_file_without_end_marker_is_refused_with_a_message()
         {
-            string root = VariablesEnv.NewDb();
-            CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB_URM, "URM2");
-            string urm = root + "broken.urm";
-            File.WriteAllText(urm, "[URMX]\nSenza fine\n\n");
             bool ok = true;
-            List<string> shown = null;
-            VariablesEnv.Sta(() =>
+            List<string> shown = VariablesEnv.Ui(() =>
             {
-                using (VariablesUi ui = new VariablesUi())
-                {
-                    object[] args = { Program.m_clsDBManager, urm, d, true, false };
-                    ok = (bool)VariablesEnv.CallStatic("URM", "importaURM", args);
-                    shown = ui.Shown;
-                }
+                string root = VariablesEnv.NewDb();
+                CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB_URM, "URM2");
+                string urm = root + "broken.urm";
+                File.WriteAllText(urm, "[URMX]\nSenza fine\n\n");
+                ok = URM.importaURM(ref Program.m_clsDBManager, urm, d, true, false);
             });
             Assert.False(ok);
             Assert.Single(shown);

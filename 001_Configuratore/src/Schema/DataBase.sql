@@ -1,0 +1,312 @@
+-- Configuration database: the template that Program.newDB writes as a new .sdf file
+-- (Properties.Resources.DataBase_sdf holds this text). Written in SQL Server Compact's T-SQL from
+-- the columns the program's own SQL reads and writes; the System.Data.SqlServerCe stand-in turns
+-- the text into the database on the first Open.
+-- Like the template it replaces, it is the schema before the upgrade steps of Program.checkDBTable,
+-- which newDB and every start run right after: DEVICE_AQUACOMM.sApnGprs2/flagsModemChap/
+-- PortGprsFinestra/bTCPUDP/timeoutGPRS/flagModems, DEVICE.flagsRTU/hardware, VARIABILE.img/
+-- lblGen1-4/flags/ALMPRIORITY/rDeltaV/rDeltaT, BLOCKS.NUM_COL/START_SPECIAL, BLOCKVAR.startingPadder
+-- and the tables SERVER_JOBS and DEVICE_LOG come from there. IMPOSTAZIONI, DATI_STORICI,
+-- DATI_STORICI_COMMENTI and ATTACHMENTS are created by the program when missing.
+-- Text compares without regard to case, as in SQL Server Compact (COLLATE NOCASE).
+
+CREATE TABLE [DEVICE] (
+  [ID_DEVICE] int NOT NULL,
+  [TAG] nvarchar(100) COLLATE NOCASE NOT NULL,
+  [ID_TIPO_DEVICE] int NOT NULL,
+  [AREA3] int NOT NULL DEFAULT (0),
+  [INFO_DISPOSITIVO] nvarchar(500) COLLATE NOCASE NULL,
+  [UBICAZIONE] nvarchar(500) COLLATE NOCASE NULL,
+  [POLLING_TIME_ALM] int NOT NULL DEFAULT (0),
+  [PASSWORD1] nvarchar(64) COLLATE NOCASE NULL,
+  [PASSWORD2] nvarchar(64) COLLATE NOCASE NULL,
+  [PASSWORD3] nvarchar(64) COLLATE NOCASE NULL,
+  [PASSWORD_CENTRIPETA] nvarchar(64) COLLATE NOCASE NULL,
+  [VERSION] nvarchar(64) COLLATE NOCASE NULL,
+  [ORA_LEGALE_VISUAL] bit NOT NULL DEFAULT (0),
+  [INDIRIZZO_RTU] int NOT NULL DEFAULT (0),
+  [INDIRIZZO_IP] nvarchar(64) COLLATE NOCASE NULL,
+  [NUMERO_TELEFONO] nvarchar(16) COLLATE NOCASE NULL,
+  [ORAINIZIOGIORNO] int NOT NULL DEFAULT (0),
+  [MINUTOINIZIOGIORNO] int NOT NULL DEFAULT (0),
+  [ORAFINEGIORNO] int NOT NULL DEFAULT (0),
+  [MINUTOFINEGIORNO] int NOT NULL DEFAULT (0),
+  [LONGITUDINE] nvarchar(32) COLLATE NOCASE NULL,
+  [LATITUDINE] nvarchar(32) COLLATE NOCASE NULL,
+  [ALTITUDINE] nvarchar(32) COLLATE NOCASE NULL,
+  [DATAORA_CREATE] datetime NULL,
+  [DATAORA_LAST_LOAD] datetime NULL,
+  [DATAORA_LAST_SAVE] datetime NULL,
+  CONSTRAINT [PK_DEVICE] PRIMARY KEY ([ID_DEVICE])
+);
+
+CREATE TABLE [DEVICE_PARAM_INT] (
+  [ID_DEVICE] int NOT NULL,
+  [ID_PARAM] int NOT NULL,
+  [VALUE] bigint NULL
+);
+CREATE INDEX [IX_DEVICE_PARAM_INT] ON [DEVICE_PARAM_INT] ([ID_DEVICE], [ID_PARAM]);
+
+CREATE TABLE [DEVICE_PARAM_STR] (
+  [ID_DEVICE] int NOT NULL,
+  [ID_PARAM] int NOT NULL,
+  [VALUE] nvarchar(512) COLLATE NOCASE NULL
+);
+CREATE INDEX [IX_DEVICE_PARAM_STR] ON [DEVICE_PARAM_STR] ([ID_DEVICE], [ID_PARAM]);
+
+CREATE TABLE [DEVICE_FILE] (
+  [ID_DEVICE] int NOT NULL,
+  [ID_FILE] int NOT NULL,
+  [VALUE] image NULL
+);
+CREATE INDEX [IX_DEVICE_FILE] ON [DEVICE_FILE] ([ID_DEVICE], [ID_FILE]);
+
+CREATE TABLE [DEVICE_ALM] (
+  [ID_DEVICE] int NOT NULL,
+  [ID_ALM] int NOT NULL,
+  [TIPO] int NOT NULL DEFAULT (0),
+  [MECCANISMO_RETRY] int NOT NULL DEFAULT (0),
+  [NUMERO_RETRY] int NOT NULL DEFAULT (0),
+  [ATTESA_RETRY] int NOT NULL DEFAULT (0),
+  [DURATA] int NOT NULL DEFAULT (0),
+  [DESCRIZIONE] nvarchar(500) COLLATE NOCASE NULL,
+  [DESTINATARI] nvarchar(1024) COLLATE NOCASE NULL
+);
+
+CREATE TABLE [DEVICE_AQUACOMM] (
+  [IDRtu] int NOT NULL,
+  [lSecON] int NOT NULL DEFAULT (0),
+  [lSecOFF] int NOT NULL DEFAULT (0),
+  [nMaxRetry] int NOT NULL DEFAULT (0),
+  [nMetodoRetry] int NOT NULL DEFAULT (0),
+  [nMinutoChiamata] int NOT NULL DEFAULT (0),
+  [nMinutoFine] int NOT NULL DEFAULT (0),
+  [nMinutoInizio] int NOT NULL DEFAULT (0),
+  [nModeFTP1] int NOT NULL DEFAULT (0),
+  [nModeFTP2] int NOT NULL DEFAULT (0),
+  [nOraChiamata] int NOT NULL DEFAULT (0),
+  [nOraFine] int NOT NULL DEFAULT (0),
+  [nOraInizio] int NOT NULL DEFAULT (0),
+  [nPeriodMeseOutBou] int NOT NULL DEFAULT (0),
+  [nPeriodoMeseInBou] int NOT NULL DEFAULT (0),
+  [sAddrFTP1] nvarchar(256) COLLATE NOCASE NULL,
+  [sAddrFTP2] nvarchar(256) COLLATE NOCASE NULL,
+  [sApnGprs] nvarchar(64) COLLATE NOCASE NULL,
+  [sOther] nvarchar(1024) COLLATE NOCASE NULL,
+  [sPwdFTP1] nvarchar(64) COLLATE NOCASE NULL,
+  [sPwdFTP2] nvarchar(64) COLLATE NOCASE NULL,
+  [sPwdGprs] nvarchar(64) COLLATE NOCASE NULL,
+  [sRadio] nvarchar(1024) COLLATE NOCASE NULL,
+  [sUserFTP1] nvarchar(64) COLLATE NOCASE NULL,
+  [sUserFTP2] nvarchar(64) COLLATE NOCASE NULL,
+  [sUserGprs] nvarchar(64) COLLATE NOCASE NULL,
+  [pinSim] nvarchar(16) COLLATE NOCASE NULL
+);
+
+CREATE TABLE [DEVICE_PROFILI] (
+  [ID_DEVICE] int NOT NULL,
+  [ID_DEST] int NOT NULL,
+  [Destinatario] nvarchar(256) COLLATE NOCASE NULL
+);
+
+CREATE TABLE [INBOUNDUPDATE] (
+  [ID_DEVICE] int NOT NULL
+);
+
+CREATE TABLE [UNITA_MISURA] (
+  [ID_UNITA] int NOT NULL,
+  [DESCRIZIONE] nvarchar(64) COLLATE NOCASE NULL,
+  CONSTRAINT [PK_UNITA_MISURA] PRIMARY KEY ([ID_UNITA])
+);
+-- GetUnit reads the row with ID_UNITA -1 as the blank unit.
+INSERT INTO [UNITA_MISURA] ([ID_UNITA], [DESCRIZIONE]) VALUES (-1, N' ');
+
+CREATE TABLE [VARIABILE] (
+  [ID_VARIABILE] int NOT NULL,
+  [ID_DEVICE] int NOT NULL,
+  [TypeLogic] int NOT NULL DEFAULT (0),
+  [TypeFisic] int NOT NULL DEFAULT (0),
+  [ID_SENSORE] int NOT NULL DEFAULT (0),
+  [ALLARMATO] bit NOT NULL DEFAULT (0),
+  [UNITA_MISURA] int NOT NULL DEFAULT (-1),
+  [FONDOSCALA_MIN] float NULL,
+  [FONDOSCALA_MAX] float NULL,
+  [TIPO_VARIABILE] int NOT NULL DEFAULT (0),
+  [TIPO_VARIABILE_ANAL_PROT] int NOT NULL DEFAULT (0),
+  [DESC_VARIABILE] nvarchar(500) COLLATE NOCASE NULL,
+  [SIGLA_VARIABILE] nvarchar(100) COLLATE NOCASE NULL,
+  [PESO_IMPULSO] float NULL,
+  [PORTATA_IMPULSIVA] int NOT NULL DEFAULT (0),
+  [INTERVALLO_FINESTRA] int NOT NULL DEFAULT (0),
+  [STATO_NORMALE] bit NOT NULL DEFAULT (0),
+  [MODBUS_ADDRESS] int NOT NULL DEFAULT (0),
+  [DESC_STATO_0] nvarchar(100) COLLATE NOCASE NULL,
+  [DESC_STATO_1] nvarchar(100) COLLATE NOCASE NULL,
+  [ON_WEB] bit NOT NULL DEFAULT (0),
+  [WRITE_ON_WEB] bit NOT NULL DEFAULT (0),
+  [STORICI] bit NOT NULL DEFAULT (0),
+  [PRESET] float NULL,
+  [BANDIERINA] int NOT NULL DEFAULT (0),
+  [CONTATORE_BASE_TEMPI] int NOT NULL DEFAULT (0),
+  [CONTATORE_TIPO] int NOT NULL DEFAULT (0),
+  [CONT_FILTRO_ANTIRIMBALZO] int NOT NULL DEFAULT (0),
+  [ANplPuntiInf] int NOT NULL DEFAULT (0),
+  [ANplPuntiSup] int NOT NULL DEFAULT (0),
+  [EXPpnIndexRete] int NOT NULL DEFAULT (0),
+  [EXPpnIndexEsp] int NOT NULL DEFAULT (0),
+  [EXPpnIndexTrama] int NOT NULL DEFAULT (0),
+  [EXPpnMorsettoEsp] int NOT NULL DEFAULT (0),
+  [EXPpeReadWriteType] int NOT NULL DEFAULT (0),
+  [EdDatiStarbox] int NOT NULL DEFAULT (0),
+  [EdDatiDev] int NOT NULL DEFAULT (0),
+  [EdFScala] float NULL,
+  [EdFBase] float NULL,
+  [LVFScala] float NULL,
+  [DOTipo] int NOT NULL DEFAULT (0),
+  [DODurataImpulso] int NOT NULL DEFAULT (0),
+  [ALM_SOGLIA_ALTISSIMA] float NULL,
+  [ALM_SOGLIA_ALTA] float NULL,
+  [ALM_SOGLIA_BASSA] float NULL,
+  [ALM_SOGLIA_BASSISSIMA] float NULL,
+  [ALM_SOGLIA_ALTISSIMA_ABILITATA] bit NOT NULL DEFAULT (0),
+  [ALM_SOGLIA_ALTA_ABILITATA] bit NOT NULL DEFAULT (0),
+  [ALM_SOGLIA_BASSA_ABILITATA] bit NOT NULL DEFAULT (0),
+  [ALM_SOGLIA_BASSISSIMA_ABILITATA] bit NOT NULL DEFAULT (0),
+  [ALM_AZIONE_A] int NOT NULL DEFAULT (0),
+  [ALM_AZIONE_R] int NOT NULL DEFAULT (0),
+  [ALM_T_RITARDO_A] int NOT NULL DEFAULT (0),
+  [ALM_T_RITARDO_R] int NOT NULL DEFAULT (0),
+  [ALM_ISTERESI] float NULL,
+  [ALM_DIGITALE_DISABILITATO] bit NOT NULL DEFAULT (0),
+  [GIORNONOTTE] bit NOT NULL DEFAULT (0),
+  [ALM_MODBUSS_ADDRESS] int NOT NULL DEFAULT (0),
+  [prescaler] int NOT NULL DEFAULT (0),
+  [DESC_VARIABILE_BIS] nvarchar(500) COLLATE NOCASE NULL,
+  [DESC_STATO_0_BIS] nvarchar(100) COLLATE NOCASE NULL,
+  [DESC_STATO_1_BIS] nvarchar(100) COLLATE NOCASE NULL,
+  [discreteType] int NOT NULL DEFAULT (0),
+  [AUTHLEVEL] int NOT NULL DEFAULT (0),
+  [NOTE] nvarchar(1024) COLLATE NOCASE NULL,
+  [NOTE_BIS] nvarchar(1024) COLLATE NOCASE NULL,
+  [addrPresent] int NOT NULL DEFAULT (0),
+  [HFAbilitato] bit NOT NULL DEFAULT (0),
+  [HFScostamentoInf] float NULL,
+  [HFscostamentoSup] float NULL
+);
+CREATE INDEX [IX_VARIABILE] ON [VARIABILE] ([ID_DEVICE], [ID_VARIABILE]);
+
+CREATE TABLE [VARIABLE_DISCRETEVAL] (
+  [ID_DEVICE] int NOT NULL,
+  [ID_VARIABILE] int NOT NULL,
+  [VALUE] bigint NOT NULL,
+  [DESC] nvarchar(100) COLLATE NOCASE NULL,
+  [DESC_BIS] nvarchar(100) COLLATE NOCASE NULL
+);
+
+CREATE TABLE [STORICI] (
+  [ID_DEVICE] int NOT NULL,
+  [ID_VARIABILE] int NOT NULL,
+  [ID_STORICO] int NOT NULL,
+  [ASTRAZIONE] int NOT NULL DEFAULT (0),
+  [TIPO] int NOT NULL DEFAULT (0),
+  [FREQUENZA] int NOT NULL DEFAULT (0),
+  [DURATA] int NOT NULL DEFAULT (0),
+  [TEMPO_CAMPIONAMENTO] int NOT NULL DEFAULT (0),
+  [INDICE_STORICO] int NOT NULL DEFAULT (0),
+  [OR_NCAMPIONI] int NOT NULL DEFAULT (0),
+  [VAR_TYPE] int NOT NULL DEFAULT (0),
+  [MODBUS_ADDRESS] int NOT NULL DEFAULT (0)
+);
+
+CREATE TABLE [BLOCKS] (
+  [ID_DEVICE] int NOT NULL,
+  [IDblocco] int NOT NULL,
+  [TIPO] int NOT NULL DEFAULT (0),
+  [nome] nvarchar(100) COLLATE NOCASE NULL,
+  [descrizioneL1] nvarchar(500) COLLATE NOCASE NULL,
+  [descrizioneL2] nvarchar(500) COLLATE NOCASE NULL,
+  [firstlevel] bit NOT NULL DEFAULT (0),
+  [ordine] int NOT NULL DEFAULT (0)
+);
+
+CREATE TABLE [BLOCKSUB] (
+  [ID_DEVICE] int NOT NULL,
+  [IDblocco] int NOT NULL,
+  [idbloccosub] int NOT NULL,
+  [ordine] int NOT NULL DEFAULT (0)
+);
+
+CREATE TABLE [BLOCKVAR] (
+  [ID_DEVICE] int NOT NULL,
+  [IDblocco] int NOT NULL,
+  [idvariabile] nvarchar(100) COLLATE NOCASE NULL,
+  [funzione] int NOT NULL DEFAULT (0),
+  [ordine] int NOT NULL DEFAULT (0),
+  [TAGVIS] nvarchar(64) COLLATE NOCASE NULL
+);
+
+CREATE TABLE [ED_RETI] (
+  [ID_DEVICE] int NOT NULL,
+  [IndRete] int NOT NULL,
+  [Tipo] int NOT NULL DEFAULT (0),
+  [ParamCfg] nvarchar(1024) COLLATE NOCASE NULL,
+  [Nome] nvarchar(100) COLLATE NOCASE NULL,
+  [Altro] nvarchar(2048) COLLATE NOCASE NULL
+);
+
+CREATE TABLE [ED_DEV] (
+  [ID_DEVICE] int NOT NULL,
+  [IndRete] int NOT NULL,
+  [IndDev] int NOT NULL,
+  [Addr] int NOT NULL DEFAULT (0),
+  [AlmAddr] int NOT NULL DEFAULT (0),
+  [EnableAddr] int NOT NULL DEFAULT (0),
+  [IP] nvarchar(64) COLLATE NOCASE NULL,
+  [Port] int NOT NULL DEFAULT (0),
+  [GenInt] int NOT NULL DEFAULT (0),
+  [Altro] nvarchar(2048) COLLATE NOCASE NULL,
+  [Descrizione] nvarchar(500) COLLATE NOCASE NULL
+);
+
+CREATE TABLE [ED_TRAME] (
+  [ID_DEVICE] int NOT NULL,
+  [IndRete] int NOT NULL,
+  [IndDev] int NOT NULL,
+  [IndTrama] int NOT NULL,
+  [TipoTrama] int NOT NULL DEFAULT (0),
+  [NumTv] int NOT NULL DEFAULT (0),
+  [Funzione] int NOT NULL DEFAULT (0),
+  [FirstRegAddr] int NOT NULL DEFAULT (0),
+  [NumDati] int NOT NULL DEFAULT (0),
+  [TimeFreq] int NOT NULL DEFAULT (0),
+  [Timeout] int NOT NULL DEFAULT (0),
+  [Other] nvarchar(2048) COLLATE NOCASE NULL
+);
+
+CREATE TABLE [ED_VAR] (
+  [ID_DEVICE] int NOT NULL,
+  [IndRete] int NOT NULL,
+  [IndDev] int NOT NULL,
+  [IndTrama] int NOT NULL,
+  [IndVar] int NOT NULL,
+  [Tag] nvarchar(100) COLLATE NOCASE NULL,
+  [OffByte] int NOT NULL DEFAULT (0),
+  [OffBit] int NOT NULL DEFAULT (0)
+);
+
+CREATE TABLE [COMM] (
+  [ID_DEVICE] int NOT NULL,
+  [IndComm] int NOT NULL,
+  [LivelloFisico] int NOT NULL DEFAULT (0),
+  [CfgLivFis] nvarchar(2048) COLLATE NOCASE NULL,
+  [StrCfgModem] nvarchar(2048) COLLATE NOCASE NULL,
+  [Nome] nvarchar(100) COLLATE NOCASE NULL
+);
+
+CREATE TABLE [COMM_PROT] (
+  [ID_DEVICE] int NOT NULL,
+  [IndComm] int NOT NULL,
+  [IndProt] int NOT NULL,
+  [TipoProt] int NOT NULL DEFAULT (0),
+  [CfgProt] nvarchar(2048) COLLATE NOCASE NULL
+)

@@ -1,0 +1,433 @@
+// Device session screens: frmSendData writes a configuration to the device stand-ins and reads it
+// back (Modbus over TCP and over a pty, TLOG over a pty), frmWinAquaLog polls the Modbus stand-in
+// and writes a parameter it reads back, history stored in DATI_STORICI shows in frmGrafici (which
+// saves a comment on a sample), and a serial port name the code refuses is refused with its own
+// message. Each form is shown modally, as
+// frmRTU shows it; a timer inside its modal loop plays the user: it sets the fields, presses the
+// buttons, answers the message boxes with OK and closes the form. The stand-ins are the Python
+// scripts under stubs/ (RtuStandIn, TlogStandIn); a pty pair comes from socat, and the environment
+// variable COMn names the pty the program opens for port COMn (Mono opens a pty only with
+// LD_PRELOAD of stubs/PtyShim's library). Run under Xvfb (`xvfb-run -a`), with MONO_IOMAP=all.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Configuratore.Tests
+{
+    /// <summary>The program's state for these tests: folders, settings, a configuration database.</summary>
+    internal static class SessionEnv
+    {
+        public static string Root;
+
+        public static void NewDb()
+        {
+            Root = Path.Combine(Path.GetTempPath(), "ss_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(Root);
+            Program.path = Root;
+            typeof(Program).GetField("bICompactEditionSqlCE", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, true);
+            Program.device_tipo = new List<CManager.Device_Tipo>
+            {
+                new CManager.Device_Tipo(CManager.Device_Tipo.idCommerciale.G_LOG, "G-LOG", "Contoso Ltd.", "RTU", null, "G_LOG"),
+                new CManager.Device_Tipo(CManager.Device_Tipo.idCommerciale.SB2, "StarBox 2", "Contoso Ltd.", "RTU", null, "starbox2"),
+                new CManager.Device_Tipo(CManager.Device_Tipo.idCommerciale.TLOG, "TLOG", "Contoso Ltd.", "RTU", null, "TLOG"),
+            };
+            if (Program.gblSet == null) Program.gblSet = new GBLSettings();
+            Program.gblSet.pSeparatoreCSV = ";";
+            Program.gblSet.pSeparatoreDecimale = ".";
+            Program.gblSet.sCOMMPORT = "";
+            string file = Root + "Session.sdf";
+            File.WriteAllBytes(file, Properties.Resources.DataBase_sdf);
+            if (Program.m_clsDBManager != null) Program.m_clsDBManager.Disconnect();
+            Program.m_strNomeDB = file;
+            Program.sNuovoDBSelezionato = file;
+            Program.setStrConnAndclsDbManager(file);
+            Program.m_clsDBManager.Connect();
+            Program.pathConfig = file.Substring(0, file.Length - 4) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(Program.pathConfig);
+            Program.checkDBTable();
+            CManagerDB.CheckTableImpostazioniInternzionaliExist();
+        }
+
+        /// <summary>A device of type tipo, saved on a new DEVICE row.</summary>
+        public static CManager.Device NewDevice(CManager.Device_Tipo.idCommerciale tipo, string tag, int rtuAddr, string descr = "")
+        {
+            CManager.Device row = CManagerDB.InsertDevice(ref Program.m_clsDBManager, tag, tipo, 0, rtuAddr, 0);
+            CManager.Device d = new CManager.Device(tipo);
+            d.nID = row.nID;
+            d.tag = tag;
+            d.nIdRtuAddr = rtuAddr;
+            d.sDescrizione = descr;
+            CManagerDB.savetoDB(ref Program.m_clsDBManager, ref d);
+            return d;
+        }
+
+        public static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int p = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return p;
+        }
+
+        public static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        }
+
+        public static T Get<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        /// <summary>Runs a on a new STA thread, as the program's UI thread.</summary>
+        public static void Sta(Action a)
+        {
+            Exception err = null;
+            Thread t = new Thread(() => { try { a(); } catch (Exception ex) { err = ex; } });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            if (!t.Join(TimeSpan.FromMinutes(4)))
+                throw new TimeoutException("UI test did not end");
+            if (err != null)
+                throw new Exception("UI test failed", err);
+        }
+    }
+
+    /// <summary>
+    /// Shows a form modally and plays a script in its modal loop: each step runs when the one before
+    /// has returned true (a step is polled every 100 ms until it does). Every other modal form (a
+    /// message box, a prompt) is recorded and answered OK. The form is closed after the last step,
+    /// or when the time is up.
+    /// </summary>
+    internal sealed class SessionUi
+    {
+        public readonly List<string> Shown = new List<string>();
+        private readonly Queue<Func<bool>> steps = new Queue<Func<bool>>();
+        private readonly HashSet<Form> seen = new HashSet<Form>();
+
+        private int done;
+        /// <summary>What the form shows, added to the message of a script that did not end.</summary>
+        public Func<string> Describe = () => "";
+
+        public SessionUi Step(Func<bool> s) { steps.Enqueue(s); return this; }
+        public SessionUi Do(Action a) { steps.Enqueue(() => { a(); return true; }); return this; }
+
+        public void Run(Form form, int seconds = 120)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            bool busy = false;
+            int nudge = 1;
+            timer.Tick += (s, e) =>
+            {
+                if (busy) return;
+                busy = true;
+                try
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f == form || !f.Visible || seen.Contains(f)) continue;
+                        seen.Add(f);
+                        lock (Shown) Shown.Add(f.Text + " | " + MessageText(f));
+                        f.DialogResult = DialogResult.OK;
+                    }
+                    if (!form.Visible) return;
+                    // Like a user moving the window: the X server then sends events, which a
+                    // worker thread that pumps messages (Application.DoEvents) waits for under Mono.
+                    form.Left += (nudge = -nudge);
+                    if (steps.Count > 0 && DateTime.Now < end)
+                    {
+                        if (steps.Peek()()) { steps.Dequeue(); done++; }
+                    }
+                    else
+                    {
+                        timer.Stop();
+                        form.Close();
+                    }
+                }
+                finally { busy = false; }
+            };
+            form.Shown += (s, e) => timer.Start();
+            form.ShowDialog();
+            timer.Stop();
+            timer.Dispose();
+            Assert.True(steps.Count == 0, "script stopped after step " + done + "; " + Describe() + "; shown: " + string.Join(" / ", Shown));
+        }
+
+        public bool Said(string text)
+        {
+            lock (Shown) return Shown.Any(s => s.Contains(text));
+        }
+
+        private static string MessageText(Form f)
+        {
+            FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return fi == null ? "" : (fi.GetValue(f) as string ?? "");
+        }
+    }
+
+    /// <summary>A pty pair from socat: the program opens Program (through COMn), the stand-in Device.</summary>
+    internal sealed class PtyPair : IDisposable
+    {
+        public readonly string ProgramSide;
+        public readonly string DeviceSide;
+        private readonly Process socat;
+
+        public PtyPair(string dir)
+        {
+            ProgramSide = Path.Combine(dir, "com");
+            DeviceSide = Path.Combine(dir, "dev");
+            socat = Process.Start(new ProcessStartInfo("socat",
+                "pty,raw,echo=0,link=" + ProgramSide + " pty,raw,echo=0,link=" + DeviceSide) { UseShellExecute = false });
+            for (int i = 0; i < 50 && !(File.Exists(ProgramSide) && File.Exists(DeviceSide)); i++) Thread.Sleep(100);
+        }
+
+        public void Dispose()
+        {
+            try { socat.Kill(); } catch { }
+        }
+    }
+
+    [Collection("Program state")]
+    public class SessionScreensTests
+    {
+        private static T Ctl<T>(object f, string name) { return SessionEnv.Get<T>(f, name); }
+
+        /// <summary>
+        /// Presses a button of frmSendData and waits for its run to end: the run is over when the
+        /// worker has finished and btnOK is enabled again.
+        /// </summary>
+        private static void RunAndWait(SessionUi ui, frmSendData f, string button)
+        {
+            bool started = false;
+            ui.Do(() => { Ctl<Button>(f, button).PerformClick(); })
+              .Step(() =>
+              {
+                  System.ComponentModel.BackgroundWorker bw = SessionEnv.Get<System.ComponentModel.BackgroundWorker>(f, "_bw");
+                  if (bw != null && bw.IsBusy) started = true;
+                  return started && !bw.IsBusy && Ctl<Button>(f, "btnOK").Enabled;
+              });
+        }
+
+        /// <summary>
+        /// Writes dev's configuration with frmSendData, then reads it into a copy with other values;
+        /// the copy gets back the address and the name written.
+        /// </summary>
+        private static void WriteAndRead(CManager.Device dev, Action<frmSendData> link, out string sRetSend, out CManager.Device read, SessionUi ui)
+        {
+            frmSendData w = new frmSendData { gcCurrentUnit = dev.clone(), useCyber = false };
+            ui.Do(() => link(w));
+            RunAndWait(ui, w, "button1");
+            ui.Run(w);
+            Assert.True(Ctl<ProgressBar>(w, "progressBar1").ForeColor == System.Drawing.Color.MediumSpringGreen,
+                "write failed: " + Ctl<TextBox>(w, "textBox1").Text + " | shown: " + string.Join(" / ", ui.Shown));
+
+            CManager.Device other = dev.clone();
+            other.nIdRtuAddr = 99;
+            other.tag = "OTHER";
+            frmSendData r = new frmSendData { gcCurrentUnit = other, useCyber = false };
+            SessionUi ui2 = new SessionUi();
+            ui2.Do(() => link(r));
+            RunAndWait(ui2, r, "button2");
+            ui2.Run(r);
+            sRetSend = frmRTU.sRetSend + " " + Ctl<TextBox>(r, "textBox1").Text;
+            read = r.gcCurrentUnit;
+            ui.Shown.AddRange(ui2.Shown);
+        }
+
+        [Fact]
+        public void A_configuration_is_written_to_the_Modbus_stand_in_and_read_back_over_TCP()
+        {
+            SessionEnv.Sta(() =>
+            {
+                SessionEnv.NewDb();
+                int port = SessionEnv.FreePort();
+                using (StandIn.Python("RtuStandIn/rtu_standin.py", "--tcp " + port + " --version \"2024-01-01 SB\" --state " + SessionEnv.Root + "rtu.json"))
+                {
+                    CManager.Device d = SessionEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "PUMP_TCP", 21);
+                    d.psIPaddr = "127.0.0.1";
+                    SessionUi ui = new SessionUi();
+                    WriteAndRead(d, f =>
+                    {
+                        Assert.True(Ctl<RadioButton>(f, "rdBEth2").Checked);
+                        Assert.Equal("127.0.0.1", Ctl<TextBox>(f, "txtEth2").Text);
+                        Ctl<TextBox>(f, "txtPort2").Text = port.ToString();
+                    }, out string ret, out CManager.Device read, ui);
+                    Assert.True(ret.StartsWith("READ "), "sRetSend " + ret + "; shown: " + string.Join(" / ", ui.Shown));
+                    Assert.Equal(21, read.nIdRtuAddr);
+                    Assert.Equal("PUMP_TCP", read.tag);
+                }
+            });
+        }
+
+        [Fact]
+        public void A_configuration_is_written_to_the_Modbus_stand_in_and_read_back_over_a_serial_pty()
+        {
+            SessionEnv.Sta(() =>
+            {
+                SessionEnv.NewDb();
+                using (PtyPair pty = new PtyPair(SessionEnv.Root))
+                using (StandIn.Python("RtuStandIn/rtu_standin.py", "--serial " + pty.DeviceSide + " --version \"2024-01-01 AG\""))
+                {
+                    Environment.SetEnvironmentVariable("COM7", pty.ProgramSide);
+                    CManager.Device d = SessionEnv.NewDevice(CManager.Device_Tipo.idCommerciale.G_LOG, "PUMP_SER", 22);
+                    SessionUi ui = new SessionUi();
+                    WriteAndRead(d, f =>
+                    {
+                        Assert.True(Ctl<RadioButton>(f, "optSerial").Checked);
+                        Ctl<TextBox>(f, "txtCOM").Text = "COM7";
+                    }, out string ret, out CManager.Device read, ui);
+                    Assert.True(ret.StartsWith("READ "), "sRetSend " + ret + "; shown: " + string.Join(" / ", ui.Shown));
+                    Assert.Equal(22, read.nIdRtuAddr);
+                }
+            });
+        }
+
+        [Fact]
+        public void A_configuration_is_written_to_the_TLOG_stand_in_and_read_back()
+        {
+            SessionEnv.Sta(() =>
+            {
+                SessionEnv.NewDb();
+                using (PtyPair pty = new PtyPair(SessionEnv.Root))
+                using (StandIn.Python("TlogStandIn/tlog_standin.py", "--serial " + pty.DeviceSide))
+                {
+                    Environment.SetEnvironmentVariable("COM8", pty.ProgramSide);
+                    CManager.Device d = SessionEnv.NewDevice(CManager.Device_Tipo.idCommerciale.TLOG, "TLOG_1", 5, "TANK NORTH");
+                    SessionUi ui = new SessionUi();
+                    WriteAndRead(d, f =>
+                    {
+                        Assert.True(Ctl<RadioButton>(f, "optSerial").Checked);
+                        Ctl<TextBox>(f, "txtCOM").Text = "COM8";
+                    }, out string ret, out CManager.Device read, ui);
+                    Assert.True(ret.StartsWith("READ "), "sRetSend " + ret + "; shown: " + string.Join(" / ", ui.Shown));
+                    Assert.Equal("TANK NORTH", read.sDescrizione);
+                }
+            });
+        }
+
+
+        [Fact]
+        public void The_live_console_shows_the_stand_ins_values_and_writes_a_parameter_it_reads_back()
+        {
+            SessionEnv.Sta(() =>
+            {
+                SessionEnv.NewDb();
+                using (StandIn rtu = StandIn.Python("RtuStandIn/rtu_standin.py", "--tcp 0 --name LIVE1 --serial-number SN0042 --version \"2024-01-01 AG\""))
+                {
+                    CManager.Device d = SessionEnv.NewDevice(CManager.Device_Tipo.idCommerciale.G_LOG, "PUMP_LIVE", 24);
+                    d.version = "2024-01-01 AG";
+                    frmWinAquaLog f = new frmWinAquaLog { gcCurrentUnit = d.clone() };
+                    Panel page = null;
+                    int[] notFloat = { 1105, 1106, 1111, 1112, 1113, 1114, 1115, 1116, 1117, 1119, 1144, 1145, 1146, 1147, 1219 };
+                    TextBox par = null;
+                    Label shown = null;
+                    SessionUi ui = new SessionUi();
+                    ui.Describe = () => "name " + Ctl<Label>(f, "valNome").Text + ", serial " + Ctl<Label>(f, "valSN").Text + ", version " + Ctl<Label>(f, "valFW").Text
+                        + (shown == null ? "" : ", parameter " + shown.Text);
+                    ui.Do(() =>
+                    {
+                        Ctl<RadioButton>(f, "optEth").Checked = true;
+                        Ctl<TextBox>(f, "txIP2").Text = "127.0.0.1";
+                        Ctl<TextBox>(f, "txPort2").Text = rtu.Port.ToString();
+                        Ctl<TextBox>(f, "txtPWD").Text = "";
+                        // The pressure regulator panel: its parameters are read back on every cycle.
+                        page = Ctl<Panel>(f, "pnlRegolatorePressione");
+                    })
+                      .Do(() => Ctl<Button>(f, "btnMonitor").PerformClick())
+                      .Step(() => Ctl<Label>(f, "valNome").Text.StartsWith("LIVE1") && Ctl<Label>(f, "valSN").Text.StartsWith("SN0042")
+                          && Ctl<Label>(f, "valFW").Text == "2024-01-01 AG")
+                      .Step(() =>
+                      {
+                          foreach (TextBox c in page.Controls.OfType<TextBox>())
+                          {
+                              string n = c.Tag == null ? "" : c.Tag.ToString();
+                              if (par == null && n.StartsWith("txtPres_") && !notFloat.Contains(int.Parse(n.Substring(8)))
+                                  && page.Controls.OfType<Label>().Any(l => l.Tag != null && l.Tag.ToString() == "lblPres_" + n.Substring(8)))
+                                  par = c;
+                          }
+                          if (par == null) return false;
+                          string id = par.Tag.ToString().Substring("txtPres_".Length);
+                          shown = page.Controls.OfType<Label>().First(l => l.Tag != null && l.Tag.ToString() == "lblPres_" + id);
+                          par.Text = "7";
+                          page.Controls.OfType<Button>().First(b => b.Tag != null && b.Tag.ToString() == id).PerformClick();
+                          return true;
+                      })
+                      .Step(() => shown.Text.Trim() != "" && SimulateVal.Val(shown.Text) == 7)
+                      .Do(() => Ctl<Button>(f, "btnMonitor").PerformClick());
+                    ui.Run(f, 150);
+                }
+            });
+        }
+
+        [Fact]
+        public void Stored_history_is_shown_in_frmGrafici_and_a_comment_is_saved()
+        {
+            SessionEnv.Sta(() =>
+            {
+                SessionEnv.NewDb();
+                CManager.Device d = SessionEnv.NewDevice(CManager.Device_Tipo.idCommerciale.G_LOG, "PUMP_HIST", 25);
+                DateTime t = DateTime.Now.AddHours(-3);
+                t = new DateTime(t.Year, t.Month, t.Day, t.Hour, 0, 0);
+                List<CManager.DatiStorici> rows = new List<CManager.DatiStorici>();
+                for (int i = 0; i < 3; i++)
+                    rows.Add(new CManager.DatiStorici { nIDDevice = d.nID, sTag = "LEVEL", dDato = 1.5 * (i + 1), bValid = i != 1, dtTimeStamp = t.AddHours(i) });
+                // As the live console stores a downloaded archive.
+                CManager.DatiStorici.InsertDatiStorici(ref Program.m_clsDBManager, rows);
+
+                frmGrafici f = new frmGrafici { Device = d };
+                Panel plot = null;
+                SessionUi ui = new SessionUi();
+                ui.Step(() => "LEVEL".Equals(Ctl<ComboBox>(f, "cmbVar").SelectedItem))
+                  .Do(() => Ctl<Button>(f, "button1").PerformClick())
+                  .Step(() => Ctl<List<CManager.DatiStorici>>(f, "listDati").Count == 3)
+                  .Do(() =>
+                  {
+                      plot = Ctl<Panel>(f, "panel1");
+                      // A click at the right end of the line picks the last sample.
+                      SessionEnv.Call(f, "panel1_MouseClick", plot, new MouseEventArgs(MouseButtons.Left, 1, plot.ClientSize.Width - 10, plot.ClientSize.Height / 2, 0));
+                  })
+                  .Step(() => Ctl<TextBox>(f, "txtDataOra").Text == t.AddHours(2).ToString("dd/MM/yyyy HH:mm:ss"))
+                  .Do(() =>
+                  {
+                      Ctl<TextBox>(f, "txtCommento").Text = "pump stopped";
+                      Ctl<Button>(f, "button3").PerformClick();
+                  });
+                ui.Run(f, 60);
+
+                double s0 = (t - new DateTime(1970, 1, 1)).TotalSeconds;
+                List<CManager.DatiStorici> comments = new CManager.DatiStorici().GetAllCommentiStorici(ref Program.m_clsDBManager, s0, s0 + 3 * 3600, d.nID, "LEVEL");
+                Assert.Single(comments);
+                Assert.Equal("pump stopped", comments[0].sCommento);
+                Assert.Equal(t.AddHours(2), comments[0].dtTimeStamp);
+            });
+        }
+
+        [Fact]
+        public void A_serial_port_name_without_COM_is_refused_with_the_codes_message()
+        {
+            SessionEnv.Sta(() =>
+            {
+                SessionEnv.NewDb();
+                CManager.Device d = SessionEnv.NewDevice(CManager.Device_Tipo.idCommerciale.G_LOG, "PUMP_BAD", 23);
+                frmSendData f = new frmSendData { gcCurrentUnit = d.clone(), useCyber = false };
+                SessionUi ui = new SessionUi();
+                string refused = Properties.Resources.Specificare_la_porta_seriale_n;
+                ui.Do(() => Ctl<TextBox>(f, "txtCOM").Text = "/dev/ttyS0")
+                  .Do(() => Ctl<Button>(f, "button1").PerformClick())
+                  .Step(() => ui.Said(refused));
+                ui.Run(f, 30);
+                Assert.Null(SessionEnv.Get<System.ComponentModel.BackgroundWorker>(f, "_bw"));
+            });
+        }
+    }
+}
