@@ -32,7 +32,7 @@ namespace Configuratore {
         public enum STATO : byte
         {
             NEW = 0, STEP = 1, SUCCESS = 2, CANCEL = 4, SMS_TO_SEND = 10, OUTGOING = 20,
-            WAIT = NEW,     // in attesa
+            WAIT = 3,       // kept out of the job list, which shows NEW as IN_ATTESA
             DONE = SUCCESS  // concluso
         }
         

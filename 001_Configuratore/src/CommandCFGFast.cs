@@ -57,6 +57,7 @@ namespace Configuratore
     {
       _bw = bw;
       cModbus = cMod;
+            m_clsDBManager = Program.m_clsDBManager; // the calling unit's jobs are in the program's database
 
             bModem = false;
             incomingModem = false;

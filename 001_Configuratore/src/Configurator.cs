@@ -89,9 +89,9 @@ namespace Configuratore
             mnuDevice.DropDownItems.Add("SFTP", null, (s, e) => { if (LBDevice.SelectedItems.Count > 0) CUtilityDesktop.btwinscp_Click(ref LBDevice); });
             mnuDevice.DropDownItems.Add("SSH", null, (s, e) => { if (LBDevice.SelectedItems.Count > 0) CUtilityDesktop.btPutty_Click(ref LBDevice); });
             mnuDevice.DropDownItems.Add(new ToolStripSeparator());
-            mnuDevice.DropDownItems.Add(Properties.Resources.Backup + " .JZ", null, (s, e) => { List<Device> l = selectedDevices(); if (l.Count > 0) CUtilityDesktop.backupToJZ(l); });
-            mnuDevice.DropDownItems.Add("E-mail .JZ", null, (s, e) => { List<Device> l = selectedDevices(); if (l.Count > 0) CUtilityDesktop.emailJZ(l); });
-            mnuDevice.DropDownItems.Add("Modbus map", null, (s, e) => { List<Device> l = selectedDevices(); if (l.Count > 0) CUtilityDesktop.esportaMappaModbus(l); });
+            mnuDevice.DropDownItems.Add(Properties.Resources.Backup + " .JZ", null, (s, e) => { List<Device> l = loadedDevices(); if (l.Count > 0) CUtilityDesktop.backupToJZ(l); });
+            mnuDevice.DropDownItems.Add("E-mail .JZ", null, (s, e) => { List<Device> l = loadedDevices(); if (l.Count > 0) CUtilityDesktop.emailJZ(l); });
+            mnuDevice.DropDownItems.Add("Modbus map", null, (s, e) => { List<Device> l = loadedDevices(); if (l.Count > 0) CUtilityDesktop.esportaMappaModbus(l); });
             mnuDevice.DropDownItems.Add(Properties.Resources.Esportare_su_centro, null, this.esportaCentro_Click);
 
             ToolStripMenuItem mnuJobs = new ToolStripMenuItem("Job");
@@ -206,6 +206,19 @@ namespace Configuratore
             List<Device> l = new List<Device>();
             foreach (ListViewItem it in LBDevice.SelectedItems)
                 l.Add((Device)it.Tag);
+            return l;
+        }
+
+        /// <summary>The selected devices read whole from the database (the list holds only their header).</summary>
+        private List<Device> loadedDevices()
+        {
+            List<Device> l = new List<Device>();
+            foreach (Device d in selectedDevices())
+            {
+                Device c = d.clone();
+                CManagerDB.GetDevice(ref c, d.nID);
+                l.Add(c.getAllFromDB(Program.m_clsDBManager, true));
+            }
             return l;
         }
 

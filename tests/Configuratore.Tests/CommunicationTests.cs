@@ -42,6 +42,9 @@ namespace Configuratore.Tests
             });
             if (waitFirstLine)
                 FirstLine = p.StandardOutput.ReadLine() ?? throw new InvalidOperationException(program + " " + args + ": " + p.StandardError.ReadToEnd());
+            // Keep both pipes drained, so a stand-in that logs every request never blocks on a full pipe.
+            new Thread(() => p.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
+            new Thread(() => p.StandardError.ReadToEnd()) { IsBackground = true }.Start();
         }
 
         public static StandIn Python(string script, string args)
