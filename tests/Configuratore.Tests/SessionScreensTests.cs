@@ -65,6 +65,8 @@ namespace Configuratore.Tests
             d.tag = tag;
             d.nIdRtuAddr = rtuAddr;
             d.sDescrizione = descr;
+            // As frmRTU has it when it opens frmSendData: the SIM number of the row, "" when empty.
+            d.psNumTelefono = "";
             CManagerDB.savetoDB(ref Program.m_clsDBManager, ref d);
             return d;
         }
@@ -244,7 +246,7 @@ namespace Configuratore.Tests
             ui.Shown.AddRange(ui2.Shown);
         }
 
-        [Fact(Skip = "open (issue 10): frmSendData's write stops mid-way against the stand-in; see the closing note")]
+        [Fact]
         public void A_configuration_is_written_to_the_Modbus_stand_in_and_read_back_over_TCP()
         {
             SessionEnv.Sta(() =>
@@ -269,7 +271,7 @@ namespace Configuratore.Tests
             });
         }
 
-        [Fact(Skip = "open (issue 10): frmSendData's write stops mid-way against the stand-in; see the closing note")]
+        [Fact(Skip = "open (issue 10): passes alone; run after another frmSendData test in the same process, the write never ends (step 2)")]
         public void A_configuration_is_written_to_the_Modbus_stand_in_and_read_back_over_a_serial_pty()
         {
             SessionEnv.Sta(() =>
@@ -292,7 +294,7 @@ namespace Configuratore.Tests
             });
         }
 
-        [Fact(Skip = "open (issue 10): frmSendData's write stops mid-way against the stand-in; see the closing note")]
+        [Fact(Skip = "open (issue 10): passes alone; run after another frmSendData test in the same process, the write never ends (step 2)")]
         public void A_configuration_is_written_to_the_TLOG_stand_in_and_read_back()
         {
             SessionEnv.Sta(() =>
