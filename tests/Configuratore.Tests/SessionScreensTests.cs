@@ -29,31 +29,8 @@ namespace Configuratore.Tests
 
         public static void NewDb()
         {
-            Root = Path.Combine(Path.GetTempPath(), "ss_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(Root);
-            Program.path = Root;
-            typeof(Program).GetField("bICompactEditionSqlCE", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, true);
-            Program.device_tipo = new List<CManager.Device_Tipo>
-            {
-                new CManager.Device_Tipo(CManager.Device_Tipo.idCommerciale.G_LOG, "G-LOG", "Contoso Ltd.", "RTU", null, "G_LOG"),
-                new CManager.Device_Tipo(CManager.Device_Tipo.idCommerciale.SB2, "StarBox 2", "Contoso Ltd.", "RTU", null, "starbox2"),
-                new CManager.Device_Tipo(CManager.Device_Tipo.idCommerciale.TLOG, "TLOG", "Contoso Ltd.", "RTU", null, "TLOG"),
-            };
-            if (Program.gblSet == null) Program.gblSet = new GBLSettings();
-            Program.gblSet.pSeparatoreCSV = ";";
-            Program.gblSet.pSeparatoreDecimale = ".";
+            Root = TestDb.New("Session");
             Program.gblSet.sCOMMPORT = "";
-            string file = Root + "Session.sdf";
-            File.WriteAllBytes(file, Properties.Resources.DataBase_sdf);
-            if (Program.m_clsDBManager != null) Program.m_clsDBManager.Disconnect();
-            Program.m_strNomeDB = file;
-            Program.sNuovoDBSelezionato = file;
-            Program.setStrConnAndclsDbManager(file);
-            Program.m_clsDBManager.Connect();
-            Program.pathConfig = file.Substring(0, file.Length - 4) + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(Program.pathConfig);
-            Program.checkDBTable();
-            CManagerDB.CheckTableImpostazioniInternzionaliExist();
         }
 
         /// <summary>A device of type tipo, saved on a new DEVICE row.</summary>

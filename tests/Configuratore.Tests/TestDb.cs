@@ -21,6 +21,7 @@ namespace Configuratore.Tests
                 new CManager.Device_Tipo(CManager.Device_Tipo.idCommerciale.SB_URM, "StarBox URM", "Contoso Ltd.", "RTU", null, "starbox2"),
                 new CManager.Device_Tipo(CManager.Device_Tipo.idCommerciale.AQUALOG_AW, "AquaLog AW", "Contoso Ltd.", "RTU", null, "aw"),
                 new CManager.Device_Tipo(CManager.Device_Tipo.idCommerciale.PQEVO, "PQ Evo", "Contoso Ltd.", "RTU", null, "pqevo"),
+                new CManager.Device_Tipo(CManager.Device_Tipo.idCommerciale.TLOG, "TLOG", "Contoso Ltd.", "RTU", null, "TLOG"),
             };
             if (Program.gblSet == null) Program.gblSet = new GBLSettings();
             Program.gblSet.pSeparatoreCSV = ";";
