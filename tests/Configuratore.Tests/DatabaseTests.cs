@@ -116,6 +116,8 @@ namespace Configuratore.Tests
                 catch { continue; }
                 foreach (Form f in forms)
                 {
+                    // Mono runs Invoke on the calling thread while the form has no handle: wait for it.
+                    if (!f.InvokeRequired) continue;
                     try
                     {
                         f.Invoke((Action)(() =>

@@ -155,8 +155,10 @@ namespace Configuratore.Tests
             Assert.Equal(d.UserSMTP, r.UserSMTP);
             Assert.Equal(d.RTUfuse, r.RTUfuse);
             Assert.Equal(d.MasqOI, r.MasqOI);
-            Assert.Equal(d.Files[(int)CManager.FileId.LADDER], r.Files[(int)CManager.FileId.LADDER]);
-            Assert.Equal(d.Files[(int)CManager.FileId.OTHER], r.Files[(int)CManager.FileId.OTHER]);
+            // getAllFromDB reads the slots as lower-case hex while the JZ copy it merges at the same
+            // time holds them as saved: the bytes are what must read back.
+            Assert.Equal(d.Files[(int)CManager.FileId.LADDER], r.Files[(int)CManager.FileId.LADDER], ignoreCase: true);
+            Assert.Equal(d.Files[(int)CManager.FileId.OTHER], r.Files[(int)CManager.FileId.OTHER], ignoreCase: true);
             Assert.Equal(nVar, r.arrVar.Count);
             Assert.Equal(d.arrVar.Select(v => v.sTag).OrderBy(s => s), r.arrVar.Select(v => v.sTag).OrderBy(s => s));
         }
