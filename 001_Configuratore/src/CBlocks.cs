@@ -20,7 +20,7 @@ namespace Configuratore
 		/// </summary>
 		public enum EBlockType { TIPO_FUNZ = cBlock.WEBDISPLAY };
 
-		public enum B_TYPE { T1_DRVCOIL = 4, T1_LIC = 5, T1_LRDY = 6 };
+		public enum B_TYPE { T1_DRVCOIL = cBlock.WEBDISPLAY, T1_LIC = cBlock.WEB, T1_LRDY = cBlock.DISPLAY };
 
 		[Serializable]
 		public class cBlock : IComparable<cBlock>

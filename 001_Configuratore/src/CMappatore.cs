@@ -950,7 +950,6 @@ namespace Configuratore
         public int GetNextMBAddress(int Indirizzo, string fromarea, bool isDouble)
         {
             int dim = 0;
-            int origAddr = Indirizzo;
             if (fromarea == "HR")
             {
                 // HR values are two words long, so an odd start is rounded up to the next even
@@ -963,6 +962,7 @@ namespace Configuratore
             {
                 dim = 1;
             }
+            int origAddr = Indirizzo;
             do
             {
                 // Wrap-around: past 65534 the address becomes −dim, and the += below turns it into

@@ -2,8 +2,9 @@
 // configuration database (the program's template) through the classes the screens call: CListVar
 // and CMappatore for the variables, CBlocks for the display groups, CExtDevice for the external
 // networks, PRITAZO for the parameter grids, CManager.xml/cRtuGenXml for rtugen.xml, ITGExcelLoader
-// and CITG_Desktop for the ITG workbook, CSAFE for safe.xml and URM for a .urm file. Run with
-// MONO_IOMAP=all (the program writes backslash paths).
+// and CITG_Desktop for the ITG workbook, CSAFE for safe.xml, CSAFEDesktop (from the editor menu) for a
+// SAFE sheet and URM for a .urm file. Run under Xvfb with MONO_IOMAP=all (the program writes
+// backslash paths).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -92,6 +93,8 @@ namespace Configuratore.Tests
         readonly HashSet<System.Windows.Forms.Form> seen = new HashSet<System.Windows.Forms.Form>();
         readonly Queue<System.Windows.Forms.DialogResult> answers;
         public readonly List<string> Shown = new List<string>();
+        /// <summary>Plays a screen as the user does (true: handled, no answer taken from the queue).</summary>
+        public Func<System.Windows.Forms.Form, bool> Play;
 
         public VariablesUi(params System.Windows.Forms.DialogResult[] answers)
         {
@@ -104,6 +107,7 @@ namespace Configuratore.Tests
                     if (!f.Modal || !f.Visible || seen.Contains(f)) continue;
                     seen.Add(f);
                     Shown.Add(f.Text);
+                    if (Play != null && Play(f)) continue;
                     f.DialogResult = this.answers.Count > 0 ? this.answers.Dequeue() : System.Windows.Forms.DialogResult.OK;
                 }
             };
@@ -162,6 +166,17 @@ namespace Configuratore.Tests
             Assert.Equal(12 + 501 * 65536, v.CalcolaLogicAddrEsteso());
             v.varTypeLogic = CVariabile.ECanTypeLog.DI;
             Assert.Equal(12 + 100 * 65536, v.CalcolaLogicAddrEsteso());
+        }
+
+        [Fact]
+        public void Next_address_from_an_odd_start_comes_full_circle_where_nothing_is_mappable()
+        {
+            // a map without rows (a device neither SB- nor Aqualog-like): no HR address has a history number
+            int next = -1;
+            System.Threading.Thread t = new System.Threading.Thread(() => next = new CMappatore().GetNextMBAddress(1023, CMappatore.AREA.HR, false)) { IsBackground = true };
+            t.Start();
+            Assert.True(t.Join(TimeSpan.FromSeconds(30)), "the search did not end");
+            Assert.Equal(1024, next); // the start, rounded to the even address the walk steps on
         }
 
         // --- display group of blocks ---------------------------------------------------------------
@@ -430,6 +445,117 @@ namespace Configuratore.Tests
                 Assert.Equal("Stato pompa", rv.tagvis);
             });
             Assert.Empty(shown);
+        }
+
+        [Fact]
+        public void SAFE_sheet_is_imported_from_the_editor_menu_into_the_device_and_saved()
+        {
+            List<string> shown = null;
+            CManager.Device d = null;
+            VariablesEnv.Sta(() =>
+            {
+                string root = VariablesEnv.NewDb();
+                CManager.Device n = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "SAFE");
+                CManagerDB.savetoDB(ref Program.m_clsDBManager, ref n);
+                // as the main window opens the editor: the device of its list, the names, public IPs and
+                // RTU addresses of the others
+                d = CManager.GetListaDevice(ref Program.m_clsDBManager).Single(x => x.nID == n.nID);
+                Program.usedName = new List<string>();
+                Program.usedPublicIP = new List<string>();
+                Program.usedIdRtu = new List<int>();
+
+                // the sheets readXls reads: blocks (two languages), instruments, variables (three header
+                // rows, then DB/byte/bit, preset, format, type, block, code, number, unit, history at
+                // 16 and description at 24 + 3 x language), extended variables and texts
+                string xls = root + "safe.xls";
+                NPOI.HSSF.UserModel.HSSFWorkbook wb = new NPOI.HSSF.UserModel.HSSFWorkbook();
+                Action<string, string[][]> sheet = (name, rows) =>
+                {
+                    NPOI.SS.UserModel.ISheet sh = wb.CreateSheet(name);
+                    for (int r = 0; r < rows.Length; r++)
+                    {
+                        NPOI.SS.UserModel.IRow row = sh.CreateRow(r);
+                        for (int c = 0; c < rows[r].Length; c++)
+                            row.CreateCell(c).SetCellValue(rows[r][c]);
+                    }
+                };
+                Func<string[], string[]> row30 = cells => { string[] r = new string[30]; Array.Copy(cells, r, cells.Length); for (int c = 0; c < 30; c++) r[c] = r[c] ?? ""; return r; };
+                sheet("BLOCCHI", new[] { new[] { "BLOCCO", "LETTERA", "ORDINE", "ITALIANO", "ENGLISH" }, new[] { "GENERALE", "G", "1", "Generale", "General" } });
+                sheet("ELENCO STRUMENTI", new[] { row30(new[] { "STRUMENTI" }) });
+                string[] ai = row30(new[] { "20", "4", "0", "", "", "Pressione", "", "REAL", "INPUT ANALOGICO", "GENERALE", "PT", "X01", "bar", "", "", "0", "60" });
+                ai[24] = "Pressione uscita"; ai[27] = "Outlet pressure";
+                string[] sp = row30(new[] { "20", "8", "0", "", "2.5", "Soglia", "", "REAL", "PARAMETRO ANALOGICO", "GENERALE", "SP", "X02", "bar", "", "", "0" });
+                sp[24] = "Soglia pressione"; sp[27] = "Pressure threshold";
+                string[] pre = row30(new[] { "10", "0", "0", "", "1", "Blocco presente", "", "BOOL", "PARAMETRO DIGITALE", "GENERALE", "PREBLK", "001", "", "", "", "0" });
+                sheet("ELENCO VARIABILI", new[] { row30(new[] { "DB", "BYTE", "BIT" }), row30(new string[0]), row30(new string[0]), pre, ai, sp });
+                sheet("VARESTESE", new[] { new[] { "TAG", "NOME", "", "", "", "", "", "" }, new[] { "PT-G01AI", "PRESSOUT", "Pressione di uscita", "", "Nota", "Outlet pressure", "", "Note" } });
+                sheet("TESTI", new[] { new[] { "TESTO", "LUNGHEZZA", "ITALIANO", "ENGLISH" } });
+                using (FileStream fs = File.Create(xls))
+                    wb.Write(fs);
+
+                // frmRTU > importazione SAFE: the PLC on MPI (only the blocks flagged present: PREBLK), the
+                // file, the two languages, no VPN files, not saved there (the editor refuses a device whose
+                // omnia state reads NOTLOADED); saved below as the other tests save
+                using (VariablesUi ui = new VariablesUi(System.Windows.Forms.DialogResult.OK, System.Windows.Forms.DialogResult.No, System.Windows.Forms.DialogResult.No))
+                using (frmRTU f = new frmRTU())
+                {
+                    Func<object, string, object> field = (o, n) => o.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+                    ui.Play = form =>
+                    {
+                        if (form is frmSafe_first)
+                        {
+                            ((System.Windows.Forms.TextBox)field(form, "txt_MPI_PLC")).Text = "2";
+                            ((System.Windows.Forms.Button)field(form, "bt_MPI")).PerformClick();
+                            return true;
+                        }
+                        System.Windows.Forms.Button open = form.Controls.OfType<System.Windows.Forms.Button>().FirstOrDefault(b => b.Text == "Open");
+                        if (open == null) return false;
+                        form.Controls.OfType<System.Windows.Forms.ComboBox>().First(c => c.GetType() == typeof(System.Windows.Forms.ComboBox) && c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown).Text = xls;
+                        open.PerformClick();
+                        return true;
+                    };
+                    f.Device = d;
+                    typeof(frmRTU).GetMethod("AcqualogMonitor_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
+                    typeof(frmRTU).GetMethod("importazioneSAFEToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
+                    shown = ui.Shown;
+                    d = f.Device;
+                }
+            });
+            Assert.Equal(new[] { "Safe first", "Open", Properties.Resources.Selezione_lingue, Properties.Resources.Attenzione, Properties.Resources.Salvataggio }, shown);
+
+            VariablesEnv.Ui(() =>
+            {
+                CManager.Device r = VariablesEnv.SaveAndRead(d, CManager.Device_Tipo.idCommerciale.SB2);
+                // the input, renamed and described by VARESTESE
+                CManager.Variabile pt = r.arrVar.retExistVarName("PRESSOUT");
+                Assert.NotNull(pt);
+                Assert.Equal(CVariabile.EDSBVar.FV, pt.psParam.ED.pnEdDatiStarbox);
+                Assert.Equal(CVariabile.EDDevVar.FLOAT_word_swap, pt.psParam.ED.pnEdDatiDEV);
+                Assert.Equal("bar", pt.sUmis);
+                Assert.Equal("Pressione di uscita", pt.sDescrizione);
+                Assert.Equal("Outlet pressure", pt.sDescrizioneBis);
+                Assert.Equal("Nota", pt.sNoteAgg);
+                Assert.True(pt.psHist[0].enabled);
+                // the parameter: its preset in CFG_, read back in the tag, written through _W
+                CManager.Variabile cfg = r.arrVar.retExistVarName("CFG_SP-G02AV");
+                Assert.NotNull(cfg);
+                Assert.Equal(2.5, cfg.fPreset);
+                Assert.True(cfg.isPresettable(r.arrVar.cMap));
+                Assert.NotNull(r.arrVar.retExistVarName("SP-G02AV"));
+                Assert.NotNull(r.arrVar.retExistVarName("SP-G02AV_W"));
+                Assert.NotNull(r.arrVar.retExistVarName("CFG_10_0_R")); // the block-present flag, in the register of DB 10
+                // the PLC network on MPI: address 2, the variables in the frames of DB 20
+                CExtDevice.CReteExt net = r.pcolRetiExt.Single(n => n.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7MPI);
+                Assert.All(net.pcolExtDev, x => Assert.Equal(2, x.pnModbusAddr));
+                List<string> onDb20 = net.pcolExtDev.SelectMany(x => x.pcolTrame).Where(t => t.peFunzione == 20).SelectMany(t => t.pcolTV).Select(v => v.sVarName).ToList();
+                Assert.Contains("PRESSOUT", onDb20);
+                Assert.Contains("CFG_SP-G02AV", onDb20);
+                // the blocks: GENERALE with its input and the parameter under PARAMETRI
+                CBlocks.cBlock gen = r.blocks.Single(b => b.nome == "GENERALE");
+                Assert.Equal("Generale", gen.descrizioneL1);
+                Assert.Equal("PRESSOUT", gen.subBlocks.Single(b => b.nome == "INPUT ANALOGICO").subVars.Single().psvarName);
+                Assert.Contains(gen.subBlocks.Single(b => b.nome == "PARAMETRI").subBlocks.SelectMany(b => b.subVars), v => v.psvarName == "SP-G02AV");
+            });
         }
 
         // --- URM ------------------------------------------------------------------------------------
