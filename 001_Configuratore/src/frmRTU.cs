@@ -251,6 +251,17 @@ namespace Configuratore
         public frmRTU()
         {
             InitializeComponent();
+            // The two time-zone combos: the offsets from UTC-12 to UTC+14 in half hours, each item's
+            // Value in hours as setFuse and chnNsaveDescPwd read it; UTC until setFuse selects the
+            // device's own.
+            for (int m = -720; m <= 840; m += 30)
+            {
+                string text = "UTC" + (m < 0 ? "-" : "+") + TimeSpan.FromMinutes(Math.Abs(m)).ToString(@"hh\:mm");
+                string value = (m / 60.0).ToString(System.Globalization.CultureInfo.InvariantCulture);
+                cmbFuse1.Items.Add(new System.Web.UI.WebControls.ListItem(text, value));
+                cmbFuse2.Items.Add(new System.Web.UI.WebControls.ListItem(text, value));
+            }
+            cmbFuse1.SelectedIndex = cmbFuse2.SelectedIndex = 24;
             if (USEMDI) {
                 IsMdiContainer = true;
             }

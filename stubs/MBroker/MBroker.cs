@@ -24,8 +24,11 @@ namespace Configuratore
             INC_GetJobs, INC_ABORTJOB
         }
 
-        /// <summary>State of a device's configuration on the client side.</summary>
-        public enum STATECLIENT { NOTLOADED, EDITABLE_MU, COMMITABLE, SENDABLE, BUSBYOTHERS, OLD_EDITABLE_MU, OLD_COMMITTABLE }
+        /// <summary>
+        /// State of a device's configuration on the client side. 0, the state of a device that no
+        /// server handed out, is COMMITABLE: the editor refuses to save a NOTLOADED (read-only) one.
+        /// </summary>
+        public enum STATECLIENT { COMMITABLE, NOTLOADED, EDITABLE_MU, SENDABLE, BUSBYOTHERS, OLD_EDITABLE_MU, OLD_COMMITTABLE }
         /// <summary>State of a device's configuration on the server side.</summary>
         public enum STATESERVER { NONE, FREE, LOCKED, LOCKED_MU }
         /// <summary>State of a device on a communication layer (CL).</summary>

@@ -494,9 +494,8 @@ namespace Configuratore.Tests
                     wb.Write(fs);
 
                 // frmRTU > importazione SAFE: the PLC on MPI (only the blocks flagged present: PREBLK), the
-                // file, the two languages, no VPN files, not saved there (the editor refuses a device whose
-                // omnia state reads NOTLOADED); saved below as the other tests save
-                using (VariablesUi ui = new VariablesUi(System.Windows.Forms.DialogResult.OK, System.Windows.Forms.DialogResult.No, System.Windows.Forms.DialogResult.No))
+                // file, the two languages, no VPN files, then saved by the editor
+                using (VariablesUi ui = new VariablesUi(System.Windows.Forms.DialogResult.OK, System.Windows.Forms.DialogResult.No, System.Windows.Forms.DialogResult.Yes))
                 using (frmRTU f = new frmRTU())
                 {
                     Func<object, string, object> field = (o, n) => o.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
@@ -521,11 +520,13 @@ namespace Configuratore.Tests
                     d = f.Device;
                 }
             });
-            Assert.Equal(new[] { "Safe first", "Open", Properties.Resources.Selezione_lingue, Properties.Resources.Attenzione, Properties.Resources.Salvataggio }, shown);
+            Assert.Equal(new[] { "Safe first", "Open", Properties.Resources.Selezione_lingue, Properties.Resources.Attenzione, Properties.Resources.Salvataggio, "Example Systems S.p.A." }, shown);
 
             VariablesEnv.Ui(() =>
             {
-                CManager.Device r = VariablesEnv.SaveAndRead(d, CManager.Device_Tipo.idCommerciale.SB2);
+                CManager.Device r = new CManager.Device(CManager.Device_Tipo.idCommerciale.SB2);
+                Assert.True(CManagerDB.GetDevice(ref r, d.nID));
+                r.getAllFromDB(Program.m_clsDBManager, false);
                 // the input, renamed and described by VARESTESE
                 CManager.Variabile pt = r.arrVar.retExistVarName("PRESSOUT");
                 Assert.NotNull(pt);
