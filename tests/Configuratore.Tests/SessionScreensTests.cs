@@ -67,14 +67,31 @@ namespace Configuratore.Tests
             return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
-        /// <summary>Runs a on a new STA thread, as the program's UI thread.</summary>
+        private static readonly System.Collections.Concurrent.BlockingCollection<Action> uiJobs = new System.Collections.Concurrent.BlockingCollection<Action>();
+        private static Thread uiThread;
+
+        /// <summary>
+        /// Runs a on the tests' UI thread: one STA thread for the whole process, as the program has
+        /// one. Mono's WinForms sends every callback of a WindowsFormsSynchronizationContext (which
+        /// a BackgroundWorker started on a thread that has shown a message box reports through) to
+        /// the thread that made the process's first control; with a new UI thread per test, the
+        /// second test's callbacks would go to the first test's thread, ended, and never run.
+        /// </summary>
         public static void Sta(Action a)
         {
+            lock (uiJobs)
+            {
+                if (uiThread == null)
+                {
+                    uiThread = new Thread(() => { foreach (Action job in uiJobs.GetConsumingEnumerable()) job(); }) { IsBackground = true };
+                    uiThread.SetApartmentState(ApartmentState.STA);
+                    uiThread.Start();
+                }
+            }
             Exception err = null;
-            Thread t = new Thread(() => { try { a(); } catch (Exception ex) { err = ex; } });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            if (!t.Join(TimeSpan.FromMinutes(4)))
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            uiJobs.Add(() => { try { a(); } catch (Exception ex) { err = ex; } finally { done.Set(); } });
+            if (!done.Wait(TimeSpan.FromMinutes(4)))
                 throw new TimeoutException("UI test did not end");
             if (err != null)
                 throw new Exception("UI test failed", err);
@@ -182,19 +199,27 @@ namespace Configuratore.Tests
         private static T Ctl<T>(object f, string name) { return SessionEnv.Get<T>(f, name); }
 
         /// <summary>
-        /// Presses a button of frmSendData and waits for its run to end: the run is over when the
-        /// worker has finished and btnOK is enabled again.
+        /// Presses a button of frmSendData and waits for its run to end: the form makes a new worker
+        /// for each run after it has disabled btnOK, and enables btnOK again when the worker has
+        /// ended (a short run can start and end between two polls). Returns whether the run ended
+        /// well: the form paints its bar green then, and only then. The worker reports through pool
+        /// threads, so a late progress report can paint the bar blue again; every colour is kept.
         /// </summary>
-        private static void RunAndWait(SessionUi ui, frmSendData f, string button)
+        private static Func<bool> RunAndWait(SessionUi ui, frmSendData f, string button)
         {
-            bool started = false;
-            ui.Do(() => { Ctl<Button>(f, button).PerformClick(); })
+            bool green = false;
+            ui.Do(() =>
+            {
+                ProgressBar bar = Ctl<ProgressBar>(f, "progressBar1");
+                bar.ForeColorChanged += (s, e) => green |= bar.ForeColor == System.Drawing.Color.MediumSpringGreen;
+                Ctl<Button>(f, button).PerformClick();
+            })
               .Step(() =>
               {
                   System.ComponentModel.BackgroundWorker bw = SessionEnv.Get<System.ComponentModel.BackgroundWorker>(f, "_bw");
-                  if (bw != null && bw.IsBusy) started = true;
-                  return started && !bw.IsBusy && Ctl<Button>(f, "btnOK").Enabled;
+                  return bw != null && !bw.IsBusy && Ctl<Button>(f, "btnOK").Enabled;
               });
+            return () => green;
         }
 
         /// <summary>
@@ -204,17 +229,18 @@ namespace Configuratore.Tests
         private static void WriteAndRead(CManager.Device dev, Action<frmSendData> link, out string sRetSend, out CManager.Device read, SessionUi ui)
         {
             frmSendData w = new frmSendData { gcCurrentUnit = dev.clone(), useCyber = false };
+            ui.Describe = () => Ctl<TextBox>(w, "textBox1").Text;
             ui.Do(() => link(w));
-            RunAndWait(ui, w, "button1");
+            Func<bool> written = RunAndWait(ui, w, "button1");
             ui.Run(w);
-            Assert.True(Ctl<ProgressBar>(w, "progressBar1").ForeColor == System.Drawing.Color.MediumSpringGreen,
-                "write failed: " + Ctl<TextBox>(w, "textBox1").Text + " | shown: " + string.Join(" / ", ui.Shown));
+            Assert.True(written(), "write failed: " + Ctl<TextBox>(w, "textBox1").Text + " | shown: " + string.Join(" / ", ui.Shown));
 
             CManager.Device other = dev.clone();
             other.nIdRtuAddr = 99;
             other.tag = "OTHER";
             frmSendData r = new frmSendData { gcCurrentUnit = other, useCyber = false };
             SessionUi ui2 = new SessionUi();
+            ui2.Describe = () => Ctl<TextBox>(r, "textBox1").Text;
             ui2.Do(() => link(r));
             RunAndWait(ui2, r, "button2");
             ui2.Run(r);
@@ -248,7 +274,7 @@ namespace Configuratore.Tests
             });
         }
 
-        [Fact(Skip = "open (issue 10): passes alone; run after another frmSendData test in the same process, the write never ends (step 2)")]
+        [Fact]
         public void A_configuration_is_written_to_the_Modbus_stand_in_and_read_back_over_a_serial_pty()
         {
             SessionEnv.Sta(() =>
@@ -271,7 +297,7 @@ namespace Configuratore.Tests
             });
         }
 
-        [Fact(Skip = "open (issue 10): passes alone; run after another frmSendData test in the same process, the write never ends (step 2)")]
+        [Fact]
         public void A_configuration_is_written_to_the_TLOG_stand_in_and_read_back()
         {
             SessionEnv.Sta(() =>
