@@ -9,13 +9,15 @@ socat pty pair (--serial PATH), or calls the configurator's TCP listener and the
   HR 65010  serial number (5 registers)      HR/IR 65001 clock
   HR 65404  control register CR: 0 normal, n selects configuration block n (8/9: parameter memory)
   HR 65407  2 registers: length in bytes of the selected block; the block itself is at HR 0.. (HR 6160.. for 10)
+  HR 65405  archive selector (low byte first): 0 none, 255 the alarm log, any other a history archive; the
+            selected archive is at HR 0.. (see Archives; --archive SECONDS:COUNT)
   CO 57407  configuration accepted           CO 63489 end of connection (the session must log in again)
 Blocks written to it are kept (and saved to --state FILE as JSON when CR returns to 0); block 1 (RTU block:
 address, name, passwords; the level-3 password becomes the access password) is applied to the live map then. Every other address is plain memory whose values a
 live poll reads; --hr/--ir/--co/--is ADDR=VALUE preset them. Exception 0x64 answers any request but the
 version read and the password write until the session has logged in.
 """
-import argparse, json, os, socket, struct, sys, threading, time
+import argparse, calendar, json, os, socket, struct, sys, threading, time
 
 REG_PSW = 65007
 REG_VERSION = 65008
@@ -26,6 +28,7 @@ REG_BLOCKLEN = 65407
 CO_OK_CONF = 57407
 CO_CLOSE = 63489
 BLOCK_BASE_SMS = 6160
+REG_ARCH = 65405
 
 
 def crc16(data):
@@ -49,6 +52,7 @@ class Unit:
         self.cr = 0
         self.state = args.state
         self.ok_conf = 0
+        self.archives = Archives(args.archive)
         if self.state and os.path.exists(self.state):
             self.load()
         else:
@@ -156,6 +160,8 @@ class Unit:
                 data = struct.pack(">I", len(self.blocks.get(self.cr, b"")))[:n * 2]
             elif fc == 3 and self.in_block(addr):
                 data = self.block_read(addr, n)
+            elif fc == 3 and self.archives.window(addr):
+                data = self.archives.read(addr, n)
             else:
                 mem = self.hr if fc == 3 else self.ir
                 data = bytes(mem[addr * 2:addr * 2 + n * 2])
@@ -203,6 +209,8 @@ class Unit:
                 self.apply_rtu_block()
                 self.save()
             return
+        if addr == REG_ARCH:
+            self.archives.select(data)
         if addr == REG_BLOCKLEN and self.cr:
             length = struct.unpack(">I", bytes(data[0:4]).ljust(4, b"\0"))[0]
             b = self.blocks.setdefault(self.cr, bytearray())
@@ -213,6 +221,51 @@ class Unit:
             self.block_write(addr, data)
             return
         self.hr[addr * 2:addr * 2 + len(data)] = data
+
+
+class Archives:
+    """The unit's stored archives, read through the window that HR 65405 selects (written low byte first).
+
+    A history archive (any selector but 0 and 255) is a ring of 32-bit float samples taken every SECONDS: HR 0..5
+    hold the write index (the number of samples stored, int32) and the unit's time of the newest sample (seconds
+    since 1970 on its local clock, int32), the samples follow from HR 6, two registers each, oldest first. The unit
+    has kept COUNT samples, the newest at the last whole SECONDS of its clock; the value of a sample is made from its
+    time, ((time // SECONDS) % 100) / 4. Slots past them are empty (all ones, a missing sample). All words are
+    little-endian, as the unit stores them. The alarm log (selector 255) holds no events: its write pointer
+    (HR 0..1) is 0 and every 10-register event slot from HR 6 is empty.
+    """
+
+    def __init__(self, spec):
+        self.interval, self.count = (int(x) for x in spec.split(":"))
+        self.sel = 0
+
+    def select(self, data):
+        self.sel = struct.unpack("<H", bytes(data[0:2]))[0]
+
+    def window(self, addr):
+        return self.sel != 0 and addr < 65000
+
+    def value(self, t):
+        return ((t // self.interval) % 100) / 4.0
+
+    def read(self, addr, n):
+        lo, hi = addr * 2, (addr + n) * 2
+        if self.sel == 255:
+            head, size, rec = bytes(12), 20, lambda i: bytes(20)
+        else:
+            now = calendar.timegm(time.localtime())
+            last = now // self.interval * self.interval
+            head, size = struct.pack("<iiI", self.count, last, 0), 4
+
+            def rec(i):
+                if i >= self.count:
+                    return b"\xff" * 4
+                return struct.pack("<f", self.value(last - (self.count - 1 - i) * self.interval))
+        first = max(0, (lo - 12) // size)
+        image = bytearray(head.ljust(12 + size * first, b"\0"))
+        while len(image) < hi:
+            image += rec((len(image) - 12) // size)
+        return bytes(image[lo:hi])
 
 
 def serve_tcp_conn(unit, conn):
@@ -309,6 +362,8 @@ def main():
     ap.add_argument("--version", default="2024-01-01 SB", help="communication version text")
     ap.add_argument("--serial-number", dest="serial_nr", default="SN0001")
     ap.add_argument("--state", help="JSON file keeping the blocks and parameters written")
+    ap.add_argument("--archive", default="3600:48", metavar="SECONDS:COUNT",
+                    help="each history archive: COUNT samples, one every SECONDS, the newest now (default 3600:48)")
     for a in ("hr", "ir", "co", "di"):
         ap.add_argument("--" + a, action="append", metavar="ADDR=VALUE")
     args = ap.parse_args()
