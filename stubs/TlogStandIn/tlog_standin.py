@@ -9,11 +9,11 @@ a command without answer. Functions served:
   65 01 identification (the id is --id)        65 02 authentication (user, 16-byte password: --password)
   67 01 configuration read (in two parts)      68 01 configuration write (240-byte chunks, CTR 1 = more)
   68 04 clock                                  66 01 live inputs (--di, --cnt, --ai, --battery)
-  66 0B / 66 0C / 66 09 archives (days or periods without samples)   65 63 end of communication
+  66 0B / 66 0C / 66 09 archives (see archive())                    65 63 end of communication
 The configuration written is kept, and saved to --state FILE (hex) when given. A wrong password gets the
 exception answer with code 40 (WRONGPW); every function but identification needs the authentication first.
 """
-import argparse, os, socket, struct, sys, threading, time
+import argparse, datetime, os, socket, struct, sys, threading, time
 
 TABLE = []
 for _i in range(256):
@@ -92,12 +92,68 @@ class Unit:
             struct.pack_into("<H", p, 45 - 13, self.battery)
             p[47 - 13] = 20
             return self.answer(fun, sbf, 0, b"", p)
-        if fun == 0x66 and sbf in (0x0B, 0x0C):
-            # a day of samples: [10..12] echo year, month, day, [13..18] time of the first sample
-            return self.answer(fun, sbf, 0, bytes([0, req[4], req[5], req[6]]), bytes(6))
-        if fun == 0x66 and sbf == 0x09:
-            return self.answer(fun, sbf, 0, bytes([0, req[4], req[5], req[6]]), b"")
+        if fun == 0x66 and sbf in (0x0B, 0x0C, 0x09):
+            return self.answer(fun, sbf, 0, *self.archive(req))
         return frame(0x0D, bytes([0xFF, 0x01, 0x01, 3]) + bytes(4))
+
+    # --- archives ------------------------------------------------------------------------
+    # The unit's clock counts seconds from 2000-01-01 in local time. Its samples are made from their time t: the n-th
+    # quarter hour (n = t // 900) of an analog input reads lo + (n % 64) * (hi - lo) / 64, a counter counts n % 7
+    # pulses in it, a spot sample (one a minute) is made the same way from t // 60. Slots after the clock, or spot
+    # samples outside the logging campaign, are empty (all ones). Analog scales (hi, lo) and which inputs log come
+    # from the configuration held (records of 8 bytes per counter from 320, 24 per analog input from 352; the
+    # campaign, Log_Start and Log_End, at 249 and 253). A scale goes first as hi, then lo, as in that record.
+    ANALOG, COUNTER, CAMPAIGN = 352, 320, 249
+    STEP = 0xE000 // 64
+
+    @staticmethod
+    def now():
+        return int((datetime.datetime.now() - datetime.datetime(2000, 1, 1)).total_seconds())
+
+    def logs(self, rec):
+        return len(self.cfg) > rec and self.cfg[rec] & 0x80
+
+    def scale(self, k):
+        hi, lo = struct.unpack_from("<ii", self.cfg, self.ANALOG + 24 * k + 6)
+        return hi, lo
+
+    def archive(self, req):
+        """(head, payload) of an archive answer. 66 0B / 66 0C (CTR 1): a day (year, month, day in bytes 4..6) of 96
+        quarter-hour samples of counter or analog input n (byte 2); 66 0C with CTR bit 0x10: that day's statistics of
+        the two cathodic-protection channels; 66 09: two hours of one-minute spot samples of analog input (byte 2 >> 4)
+        from the time in bytes 3..6 (seconds from 2000, big-endian)."""
+        now = self.now()
+        if req[1] == 0x09:
+            t, k = struct.unpack(">I", bytes(req[3:7]))[0], req[2] >> 4
+            start, end = struct.unpack_from("<ii", self.cfg, self.CAMPAIGN)
+            on = self.logs(self.ANALOG + 24 * k)
+            vals = [0x1000 + (t // 60 + m) % 64 * self.STEP if on and start <= t + 60 * m <= min(end, now) else 0xFFFF
+                    for m in range(120)]
+            return bytes(req[3:7]), struct.pack("<120H", *vals)
+        y, mo, d, n = req[4], req[5], req[6], req[2]
+        t0 = int((datetime.datetime(2000 + y, mo, d) - datetime.datetime(2000, 1, 1)).total_seconds())
+        head = bytes([0, y, mo, d])
+        quarters = [t0 + 900 * i for i in range(96)]
+        if req[3] & 0x10:
+            # from 2000-01-01: years, months, days, hours, minutes, seconds
+            stamp, day = bytes([y, mo - 1, d - 1, 0, 0, 0]), t0 // 86400
+            body = struct.pack("<6i", 64, 64, 0, 0, 0, 0)
+            for ch in range(2):
+                raw = [0x1000 + (day + ch + j) % 64 * self.STEP for j in range(3)]
+                body += struct.pack("<3H4H", raw[0], raw[1], raw[2], 1, 2, 3, 4)
+                body += b"".join(struct.pack("<I", v)[:3] for v in (10, 20, 30, 40))
+                body += struct.pack("<7H", *([raw[1]] * 7))
+            return head, stamp + body
+        stamp = bytes([y, mo, d, 0, 0, 0])
+        if req[1] == 0x0B:
+            on = self.logs(self.COUNTER + 8 * n)
+            q = [(t // 900) % 7 if on and t <= now else 0xFFFF for t in quarters]
+            day = sum(v for v in q if v != 0xFFFF)
+            return head, stamp + struct.pack("<I96HIB", t0 // 900 * 3 + day, *q, day, 0)
+        hi, lo = self.scale(n)
+        on = self.logs(self.ANALOG + 24 * n)
+        q = [0x1000 + (t // 900) % 64 * self.STEP if on and t <= now else 0xFFFF for t in quarters]
+        return head, stamp + struct.pack("<i96Hi", hi, *q, lo)
 
     def command(self, session, data):
         fun, sbf = data[0], data[1]

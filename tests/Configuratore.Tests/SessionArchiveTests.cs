@@ -1,15 +1,16 @@
 // Archive download from the device session screens, as frmRTU opens them: the live console
-// (frmWinAquaLog) downloads the Modbus stand-in's history archive over TCP after frmCalendario, the
-// CSV file is written and the rows land in DATI_STORICI, and frmGrafici (frmRTU's stored-trends
-// menu) shows them; with a wrong password the direct download of an SB unit is refused with the
-// code's message. The forms are driven by SessionUi (SessionScreensTests.cs). The stand-in keeps,
-// for each history archive, samples an hour apart whose value is ((time / 3600) % 100) / 4.
-// Explorer, which the console starts on the CSV folder, is stubs/Explorer.
+// (frmWinAquaLog) downloads the Modbus stand-in's history archive over TCP after frmCalendario, and
+// frmMonitor downloads the TLOG stand-in's archives over a pty; the CSV files are written, the rows
+// land in DATI_STORICI and frmGrafici (frmRTU's stored-trends menu) shows them. The forms are driven
+// by SessionUi (SessionScreensTests.cs), which answers every dialog they open with OK. The stand-ins
+// make each sample from its time (see their archive code), so the values check the timestamps too.
+// Explorer, which the live console starts on the CSV folder, is stubs/Explorer.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -101,5 +102,78 @@ namespace Configuratore.Tests
                 Assert.True(shown.Last().dtTimeStamp > DateTime.Now.AddHours(-2));
             });
         }
+
+        [Fact]
+        public void A_TLOG_archive_is_downloaded_with_frmMonitor_to_CSV_and_DATI_STORICI()
+        {
+            SessionEnv.Sta(() =>
+            {
+                SessionEnv.NewDb();
+                DateTime t2000 = new DateTime(2000, 1, 1);
+                CManager.Device d = SessionEnv.NewDevice(CManager.Device_Tipo.idCommerciale.TLOG, "TLOG_ARC", 5);
+                CManager.Variabile ai = d.arrVar.addnewVarHardwired(CVariabile.ECanTypeLog.AI, "AI1", true, 0);
+                ai.psParam.ANL.dFondoScala_max = 64;
+                ai.psParam.ANL.dFondoScala_min = 0;
+                // A campaign of an hour, yesterday at 6.
+                d.tLogparam.TData.Log_Start = (int)(DateTime.Today.AddDays(-1).AddHours(6) - t2000).TotalSeconds;
+                d.tLogparam.TData.Log_End = d.tLogparam.TData.Log_Start + 3600;
+                // The unit holds that configuration (as frmSendData writes it).
+                Assert.True(TLog._tag_TLOGCFG.FillCfg(out byte[] cfg, d));
+                File.WriteAllText(SessionEnv.Root + "tlog.hex", BitConverter.ToString(cfg).Replace("-", ""));
+                using (PtyPair pty = new PtyPair(SessionEnv.Root))
+                using (StandIn.Python("TlogStandIn/tlog_standin.py", "--serial " + pty.DeviceSide + " --state " + SessionEnv.Root + "tlog.hex"))
+                {
+                    Environment.SetEnvironmentVariable("COM1", pty.ProgramSide);
+                    // As frmRTU opens it for a TLOG unit; the archive download is its default, on COM1.
+                    frmMonitor f = new frmMonitor { device = d };
+                    SessionUi ui = new SessionUi();
+                    ui.Describe = () => Ctl<TextBox>(f, "textBox1").Text;
+                    // Mono's WindowsFormsSynchronizationContext hands every BackgroundWorker event to a
+                    // control of the first UI thread of the process (a static), gone once an earlier test
+                    // has ended; the events of this form's worker go to this form instead.
+                    WindowsFormsSynchronizationContext.AutoInstall = false;
+                    ui.Do(() => SynchronizationContext.SetSynchronizationContext(new FormContext(f)))
+                      .Do(() => Ctl<Button>(f, "btOKSub").PerformClick())
+                      .Step(() => CManager.DatiStorici.GetVarStorici(ref Program.m_clsDBManager, d.nID).Contains("AI1"));
+                    try { ui.Run(f, 150); }
+                    finally { WindowsFormsSynchronizationContext.AutoInstall = true; }
+                    Assert.True(Ctl<ProgressBar>(f, "progressBar1").ForeColor == System.Drawing.Color.MediumSpringGreen, Ctl<TextBox>(f, "textBox1").Text);
+                }
+
+                // Two days of quarter hours, yesterday's and today's; today's after the unit's clock are empty.
+                string[] rows = File.ReadAllLines(SessionEnv.Root + d.nID + "_AI1.csv").Skip(1).ToArray();
+                Assert.Equal(192, rows.Length);
+                foreach (string r in rows.Where(r => r.Contains(";OK;")))
+                {
+                    string[] c = r.Split(';');
+                    DateTime t = DateTime.ParseExact(c[0], "dd-MM-yyyy HH:mm:ss", CultureInfo.InvariantCulture);
+                    Assert.Equal((long)(t - t2000).TotalSeconds / 900 % 64, double.Parse(c[2], CultureInfo.InvariantCulture));
+                }
+                int upToNow = 96 + (int)(DateTime.Now - DateTime.Today).TotalMinutes / 15 + 1;
+                Assert.InRange(rows.Count(r => r.Contains(";OK;")), upToNow - 1, upToNow);
+
+                frmGrafici g = new frmGrafici { Device = d };
+                List<CManager.DatiStorici> shown = null;
+                SessionUi ui2 = new SessionUi();
+                ui2.Do(() => Ctl<ComboBox>(g, "cmbVar").SelectedItem = "AI1")
+                   .Do(() => Ctl<Button>(g, "button1").PerformClick())
+                   .Step(() => (shown = Ctl<List<CManager.DatiStorici>>(g, "listDati")).Count > 0);
+                ui2.Run(g, 60);
+                // frmGrafici's window ends now: the samples up to the unit's clock, all valid.
+                Assert.InRange(shown.Count, 97, 192);
+                Assert.All(shown, s => Assert.True(s.bValid));
+                Assert.All(shown, s => Assert.Equal((long)(s.dtTimeStamp - t2000).TotalSeconds / 900 % 64, s.dDato));
+            });
+        }
+    }
+
+    /// <summary>Runs what is posted to it on the thread of form f.</summary>
+    internal sealed class FormContext : SynchronizationContext
+    {
+        private readonly Form f;
+        public FormContext(Form f) { this.f = f; }
+        public override void Post(SendOrPostCallback d, object state) { f.BeginInvoke(d, state); }
+        public override void Send(SendOrPostCallback d, object state) { f.Invoke(d, state); }
+        public override SynchronizationContext CreateCopy() { return this; }
     }
 }
