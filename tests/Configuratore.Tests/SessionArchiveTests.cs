@@ -4,6 +4,7 @@
 // land in DATI_STORICI and frmGrafici (frmRTU's stored-trends menu) shows them. The forms are driven
 // by SessionUi (SessionScreensTests.cs), which answers every dialog they open with OK. The stand-ins
 // make each sample from its time (see their archive code), so the values check the timestamps too.
+// A TLOG download from a line with no unit on it ends with the code's "no history" message.
 // Explorer, which the live console starts on the CSV folder, is stubs/Explorer.
 using System;
 using System.Collections.Generic;
@@ -74,6 +75,8 @@ namespace Configuratore.Tests
                       .Step(() => CManager.DatiStorici.GetVarStorici(ref Program.m_clsDBManager, d.nID).Contains("LEVEL_MED"))
                       .Do(() => Ctl<Button>(f, "btnMonitor").PerformClick());
                     ui.Run(f, 150);
+                    string calendar = new frmCalendario().Text;
+                    Assert.Contains(ui.Shown, x => x.StartsWith(calendar + " |"));
 
                     string folder = File.ReadAllText(explorer).Trim().Replace('\\', '/');
                     string csv = Directory.GetFiles(folder, "PUMP_ARC_LEVEL_MED*.csv").Single();
@@ -163,6 +166,32 @@ namespace Configuratore.Tests
                 Assert.InRange(shown.Count, 97, 192);
                 Assert.All(shown, s => Assert.True(s.bValid));
                 Assert.All(shown, s => Assert.Equal((long)(s.dtTimeStamp - t2000).TotalSeconds / 900 % 64, s.dDato));
+            });
+        }
+
+        [Fact]
+        public void A_TLOG_archive_download_from_a_unit_that_does_not_answer_fails_with_the_codes_message()
+        {
+            SessionEnv.Sta(() =>
+            {
+                SessionEnv.NewDb();
+                CManager.Device d = SessionEnv.NewDevice(CManager.Device_Tipo.idCommerciale.TLOG, "TLOG_OFF", 6);
+                using (PtyPair pty = new PtyPair(SessionEnv.Root))
+                {
+                    // The line opens but no unit is on it.
+                    Environment.SetEnvironmentVariable("COM1", pty.ProgramSide);
+                    frmMonitor f = new frmMonitor { device = d };
+                    SessionUi ui = new SessionUi();
+                    WindowsFormsSynchronizationContext.AutoInstall = false;
+                    ui.Do(() => SynchronizationContext.SetSynchronizationContext(new FormContext(f)))
+                      .Do(() => Ctl<Button>(f, "btOKSub").PerformClick())
+                      .Step(() => ui.Said(Properties.Resources.Nessuno_storico));
+                    try { ui.Run(f, 150); }
+                    finally { WindowsFormsSynchronizationContext.AutoInstall = true; }
+                    Assert.True(Ctl<ProgressBar>(f, "progressBar1").ForeColor == System.Drawing.Color.Red);
+                }
+                Assert.Empty(Directory.GetFiles(SessionEnv.Root, "*.csv"));
+                Assert.Empty(CManager.DatiStorici.GetVarStorici(ref Program.m_clsDBManager, d.nID));
             });
         }
     }
