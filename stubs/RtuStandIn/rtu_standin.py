@@ -9,8 +9,8 @@ socat pty pair (--serial PATH), or calls the configurator's TCP listener and the
   HR 65010  serial number (5 registers)      HR/IR 65001 clock
   HR 65404  control register CR: 0 normal, n selects configuration block n (8/9: parameter memory)
   HR 65407  2 registers: length in bytes of the selected block; the block itself is at HR 0.. (HR 6160.. for 10)
-  HR 65405  archive selector (low byte first): 0 none, 255 the alarm log, any other a history archive; the
-            selected archive is at HR 0.. (see Archives; --archive SECONDS:COUNT)
+  HR 65405  archive selector (low byte first): 0 none, 255 the alarm log, any other a history archive; while
+            one is selected, holding registers read it from HR 0 (see Archives; --archive SECONDS:COUNT)
   CO 57407  configuration accepted           CO 63489 end of connection (the session must log in again)
 Blocks written to it are kept (and saved to --state FILE as JSON when CR returns to 0); block 1 (RTU block:
 address, name, passwords; the level-3 password becomes the access password) is applied to the live map then. Every other address is plain memory whose values a
@@ -243,7 +243,8 @@ class Archives:
         self.sel = struct.unpack("<H", bytes(data[0:2]))[0]
 
     def window(self, addr):
-        return self.sel != 0 and addr < 65000
+        # While an archive is selected every holding register read is of it (the alarm ring reaches HR 65535).
+        return self.sel != 0
 
     def value(self, t):
         return ((t // self.interval) % 100) / 4.0
