@@ -347,7 +347,7 @@ namespace Configuratore
             this.grpAqualog.Controls.Add(this.btnMonitor);
             this.grpAqualog.Controls.Add(this.button9);
             this.grpAqualog.Controls.Add(this.button7);
-            this.grpAqualog.Controls.Add(this.grpIP);
+            this.Controls.Add(this.grpIP);
             resources.ApplyResources(this.grpAqualog, "grpAqualog");
             this.grpAqualog.Name = "grpAqualog";
             this.grpAqualog.TabStop = false;

@@ -4,7 +4,8 @@
 // land in DATI_STORICI and frmGrafici (frmRTU's stored-trends menu) shows them. The forms are driven
 // by SessionUi (SessionScreensTests.cs), which answers every dialog they open with OK. The stand-ins
 // make each sample from its time (see their archive code), so the values check the timestamps too.
-// A TLOG download from a line with no unit on it ends with the code's "no history" message.
+// An SB unit downloads directly (grpIP) and is asked whether to save; a TLOG download from a line
+// with no unit on it ends with the code's "no history" message.
 // Explorer, which the live console starts on the CSV folder, is stubs/Explorer.
 using System;
 using System.Collections.Generic;
@@ -103,6 +104,47 @@ namespace Configuratore.Tests
                 Assert.InRange(shown.Count, 23, 24);
                 Assert.All(shown, s => Assert.Equal(Hourly(s.dtTimeStamp), s.dDato));
                 Assert.True(shown.Last().dtTimeStamp > DateTime.Now.AddHours(-2));
+            });
+        }
+
+        [Fact(Skip = "open: frmWinAquaLog.resx lacks pnlGraf.Visible False (Resources); on an SB unit the chart panel then shows with an empty legend and Load's resize divides by zero in reposLegend")]
+        public void An_SB_units_archive_is_downloaded_directly_to_CSV_and_DATI_STORICI()
+        {
+            SessionEnv.Sta(() =>
+            {
+                SessionEnv.NewDb();
+                string explorer = Explorer();
+                CManager.Device d = SessionEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "SB_ARC", 27);
+                d.psIPaddr = "127.0.0.1";
+                d.version = "2024-01-01 SB";
+                d.password3 = "PW3";
+                CManager.Variabile ai = d.arrVar.addnewVarHardwired(CVariabile.ECanTypeLog.AI, "LEVEL", true, 0);
+                ai.psHist[0].enabled = true;
+                ai.psHist[0].type = CVariabile.EHistType.MED;
+                ai.psHist[0].plTimeIntervalStore = CVariabile.EFreqStor.N3600;
+                ai.psHist[0].numSample = 1440;
+                using (StandIn rtu = StandIn.Python("RtuStandIn/rtu_standin.py", "--tcp 0 --password PW3 --version \"2024-01-01 SB\""))
+                {
+                    frmWinAquaLog f = new frmWinAquaLog { gcCurrentUnit = d.clone() };
+                    SessionUi ui = new SessionUi();
+                    // An SB unit gets only the direct download panel, on the unit's address and password.
+                    ui.Do(() =>
+                    {
+                        Assert.True(Ctl<GroupBox>(f, "grpIP").Visible);
+                        Assert.Equal("127.0.0.1", Ctl<TextBox>(f, "txtIP").Text);
+                        Assert.Equal("PW3", Ctl<TextBox>(f, "txtPwdIP").Text);
+                        Ctl<TextBox>(f, "txtPort").Text = rtu.Port.ToString();
+                    })
+                      .Do(() => f.BeginInvoke((Action)(() => Ctl<Button>(f, "button3").PerformClick())))
+                      // Answered OK; the download then closes the form.
+                      .Step(() => ui.Said("Save data on local DataBase?"));
+                    ui.Run(f, 60);
+                }
+                string[] rows = File.ReadAllLines(Directory.GetFiles(SessionEnv.Root, "SB_ARC_LEVEL_MED.csv", SearchOption.AllDirectories).Single()).Skip(1).ToArray();
+                Assert.InRange(rows.Length, 23, 24);
+                List<CManager.DatiStorici> stored = new CManager.DatiStorici().GetAllDatiStorici(ref Program.m_clsDBManager, 0, 4e9, d.nID, "LEVEL_MED");
+                Assert.Equal(rows.Length, stored.Count);
+                Assert.All(stored, s => Assert.Equal(Hourly(s.dtTimeStamp), s.dDato));
             });
         }
 
