@@ -21,8 +21,6 @@ namespace Configuratore.Tests
     [Collection("Program state")]
     public class SessionArchiveTests
     {
-        private static T Ctl<T>(object f, string name) { return SessionEnv.Get<T>(f, name); }
-
         private static double Hourly(DateTime t)
         {
             return ((long)(t - new DateTime(1970, 1, 1)).TotalSeconds / 3600 % 100) / 4.0;
@@ -59,22 +57,22 @@ namespace Configuratore.Tests
 
                     frmWinAquaLog f = new frmWinAquaLog { gcCurrentUnit = d.clone() };
                     SessionUi ui = new SessionUi();
-                    ui.Describe = () => "name " + Ctl<Label>(f, "valNome").Text + ", explorer " + File.Exists(explorer);
+                    ui.Describe = () => "name " + SessionEnv.Get<Label>(f, "valNome").Text + ", explorer " + File.Exists(explorer);
                     ui.Do(() =>
                     {
-                        Ctl<RadioButton>(f, "optEth").Checked = true;
-                        Ctl<TextBox>(f, "txIP2").Text = "127.0.0.1";
-                        Ctl<TextBox>(f, "txPort2").Text = rtu.Port.ToString();
-                        Ctl<TextBox>(f, "txtPWD").Text = "";
+                        SessionEnv.Get<RadioButton>(f, "optEth").Checked = true;
+                        SessionEnv.Get<TextBox>(f, "txIP2").Text = "127.0.0.1";
+                        SessionEnv.Get<TextBox>(f, "txPort2").Text = rtu.Port.ToString();
+                        SessionEnv.Get<TextBox>(f, "txtPWD").Text = "";
                     })
-                      .Do(() => Ctl<Button>(f, "btnMonitor").PerformClick())
-                      .Step(() => Ctl<Label>(f, "valNome").Text.StartsWith("ARC1"))
+                      .Do(() => SessionEnv.Get<Button>(f, "btnMonitor").PerformClick())
+                      .Step(() => SessionEnv.Get<Label>(f, "valNome").Text.StartsWith("ARC1"))
                       // Its dialogs (download all? No; frmCalendario: from yesterday; the folder) run
                       // in the form's own loop, where the script answers them.
-                      .Do(() => f.BeginInvoke((Action)(() => Ctl<Button>(f, "button2").PerformClick())))
+                      .Do(() => f.BeginInvoke((Action)(() => SessionEnv.Get<Button>(f, "button2").PerformClick())))
                       .Step(() => File.Exists(explorer))
                       .Step(() => CManager.DatiStorici.GetVarStorici(ref Program.m_clsDBManager, d.nID).Contains("LEVEL_MED"))
-                      .Do(() => Ctl<Button>(f, "btnMonitor").PerformClick());
+                      .Do(() => SessionEnv.Get<Button>(f, "btnMonitor").PerformClick());
                     ui.Run(f, 150);
                     string calendar = new frmCalendario().Text;
                     Assert.Contains(ui.Shown, x => x.StartsWith(calendar + " |"));
@@ -97,9 +95,9 @@ namespace Configuratore.Tests
                 frmGrafici g = new frmGrafici { Device = d };
                 List<CManager.DatiStorici> shown = null;
                 SessionUi ui2 = new SessionUi();
-                ui2.Step(() => "LEVEL_MED".Equals(Ctl<ComboBox>(g, "cmbVar").SelectedItem))
-                   .Do(() => Ctl<Button>(g, "button1").PerformClick())
-                   .Step(() => (shown = Ctl<List<CManager.DatiStorici>>(g, "listDati")).Count > 0);
+                ui2.Step(() => "LEVEL_MED".Equals(SessionEnv.Get<ComboBox>(g, "cmbVar").SelectedItem))
+                   .Do(() => SessionEnv.Get<Button>(g, "button1").PerformClick())
+                   .Step(() => (shown = SessionEnv.Get<List<CManager.DatiStorici>>(g, "listDati")).Count > 0);
                 ui2.Run(g, 60);
                 Assert.InRange(shown.Count, 23, 24);
                 Assert.All(shown, s => Assert.Equal(Hourly(s.dtTimeStamp), s.dDato));
@@ -130,12 +128,12 @@ namespace Configuratore.Tests
                     // An SB unit gets only the direct download panel, on the unit's address and password.
                     ui.Do(() =>
                     {
-                        Assert.True(Ctl<GroupBox>(f, "grpIP").Visible);
-                        Assert.Equal("127.0.0.1", Ctl<TextBox>(f, "txtIP").Text);
-                        Assert.Equal("PW3", Ctl<TextBox>(f, "txtPwdIP").Text);
-                        Ctl<TextBox>(f, "txtPort").Text = rtu.Port.ToString();
+                        Assert.True(SessionEnv.Get<GroupBox>(f, "grpIP").Visible);
+                        Assert.Equal("127.0.0.1", SessionEnv.Get<TextBox>(f, "txtIP").Text);
+                        Assert.Equal("PW3", SessionEnv.Get<TextBox>(f, "txtPwdIP").Text);
+                        SessionEnv.Get<TextBox>(f, "txtPort").Text = rtu.Port.ToString();
                     })
-                      .Do(() => f.BeginInvoke((Action)(() => Ctl<Button>(f, "button3").PerformClick())))
+                      .Do(() => f.BeginInvoke((Action)(() => SessionEnv.Get<Button>(f, "button3").PerformClick())))
                       // Answered OK; the download then closes the form.
                       .Step(() => ui.Said("Save data on local DataBase?"));
                     ui.Run(f, 60);
@@ -172,17 +170,17 @@ namespace Configuratore.Tests
                     // As frmRTU opens it for a TLOG unit; the archive download is its default, on COM1.
                     frmMonitor f = new frmMonitor { device = d };
                     SessionUi ui = new SessionUi();
-                    ui.Describe = () => Ctl<TextBox>(f, "textBox1").Text;
+                    ui.Describe = () => SessionEnv.Get<TextBox>(f, "textBox1").Text;
                     // Mono's WindowsFormsSynchronizationContext hands every BackgroundWorker event to a
                     // control of the first UI thread of the process (a static), gone once an earlier test
                     // has ended; the events of this form's worker go to this form instead.
                     WindowsFormsSynchronizationContext.AutoInstall = false;
                     ui.Do(() => SynchronizationContext.SetSynchronizationContext(new FormContext(f)))
-                      .Do(() => Ctl<Button>(f, "btOKSub").PerformClick())
+                      .Do(() => SessionEnv.Get<Button>(f, "btOKSub").PerformClick())
                       .Step(() => CManager.DatiStorici.GetVarStorici(ref Program.m_clsDBManager, d.nID).Contains("AI1"));
                     try { ui.Run(f, 150); }
                     finally { WindowsFormsSynchronizationContext.AutoInstall = true; }
-                    Assert.True(Ctl<ProgressBar>(f, "progressBar1").ForeColor == System.Drawing.Color.MediumSpringGreen, Ctl<TextBox>(f, "textBox1").Text);
+                    Assert.True(SessionEnv.Get<ProgressBar>(f, "progressBar1").ForeColor == System.Drawing.Color.MediumSpringGreen, SessionEnv.Get<TextBox>(f, "textBox1").Text);
                 }
 
                 // Two days of quarter hours, yesterday's and today's; today's after the unit's clock are empty.
@@ -200,9 +198,9 @@ namespace Configuratore.Tests
                 frmGrafici g = new frmGrafici { Device = d };
                 List<CManager.DatiStorici> shown = null;
                 SessionUi ui2 = new SessionUi();
-                ui2.Do(() => Ctl<ComboBox>(g, "cmbVar").SelectedItem = "AI1")
-                   .Do(() => Ctl<Button>(g, "button1").PerformClick())
-                   .Step(() => (shown = Ctl<List<CManager.DatiStorici>>(g, "listDati")).Count > 0);
+                ui2.Do(() => SessionEnv.Get<ComboBox>(g, "cmbVar").SelectedItem = "AI1")
+                   .Do(() => SessionEnv.Get<Button>(g, "button1").PerformClick())
+                   .Step(() => (shown = SessionEnv.Get<List<CManager.DatiStorici>>(g, "listDati")).Count > 0);
                 ui2.Run(g, 60);
                 // frmGrafici's window ends now: the samples up to the unit's clock, all valid.
                 Assert.InRange(shown.Count, 97, 192);
@@ -226,11 +224,11 @@ namespace Configuratore.Tests
                     SessionUi ui = new SessionUi();
                     WindowsFormsSynchronizationContext.AutoInstall = false;
                     ui.Do(() => SynchronizationContext.SetSynchronizationContext(new FormContext(f)))
-                      .Do(() => Ctl<Button>(f, "btOKSub").PerformClick())
+                      .Do(() => SessionEnv.Get<Button>(f, "btOKSub").PerformClick())
                       .Step(() => ui.Said(Properties.Resources.Nessuno_storico));
                     try { ui.Run(f, 150); }
                     finally { WindowsFormsSynchronizationContext.AutoInstall = true; }
-                    Assert.True(Ctl<ProgressBar>(f, "progressBar1").ForeColor == System.Drawing.Color.Red);
+                    Assert.True(SessionEnv.Get<ProgressBar>(f, "progressBar1").ForeColor == System.Drawing.Color.Red);
                 }
                 Assert.Empty(Directory.GetFiles(SessionEnv.Root, "*.csv"));
                 Assert.Empty(CManager.DatiStorici.GetVarStorici(ref Program.m_clsDBManager, d.nID));
