@@ -71,12 +71,15 @@ namespace Configuratore.Tests
                       // in the form's own loop, where the script answers them.
                       .Do(() => f.BeginInvoke((Action)(() => SessionEnv.Get<Button>(f, "button2").PerformClick())))
                       .Step(() => File.Exists(explorer))
-                      .Step(() => CManager.DatiStorici.GetVarStorici(ref Program.m_clsDBManager, d.nID).Contains("LEVEL_MED"))
+                      // The rows are saved on a thread of their own, which empties the list when done.
+                      .Step(() => ((List<CManager.DatiStorici>)typeof(frmWinAquaLog).GetField("ListDatiStorVar",
+                          System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null)).Count == 0)
                       .Do(() => SessionEnv.Get<Button>(f, "btnMonitor").PerformClick());
                     ui.Run(f, 150);
                     string calendar = new frmCalendario().Text;
                     Assert.Contains(ui.Shown, x => x.StartsWith(calendar + " |"));
 
+                    Assert.Contains("LEVEL_MED", CManager.DatiStorici.GetVarStorici(ref Program.m_clsDBManager, d.nID));
                     string folder = File.ReadAllText(explorer).Trim().Replace('\\', '/');
                     string csv = Directory.GetFiles(folder, "PUMP_ARC_LEVEL_MED*.csv").Single();
                     string[] rows = File.ReadAllLines(csv).Skip(1).ToArray();
