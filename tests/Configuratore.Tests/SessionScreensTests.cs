@@ -2,9 +2,10 @@
 // back (Modbus over TCP and over a pty, TLOG over a pty), frmWinAquaLog polls the Modbus stand-in
 // and writes a parameter it reads back, history stored in DATI_STORICI shows in frmGrafici (which
 // saves a comment on a sample), and a serial port name the code refuses is refused with its own
-// message. Each form is shown modally, as
-// frmRTU shows it; a timer inside its modal loop plays the user: it sets the fields, presses the
-// buttons, answers the message boxes with OK and closes the form. The stand-ins are the Python
+// message. The write/read tests open the device in frmRTU as the main window does and use its
+// connection menu, which shows frmSendData; the other forms are shown modally, as frmRTU shows
+// them. A timer inside the modal loop plays the user: it sets the fields, presses the buttons,
+// answers the message boxes with OK and closes the form. The stand-ins are the Python
 // scripts under stubs/ (RtuStandIn, TlogStandIn); a pty pair comes from socat, and the environment
 // variable COMn names the pty the program opens for port COMn (Mono opens a pty only with
 // LD_PRELOAD of stubs/PtyShim's library). Run under Xvfb (`xvfb-run -a`), with MONO_IOMAP=all.
@@ -117,11 +118,29 @@ namespace Configuratore.Tests
         public SessionUi Step(Func<bool> s) { steps.Enqueue(s); return this; }
         public SessionUi Do(Action a) { steps.Enqueue(() => { a(); return true; }); return this; }
 
+        /// <summary>The form the script plays.</summary>
+        public Form Form { get; private set; }
+
         public void Run(Form form, int seconds = 120)
+        {
+            Form = form;
+            Play(null, start => { form.Shown += (s, e) => start(); form.ShowDialog(); }, seconds);
+        }
+
+        /// <summary>
+        /// Plays the script on the form of type T that open shows modally, as frmRTU's menu shows
+        /// frmSendData; the opener is left alone, and message boxes are answered until open returns.
+        /// </summary>
+        public void Run<T>(Form opener, Action open, int seconds = 120) where T : Form
+        {
+            Play(opener, start => { start(); open(); }, seconds, () => Form = Form ?? Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible));
+        }
+
+        private void Play(Form opener, Action<Action> show, int seconds, Func<Form> find = null)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            bool busy = false;
+            bool busy = false, closed = false;
             int nudge = 1;
             timer.Tick += (s, e) =>
             {
@@ -129,14 +148,15 @@ namespace Configuratore.Tests
                 busy = true;
                 try
                 {
+                    Form form = find == null ? Form : find();
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        if (f == form || !f.Visible || seen.Contains(f)) continue;
+                        if (f == form || f == opener || !f.Visible || seen.Contains(f)) continue;
                         seen.Add(f);
                         lock (Shown) Shown.Add(f.Text + " | " + MessageText(f));
                         f.DialogResult = DialogResult.OK;
                     }
-                    if (!form.Visible) return;
+                    if (form == null || !form.Visible || closed) return;
                     // Like a user moving the window: the X server then sends events, which a
                     // worker thread that pumps messages (Application.DoEvents) waits for under Mono.
                     form.Left += (nudge = -nudge);
@@ -146,14 +166,13 @@ namespace Configuratore.Tests
                     }
                     else
                     {
-                        timer.Stop();
+                        closed = true;
                         form.Close();
                     }
                 }
                 finally { busy = false; }
             };
-            form.Shown += (s, e) => timer.Start();
-            form.ShowDialog();
+            show(timer.Start);
             timer.Stop();
             timer.Dispose();
             Assert.True(steps.Count == 0, "script stopped after step " + done + "; " + Describe() + "; shown: " + string.Join(" / ", Shown));
@@ -199,54 +218,63 @@ namespace Configuratore.Tests
         private static T Ctl<T>(object f, string name) { return SessionEnv.Get<T>(f, name); }
 
         /// <summary>
-        /// Presses a button of frmSendData and waits for its run to end: the form makes a new worker
-        /// for each run after it has disabled btnOK, and enables btnOK again when the worker has
-        /// ended (a short run can start and end between two polls). Returns whether the run ended
-        /// well: the form paints its bar green then, and only then. The worker reports through pool
-        /// threads, so a late progress report can paint the bar blue again; every colour is kept.
+        /// Presses a button of frmSendData (the form ui plays) and waits for its run to end: the form
+        /// makes a new worker for each run after it has disabled btnOK, and enables btnOK again when
+        /// the worker has ended (a short run can start and end between two polls). Returns whether
+        /// the run ended well: the form paints its bar green then, and only then. The worker reports
+        /// through pool threads, so a late progress report can paint the bar blue again; every
+        /// colour is kept.
         /// </summary>
-        private static Func<bool> RunAndWait(SessionUi ui, frmSendData f, string button)
+        private static Func<bool> RunAndWait(SessionUi ui, string button)
         {
             bool green = false;
             ui.Do(() =>
             {
-                ProgressBar bar = Ctl<ProgressBar>(f, "progressBar1");
+                ProgressBar bar = Ctl<ProgressBar>(ui.Form, "progressBar1");
                 bar.ForeColorChanged += (s, e) => green |= bar.ForeColor == System.Drawing.Color.MediumSpringGreen;
-                Ctl<Button>(f, button).PerformClick();
+                Ctl<Button>(ui.Form, button).PerformClick();
             })
               .Step(() =>
               {
-                  System.ComponentModel.BackgroundWorker bw = SessionEnv.Get<System.ComponentModel.BackgroundWorker>(f, "_bw");
-                  return bw != null && !bw.IsBusy && Ctl<Button>(f, "btnOK").Enabled;
+                  System.ComponentModel.BackgroundWorker bw = SessionEnv.Get<System.ComponentModel.BackgroundWorker>(ui.Form, "_bw");
+                  return bw != null && !bw.IsBusy && Ctl<Button>(ui.Form, "btnOK").Enabled;
               });
             return () => green;
         }
 
         /// <summary>
-        /// Writes dev's configuration with frmSendData, then reads it into a copy with other values;
-        /// the copy gets back the address and the name written.
+        /// Opens dev in frmRTU as the main window opens a device of its list, and sends it with the
+        /// editor's connection menu (frmSendData on a clone); then, the editor set to another
+        /// address, name and description, reads it back with the same menu. Returns the editor's
+        /// Device after the read.
         /// </summary>
-        private static void WriteAndRead(CManager.Device dev, Action<frmSendData> link, out string sRetSend, out CManager.Device read, SessionUi ui)
+        private static CManager.Device WriteAndRead(CManager.Device dev, Action<frmSendData> link)
         {
-            frmSendData w = new frmSendData { gcCurrentUnit = dev.clone(), useCyber = false };
-            ui.Describe = () => Ctl<TextBox>(w, "textBox1").Text;
-            ui.Do(() => link(w));
-            Func<bool> written = RunAndWait(ui, w, "button1");
-            ui.Run(w);
-            Assert.True(written(), "write failed: " + Ctl<TextBox>(w, "textBox1").Text + " | shown: " + string.Join(" / ", ui.Shown));
+            Program.usedName = new List<string>();
+            Program.usedPublicIP = new List<string>();
+            Program.usedIdRtu = new List<int>();
+            using (frmRTU e = new frmRTU { Device = CManager.GetListaDevice(ref Program.m_clsDBManager).Single(x => x.nID == dev.nID) })
+            {
+                SessionEnv.Call(e, "AcqualogMonitor_Load", e, EventArgs.Empty);
+                Action send = () => SessionEnv.Call(e, "connessioneRTUToolStripMenuItem_Click", e, EventArgs.Empty);
+                SessionUi ui = new SessionUi();
+                ui.Describe = () => ui.Form == null ? "" : Ctl<TextBox>(ui.Form, "textBox1").Text;
+                Func<bool> written = RunAndWait(ui.Do(() => link((frmSendData)ui.Form)), "button1");
+                ui.Run<frmSendData>(e, send);
+                Assert.True(written(), "write failed: " + ui.Describe() + " | shown: " + string.Join(" / ", ui.Shown));
 
-            CManager.Device other = dev.clone();
-            other.nIdRtuAddr = 99;
-            other.tag = "OTHER";
-            frmSendData r = new frmSendData { gcCurrentUnit = other, useCyber = false };
-            SessionUi ui2 = new SessionUi();
-            ui2.Describe = () => Ctl<TextBox>(r, "textBox1").Text;
-            ui2.Do(() => link(r));
-            RunAndWait(ui2, r, "button2");
-            ui2.Run(r);
-            sRetSend = frmRTU.sRetSend + " " + Ctl<TextBox>(r, "textBox1").Text;
-            read = r.gcCurrentUnit;
-            ui.Shown.AddRange(ui2.Shown);
+                Ctl<TextBox>(e, "txtRTUAddress").Text = "99";
+                Ctl<TextBox>(e, "txtTag").Text = "OTHER";
+                Ctl<TextBox>(e, "txtDescrizione").Text = "OTHER";
+                SessionUi ui2 = new SessionUi();
+                ui2.Describe = () => ui2.Form == null ? "" : Ctl<TextBox>(ui2.Form, "textBox1").Text;
+                RunAndWait(ui2.Do(() => link((frmSendData)ui2.Form)), "button2");
+                ui2.Run<frmSendData>(e, send);
+                ui.Shown.AddRange(ui2.Shown);
+                Assert.True(frmRTU.sRetSend == "READ", "sRetSend " + frmRTU.sRetSend + " " + ui2.Describe() + "; shown: " + string.Join(" / ", ui.Shown));
+                Assert.True(ui2.Said(Properties.Resources.Attenzione_la_configurazione_v0));
+                return e.Device;
+            }
         }
 
         [Fact]
@@ -260,14 +288,17 @@ namespace Configuratore.Tests
                 {
                     CManager.Device d = SessionEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "PUMP_TCP", 21);
                     d.psIPaddr = "127.0.0.1";
-                    SessionUi ui = new SessionUi();
-                    WriteAndRead(d, f =>
+                    CManagerDB.savetoDB(ref Program.m_clsDBManager, ref d);
+                    CManager.Device read = WriteAndRead(d, f =>
                     {
                         Assert.True(Ctl<RadioButton>(f, "rdBEth2").Checked);
                         Assert.Equal("127.0.0.1", Ctl<TextBox>(f, "txtEth2").Text);
                         Ctl<TextBox>(f, "txtPort2").Text = port.ToString();
-                    }, out string ret, out CManager.Device read, ui);
-                    Assert.True(ret.StartsWith("READ "), "sRetSend " + ret + "; shown: " + string.Join(" / ", ui.Shown));
+                    });
+                    // The stand-in keeps the RTU block written: the address, then the name.
+                    byte[] rtuBlock = CUtility.StringHexToByteArray(Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(SessionEnv.Root + "rtu.json"))["blocks"]["1"].ToString());
+                    Assert.Equal(21, BitConverter.ToUInt16(rtuBlock, 0));
+                    Assert.Equal("PUMP_TCP", System.Text.Encoding.ASCII.GetString(rtuBlock, 2, 20).TrimEnd('\0', ' '));
                     Assert.Equal(21, read.nIdRtuAddr);
                     Assert.Equal("PUMP_TCP", read.tag);
                 }
@@ -285,13 +316,11 @@ namespace Configuratore.Tests
                 {
                     Environment.SetEnvironmentVariable("COM7", pty.ProgramSide);
                     CManager.Device d = SessionEnv.NewDevice(CManager.Device_Tipo.idCommerciale.G_LOG, "PUMP_SER", 22);
-                    SessionUi ui = new SessionUi();
-                    WriteAndRead(d, f =>
+                    CManager.Device read = WriteAndRead(d, f =>
                     {
                         Assert.True(Ctl<RadioButton>(f, "optSerial").Checked);
                         Ctl<TextBox>(f, "txtCOM").Text = "COM7";
-                    }, out string ret, out CManager.Device read, ui);
-                    Assert.True(ret.StartsWith("READ "), "sRetSend " + ret + "; shown: " + string.Join(" / ", ui.Shown));
+                    });
                     Assert.Equal(22, read.nIdRtuAddr);
                 }
             });
@@ -307,15 +336,13 @@ namespace Configuratore.Tests
                 using (StandIn.Python("TlogStandIn/tlog_standin.py", "--serial " + pty.DeviceSide))
                 {
                     Environment.SetEnvironmentVariable("COM8", pty.ProgramSide);
-                    CManager.Device d = SessionEnv.NewDevice(CManager.Device_Tipo.idCommerciale.TLOG, "TLOG_1", 5, "TANK NORTH");
-                    SessionUi ui = new SessionUi();
-                    WriteAndRead(d, f =>
+                    CManager.Device d = SessionEnv.NewDevice(CManager.Device_Tipo.idCommerciale.TLOG, "TLOG_1", 5, "TANK_NORTH");
+                    CManager.Device read = WriteAndRead(d, f =>
                     {
                         Assert.True(Ctl<RadioButton>(f, "optSerial").Checked);
                         Ctl<TextBox>(f, "txtCOM").Text = "COM8";
-                    }, out string ret, out CManager.Device read, ui);
-                    Assert.True(ret.StartsWith("READ "), "sRetSend " + ret + "; shown: " + string.Join(" / ", ui.Shown));
-                    Assert.Equal("TANK NORTH", read.sDescrizione);
+                    });
+                    Assert.Equal("TANK_NORTH", read.sDescrizione);
                 }
             });
         }
