@@ -108,7 +108,7 @@ namespace Configuratore.Tests
             });
         }
 
-        [Fact(Skip = "open: frmWinAquaLog.resx lacks pnlGraf.Visible False (Resources); on an SB unit the chart panel then shows with an empty legend and Load's resize divides by zero in reposLegend")]
+        [Fact]
         public void An_SB_units_archive_is_downloaded_directly_to_CSV_and_DATI_STORICI()
         {
             SessionEnv.Sta(() =>
