@@ -85,8 +85,8 @@ namespace Configuratore
             button2.Click += new EventHandler(button2_Click);
             button3.Click += new EventHandler(button3_Click);
 
-            Controls.AddRange(new Control[] { label1, cmbVar, label2, dtStart, label3, dtEnd, button1, button2, panel1, label4, txtDataOra, label5, txtCommento, button3, button4 });
             ClientSize = new Size(879, 486);
+            Controls.AddRange(new Control[] { label1, cmbVar, label2, dtStart, label3, dtEnd, button1, button2, panel1, label4, txtDataOra, label5, txtCommento, button3, button4 });
             Text = "Trend storici";
             StartPosition = FormStartPosition.CenterParent;
             CancelButton = button4;

@@ -49,10 +49,10 @@ namespace Configuratore
             btAnnulla.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             btAnnulla.DialogResult = DialogResult.Cancel;
 
+            ClientSize = new Size(498, 372);
             Controls.Add(lvParam);
             Controls.Add(btImporta);
             Controls.Add(btAnnulla);
-            ClientSize = new Size(498, 372);
             Text = "Parametri letti";
             StartPosition = FormStartPosition.CenterParent;
             CancelButton = btAnnulla;
