@@ -389,19 +389,19 @@ namespace Configuratore
                     {
                         System.Threading.Thread.Sleep(1000);
                         _bw.ReportProgress(1, "Check Modem" + Constants.vbCrLf);
-                        Application.DoEvents();
+                        if (Application.MessageLoop) Application.DoEvents(); // only a thread with a message loop has events to pump
                         statusReturn = tlogLayer.ModemCheck();
                         _bw.ReportProgress(1, statusReturn.ToString() + Constants.vbCrLf);
-                        Application.DoEvents();
+                        if (Application.MessageLoop) Application.DoEvents(); // only a thread with a message loop has events to pump
                         // Dialling is attempted only after the modem check returns OK; otherwise
                         // the check's status falls through to the abort test below.
                         if (statusReturn == CommLayerSimple.StatusCall.OK)
                         {
                             _bw.ReportProgress(1, "Connecting GSM..." + Constants.vbCrLf);
-                            Application.DoEvents();
+                            if (Application.MessageLoop) Application.DoEvents(); // only a thread with a message loop has events to pump
                             statusReturn = tlogLayer.ModemStartConnection(this.sModemNumber);
                             _bw.ReportProgress(1, statusReturn.ToString() + Constants.vbCrLf);
-                            Application.DoEvents();
+                            if (Application.MessageLoop) Application.DoEvents(); // only a thread with a message loop has events to pump
                         }
                         if (statusReturn != CommLayerSimple.StatusCall.OK)
                         {
@@ -809,7 +809,7 @@ namespace Configuratore
                                 return;
                             }
                             else
-                                Application.DoEvents();
+                                if (Application.MessageLoop) Application.DoEvents(); // only a thread with a message loop has events to pump
                         }
                         while (((commReturn == CommLayerSimple.CommQuality.SUCCESS) | isRetry) & ((nStatus != STEP.C_ABORT) & (nStatus != STEP.S_ABORT) & (nStatus != STEP.R_ABORT) & (nStatus != STEP.END)));
                         // Both failures of one step used up the retry; the result becomes -1 and,

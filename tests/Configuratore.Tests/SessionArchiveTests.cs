@@ -174,15 +174,9 @@ namespace Configuratore.Tests
                     frmMonitor f = new frmMonitor { device = d };
                     SessionUi ui = new SessionUi();
                     ui.Describe = () => SessionEnv.Get<TextBox>(f, "textBox1").Text;
-                    // Mono's WindowsFormsSynchronizationContext hands every BackgroundWorker event to a
-                    // control of the first UI thread of the process (a static), gone once an earlier test
-                    // has ended; the events of this form's worker go to this form instead.
-                    WindowsFormsSynchronizationContext.AutoInstall = false;
-                    ui.Do(() => SynchronizationContext.SetSynchronizationContext(new FormContext(f)))
-                      .Do(() => SessionEnv.Get<Button>(f, "btOKSub").PerformClick())
+                    ui.Do(() => SessionEnv.Get<Button>(f, "btOKSub").PerformClick())
                       .Step(() => CManager.DatiStorici.GetVarStorici(ref Program.m_clsDBManager, d.nID).Contains("AI1"));
-                    try { ui.Run(f, 150); }
-                    finally { WindowsFormsSynchronizationContext.AutoInstall = true; }
+                    ui.Run(f, 150);
                     Assert.True(SessionEnv.Get<ProgressBar>(f, "progressBar1").ForeColor == System.Drawing.Color.MediumSpringGreen, SessionEnv.Get<TextBox>(f, "textBox1").Text);
                 }
 
@@ -225,27 +219,14 @@ namespace Configuratore.Tests
                     Environment.SetEnvironmentVariable("COM1", pty.ProgramSide);
                     frmMonitor f = new frmMonitor { device = d };
                     SessionUi ui = new SessionUi();
-                    WindowsFormsSynchronizationContext.AutoInstall = false;
-                    ui.Do(() => SynchronizationContext.SetSynchronizationContext(new FormContext(f)))
-                      .Do(() => SessionEnv.Get<Button>(f, "btOKSub").PerformClick())
+                    ui.Do(() => SessionEnv.Get<Button>(f, "btOKSub").PerformClick())
                       .Step(() => ui.Said(Properties.Resources.Nessuno_storico));
-                    try { ui.Run(f, 150); }
-                    finally { WindowsFormsSynchronizationContext.AutoInstall = true; }
+                    ui.Run(f, 150);
                     Assert.True(SessionEnv.Get<ProgressBar>(f, "progressBar1").ForeColor == System.Drawing.Color.Red);
                 }
                 Assert.Empty(Directory.GetFiles(SessionEnv.Root, "*.csv"));
                 Assert.Empty(CManager.DatiStorici.GetVarStorici(ref Program.m_clsDBManager, d.nID));
             });
         }
-    }
-
-    /// <summary>Runs what is posted to it on the thread of form f.</summary>
-    internal sealed class FormContext : SynchronizationContext
-    {
-        private readonly Form f;
-        public FormContext(Form f) { this.f = f; }
-        public override void Post(SendOrPostCallback d, object state) { f.BeginInvoke(d, state); }
-        public override void Send(SendOrPostCallback d, object state) { f.Invoke(d, state); }
-        public override SynchronizationContext CreateCopy() { return this; }
     }
 }
