@@ -495,6 +495,9 @@ namespace Configuratore.Tests
 
                 // frmRTU > importazione SAFE: the PLC on MPI (only the blocks flagged present: PREBLK), the
                 // file, the two languages, no VPN files, then saved by the editor
+                // Mono's file dialog opens on the folder it last used (~/.mono/mwf_config), the desktop by
+                // default, and refuses any file while that folder is missing
+                Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
                 using (VariablesUi ui = new VariablesUi(System.Windows.Forms.DialogResult.OK, System.Windows.Forms.DialogResult.No, System.Windows.Forms.DialogResult.Yes))
                 using (frmRTU f = new frmRTU())
                 {
@@ -504,13 +507,14 @@ namespace Configuratore.Tests
                         if (form is frmSafe_first)
                         {
                             ((System.Windows.Forms.TextBox)field(form, "txt_MPI_PLC")).Text = "2";
-                            ((System.Windows.Forms.Button)field(form, "bt_MPI")).PerformClick();
+                            // after this tick returns, so that the dialogs the click opens are seen by later ticks
+                            form.BeginInvoke((Action)(() => ((System.Windows.Forms.Button)field(form, "bt_MPI")).PerformClick()));
                             return true;
                         }
                         System.Windows.Forms.Button open = form.Controls.OfType<System.Windows.Forms.Button>().FirstOrDefault(b => b.Text == "Open");
                         if (open == null) return false;
                         form.Controls.OfType<System.Windows.Forms.ComboBox>().First(c => c.GetType() == typeof(System.Windows.Forms.ComboBox) && c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown).Text = xls;
-                        open.PerformClick();
+                        form.BeginInvoke((Action)(() => open.PerformClick()));
                         return true;
                     };
                     f.Device = d;
