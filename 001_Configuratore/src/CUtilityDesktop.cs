@@ -23,7 +23,12 @@ namespace Configuratore
 			bool bPublic;
 			string ssAdd = LocalPublic(out bPublic, ref LBDevice);
 			if (!string.IsNullOrEmpty(ssAdd))
-				Process.Start("http://" + ssAdd + (bPublic ? ":" + ((CManager.Device)(LBDevice.SelectedItems[0].Tag)).pnPublicHTTP.ToString() : ""));
+			{
+				string url = "http://" + ssAdd + (bPublic ? ":" + ((CManager.Device)(LBDevice.SelectedItems[0].Tag)).pnPublicHTTP.ToString() : "");
+				// Mono's shell execute looks up xdg-open for a URL but never starts it: start it here.
+				try { Process.Start(url); }
+				catch (System.ComponentModel.Win32Exception) { Process.Start("xdg-open", url); }
+			}
 		}
 
 		public static void btwinscp_Click(ref System.Windows.Forms.ListView LBDevice)

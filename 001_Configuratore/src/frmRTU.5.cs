@@ -1028,7 +1028,10 @@ namespace Configuratore
             var text = LocalPublic(out var flag);
             if (!string.IsNullOrEmpty(text))
             {
-                Process.Start("http://" + text + (flag ? ":" + Device.pnPublicHTTP : ""));
+                var url = "http://" + text + (flag ? ":" + Device.pnPublicHTTP : "");
+                // Mono's shell execute looks up xdg-open for a URL but never starts it: start it here.
+                try { Process.Start(url); }
+                catch (System.ComponentModel.Win32Exception) { Process.Start("xdg-open", url); }
             }
         }
 
