@@ -9,7 +9,7 @@ namespace Configuratore
     {
         protected CSQLGlobal m_clsDBManager;
         private UTENTE tipoUtente;
-        private bool isSAFE;
+        public bool isSAFE;
 
         private bool isOmniaEnabled;
 

@@ -2,7 +2,8 @@
  * Global settings (File-->Impostazioni generali). Each tab shows fields of Program.gblSet: general
  * (COM port, comm layer, RTUGEN path, CSV and decimal separators, allowed devices mask, default
  * type and password, export options), SMTP, Omnia (central server, its DB, CL/DS and incoming
- * ports), Overland DB, SSH and port knocking. btnConferma writes the fields back into
+ * ports), Overland DB (its connection and, through OverlandUserManager, the users kept there),
+ * SSH and port knocking. btnConferma writes the fields back into
  * Program.gblSet and saves them all through GBLSettings.updateAll into IMPOSTAZIONI, from where
  * CManagerDB reads them at the next start. The general tab also registers the .rnbw file
  * association (Program.SetAssociation) and tests the two supervisor connections.
@@ -23,6 +24,10 @@ namespace Configuratore
         /// </summary>
         private readonly List<Action> applyAll = new List<Action>();
         private int nextY;
+        private List<Action> overlandFields;
+        private ListView listView1;
+        private CSQLGlobal overlandDb;
+        private OverlandUserManager users;
 
         public frmImpostazioniGlobali()
         {
@@ -183,6 +188,20 @@ namespace Configuratore
             addInt(tp, "txtOverlandDBPort", "Port", o.OverlandDBsetting.PORT, v => o.OverlandDBsetting.PORT = (int)v);
             addText(tp, "txtOverlandDBDatabase", "Database", o.OverlandDBsetting.DATABASE, v => o.OverlandDBsetting.DATABASE = v);
             addText(tp, "txtOverlandDBUser", "User", o.OverlandDBsetting.username, v => o.OverlandDBsetting.username = v);
+            overlandFields = applyAll.GetRange(applyAll.Count - 5, 5);
+            addButton(tp, "btOverlandDBSet", "Set", this.btOverlandDBSet_Click);
+            addButton(tp, "btOverlandDBTest", Properties.Resources.Testare_la_connessione + " Overland DB", (s, e) => testConn(overlandConn()));
+            this.listView1 = new ListView();
+            this.listView1.Name = "listView1";
+            this.listView1.View = View.List;
+            this.listView1.HideSelection = false;
+            this.listView1.Location = new Point(10, nextY);
+            this.listView1.Size = new Size(510, 150);
+            tp.Controls.Add(this.listView1);
+            nextY += 156;
+            addButton(tp, "btAddUser", "Add user", this.btAddUser_Click);
+            addButton(tp, "btDelUser", "Delete user", this.btDelUser_Click);
+            addButton(tp, "btRefreshUser", "Refresh users", (s, e) => refreshUsers());
 
             tp = addTab("tabPage5", "SSH");
             addText(tp, "txtSSHUser", "SSH user", g.userSSH, v => g.userSSH = v);
@@ -244,6 +263,66 @@ namespace Configuratore
                 Logger.Log(System.Reflection.MethodBase.GetCurrentMethod(), ex);
                 MessageBox.Show(Properties.Resources.Privilegi_insufficienti + "\r\n" + ex.Message);
             }
+        }
+
+        /// <summary>
+        /// Copies the Overland DB fields into OverlandDBsetting and returns a connection to that database.
+        /// </summary>
+        private CSQLGlobal overlandConn()
+        {
+            overlandFields.ForEach(a => a());
+            ServerSettingRB.DBSetting s = Program.gblSet.omnia.OverlandDBsetting;
+            return new CSQLGlobal(new CSQLGlobal.ServerSettings { typeDB = s.type, DBSERVER = s.SERVER, DBPORT = s.PORT, DBDATABASE = s.DATABASE, DBusername = s.username }, false);
+        }
+
+        /// <summary>
+        /// Opens the Overland DB and lists its users; the user buttons work on it until the next Set.
+        /// </summary>
+        private void btOverlandDBSet_Click(object sender, EventArgs e)
+        {
+            overlandDb = overlandConn();
+            users = overlandDb.Connect() ? new OverlandUserManager(overlandDb, OverlandUserManager.UTENTE.NONE, -1, Program.gblSet.omnia_enable) : null;
+            refreshUsers();
+        }
+
+        private void refreshUsers()
+        {
+            listView1.Items.Clear();
+            if (users == null)
+                return;
+            CSQLGlobalDataReader r = overlandDb.Query("Select * from UTENTE order by USERNAME");
+            while (r.Read())
+            {
+                OverlandUser u = new OverlandUser();
+                OverlandUserManager.ReadInfoFromRecord(r, u, false);
+                listView1.Items.Add(new ListViewItem(u.psName) { Tag = u });
+            }
+            r.Close();
+        }
+
+        private void btAddUser_Click(object sender, EventArgs e)
+        {
+            if (users == null)
+                return;
+            string name = "", pwd = "";
+            if (InputBox.Show("Overland DB", Properties.Resources.Nome, ref name) != DialogResult.OK)
+                return;
+            if (name.Trim().Length == 0)
+                MessageBox.Show(Properties.Resources.Il_nome_della_periferica_non_p);
+            else if (!users.IsNomeUtenteUnivoco(name))
+                MessageBox.Show(Properties.Resources.Univocità);
+            else if (InputBox.Show("Overland DB", "Password", ref pwd, true, true) == DialogResult.OK)
+                users.AddUtente(new OverlandUser { pnID = users.GetNewUtenteID(), psName = name, psPwd = pwd }, users.isSAFE, Program.gblSet.omnia_enable);
+            refreshUsers();
+        }
+
+        private void btDelUser_Click(object sender, EventArgs e)
+        {
+            if (users == null || listView1.SelectedItems.Count == 0)
+                return;
+            OverlandUser u = (OverlandUser)listView1.SelectedItems[0].Tag;
+            users.EliminaUtente(u.pnID.ToString(), u.psName, users.isSAFE);
+            refreshUsers();
         }
 
         private void testConn(CSQLGlobal db)

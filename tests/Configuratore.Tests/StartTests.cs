@@ -63,6 +63,8 @@ namespace Configuratore.Tests
         /// with its first button so that no test hangs on it.
         /// </summary>
         public readonly List<string> LateMessages = new List<string>();
+        /// <summary>Text typed, in turn, in the input boxes that come up during the other tests.</summary>
+        public readonly Queue<string> Typed = new Queue<string>();
         private volatile bool started;
         public bool MainWindowShown;
         public int MainWindowDevices = -1;
@@ -130,6 +132,8 @@ namespace Configuratore.Tests
                 return;
             if (started)
             {
+                if (f.GetType() == typeof(Form) && Typed.Count > 0)
+                    All(f).OfType<TextBox>().First().Text = Typed.Dequeue();
                 string text = f.GetType().Name == "MessageBoxForm" ? MessageText(f) : f.GetType().FullName + " '" + f.Text + "'";
                 lock (LateMessages) LateMessages.Add(text);
                 Button first = All(f).OfType<Button>().FirstOrDefault();
@@ -373,6 +377,73 @@ namespace Configuratore.Tests
             string n, o;
             Assert.False(Update.checkVersion(out n, out o, "1.2.0.0", "1.0.0.0", fx.Root, out msg));
             Assert.NotEqual(string.Empty, msg);
+        }
+
+        private static int Run(string exe, string args)
+        {
+            using (Process p = Process.Start(new ProcessStartInfo(exe, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true }))
+            {
+                p.StandardError.ReadToEnd();
+                p.WaitForExit();
+                return p.ExitCode;
+            }
+        }
+
+        [Fact]
+        public void Overland_DB_users_are_added_listed_and_deleted_from_the_global_settings()
+        {
+            // MariaDB (Debian's mariadb-server) in a folder of its own on a free port, with the Overland schema applied.
+            string dir = Path.Combine(fx.Root, "mariadb"), sock = Path.Combine(dir, "sock");
+            int port = FreePort();
+            string opts = "--no-defaults --datadir=" + Path.Combine(dir, "data") + " --user=root --lower-case-table-names=1";
+            Assert.Equal(0, Run("mariadb-install-db", opts + " --auth-root-authentication-method=normal --skip-test-db"));
+            Process server = Process.Start(new ProcessStartInfo("/usr/sbin/mariadbd", opts + " --port=" + port + " --bind-address=127.0.0.1 --socket=" + sock) { UseShellExecute = false, RedirectStandardError = true });
+            try
+            {
+                server.BeginErrorReadLine();
+                string client = "--no-defaults --socket=" + sock + " -u root ";
+                for (int i = 0; i < 100 && Run("mariadb", client + "-e \"create database overland\"") != 0; i++)
+                    Thread.Sleep(200);
+                Assert.Equal(0, Run("mariadb", client + "-D overland -e \"source " + RepoFile("001_Configuratore/src/Schema/OverlandDB.sql") + "\""));
+
+                int before = fx.LateMessages.Count;
+                using (frmImpostazioniGlobali f = new frmImpostazioniGlobali())
+                {
+                    f.Show();
+                    TabControl tabs = (TabControl)f.Controls[0];
+                    tabs.SelectedTab = tabs.TabPages["tabPage4"];
+                    ((ComboBox)f.Controls.Find("cmbUserDB", true)[0]).SelectedItem = CSQLGlobal.TypeDB.MySql;
+                    f.Controls.Find("txtOverlandDBServer", true)[0].Text = "127.0.0.1";
+                    f.Controls.Find("txtOverlandDBPort", true)[0].Text = port.ToString();
+                    f.Controls.Find("txtOverlandDBDatabase", true)[0].Text = "overland";
+                    f.Controls.Find("txtOverlandDBUser", true)[0].Text = "root";
+                    Func<string, Button> button = n => (Button)f.Controls.Find(n, true)[0];
+                    ListView list = (ListView)f.Controls.Find("listView1", true)[0];
+                    button("btOverlandDBSet").PerformClick();
+                    foreach (string t in new[] { "mario", "pw1", "luigi", "pw2", "" })
+                        fx.Typed.Enqueue(t);
+                    for (int i = 0; i < 3; i++)
+                        button("btAddUser").PerformClick();
+                    Assert.Equal(new[] { "luigi", "mario" }, list.Items.Cast<ListViewItem>().Select(x => x.Text).ToArray());
+
+                    list.Items[0].Selected = true;
+                    button("btDelUser").PerformClick();
+                    button("btRefreshUser").PerformClick();
+                    Assert.Equal(new[] { "mario" }, list.Items.Cast<ListViewItem>().Select(x => x.Text).ToArray());
+                    button("btOverlandDBTest").PerformClick();
+                }
+                lock (fx.LateMessages)
+                {
+                    List<string> shown = fx.LateMessages.Skip(before).ToList();
+                    Assert.Contains(shown, m => m.Contains(StartFixture.Res.GetString("Il_nome_della_periferica_non_p")));
+                    Assert.Contains(shown, m => m.Contains(StartFixture.Res.GetString("Connessione_funzionante")));
+                }
+            }
+            finally
+            {
+                server.Kill();
+                server.WaitForExit();
+            }
         }
 
         [Fact]
