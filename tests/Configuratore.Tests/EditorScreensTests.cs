@@ -212,6 +212,39 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void SavedAfterLogicLabButton()
+        {
+            EditorEnv.NewDb();
+            CManager.Device d = EditorEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "RTU_LL");
+            d.flagsRTU |= 1;
+            string prj = Path.Combine(Program.path, "prj");
+            Directory.CreateDirectory(prj);
+            File.WriteAllText(Path.Combine(prj, "RTU_LL" + CUtilityDesktop.LogicLab.EXTENSION), "program");
+            d.Files[(int)CManager.FileId.LOGICLAB] = CUtilityDesktop.ZipFolderToHexLogicLab(prj, CUtilityDesktop.getRootLogicLab(), d.tag, true);
+            CManagerDB.savetoDB(ref Program.m_clsDBManager, ref d);
+            Program.usedName = new List<string>();
+            Program.usedPublicIP = new List<string>();
+            Program.usedIdRtu = new List<int>();
+            using (var f = new frmRTU { Device = d })
+            {
+                EditorEnv.Load(f, "AcqualogMonitor_Load");
+                // The first click unpacks the project and marks the editor open; the save then
+                // looks for a running LogicLab (ole32's Running Object Table) before it packs it.
+                EditorEnv.Load(f, "btLogicLab_Click");
+                Assert.Equal(2, f.logicLabProject_None_Close_Open);
+                EditorEnv.Field<TextBox>(f, "txtDescrizione").Text = "after LogicLab";
+                EditorEnv.Load(f, "salvaTuttoToolStripMenuItem_Click");
+                Assert.Equal(1, f.logicLabProject_None_Close_Open);
+            }
+            CManager.Device r = new CManager.Device(d.nTipoDevice);
+            Assert.True(CManagerDB.GetDevice(ref r, d.nID));
+            r.getAllFromDB(Program.m_clsDBManager, true);
+            Assert.Equal("after LogicLab", r.sDescrizione);
+            Assert.True(CUtilityDesktop.ZipHexToFolderLogicLab(Path.Combine(Program.path, "back"), r.Files[(int)CManager.FileId.LOGICLAB], CUtilityDesktop.getRootLogicLab(), r.tag));
+            Assert.Equal("program", File.ReadAllText(Path.Combine(Program.path, "back", "RTU_LL" + CUtilityDesktop.LogicLab.EXTENSION)));
+        }
+
+        [Fact]
         public void IoListFilteredVariableEditedAndCloned()
         {
             EditorEnv.NewDb();

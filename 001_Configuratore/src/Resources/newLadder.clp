@@ -1,0 +1,1 @@
+_/FILE-arithmetic_
