@@ -277,7 +277,9 @@ namespace Configuratore
         /// Puts the unit's VPN files in Files[1..7] (names in Device.psFileVPN). With keyFile,
         /// crtFile and caFile the client key, certificate and CA go to slots 1, 2 and 3; without
         /// them the user picks the folder that holds the files, and each file found by name is
-        /// taken. Unless silent, the slots filled are shown. The database is written by savetoDB.
+        /// taken. Unless silent, the slots filled are shown. Each slot filled is also written to
+        /// DEVICE_FILE (as eliminaFileVpn deletes there), since frmRTU.salvaTutto reloads slots 1 to 7
+        /// from the database before savetoDB.
         /// </summary>
         public static bool importaFileVpn(ref CSQLGlobal m_clsDBManager, CManager.Device dev, bool silent = false, string keyFile = null, string crtFile = null, string caFile = null)
         {
@@ -311,6 +313,11 @@ namespace Configuratore
                     if (string.IsNullOrEmpty(sources[i]) || !File.Exists(sources[i]))
                         continue;
                     dev.Files[i] = CUtility.FileToHexString(sources[i]);
+                    if (dev.nID > 0)
+                    {
+                        CManager.singleFileDeleteOnDB(ref m_clsDBManager, dev.nID, (CManager.FileId)i);
+                        CManager.FileInsertOnDBHex(ref m_clsDBManager, dev.nID, i, dev.Files[i]);
+                    }
                     imported.Add(CManager.Device.psFileVPN[i] + " <- " + sources[i]);
                 }
                 if (!silent)

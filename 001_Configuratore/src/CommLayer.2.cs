@@ -150,7 +150,7 @@ namespace Configuratore
 		}
 
 		/// <summary>Percorso della porta: la variabile d'ambiente con il nome della porta (es. COM3=/dev/pts/4), se c'è, altrimenti il nome.</summary>
-		protected static string portPath(string ComName)
+		internal static string portPath(string ComName)
 		{
 			string path = Environment.GetEnvironmentVariable(ComName);
 			return string.IsNullOrEmpty(path) ? ComName : path;

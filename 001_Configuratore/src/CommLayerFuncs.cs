@@ -1085,8 +1085,8 @@ namespace Configuratore
                 string response, bigResponse;
                 long tEnd;
                 // The port settings are fixed at 8 data bits, no parity and one stop bit; only the
-                // name and baud rate vary.
-                using (SerialPort comPort = new SerialPort(comName, baudRate, Parity.None, 8, StopBits.One))
+                // name and baud rate vary. The name maps to a path as CommLayerSimple's ports do.
+                using (SerialPort comPort = new SerialPort(CommLayerSimple.portPath(comName), baudRate, Parity.None, 8, StopBits.One))
                 {
                     try
                     {
@@ -1231,9 +1231,9 @@ namespace Configuratore
                                    string sParam4, string sParam5,
                                    byte[] pdu, ref string psFrame)
         {
-            // Fills pdu with header characters and returns the total character count, or 0 when
-            // there is nothing to send. The 140-byte payload is built in bmsg and rendered as hex
-            // into psFrame.
+            // Fills pdu with header and payload characters and returns the total character count,
+            // or 0 when there is nothing to send. The 140-byte payload is built in bmsg and rendered
+            // as hex into psFrame and into pdu.
             string sPhone = sPhoneNumber;
             // Phone digits are packed in pairs, so an odd count is padded with F: "12345" becomes
             // "12345F".
@@ -1541,8 +1541,9 @@ namespace Configuratore
                     return 0;
             }
             // psFrame receives the payload as uppercase hex, two characters per byte: 280
-            // characters for 140 bytes.
+            // characters for 140 bytes, copied into pdu after the two length characters.
             BuildBinStr(bmsg, 140, ref psFrame);
+            Encoding.ASCII.GetBytes(psFrame, 0, psFrame.Length, pdu, pduOffset + 2);
             // Total length is pduOffset, plus 2 length characters, plus 280 payload characters,
             // which is 310 for a 12-digit number. sendPduSms sends exactly this many bytes of pdu.
             return (ushort)(282 + pduOffset);

@@ -222,7 +222,7 @@ public static class InputBox
             lblText[i].AutoSize = false;
             txtValue[i].UseSystemPasswordChar = password[i];
 
-            lblText[i].SetBounds(stdoffset, offset, width * 2, 13);
+            lblText[i].SetBounds(stdoffset, offset, width * 2, 20);
             txtValue[i].SetBounds(stdoffset * 2 + width * 2, offset, width, 20);
 
 

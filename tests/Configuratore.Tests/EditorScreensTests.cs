@@ -468,6 +468,30 @@ namespace Configuratore.Tests
                 f.elimina(a);
             Assert.Empty(EditorEnv.SaveAndReopen(r).attachmentsList);
         }
+        [Fact]
+        public void VpnFilesImportedAreKeptThroughTheEditorsSave()
+        {
+            EditorEnv.NewDb();
+            CManager.Device d = EditorEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "RTU_VPN");
+            string[] files = new[] { "client.key", "client.crt", "ca.crt" }.Select(n => Path.Combine(Program.path, n)).ToArray();
+            foreach (string f in files)
+                File.WriteAllText(f, "-----" + Path.GetFileName(f) + "-----");
+            Program.usedName = new List<string>();
+            Program.usedPublicIP = new List<string>();
+            Program.usedIdRtu = new List<int>();
+            using (var f = new frmRTU())
+            {
+                f.Device = d;
+                EditorEnv.Load(f, "AcqualogMonitor_Load");
+                Assert.True(CUtilityDesktop.importaFileVpn(ref Program.m_clsDBManager, f.Device, true, files[0], files[1], files[2]));
+                Assert.True((bool)EditorEnv.Call(f, "salvaTutto", false, true));
+            }
+            CManager.Device r = new CManager.Device(d.nTipoDevice);
+            Assert.True(CManagerDB.GetDevice(ref r, d.nID));
+            r.getAllFromDB(Program.m_clsDBManager, true);
+            for (int i = 1; i <= 3; i++)
+                Assert.Equal(CUtility.FileToHexString(files[i - 1]), r.Files[i]);
+        }
             [Fact]
         public void FramesCreatedFromTagSheet()
         {

@@ -376,18 +376,26 @@ namespace Configuratore.Tests
                 Program.gblSet.Dispositivi = -1;
                 using (ProjectScreensHost modem = ProjectScreensHost.Modem(ProjectScreensEnv.Root))
                 {
-                    ProjectScreensEnv.AddDevice("FIELD1", CManager.Device_Tipo.idCommerciale.G_LOG);
-                    Program.gblSet.sCOMMPORT = modem.Port;
+                    // Two units with their SIM numbers, as the editor saves them; the modem port is a COM name
+                    // that the environment maps to the stand-in's pty.
+                    foreach (string[] u in new[] { new[] { "FIELD1", "3331234567" }, new[] { "FIELD2", "3337654321" } })
+                    {
+                        ProjectScreensEnv.AddDevice(u[0], CManager.Device_Tipo.idCommerciale.G_LOG);
+                        CManager.Device d = CManagerDB.GetDevice(ProjectScreensEnv.Devices().Single(x => x.tag == u[0]).nID);
+                        d.psNumTelefono = u[1];
+                        CManagerDB.savetoDB(ref Program.m_clsDBManager, ref d);
+                    }
+                    Environment.SetEnvironmentVariable("COM9", modem.Port);
+                    Program.gblSet.sCOMMPORT = "COM9";
                     frmJobsList f = new frmJobsList();
                     ProjectScreensEnv.Call(f, "JobsList_Load", f, EventArgs.Empty);
-                    ListView units = ProjectScreensEnv.Get<ListView>(f, "listView1");
-                    units.Items.Cast<ListViewItem>().Single(i => i.Text == "FIELD1").Checked = true;
+                    foreach (ListViewItem i in ProjectScreensEnv.Get<ListView>(f, "listView1").Items)
+                        i.Checked = true;
                     ProjectScreensEnv.Get<RadioButton>(f, "optRECV").Checked = true;
-                    // Wake-up SMS: yes; one window for all units: yes; then the SMS dialog: an
-                    // inbound GPRS command to 127.0.0.1:5000, sent to the unit's number.
+                    // Wake-up SMS: yes; one window for all units: yes; then the SMS dialog of the first unit: an
+                    // inbound GPRS command to 127.0.0.1:5000; the second unit gets the same command without a dialog.
                     ui.Then(DialogResult.Yes).Then(DialogResult.Yes).Then(form =>
                     {
-                        ProjectScreensEnv.Get<TextBox>(form, "txtNumero").Text = "3331234567";
                         ProjectScreensEnv.Get<ComboBox>(form, "cmbCommand").SelectedItem = SmsTool.TypeCommand.INBOUNDGPRS;
                         TextBox[] p = ProjectScreensEnv.Get<TextBox[]>(form, "txtParam");
                         p[0].Text = "127.0.0.1"; p[1].Text = "5000"; p[2].Text = "3";
@@ -396,15 +404,19 @@ namespace Configuratore.Tests
                     int shown = ui.Shown.Count;
                     ProjectScreensEnv.Call(f, "btnAdd_Click", f, EventArgs.Empty);
                     Assert.Equal(shown + 3, ui.Shown.Count);
-                    string[] sms = File.ReadAllLines(modem.SmsLog);
-                    Assert.Single(sms);
-                    // SMS-SUBMIT to a 10-digit number, its digits in swapped nibbles.
-                    Assert.Contains("0011000A813313325476", sms[0]);
+                    // SMS-SUBMIT to a 10-digit number (digits in swapped nibbles), then 140 bytes (8C): command 21,
+                    // all units (FFFF), 03, the address in swapped halves, the port, 3 at byte 20.
+                    string payload = "8C2100FFFF03007F01001388" + string.Concat(Enumerable.Repeat("00", 9)) + "03" + string.Concat(Enumerable.Repeat("00", 119));
+                    Assert.Equal(new[] { "153\t0011000A81331332547600F4B0" + payload, "153\t0011000A81337356341200F4B0" + payload },
+                        File.ReadAllLines(modem.SmsLog).OrderBy(l => l).ToArray());
                 }
                 CSQLGlobalDataReader dr = Program.m_clsDBManager.Query("SELECT STATO, TIPO FROM SERVER_JOBS", -1);
-                Assert.True(dr.Read());
-                Assert.Equal((int)Server_Job.STATO.NEW, CSQLGlobalDataReader.CReader.Int32(dr, "STATO"));
-                Assert.Equal((int)CommandCFG.VERSO.RECV, CSQLGlobalDataReader.CReader.Int32(dr, "TIPO"));
+                for (int n = 0; n < 2; n++)
+                {
+                    Assert.True(dr.Read());
+                    Assert.Equal((int)Server_Job.STATO.NEW, CSQLGlobalDataReader.CReader.Int32(dr, "STATO"));
+                    Assert.Equal((int)CommandCFG.VERSO.RECV, CSQLGlobalDataReader.CReader.Int32(dr, "TIPO"));
+                }
                 Assert.False(dr.Read());
                 dr.Close();
                 Assert.Contains("SmsLog", string.Join(",", Directory.GetFiles(Program.pathConfig)));
