@@ -291,7 +291,7 @@ namespace Configuratore
                 tipoNodo = nodeType;
                 // Network node: listView1, listView2 and listView3 receive every device, frame and
                 // variable of this network, and the first tab is shown.
-                if (nodeType == nodeType.ETH)
+                if (nodeType == nodeType.EXTRET)
                 {
                     showAllsubVars((CReteExt)treeView1.SelectedNode.Tag);
 
@@ -398,7 +398,7 @@ namespace Configuratore
 
                         if (treeView1.SelectedNode.Nodes.Count > 0)
                         {
-                            if (getNodeType(treeView1.SelectedNode.Nodes[0].Name) == nodeType.ETH)
+                            if (getNodeType(treeView1.SelectedNode.Nodes[0].Name) == nodeType.EXTRET)
                             {
                                 showAllsubVars((CReteExt)treeView1.SelectedNode.Nodes[0].Tag);
                             }

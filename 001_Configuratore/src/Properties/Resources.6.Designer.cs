@@ -1060,7 +1060,7 @@ namespace Configuratore.Properties {
         }
         
         /// <summary>
-        ///   Cerca una stringa localizzata simile a Vuoi inserire un container nel file HMI?.
+        ///   Cerca una stringa localizzata simile a Vuoi inserire un Contatore?.
         /// </summary>
         public static string Vuoi_inserire_un_Contatore {
             get {

@@ -819,7 +819,7 @@ namespace Configuratore.ml_resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Esci.
+        ///   Looks up a localized string similar to Cerca.
         /// </summary>
         public static string button1_Text {
             get {
