@@ -23,12 +23,14 @@ namespace Configuratore
 			bool bPublic;
 			string ssAdd = LocalPublic(out bPublic, ref LBDevice);
 			if (!string.IsNullOrEmpty(ssAdd))
-			{
-				string url = "http://" + ssAdd + (bPublic ? ":" + ((CManager.Device)(LBDevice.SelectedItems[0].Tag)).pnPublicHTTP.ToString() : "");
-				// Mono's shell execute looks up xdg-open for a URL but never starts it: start it here.
-				try { Process.Start(url); }
-				catch (System.ComponentModel.Win32Exception) { Process.Start("xdg-open", url); }
-			}
+				openUrl("http://" + ssAdd + (bPublic ? ":" + ((CManager.Device)(LBDevice.SelectedItems[0].Tag)).pnPublicHTTP.ToString() : ""));
+		}
+
+		/// <summary>Opens url in the browser. Mono's shell execute looks up xdg-open for a URL but never starts it: then it is started here.</summary>
+		public static void openUrl(string url)
+		{
+			try { Process.Start(url); }
+			catch (System.ComponentModel.Win32Exception) { Process.Start("xdg-open", url); }
 		}
 
 		public static void btwinscp_Click(ref System.Windows.Forms.ListView LBDevice)

@@ -1028,10 +1028,7 @@ namespace Configuratore
             var text = LocalPublic(out var flag);
             if (!string.IsNullOrEmpty(text))
             {
-                var url = "http://" + text + (flag ? ":" + Device.pnPublicHTTP : "");
-                // Mono's shell execute looks up xdg-open for a URL but never starts it: start it here.
-                try { Process.Start(url); }
-                catch (System.ComponentModel.Win32Exception) { Process.Start("xdg-open", url); }
+                CUtilityDesktop.openUrl("http://" + text + (flag ? ":" + Device.pnPublicHTTP : ""));
             }
         }
 

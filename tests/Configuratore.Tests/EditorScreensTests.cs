@@ -36,6 +36,12 @@ namespace Configuratore.Tests
         public static CManager.Device SaveAndReopen(CManager.Device d)
         {
             CManagerDB.savetoDB(ref Program.m_clsDBManager, ref d);
+            return Reopen(d);
+        }
+
+        /// <summary>Reads the device back the way frmRTU loads it (CaricaDatiDB), as the last save left it.</summary>
+        public static CManager.Device Reopen(CManager.Device d)
+        {
             CManager.Device r = new CManager.Device(d.nTipoDevice);
             Assert.True(CManagerDB.GetDevice(ref r, d.nID));
             r.getAllFromDB(Program.m_clsDBManager, true);
@@ -236,9 +242,7 @@ namespace Configuratore.Tests
                 EditorEnv.Load(f, "salvaTuttoToolStripMenuItem_Click");
                 Assert.Equal(1, f.logicLabProject_None_Close_Open);
             }
-            CManager.Device r = new CManager.Device(d.nTipoDevice);
-            Assert.True(CManagerDB.GetDevice(ref r, d.nID));
-            r.getAllFromDB(Program.m_clsDBManager, true);
+            CManager.Device r = EditorEnv.Reopen(d);
             Assert.Equal("after LogicLab", r.sDescrizione);
             Assert.True(CUtilityDesktop.ZipHexToFolderLogicLab(Path.Combine(Program.path, "back"), r.Files[(int)CManager.FileId.LOGICLAB], CUtilityDesktop.getRootLogicLab(), r.tag));
             Assert.Equal("program", File.ReadAllText(Path.Combine(Program.path, "back", "RTU_LL" + CUtilityDesktop.LogicLab.EXTENSION)));
@@ -519,9 +523,7 @@ namespace Configuratore.Tests
                 Assert.True(CUtilityDesktop.importaFileVpn(ref Program.m_clsDBManager, f.Device, true, files[0], files[1], files[2]));
                 Assert.True((bool)EditorEnv.Call(f, "salvaTutto", false, true));
             }
-            CManager.Device r = new CManager.Device(d.nTipoDevice);
-            Assert.True(CManagerDB.GetDevice(ref r, d.nID));
-            r.getAllFromDB(Program.m_clsDBManager, true);
+            CManager.Device r = EditorEnv.Reopen(d);
             for (int i = 1; i <= 3; i++)
                 Assert.Equal(CUtility.FileToHexString(files[i - 1]), r.Files[i]);
         }
