@@ -45,6 +45,8 @@ namespace Configuratore
 		public CommQuality lastComm = CommQuality.SUCCESS;
 		/// <summary>Porta seriale.</summary>
 		protected System.IO.Ports.SerialPort m_serialPort;
+		/// <summary>Nome con cui la porta seriale è stata aperta (es. COM3), anche quando portPath la apre su un altro percorso.</summary>
+		protected string m_comName;
 		/// <summary>Socket utilizzato per le comunicazioni tcp/ip.</summary>
 		protected System.Net.Sockets.Socket m_Socket;
 		/// <summary>Socket che viene messo in ascolto per una connessione in ingresso.</summary>
@@ -119,6 +121,7 @@ namespace Configuratore
 			try
 			{
 				m_serialPort = new System.IO.Ports.SerialPort(portPath(ComName));
+				m_comName = ComName;
 				m_serialPort.BaudRate = BaudRate;
 				if (Parity.ToUpper().Equals("EVEN"))
 					m_serialPort.Parity = System.IO.Ports.Parity.Even;
@@ -159,7 +162,7 @@ namespace Configuratore
 		public string getSerialPort()
 		{
 			if (m_serialPort != null)
-				return m_serialPort.PortName;
+				return m_comName;
 			else
 				return string.Empty;
 		}

@@ -368,6 +368,31 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void The_gsm_listener_confirmed_on_a_com_port_is_kept_when_the_job_list_closes()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                ProjectScreensEnv.NewDb("gsm");
+                using (ProjectScreensHost modem = ProjectScreensHost.Modem(ProjectScreensEnv.Root))
+                {
+                    Environment.SetEnvironmentVariable("COM8", modem.Port);
+                    frmJobsList f = new frmJobsList();
+                    ProjectScreensEnv.Call(f, "JobsList_Load", f, EventArgs.Empty);
+                    ProjectScreensEnv.Get<CheckBox>(f, "chkGSM").Checked = true;
+                    ProjectScreensEnv.Get<TextBox>(f, "txtModem").Text = "COM8";
+                    ProjectScreensEnv.Call(f, "btConferma_Click", f, EventArgs.Empty);
+                    CTLogLayer listener = Configurator.cTlogListener;
+                    Assert.Equal("COM8", listener.getSerialPort());
+                    ui.Then(DialogResult.Yes);
+                    ProjectScreensEnv.Call(f, "frmJobsList_FormClosing", f, new FormClosingEventArgs(CloseReason.UserClosing, false));
+                    Assert.Same(listener, Configurator.cTlogListener);
+                    listener.closeAll();
+                    Configurator.cTlogListener = null;
+                }
+            });
+        }
+
+        [Fact]
         public void A_read_job_is_queued_and_its_sms_sent_to_the_modem()
         {
             ProjectScreensEnv.Sta(ui =>
