@@ -52,6 +52,11 @@ namespace Configuratore
         /// Worker of the incoming-call TLOG session on cTlogListener; null when none is running.
         /// </summary>
         private BackgroundWorker bwTlog;
+        /// <summary>
+        /// Worker of the re-scan pass (Program.rac); null when none is running. racNext is when the next may start.
+        /// </summary>
+        private BackgroundWorker bwRac;
+        private DateTime racNext;
 
         public Configurator()
         {
@@ -424,6 +429,7 @@ namespace Configuratore
         private void tmrServer_Tick(object sender, EventArgs e)
         {
             ServeListeners();
+            ServeRac();
             lblServer.Text = (cModbusListener != null || cTlogListener != null) ? Properties.Resources.Funzionalità_Server_attiva : Properties.Resources.Funzionalità_Server_inattiva;
         }
 
@@ -453,6 +459,21 @@ namespace Configuratore
                 new CommandCFGTlog(ref Program.m_clsDBManager, ref Program.m_SuperVisor, Properties.Settings.Default.has_SuperVisor, ref bwTlog, ref tl);
                 bwTlog.RunWorkerCompleted += (s, ev) => { bwTlog = null; };
                 bwTlog.RunWorkerAsync();
+            }
+        }
+
+        /// <summary>
+        /// While the re-scan is enabled (Job > RAC), runs a pass of Program.rac on its own worker, the next one
+        /// a minute after each ends.
+        /// </summary>
+        public void ServeRac()
+        {
+            if (Program.rac.bAbilita && bwRac == null && DateTime.Now >= racNext)
+            {
+                bwRac = new BackgroundWorker();
+                bwRac.DoWork += Program.rac.rac_DoWork;
+                bwRac.RunWorkerCompleted += (s, ev) => { bwRac = null; racNext = DateTime.Now.AddMinutes(1); };
+                bwRac.RunWorkerAsync();
             }
         }
 

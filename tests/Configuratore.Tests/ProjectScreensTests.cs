@@ -368,6 +368,30 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void An_enabled_rescan_finds_the_rtu_of_its_range_and_asks_no_excluded_address()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                ProjectScreensEnv.NewDb("rescan");
+                TcpListener excluded = new TcpListener(IPAddress.Parse("127.0.0.2"), RAC.PORT);
+                excluded.Start();
+                using (StandIn rtu = StandIn.Python("RtuStandIn/rtu_standin.py", "--tcp " + RAC.PORT + " --address 12 --name WELL12 --password " + Program.gblSet.lev3passwordDefault))
+                using (Configurator main = new Configurator())
+                {
+                    Program.rac.bAbilita = true;
+                    Program.rac.lstIpPoll.Add("127.0.0.1-127.0.0.2");
+                    Program.rac.lstIpExc.Add("127.0.0.2-127.0.0.2");
+                    main.ServeRac();
+                    for (int i = 0; i < 300 && !Program.rac.other.Contains("WELL12;"); i++) { Application.DoEvents(); Thread.Sleep(100); }
+                }
+                Assert.False(excluded.Pending());
+                excluded.Stop();
+                Assert.Contains("127.0.0.1|12|WELL12;", Program.rac.other);
+                Assert.Contains("RAC: RTU 12 WELL12 at 127.0.0.1", File.ReadAllText(Program.pathConfig + "RAC.log"));
+            });
+        }
+
+        [Fact]
         public void The_gsm_listener_confirmed_on_a_com_port_is_kept_when_the_job_list_closes()
         {
             ProjectScreensEnv.Sta(ui =>
