@@ -12,6 +12,9 @@
 //   ALTER TABLE t ADD CONSTRAINT c PRIMARY KEY (cols) -> CREATE UNIQUE INDEX c ON t (cols)
 //   ALTER TABLE t ADD [COLUMN] a ..., b ...           -> one ALTER TABLE t ADD COLUMN per column
 //   DELETE t WHERE ...               -> DELETE FROM t WHERE ...
+//   nvarchar/nchar/ntext column without COLLATE (CREATE/ALTER TABLE) -> the same with COLLATE NOCASE
+// NOCASE is SqlCeText on these connections: text compares ignoring case and trailing blanks, as in
+// SQL Server Compact ('A ' = 'a'), on the template's columns and on the tables the program creates.
 // [bracketed] names, nvarchar/ntext/image/bit/datetime types and DEFAULT (v) are SQLite syntax already.
 using System.Collections.Generic;
 using System.IO;
@@ -118,6 +121,7 @@ namespace System.Data.SqlServerCe
 
         private static IEnumerable<List<Tok>> Statement(List<Tok> t)
         {
+            t = CollateText(t);
             List<int> s = SigIndexes(t);
             if (s.Count >= 4 && t[s[0]].Is("ALTER") && t[s[1]].Is("TABLE"))
             {
@@ -156,6 +160,30 @@ namespace System.Data.SqlServerCe
                 yield break;
             }
             yield return t;
+        }
+
+        private static readonly string[] TextTypes = { "nvarchar", "nchar", "ntext" };
+
+        /// <summary>In CREATE TABLE and ALTER TABLE, a text column without COLLATE gets COLLATE NOCASE.</summary>
+        private static List<Tok> CollateText(List<Tok> t)
+        {
+            List<int> s = SigIndexes(t);
+            if (s.Count < 2 || !(t[s[0]].Is("CREATE") || t[s[0]].Is("ALTER")) || !t[s[1]].Is("TABLE"))
+                return t;
+            List<Tok> r = new List<Tok>(t);
+            for (int i = r.Count - 1; i >= 0; i--)
+            {
+                int p = PrevSig(r, i);
+                if ((r[i].Kind != K.Word && r[i].Kind != K.Name) || Array.IndexOf(TextTypes, Bare(r[i].Text).ToLowerInvariant()) < 0
+                    || p < 0 || (r[p].Kind != K.Word && r[p].Kind != K.Name) || r[p].Is("TABLE") || r[p].Is("ADD") || r[p].Is("COLUMN"))
+                    continue;
+                int end = i, n = NextSig(r, i);
+                if (n >= 0 && r[n].IsP("(") && (end = Matching(r, n)) >= 0)
+                    n = NextSig(r, end);
+                if (end >= 0 && (n < 0 || !r[n].Is("COLLATE")))
+                    r.InsertRange(end + 1, Parse(" COLLATE NOCASE"));
+            }
+            return r;
         }
 
         // ---- tokens ----
@@ -287,6 +315,12 @@ namespace System.Data.SqlServerCe
             return -1;
         }
 
+        private static int PrevSig(List<Tok> t, int i)
+        {
+            for (int j = i - 1; j >= 0; j--) if (t[j].Sig) return j;
+            return -1;
+        }
+
         private static int Matching(List<Tok> t, int open)
         {
             int depth = 0;
@@ -320,6 +354,21 @@ namespace System.Data.SqlServerCe
             if (name.Length >= 2 && (name[0] == '[' || name[0] == '"' || name[0] == '`'))
                 return name.Substring(1, name.Length - 2);
             return name;
+        }
+    }
+
+    /// <summary>
+    /// SQL Server Compact's text comparison (its default collation ignores case and trailing blanks), as
+    /// SQLite's NOCASE: Mono.Data.Sqlite finds this class in the loaded assemblies that reference it and
+    /// binds it to every connection it opens, replacing the built-in NOCASE. Apart from trailing blanks,
+    /// ASCII text orders as with the built-in (folded to lower case).
+    /// </summary>
+    [SqliteFunction(Name = "NOCASE", FuncType = FunctionType.Collation)]
+    internal sealed class SqlCeText : SqliteFunction
+    {
+        public override int Compare(string x, string y)
+        {
+            return string.CompareOrdinal(x.TrimEnd(' ').ToLowerInvariant(), y.TrimEnd(' ').ToLowerInvariant());
         }
     }
 }

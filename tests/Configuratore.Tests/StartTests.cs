@@ -300,9 +300,11 @@ namespace Configuratore.Tests
                 f.Controls.Find("txtserver_smtp_host", true)[0].Text = "127.0.0.1";
                 f.Controls.Find("txtKnock2", true)[0].Text = "4321";
                 ((CheckBox)f.Controls.Find("chkKnock", true)[0]).Checked = true;
+                f.Controls.Find("txtOverlandDBPort", true)[0].Text = "3307";
                 f.SaveSettings();
             }
             GBLSettings g = (GBLSettings)StartFixture.Get("gblSet");
+            g.omnia.OverlandDBsetting.PORT = 0;
             g.sCOMMPORT = "";
             g.server_smtp_host = "";
             g.knockPort2 = 0;
@@ -314,6 +316,8 @@ namespace Configuratore.Tests
             Assert.Equal("127.0.0.1", g.server_smtp_host);
             Assert.Equal(4321, g.knockPort2);
             Assert.True(g.knockEnable);
+            // read as "omnia_OverlandDBsetting_PORT " and saved without the blank: one row, as SQL Server Compact compares
+            Assert.Equal(3307, g.omnia.OverlandDBsetting.PORT);
             NoMessagesSince(before);
         }
 
