@@ -5,9 +5,10 @@ other end, mapped to a COM name by an environment variable such as COM3=/tmp/tty
 Commands: AT, ATE/ATV/&D/Q/S settings, AT+CLIP, AT+CFUN, AT+CREG? (registered: +CREG: 0,1), ATH, +++ (escape
 to command mode), AT+CMGF=1 (text SMS), AT+CMGS=<number> then the text ended by Ctrl-Z (the SMS is appended to
 --sms-log as "number<TAB>text"), ATDT<number> (CONNECT, then the line is bridged to --dial HOST:PORT, e.g. an RTU
-stand-in; without --dial it answers NO CARRIER). --ring-after N sends RING and CONNECT after N seconds and
-bridges the line to --dial, like an RTU calling in. Under Mono, System.IO.Ports needs the pty shim to open a pty:
-LD_PRELOAD=stubs/PtyShim/libptyshim.so.
+stand-in's --rtu-tcp port, which answers the Modbus RTU framing the configurator sends over a data call; without
+--dial it answers NO CARRIER; each dial is appended to --sms-log as "number<TAB>data call: CONNECT 9600").
+--ring-after N sends RING and CONNECT after N seconds and bridges the line to --dial, like an RTU calling in.
+Under Mono, System.IO.Ports needs the pty shim to open a pty: LD_PRELOAD=stubs/PtyShim/libptyshim.so.
 """
 import argparse, os, socket, sys, threading, time
 
@@ -52,18 +53,24 @@ class Modem:
             self.out("\r\nERROR\r\n")
 
     def dial(self, number):
-        if not self.args.dial:
-            self.out("\r\nNO CARRIER\r\n")
-            return
-        h, p = self.args.dial.rsplit(":", 1)
+        answer = self.connect()
+        with open(self.args.sms_log, "a") as f:
+            f.write("%s\tdata call: %s\n" % (number, answer))
+
+    def connect(self):
+        """Bridges the line to --dial; returns the answer given, CONNECT 9600 or NO CARRIER."""
         try:
+            if not self.args.dial:
+                raise OSError("no --dial")
+            h, p = self.args.dial.rsplit(":", 1)
             s = socket.create_connection((h, int(p)))
         except OSError:
             self.out("\r\nNO CARRIER\r\n")
-            return
+            return "NO CARRIER"
         self.online = s
         self.out("\r\nCONNECT 9600\r\n")
         threading.Thread(target=self.pump, args=(s,), daemon=True).start()
+        return "CONNECT 9600"
 
     def pump(self, s):
         try:
@@ -133,7 +140,7 @@ class Modem:
 def main():
     ap = argparse.ArgumentParser(description=__doc__.split("\n")[0])
     ap.add_argument("--serial", required=True, help="serial device (one end of a socat pty pair)")
-    ap.add_argument("--sms-log", default="sms.log", help="file the sent SMS are appended to")
+    ap.add_argument("--sms-log", default="sms.log", help="file the sent SMS and the numbers dialled are appended to")
     ap.add_argument("--dial", help="HOST:PORT a data call is bridged to")
     ap.add_argument("--ring-after", type=float, help="seconds after which a call comes in (bridged to --dial)")
     args = ap.parse_args()
@@ -150,7 +157,7 @@ def main():
             time.sleep(args.ring_after)
             m.out("\r\nRING\r\n")
             time.sleep(1)
-            m.dial("incoming")
+            m.connect()
         threading.Thread(target=ring, daemon=True).start()
     m.run()
 

@@ -2,8 +2,9 @@
 """Stand-in for a Modbus RTU (the field units the configurator writes, reads and polls).
 
 It answers Modbus TCP on 127.0.0.1 (--tcp PORT), Modbus RTU framing on a serial device such as one end of a
-socat pty pair (--serial PATH), or calls the configurator's TCP listener and then answers on that connection
-(--call HOST:PORT), like an RTU calling in. It holds the register map of AddrSM.cs:
+socat pty pair (--serial PATH) or on a TCP port as on a serial line (--rtu-tcp PORT: the far end of a modem
+stand-in's data call, modem_standin.py --dial 127.0.0.1:PORT), or calls the configurator's TCP listener and then
+answers on that connection (--call HOST:PORT), like an RTU calling in. It holds the register map of AddrSM.cs:
   HR 65007  write 8 registers: access password (a wrong one gets exception 3); read: RTU address
   IR 65008  communication version text       HR 65200  RTU name (10 registers)
   HR 65010  serial number (5 registers)      HR/IR 65001 clock
@@ -314,19 +315,15 @@ def rtu_request_len(buf):
     return 8
 
 
-def serve_serial(unit, path):
-    import termios, tty
-    fd = os.open(path, os.O_RDWR | os.O_NOCTTY)
-    try:
-        tty.setraw(fd)
-    except termios.error:
-        pass
-    print("rtu_standin: Modbus RTU on %s" % path, flush=True)
+def serve_rtu(unit, read, write):
+    """Answers Modbus RTU frames read from a serial line (or a data call) until read returns None."""
     session = {"auth": False}
     buf = b""
     last = time.time()
     while True:
-        chunk = os.read(fd, 4096)
+        chunk = read()
+        if chunk is None:
+            return
         if not chunk:
             time.sleep(0.01)
             continue
@@ -343,7 +340,31 @@ def serve_serial(unit, path):
                 buf = b""
                 break
             ans = bytes([frame[0]]) + unit.handle(session, frame[1:-2])
-            os.write(fd, ans + struct.pack("<H", crc16(ans)))
+            write(ans + struct.pack("<H", crc16(ans)))
+
+
+def serve_serial(unit, path):
+    import termios, tty
+    fd = os.open(path, os.O_RDWR | os.O_NOCTTY)
+    try:
+        tty.setraw(fd)
+    except termios.error:
+        pass
+    print("rtu_standin: Modbus RTU on %s" % path, flush=True)
+    serve_rtu(unit, lambda: os.read(fd, 4096), lambda b: os.write(fd, b))
+
+
+def serve_rtu_tcp(unit, port):
+    """Modbus RTU framing on a TCP port: each connection is a serial line, e.g. a modem's data call."""
+    srv = socket.socket(socket.AF_INET, socket.SOCK_STREAM)
+    srv.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
+    srv.bind(("127.0.0.1", port))
+    srv.listen(8)
+    print("rtu_standin: Modbus RTU framing on 127.0.0.1:%d" % srv.getsockname()[1], flush=True)
+    while True:
+        conn, _ = srv.accept()
+        threading.Thread(target=serve_rtu, daemon=True,
+                         args=(unit, lambda c=conn: c.recv(4096) or None, conn.sendall)).start()
 
 
 def call(unit, host, port):
@@ -356,6 +377,8 @@ def main():
     ap = argparse.ArgumentParser(description=__doc__.split("\n")[0])
     ap.add_argument("--tcp", type=int, help="Modbus TCP port on 127.0.0.1 (0: any free port)")
     ap.add_argument("--serial", help="serial device for Modbus RTU framing (a pty of socat)")
+    ap.add_argument("--rtu-tcp", type=int, help="Modbus RTU framing on this TCP port of 127.0.0.1, as a serial line"
+                    " (0: any free port); a modem stand-in's --dial reaches it")
     ap.add_argument("--call", help="HOST:PORT of the configurator's listener to call")
     ap.add_argument("--password", default="", help="access password (default empty)")
     ap.add_argument("--address", type=int, default=1, help="RTU address")
@@ -374,11 +397,13 @@ def main():
         threads.append(threading.Thread(target=serve_tcp, args=(unit, args.tcp), daemon=True))
     if args.serial:
         threads.append(threading.Thread(target=serve_serial, args=(unit, args.serial), daemon=True))
+    if args.rtu_tcp is not None:
+        threads.append(threading.Thread(target=serve_rtu_tcp, args=(unit, args.rtu_tcp), daemon=True))
     if args.call:
         h, p = args.call.rsplit(":", 1)
         threads.append(threading.Thread(target=call, args=(unit, h, int(p)), daemon=True))
     if not threads:
-        ap.error("give --tcp, --serial or --call")
+        ap.error("give --tcp, --serial, --rtu-tcp or --call")
     for t in threads:
         t.start()
     try:

@@ -327,6 +327,34 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void A_configuration_is_written_and_read_back_over_a_data_call_of_the_modem_stand_in()
+        {
+            SessionEnv.Sta(() =>
+            {
+                SessionEnv.NewDb();
+                int port = SessionEnv.FreePort();
+                string log = SessionEnv.Root + "modem.log";
+                using (PtyPair pty = new PtyPair(SessionEnv.Root))
+                using (StandIn.Python("RtuStandIn/rtu_standin.py", "--rtu-tcp " + port + " --version \"2024-01-01 AG\" --state " + SessionEnv.Root + "rtu.json"))
+                using (StandIn.Python("ModemStandIn/modem_standin.py", "--serial " + pty.DeviceSide + " --sms-log " + log + " --dial 127.0.0.1:" + port))
+                {
+                    Environment.SetEnvironmentVariable("COM6", pty.ProgramSide);
+                    CManager.Device d = SessionEnv.NewDevice(CManager.Device_Tipo.idCommerciale.G_LOG, "PUMP_GSM", 23);
+                    CManager.Device read = WriteAndRead(d, f =>
+                    {
+                        Ctl<RadioButton>(f, "rdbModem").Checked = true;
+                        Ctl<TextBox>(f, "txtModem").Text = "COM6";
+                        Ctl<TextBox>(f, "txtTel").Text = "+390000023";
+                    });
+                    Assert.Equal(new[] { "+390000023\tdata call: CONNECT 9600", "+390000023\tdata call: CONNECT 9600" }, File.ReadAllLines(log));
+                    byte[] rtuBlock = CUtility.StringHexToByteArray(Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(SessionEnv.Root + "rtu.json"))["blocks"]["1"].ToString());
+                    Assert.Equal(23, BitConverter.ToUInt16(rtuBlock, 0));
+                    Assert.Equal(23, read.nIdRtuAddr);
+                }
+            });
+        }
+
+        [Fact]
         public void A_configuration_is_written_to_the_TLOG_stand_in_and_read_back()
         {
             SessionEnv.Sta(() =>
