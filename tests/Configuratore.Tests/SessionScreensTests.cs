@@ -1,12 +1,12 @@
 // Device session screens: frmSendData writes a configuration to the device stand-ins and reads it
-// back (Modbus over TCP and over a pty, TLOG over a pty), frmWinAquaLog polls the Modbus stand-in
+// back (Modbus over TCP, over a pty and over a modem's data call, TLOG over a pty), frmWinAquaLog polls the Modbus stand-in
 // and writes a parameter it reads back, history stored in DATI_STORICI shows in frmGrafici (which
 // saves a comment on a sample), and a serial port name the code refuses is refused with its own
 // message. The write/read tests open the device in frmRTU as the main window does and use its
 // connection menu, which shows frmSendData; the other forms are shown modally, as frmRTU shows
 // them. A timer inside the modal loop plays the user: it sets the fields, presses the buttons,
 // answers the message boxes with OK and closes the form. The stand-ins are the Python
-// scripts under stubs/ (RtuStandIn, TlogStandIn); a pty pair comes from socat, and the environment
+// scripts under stubs/ (RtuStandIn, TlogStandIn, ModemStandIn); a pty pair comes from socat, and the environment
 // variable COMn names the pty the program opens for port COMn (Mono opens a pty only with
 // LD_PRELOAD of stubs/PtyShim's library). Run under Xvfb (`xvfb-run -a`), with MONO_IOMAP=all.
 using System;
