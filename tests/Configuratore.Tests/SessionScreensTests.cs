@@ -1,12 +1,12 @@
 // Device session screens: frmSendData writes a configuration to the device stand-ins and reads it
-// back (Modbus over TCP and over a pty, TLOG over a pty), frmWinAquaLog polls the Modbus stand-in
+// back (Modbus over TCP, over a pty and over a modem's data call, TLOG over a pty), frmWinAquaLog polls the Modbus stand-in
 // and writes a parameter it reads back, history stored in DATI_STORICI shows in frmGrafici (which
 // saves a comment on a sample), and a serial port name the code refuses is refused with its own
 // message. The write/read tests open the device in frmRTU as the main window does and use its
 // connection menu, which shows frmSendData; the other forms are shown modally, as frmRTU shows
 // them. A timer inside the modal loop plays the user: it sets the fields, presses the buttons,
 // answers the message boxes with OK and closes the form. The stand-ins are the Python
-// scripts under stubs/ (RtuStandIn, TlogStandIn); a pty pair comes from socat, and the environment
+// scripts under stubs/ (RtuStandIn, TlogStandIn, ModemStandIn); a pty pair comes from socat, and the environment
 // variable COMn names the pty the program opens for port COMn (Mono opens a pty only with
 // LD_PRELOAD of stubs/PtyShim's library). Run under Xvfb (`xvfb-run -a`), with MONO_IOMAP=all.
 using System;
@@ -322,6 +322,34 @@ namespace Configuratore.Tests
                         Ctl<TextBox>(f, "txtCOM").Text = "COM7";
                     });
                     Assert.Equal(22, read.nIdRtuAddr);
+                }
+            });
+        }
+
+        [Fact]
+        public void A_configuration_is_written_and_read_back_over_a_data_call_of_the_modem_stand_in()
+        {
+            SessionEnv.Sta(() =>
+            {
+                SessionEnv.NewDb();
+                int port = SessionEnv.FreePort();
+                string log = SessionEnv.Root + "modem.log";
+                using (PtyPair pty = new PtyPair(SessionEnv.Root))
+                using (StandIn.Python("RtuStandIn/rtu_standin.py", "--rtu-tcp " + port + " --version \"2024-01-01 AG\" --state " + SessionEnv.Root + "rtu.json"))
+                using (StandIn.Python("ModemStandIn/modem_standin.py", "--serial " + pty.DeviceSide + " --sms-log " + log + " --dial 127.0.0.1:" + port))
+                {
+                    Environment.SetEnvironmentVariable("COM6", pty.ProgramSide);
+                    CManager.Device d = SessionEnv.NewDevice(CManager.Device_Tipo.idCommerciale.G_LOG, "PUMP_GSM", 23);
+                    CManager.Device read = WriteAndRead(d, f =>
+                    {
+                        Ctl<RadioButton>(f, "rdbModem").Checked = true;
+                        Ctl<TextBox>(f, "txtModem").Text = "COM6";
+                        Ctl<TextBox>(f, "txtTel").Text = "+390000023";
+                    });
+                    Assert.Equal(new[] { "+390000023\tdata call: CONNECT 9600", "+390000023\tdata call: CONNECT 9600" }, File.ReadAllLines(log));
+                    byte[] rtuBlock = CUtility.StringHexToByteArray(Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(SessionEnv.Root + "rtu.json"))["blocks"]["1"].ToString());
+                    Assert.Equal(23, BitConverter.ToUInt16(rtuBlock, 0));
+                    Assert.Equal(23, read.nIdRtuAddr);
                 }
             });
         }
