@@ -91,7 +91,7 @@ namespace Configuratore
 			{
 				ProcessStartInfo Info = new ProcessStartInfo();
 				Info.FileName = winMergeExe;
-				string param = "/e /u /wl /wr /dl " + desc1 + " /dr " + desc2;
+				string param = "/e /u /wl /wr /dl \"" + desc1 + "\" /dr \"" + desc2 + "\"";
 				param = param + " \"" + pathFile1 + "\"";
 				param = param + " \"" + pathFile2 + "\"";
 				Info.Arguments = param;

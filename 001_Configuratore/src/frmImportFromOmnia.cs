@@ -366,6 +366,7 @@ namespace Configuratore
             if (srv == null)
                 return;
             local = CManagerDB.GetDevice(local.nID);
+            local?.getAllFromDB(Program.m_clsDBManager, true);
             string fileLocal, fileOmnia;
             if (local != null && ClientRB.SerializeToFile(local, "local", out fileLocal) && ClientRB.SerializeToFile(srv, "omnia", out fileOmnia))
                 CUtility.WinMerge(CUtility.getWinMergeExePath(), fileLocal, fileOmnia, "Local", "Omnia v" + srv.omnia_revision.ToString());

@@ -3,7 +3,7 @@
 // the handlers open are answered by ProjectScreensUi (a WinForms timer that runs inside their modal
 // loops). WinForms needs a display: run under Xvfb (`xvfb-run -a`), with MONO_IOMAP=all; the SMS test opens a
 // pty (socat) with Mono's SerialPort, which needs LD_PRELOAD=stubs/PtyShim/libptyshim.so. The Omnia tests start
-// stubs/OmniaServer (built with the solution), the SMS test stubs/ModemStandIn/modem_standin.py.
+// stubs/OmniaServer (built with the solution), the merge picks stubs/WinMerge, the SMS test stubs/ModemStandIn/modem_standin.py.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -162,6 +162,28 @@ namespace Configuratore.Tests
         public static void Set(object o, string field, object value)
         {
             o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(o, value);
+        }
+
+        /// <summary>
+        /// Points the settings at the Omnia stand-in, adds a device and commits it from Job > Omnia; returns the screen
+        /// with the device picked.
+        /// </summary>
+        public static frmImportFromOmnia OmniaCommitted(ProjectScreensUi ui, int port, string tag)
+        {
+            Program.gblSet.Dispositivi = -1;
+            Program.gblSet.omnia_ip = "127.0.0.1";
+            Program.gblSet.omnia_port = port;
+            Program.gblSet.omnia.username = "tester";
+            AddDevice(tag, CManager.Device_Tipo.idCommerciale.SB2);
+            CManager.Device d = CManagerDB.GetDevice(Devices().Single(p => p.tag == tag).nID);
+            CManagerDB.savetoDB(ref Program.m_clsDBManager, ref d);   // the device editor's save, which follows the add
+            frmImportFromOmnia f = new frmImportFromOmnia();
+            Call(f, "frmImportFromOmnia_Load", f, EventArgs.Empty);
+            Pick(Get<ListView>(f, "LBDevice"), i => i.Text == tag);
+            ui.Type("first version");
+            Call(f, "itmCommit_Click", f, EventArgs.Empty);
+            Pick(Get<ListView>(f, "LBDevice"), i => i.Text == tag);
+            return f;
         }
 
         /// <summary>Adds a device through frmAggiungiPeriferica as a user would; returns the form.</summary>
@@ -443,9 +465,6 @@ namespace Configuratore.Tests
                     CManager.Device d = ProjectScreensEnv.Devices().Single();
                     d = CManagerDB.GetDevice(d.nID);
                     d.sDescrizione = "pumping station";
-                    // The list a user is shown holds the devices of that user: the server keeps the
-                    // committing user, the stand-in keeps the device as it was sent.
-                    d.omnia_userserver = "tester";
                     CManagerDB.savetoDB(ref Program.m_clsDBManager, ref d);
 
                     // Workstation A commits its device.
@@ -458,8 +477,9 @@ namespace Configuratore.Tests
                     ui.Type("first version");
                     ProjectScreensEnv.Call(f, "itmCommit_Click", f, EventArgs.Empty);
                     Assert.True(File.Exists(Path.Combine(ProjectScreensEnv.Root + "omnia", "devices", "REMOTE1.json")));
-                    // A device the server never had goes as a first load.
+                    // A device the server never had goes as a first load; the server gives it its first revision and records the user.
                     Assert.Contains("\"CodiceTipoOperazione\":\"FirstLoad\"", File.ReadAllText(Path.Combine(ProjectScreensEnv.Root + "omnia", "frames.jsonl")));
+                    Assert.Equal(new[] { "v1", "FREE", "tester" }, lv.Items.Cast<ListViewItem>().Single(i => i.Text == "REMOTE1").SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(2).Take(3).Select(x => x.Text));
 
                     // Workstation B, with an empty database, downloads it locked for editing.
                     ProjectScreensEnv.NewDb("omniaB");
@@ -527,6 +547,87 @@ namespace Configuratore.Tests
                     Assert.False(f.bChanged);
                 }
                 Assert.Equal("LOCAL1", ProjectScreensEnv.Devices().Single().tag);
+            });
+        }
+
+        [Fact]
+        public void An_omnia_device_is_locked_and_unlocked_and_its_log_lists_each_step()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                ProjectScreensEnv.NewDb("omniaL");
+                using (ProjectScreensHost omnia = ProjectScreensHost.Omnia(ProjectScreensEnv.Root + "omniaL_srv"))
+                {
+                    frmImportFromOmnia f = ProjectScreensEnv.OmniaCommitted(ui, omnia.OmniaPort, "LOCK1");
+                    ListView lv = ProjectScreensEnv.Get<ListView>(f, "LBDevice");
+                    Func<string, string> run = handler =>
+                    {
+                        ProjectScreensEnv.Pick(lv, i => i.Text == "LOCK1");
+                        ProjectScreensEnv.Call(f, handler, f, EventArgs.Empty);
+                        return lv.Items.Cast<ListViewItem>().Single(i => i.Text == "LOCK1").SubItems[3].Text;
+                    };
+                    Assert.Equal("LOCKED", run("itmBlockMode_Click"));
+                    Assert.Equal("FREE", run("itmDelock_Click"));
+                    List<CManager.Device.Evnt_log> logs = null;
+                    ui.Then(st => { logs = ((Storia)st).elog; st.Close(); });
+                    run("itmLog_Click");
+                    Assert.Equal(new[] { CManager.Device.codiceLog.COMMIT, CManager.Device.codiceLog.WITHDRAWLOCK, CManager.Device.codiceLog.REL_LOCK },
+                        logs.Select(l => l.codicelog).ToArray());
+                }
+            });
+        }
+
+        [Fact]
+        public void A_device_installed_on_a_cl_is_an_omnia_job_that_rem_command_aborts()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                ProjectScreensEnv.NewDb("omniaJ");
+                using (ProjectScreensHost omnia = ProjectScreensHost.Omnia(ProjectScreensEnv.Root + "omniaJ_srv"))
+                {
+                    frmImportFromOmnia f = ProjectScreensEnv.OmniaCommitted(ui, omnia.OmniaPort, "JOB1");
+                    Program.gblSet.opt_Used_Var = Program.gblSet.opt_System_Var = 0;
+                    Action<Form> ok = d => d.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                    ui.Then(ok).Then(ok).Then(DialogResult.OK);   // install on a CL too; the CL the server lists; the server's answer
+                    ProjectScreensEnv.Call(f, "installaSuCLToolStripMenuItem_Click", f, EventArgs.Empty);
+                    Assert.Contains("Job 1: Cl_WriteOnDeviceAndInstall JOB1 v1 on CL1", ui.Shown.Last());
+
+                    frmJobsListOmnia j = new frmJobsListOmnia();
+                    ProjectScreensEnv.Call(j, "JobsList_Load", j, EventArgs.Empty);
+                    ListView jobs = ProjectScreensEnv.Get<ListView>(j, "listView1");
+                    Assert.Equal(new[] { "JOB1", Properties.Resources.IN_ATTESA }, new[] { jobs.Items[0].Text, jobs.Items[0].SubItems[2].Text });
+                    ProjectScreensEnv.Pick(jobs, i => true);
+                    ProjectScreensEnv.Call(j, "remCommand_Click", j, EventArgs.Empty);
+                    Assert.Equal(Properties.Resources.CANCELLATO, jobs.Items[0].SubItems[2].Text);
+                }
+            });
+        }
+
+        [Fact]
+        public void The_omnia_merge_hands_the_compare_program_both_copies_with_their_variables()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                ProjectScreensEnv.NewDb("omniaM");
+                using (ProjectScreensHost omnia = ProjectScreensHost.Omnia(ProjectScreensEnv.Root + "omniaM_srv"))
+                {
+                    frmImportFromOmnia f = ProjectScreensEnv.OmniaCommitted(ui, omnia.OmniaPort, "MERGE1");
+                    string log = ProjectScreensEnv.Root + "winmerge.log";
+                    Environment.SetEnvironmentVariable("WINMERGE_LOG", log);
+                    // No WinMerge under Program Files: the program asks for it, and the stand-in is picked.
+                    ui.Then(d =>
+                    {
+                        d.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = Path.Combine(ProjectScreensHost.Stubs(), "WinMerge", "WinMergeU.exe");
+                        d.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                    });
+                    ProjectScreensEnv.Call(f, "itmMerge_Click", f, EventArgs.Empty);
+                    for (int i = 0; i < 50 && !(File.Exists(log) && File.ReadAllLines(log).Length > 10); i++) Thread.Sleep(100);
+                    string[] args = File.ReadAllLines(log);
+                    Assert.Equal(new[] { "/dl", "Local", "/dr", "Omnia v1" }, args.Skip(4).Take(4));
+                    int[] vars = args.Skip(8).Take(2).Select(a => Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(a.Replace('\\', '/')))["arrVar"].Count()).ToArray();
+                    Assert.True(vars[0] > 0);
+                    Assert.Equal(vars[1], vars[0]);
+                }
             });
         }
 
