@@ -21,6 +21,7 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using static Configuratore.CManager;
 
 namespace Configuratore
@@ -132,6 +133,7 @@ namespace Configuratore
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = Application.ProductName;
             this.Load += new EventHandler(this.Configurator_Load);
+            this.Shown += new EventHandler(this.Configurator_Shown);
             this.FormClosing += new FormClosingEventHandler(this.Configurator_FormClosing);
         }
 
@@ -224,6 +226,33 @@ namespace Configuratore
 
         #endregion
 
+        #region .rnbw import
+
+        /// <summary>
+        /// Reads each .rnbw file queued at start (Program.xmlSimleSource: a list of ImportDev as
+        /// XmlSerializer writes it) into Program.xmlImportDev, then adds each unit as Device >
+        /// Aggiungi does.
+        /// </summary>
+        private void Configurator_Shown(object sender, EventArgs e)
+        {
+            foreach (string file in Program.xmlSimleSource)
+            {
+                try
+                {
+                    using (StreamReader r = new StreamReader(file))
+                        Program.xmlImportDev.AddRange((List<ImportDev>)new XmlSerializer(typeof(List<ImportDev>)).Deserialize(r));
+                }
+                catch (Exception ex)
+                {
+                    Logger.Log(MethodBase.GetCurrentMethod(), ex);
+                }
+            }
+            foreach (ImportDev imp in Program.xmlImportDev)
+                addDevice(null, imp);
+        }
+
+        #endregion
+
         #region Device commands
 
         private void aggiungi_Click(object sender, EventArgs e)
@@ -239,15 +268,18 @@ namespace Configuratore
 
         /// <summary>
         /// Opens frmAggiungiPeriferica; with src it clones that device: same type family, its
-        /// files copied under the new tag, and its configuration saved on the new row. A device
-        /// saved is then opened in frmRTU.
+        /// files copied under the new tag, and its configuration saved on the new row. With imp (a
+        /// unit of a .rnbw file) its tag and type are preset. A device saved is then opened in
+        /// frmRTU, which takes imp.
         /// </summary>
-        private void addDevice(Device src)
+        private void addDevice(Device src, ImportDev imp = null)
         {
             fillUsed(null);
             frmAggiungiPeriferica f = new frmAggiungiPeriferica();
             f.used = listDevice;
-            f.nTipo = src != null ? src.nTipoDevice : Program.gblSet.tipoDeviceDefault;
+            f.nTipo = imp != null ? imp.tipo : src != null ? src.nTipoDevice : Program.gblSet.tipoDeviceDefault;
+            if (imp != null)
+                f.stag = imp.tag;
             f.cloning = src != null;
             if (src != null)
                 f.oldSrcCloneName = src.tag;
@@ -268,7 +300,7 @@ namespace Configuratore
                     d_new = listDevice.Find(p => p.tag == f.stag);
                 }
                 if (d_new != null)
-                    openDevice(d_new, true);
+                    openDevice(d_new, true, imp);
             }
             f.Dispose();
         }
@@ -279,12 +311,13 @@ namespace Configuratore
                 openDevice((Device)LBDevice.SelectedItems[0].Tag, false);
         }
 
-        private void openDevice(Device d, bool isNew)
+        private void openDevice(Device d, bool isNew, ImportDev imp = null)
         {
             fillUsed(d);
             frmRTU f = new frmRTU();
             f.Device = d;
             f.isNew = isNew;
+            f.devimport = imp;
             f.ShowDialog(this);
             f.Dispose();
             RefreshDevices();

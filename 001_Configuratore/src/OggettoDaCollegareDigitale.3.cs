@@ -432,12 +432,14 @@ namespace Configuratore
 				if (!string.IsNullOrEmpty(stagimport))
 				{
 					clsVar.sTag = stagimport;
+					txtTagVariabile.Text = stagimport;
 					this.btPrev.Visible = false;
 					this.btNext.Visible = true;
 				}
 				if(!string.IsNullOrEmpty(sdescimport))
 				{
 					clsVar.sDescrizione = sdescimport;				
+					txtDescrizione.Text = sdescimport;
 				}
 				if (bMorsettoCollegato)
 				{

@@ -115,6 +115,9 @@ namespace Configuratore
         /// Paths of .rnbw files passed on the command line that existed at startup.
         /// </summary>
         public static List<string> xmlSimleSource = new List<string>();
+        /// <summary>
+        /// Units the main window reads from those files once it shows, then adds one by one.
+        /// </summary>
         public static List<ImportDev> xmlImportDev = new List<ImportDev>();
         /// <summary>
         /// Becomes true when the configured connection string names an .sdf file. It decides the

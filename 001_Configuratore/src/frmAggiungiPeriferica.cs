@@ -21,8 +21,8 @@ namespace Configuratore
     #region Member Variables
 
     /// <summary>
-    /// Set true when a non-URM device is added or a clone is saved, and false when the URM import
-    /// fails.
+    /// Set true when a device is added (a URM one once its file is imported) or a clone is saved,
+    /// and false when the URM import fails.
     /// </summary>
     public bool bSalva;
     public string stag;
@@ -134,6 +134,9 @@ namespace Configuratore
                   tmpDevice.hwv = CManager.Device_Tipo.gethwv(nTipo);
 
                   tmpDevice.tag = this.txtTag.Text;
+                  // Empty, as a unit read from its DEVICE row has it: the import saves
+                  // tmpDevice whole, and the unit is read back from what it saved.
+                  tmpDevice.psNumTelefono = String.Empty;
 
                   tmpDevice.nID = d_new.nID;
 
@@ -141,6 +144,7 @@ namespace Configuratore
                   // the form.
                   if (URM.importaURM(ref Program.m_clsDBManager, ofd.FileName, tmpDevice, true, true))
                   {
+                    bSalva = true;
                     try
                     {
                       #region mouse fix

@@ -251,6 +251,10 @@ namespace Configuratore
             if (Device.isCommercialITG())
                 NascondiControlliPerITG();
             lastDeviceSaved = Device.clone();
+            // A unit from a .rnbw file is taken once the form shows, after the snapshot, so that
+            // closing asks to save it.
+            if (devimport != null)
+                Shown += (s, ev) => importaDevimport();
         }
 
         /// <summary>

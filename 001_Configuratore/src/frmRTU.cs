@@ -416,6 +416,43 @@ namespace Configuratore
         }
 
         /// <summary>
+        /// Takes devimport, a unit read from a .rnbw file at start: its description and RTU address
+        /// go into the form, and each tag becomes a variable of its logic type. A terminal type opens
+        /// its linking dialog (AvviaForm) with the tag and description on the first free enabled
+        /// terminal (a counter on a counting one); the other types become virtual variables.
+        /// </summary>
+        private void importaDevimport()
+        {
+            txtDescrizione.Text = devimport.desc;
+            txtRTUAddress.Text = devimport.rtuAddress.ToString();
+            foreach (ImportTag t in devimport.tags)
+            {
+                if (t.tlogic >= CVariabile.ECanTypeLog.DI && t.tlogic <= CVariabile.ECanTypeLog.CNT)
+                {
+                    bool bSegnale = t.tlogic == CVariabile.ECanTypeLog.AI || t.tlogic == CVariabile.ECanTypeLog.AO;
+                    bool bUscita = t.tlogic == CVariabile.ECanTypeLog.AO || t.tlogic == CVariabile.ECanTypeLog.DO;
+                    for (int n = 1; n <= 200; n++)
+                    {
+                        // A digital input terminal is taken by a DI or by a counter.
+                        bool libero = bSegnale || bUscita ? Device.GetSingleVariable(n, t.tlogic) == null : Device.GetSingleVariable(n, CVariabile.ECanTypeLog.DI) == null && Device.GetSingleVariable(n, CVariabile.ECanTypeLog.CNT) == null;
+                        if (libero && CMappatore.isMorsettoEnabled(Device.nTipoDevice, n, bSegnale, bUscita, 0, 0) && (t.tlogic != CVariabile.ECanTypeLog.CNT || CMappatore.isCounter(Device.nTipoDevice, n, Device.expBitMask)))
+                        {
+                            AvviaForm(out int prevNoNext, n, bSegnale, bUscita, t.tag, t.desc);
+                            break;
+                        }
+                    }
+                }
+                else
+                {
+                    Variabile v = Device.arrVar.addnewVarVirtual(t.tlogic, t.tag, Device);
+                    if (v != null)
+                        v.sDescrizione = t.desc;
+                }
+            }
+            clearloadIO();
+        }
+
+        /// <summary>
         /// This overload passes black, which the full overload treats as no custom colour, and
         /// position -1, which means the slot index itself.
         /// </summary>

@@ -110,6 +110,7 @@ namespace Configuratore.Tests
                 new CManager.Device_Tipo(CManager.Device_Tipo.idCommerciale.G_LOG, "G-LOG", "Contoso Ltd.", "RTU per GRF", Properties.Resources.G_LOG, "G_LOG"),
                 new CManager.Device_Tipo(CManager.Device_Tipo.idCommerciale.SB2, "StarBox 2", "Contoso Ltd.", "RTU multipurpose", Properties.Resources.starbox2, "starbox2"),
                 new CManager.Device_Tipo(CManager.Device_Tipo.idCommerciale.TLOG, "TLOG", "Contoso Ltd.", "RTU Teltabex", Properties.Resources.TLOG, "TLOG"),
+                new CManager.Device_Tipo(CManager.Device_Tipo.idCommerciale.SB_URM, "SB Pump Control", "Contoso Ltd.", "RTU Contoso", Properties.Resources.starbox2, "starbox2"),
             };
         }
 
@@ -162,6 +163,23 @@ namespace Configuratore.Tests
         public static void Set(object o, string field, object value)
         {
             o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(o, value);
+        }
+
+        /// <summary>
+        /// Adds an SB Pump Control unit from a .urm file through frmAggiungiPeriferica: Mono's file dialog
+        /// gets the file typed and Open, then the import's save question Yes and its message OK.
+        /// </summary>
+        public static frmAggiungiPeriferica AddUrm(ProjectScreensUi ui, string tag)
+        {
+            string urm = Root + "station.urm";
+            File.WriteAllText(urm, "[URMX]\nStazione di sollevamento\n\n[RTUADDRESS]\n12\n[URMALIVE]\n5\n[END URM]\n");
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+            ui.Then(f =>
+            {
+                f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = urm;
+                f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            }).Then(DialogResult.Yes).Then(DialogResult.OK);
+            return AddDevice(tag, CManager.Device_Tipo.idCommerciale.SB_URM);
         }
 
         /// <summary>Adds a device through frmAggiungiPeriferica as a user would; returns the form.</summary>
@@ -255,6 +273,75 @@ namespace Configuratore.Tests
                 List<CManager.Device> l = ProjectScreensEnv.Devices();
                 Assert.Equal(new[] { "PUMP1", "PUMP2" }, l.Select(p => p.tag).OrderBy(p => p).ToArray());
                 Assert.Equal(CManager.Device_Tipo.idCommerciale.SB2, l.First(p => p.tag == "PUMP2").nTipoDevice);
+            });
+        }
+
+        [Fact]
+        public void A_unit_added_from_a_urm_file_is_saved_and_its_tag_then_refused()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                ProjectScreensEnv.NewDb("urm");
+                Program.gblSet.Dispositivi = -1;
+                Assert.True(ProjectScreensEnv.AddUrm(ui, "URM1").bSalva);
+                Assert.Equal("Stazione di sollevamento", ProjectScreensEnv.Devices().Single(p => p.tag == "URM1").sDescrizione);
+                int shown = ui.Shown.Count;
+                ui.Then(DialogResult.OK);
+                Assert.False(ProjectScreensEnv.AddDevice("URM1", CManager.Device_Tipo.idCommerciale.SB_URM).bSalva);
+                Assert.Equal(shown + 1, ui.Shown.Count);
+            });
+        }
+
+        [Fact]
+        public void The_modbus_map_of_a_unit_added_from_a_urm_file_lists_its_header_and_variables()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                ProjectScreensEnv.NewDb("urmmap");
+                Program.gblSet.Dispositivi = -1;
+                ProjectScreensEnv.AddUrm(ui, "URM1");
+                // as Device > Modbus map reads the selected unit; its folder dialog opens on Program.path
+                CManager.Device d = ProjectScreensEnv.Devices().Single().clone();
+                CManagerDB.GetDevice(ref d, d.nID);
+                ui.Then(DialogResult.OK);
+                CUtilityDesktop.esportaMappaModbus(new List<CManager.Device> { d.getAllFromDB(Program.m_clsDBManager, true) });
+                string[] csv = File.ReadAllLines(Directory.GetFiles(Program.path, "ModbusMap_URM1_12.csv").Single());
+                Assert.Equal("URM1;Stazione di sollevamento;12;12;192.168.0.234:502;;;N;N;SB Pump Control", csv[1]);
+                Assert.Contains(csv, l => l.StartsWith("URMALIVE;"));
+            });
+        }
+
+        [Fact]
+        public void Units_of_a_rnbw_file_given_at_start_are_added_with_their_variables()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                ProjectScreensEnv.NewDb("rnbw");
+                Program.gblSet.Dispositivi = -1;
+                ProjectScreensEnv.AddDevice("TAKEN", CManager.Device_Tipo.idCommerciale.G_LOG);
+                Func<string, string, int, string, string> unit = (tag, desc, addr, tags) => "<ImportDev><tag>" + tag + "</tag><desc>" + desc + "</desc><rtuAddress>" + addr
+                    + "</rtuAddress><tipo>SB2</tipo><tags>" + tags + "</tags></ImportDev>";
+                Func<string, string, string> var = (tag, tlogic) => "<ImportTag><tag>" + tag + "</tag><desc>" + tag.ToLower() + "</desc><tlogic>" + tlogic + "</tlogic></ImportTag>";
+                string file = ProjectScreensEnv.Root + "plant.rnbw";
+                File.WriteAllText(file, "<ArrayOfImportDev>" + unit("NEW_A", "Station A", 21, var("SP_A", "FV") + var("ON_A", "BV"))
+                    + unit("NEW_B", "Station B", 22, var("SP_B", "FV") + var("CNT_B", "LV")) + unit("TAKEN", "Taken", 23, var("X", "FV")) + "</ArrayOfImportDev>");
+                Program.xmlSimleSource.Add(file);
+                // each unit: the add screen saved, then the editor saved and closed; TAKEN: the duplicate message, then closed
+                Action<Form> add = f => ProjectScreensEnv.Call(f, "btnSalva_Click", f, EventArgs.Empty);
+                Action<Form> edit = f => { Assert.True((bool)ProjectScreensEnv.Call(f, "salvaTutto", false, true)); f.Close(); };
+                ui.Then(add).Then(edit).Then(add).Then(edit).Then(f => { add(f); f.Close(); }).Then(DialogResult.OK);
+                Configurator c = new Configurator();
+                c.RefreshDevices();
+                ProjectScreensEnv.Call(c, "Configurator_Shown", c, EventArgs.Empty);
+                Assert.Equal(new[] { "NEW_A", "NEW_B", "TAKEN" }, c.LBDevice.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t).ToArray());
+                Assert.Contains("Attenzione", ui.Shown.Last());
+                CManager.Device b = ProjectScreensEnv.Devices().Single(p => p.tag == "NEW_B").clone();
+                CManagerDB.GetDevice(ref b, b.nID);
+                b = b.getAllFromDB(Program.m_clsDBManager, true);
+                Assert.Equal("Station B", b.sDescrizione);
+                Assert.Equal(22, b.nIdRtuAddr);
+                Assert.Equal("sp_b", b.arrVar.retExistVarName("SP_B").sDescrizione);
+                Assert.Equal(CVariabile.ECanTypeLog.LV, b.arrVar.retExistVarName("CNT_B").varTypeLogic);
             });
         }
 
