@@ -206,11 +206,14 @@ namespace System.Data.SqlServerCe
             return t;
         }
 
-        /// <summary>Numeric getters take any numeric or bit value; text, binary and dates are refused, as in SQL Server Compact.</summary>
+        /// <summary>Numeric getters take any numeric or bit value; text (but an empty one), binary and dates are refused, as in SQL Server Compact.</summary>
         private static IConvertible Number(object v, Type wanted)
         {
             if (v is DBNull)
                 throw new System.Data.SqlTypes.SqlNullValueException();
+            // COALESCE(int column, '') is an int in SQL Server Compact: its '' converts to 0
+            if (v is string s && s.Length == 0)
+                return 0;
             if (v is string || v is byte[] || v is DateTime || !(v is IConvertible))
                 throw new InvalidCastException("Unable to cast object of type '" + v.GetType() + "' to type '" + wanted + "'.");
             return (IConvertible)v;
