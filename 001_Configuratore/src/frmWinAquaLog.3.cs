@@ -2046,7 +2046,9 @@ namespace Configuratore
                             // while it runs.
                             if (readArchives(Program.gblSet.pSeparatoreCSV, Program.gblSet.pSeparatoreDecimale))
                             {
-                                Process.Start("explorer.exe", folderCsv);
+                                // Explorer gets the folder without its trailing separator, which
+                                // Mono's argument splitting reads as an unfinished escape.
+                                Process.Start("explorer.exe", folderCsv.TrimEnd('\\'));
                                 // On success the folder opens and WorkThreadFunctionSaveHist
                                 // starts on its own thread, so this loop does not wait for it.
                                 // iErr stays at SUCCESS whatever readArchives returns, so a failed

@@ -195,7 +195,7 @@ namespace Configuratore
 					Cursor = Cursors.Default;
 					if (p)
 					{
-						Process.Start("explorer.exe", folderCsv);
+						Process.Start("explorer.exe", folderCsv.TrimEnd('\\'));
 						// Data goes into the database only if the user confirms. Values are
 						// inserted first, then comments, both from ListDatiStorVar.
 						if (MessageBox.Show("Save data on local DataBase?", "RtuConsole", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)

@@ -58,6 +58,7 @@ namespace Configuratore.Tests
                     frmWinAquaLog f = new frmWinAquaLog { gcCurrentUnit = d.clone() };
                     SessionUi ui = new SessionUi();
                     ui.Describe = () => "name " + SessionEnv.Get<Label>(f, "valNome").Text + ", explorer " + File.Exists(explorer);
+                    ui.Folder = Directory.CreateDirectory(SessionEnv.Root + "csv").FullName;
                     ui.Do(() =>
                     {
                         SessionEnv.Get<RadioButton>(f, "optEth").Checked = true;
@@ -80,8 +81,8 @@ namespace Configuratore.Tests
                     Assert.Contains(ui.Shown, x => x.StartsWith(calendar + " |"));
 
                     Assert.Contains("LEVEL_MED", CManager.DatiStorici.GetVarStorici(ref Program.m_clsDBManager, d.nID));
-                    string folder = File.ReadAllText(explorer).Trim().Replace('\\', '/');
-                    string csv = Directory.GetFiles(folder, "PUMP_ARC_LEVEL_MED*.csv").Single();
+                    Assert.Equal(ui.Folder, File.ReadAllText(explorer).Trim());
+                    string csv = Directory.GetFiles(ui.Folder, "PUMP_ARC_LEVEL_MED*.csv").Single();
                     string[] rows = File.ReadAllLines(csv).Skip(1).ToArray();
                     Assert.InRange(rows.Length, 23, 24);
                     foreach (string r in rows)
@@ -127,7 +128,7 @@ namespace Configuratore.Tests
                 using (StandIn rtu = StandIn.Python("RtuStandIn/rtu_standin.py", "--tcp 0 --password PW3 --version \"2024-01-01 SB\""))
                 {
                     frmWinAquaLog f = new frmWinAquaLog { gcCurrentUnit = d.clone() };
-                    SessionUi ui = new SessionUi();
+                    SessionUi ui = new SessionUi { Folder = Directory.CreateDirectory(SessionEnv.Root + "csv").FullName };
                     // An SB unit gets only the direct download panel, on the unit's address and password.
                     ui.Do(() =>
                     {

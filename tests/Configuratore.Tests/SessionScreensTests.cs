@@ -114,6 +114,8 @@ namespace Configuratore.Tests
         private int done;
         /// <summary>What the form shows, added to the message of a script that did not end.</summary>
         public Func<string> Describe = () => "";
+        /// <summary>The folder picked in a folder dialog, as its tree gives it (no separator at the end).</summary>
+        public string Folder;
 
         public SessionUi Step(Func<bool> s) { steps.Enqueue(s); return this; }
         public SessionUi Do(Action a) { steps.Enqueue(() => { a(); return true; }); return this; }
@@ -154,6 +156,8 @@ namespace Configuratore.Tests
                         if (f == form || f == opener || !f.Visible || seen.Contains(f)) continue;
                         seen.Add(f);
                         lock (Shown) Shown.Add(f.Text + " | " + MessageText(f));
+                        if (Folder != null && f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) is FolderBrowserDialog fb)
+                            fb.SelectedPath = Folder;
                         f.DialogResult = DialogResult.OK;
                     }
                     if (form == null || !form.Visible || closed) return;
