@@ -663,10 +663,12 @@ namespace Configuratore
             return step.ToString();
         }
 
-        /// <summary>Next step of a write after step s (non-SB units skip the file steps).</summary>
+        /// <summary>Next step of a write after step s (non-SB units skip the file steps; a USB write has only them).</summary>
         private STEP nextSend(STEP s)
         {
             STEP n = s + 1;
+            if (useUSB && n > STEP.S_WRITE_SB_XML)
+                return STEP.END;
             while (true)
             {
                 bool skip = false;
@@ -734,7 +736,7 @@ namespace Configuratore
             cPaksCO = new CPacchetti(true);
             try
             {
-                if (bModem && !incomingModem)
+                if (bModem && !incomingModem && !useUSB)
                 {
                     report(1, "Check Modem" + Constants.vbCrLf);
                     CommLayerSimple.StatusCall st = cModbus.ModemCheck();
@@ -749,6 +751,8 @@ namespace Configuratore
                 }
                 if (readFromFolder)
                     nStatus = STEP.R_WRITE_CR_1_FIRST;
+                else if (useUSB)
+                    nStatus = nextSend(STEP.S_WRITEFILE_BULK);
 
                 while (nStatus != STEP.C_ABORT && nStatus != STEP.S_ABORT && nStatus != STEP.R_ABORT && nStatus != STEP.END)
                 {

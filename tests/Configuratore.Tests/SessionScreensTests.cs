@@ -351,6 +351,31 @@ namespace Configuratore.Tests
             });
         }
 
+        [Fact]
+        public void A_USB_write_leaves_an_SB_units_configuration_files_on_the_stick()
+        {
+            SessionEnv.Sta(() =>
+            {
+                SessionEnv.NewDb();
+                CManager.Device d = SessionEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "PUMP_USB", 28);
+                // The stick is mounted at a one-letter folder at the root; a folder on it is picked.
+                bool made = !Directory.Exists("/U");
+                SessionUi ui = new SessionUi { Folder = Directory.CreateDirectory("/U/backup").FullName };
+                frmSendData f = new frmSendData { gcCurrentUnit = d.clone(), useCyber = false };
+                ui.Describe = () => Ctl<TextBox>(f, "textBox1").Text;
+                try
+                {
+                    // Its dialogs (the folder, Overwrite?) run in the form's own loop, where the script answers them.
+                    ui.Do(() => f.BeginInvoke((Action)(() => Ctl<Button>(f, "btUSB").PerformClick())))
+                      .Step(() => ui.Describe().Trim().EndsWith("S_WRITE_SB_XML - DONE"));
+                    ui.Run(f, 60);
+                    foreach (string cfg in new[] { "IO_CFG_FILE.cfg", "Hist_cfg_file.cfg", "sb-conf.xml" })
+                        Assert.True(File.Exists("/U/usbupdate/default/root/app/" + cfg), cfg);
+                }
+                finally { Directory.Delete(made ? "/U" : "/U/usbupdate", true); }
+            });
+        }
+
 
         [Fact]
         public void The_live_console_shows_the_stand_ins_values_and_writes_a_parameter_it_reads_back()
