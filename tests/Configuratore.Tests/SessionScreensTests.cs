@@ -114,6 +114,8 @@ namespace Configuratore.Tests
         private int done;
         /// <summary>What the form shows, added to the message of a script that did not end.</summary>
         public Func<string> Describe = () => "";
+        /// <summary>The folder picked in a folder dialog, as its tree gives it (no separator at the end).</summary>
+        public string Folder;
 
         public SessionUi Step(Func<bool> s) { steps.Enqueue(s); return this; }
         public SessionUi Do(Action a) { steps.Enqueue(() => { a(); return true; }); return this; }
@@ -154,6 +156,8 @@ namespace Configuratore.Tests
                         if (f == form || f == opener || !f.Visible || seen.Contains(f)) continue;
                         seen.Add(f);
                         lock (Shown) Shown.Add(f.Text + " | " + MessageText(f));
+                        if (Folder != null && f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) is FolderBrowserDialog fb)
+                            fb.SelectedPath = Folder;
                         f.DialogResult = DialogResult.OK;
                     }
                     if (form == null || !form.Visible || closed) return;
@@ -372,6 +376,31 @@ namespace Configuratore.Tests
                     });
                     Assert.Equal("TANK_NORTH", read.sDescrizione);
                 }
+            });
+        }
+
+        [Fact]
+        public void A_USB_write_leaves_an_SB_units_configuration_files_on_the_stick()
+        {
+            SessionEnv.Sta(() =>
+            {
+                SessionEnv.NewDb();
+                CManager.Device d = SessionEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "PUMP_USB", 28);
+                // The stick is mounted at a one-letter folder at the root; a folder on it is picked.
+                bool made = !Directory.Exists("/U");
+                SessionUi ui = new SessionUi { Folder = Directory.CreateDirectory("/U/backup").FullName };
+                frmSendData f = new frmSendData { gcCurrentUnit = d.clone(), useCyber = false };
+                ui.Describe = () => Ctl<TextBox>(f, "textBox1").Text;
+                try
+                {
+                    // Its dialogs (the folder, Overwrite?) run in the form's own loop, where the script answers them.
+                    ui.Do(() => f.BeginInvoke((Action)(() => Ctl<Button>(f, "btUSB").PerformClick())))
+                      .Step(() => ui.Describe().Trim().EndsWith("S_WRITE_SB_XML - DONE"));
+                    ui.Run(f, 60);
+                    foreach (string cfg in new[] { "IO_CFG_FILE.cfg", "Hist_cfg_file.cfg", "sb-conf.xml" })
+                        Assert.True(File.Exists("/U/usbupdate/default/root/app/" + cfg), cfg);
+                }
+                finally { Directory.Delete(made ? "/U" : "/U/usbupdate", true); }
             });
         }
 
