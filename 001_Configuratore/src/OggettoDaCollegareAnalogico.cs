@@ -3,7 +3,8 @@
  * when uscita is true. frmRTU.AvviaForm sets Device, nMorsetto, uscita and the import fields, opens
  * it modally and reads bIsOk and prevNoneNext (+1/-1 when the user asked for the next or previous
  * terminal, 0 otherwise). An input has a signal type, a scale (begin/end in engineering units and
- * in raw points), an unit, an alarm flag with the four thresholds HH, H, L, LL and a hysteresis.
+ * in raw points), an unit, an alarm flag with the four thresholds HH, H, L, LL and a hysteresis,
+ * and its histories (instantaneous, minimum, mean, maximum), each with its interval and duration.
  * Save checks the numbers, refuses a scale whose begin is not below its end and a threshold outside
  * the scale, then writes the controls into the variable and adds a new one to Device.arrVar; Delete
  * removes the variable with its references in alarm actions and display groups. Built in code; it
@@ -54,6 +55,10 @@ namespace Configuratore
         private TextBox txtBassaBassa;
         private TextBox txtIsteresi;
         private Panel panelAllarmi;
+        private Panel panelStorici;
+        private CheckBox[] chbStorico = new CheckBox[4];
+        private ComboBox[] cmbFreqStor = new ComboBox[4];
+        private ComboBox[] cmbDurata = new ComboBox[4];
         private Button btnSalva;
         private Button btnDelete;
         private Button btnEsci;
@@ -66,7 +71,7 @@ namespace Configuratore
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(560, 440);
+            ClientSize = new Size(560, 590);
             int y = 10;
             addLabel(Properties.Resources.Morsetto, 10, y);
             lblMorsetto = new Label { Name = "lblMorsetto", Location = new Point(170, y), AutoSize = true };
@@ -109,11 +114,26 @@ namespace Configuratore
             panelAllarmi.Controls.Add(new Label { Text = "Isteresi", Location = new Point(6, 121), AutoSize = true });
             txtIsteresi = addText(panelAllarmi, "txtIsteresi", 160, 118, 100);
             Controls.Add(panelAllarmi);
-            btPrev = new Button { Name = "btPrev", Text = "<<", Location = new Point(10, 400), Size = new Size(50, 30) };
-            btNext = new Button { Name = "btNext", Text = ">>", Location = new Point(66, 400), Size = new Size(50, 30) };
-            btnDelete = new Button { Name = "btnDelete", Text = Properties.Resources.Elimina, Location = new Point(200, 400), Size = new Size(100, 30) };
-            btnEsci = new Button { Name = "btnEsci", Text = Properties.Resources.Annulla, Location = new Point(334, 400), Size = new Size(100, 30), DialogResult = DialogResult.Cancel };
-            btnSalva = new Button { Name = "btnSalva", Text = "OK", Location = new Point(444, 400), Size = new Size(100, 30) };
+            // History of the input: instantaneous, minimum, mean and maximum (psHist[0..3]), each
+            // with its storing interval and duration, as the variable editor offers them.
+            panelStorici = new Panel { Name = "panelStorici", Location = new Point(10, y + 158), Size = new Size(540, 142), BorderStyle = BorderStyle.FixedSingle };
+            panelStorici.Controls.Add(new Label { Text = Properties.Resources.Storico, Location = new Point(6, 6), AutoSize = true });
+            panelStorici.Controls.Add(new Label { Text = Properties.Resources.Frequenza_Storicizzazione, Location = new Point(160, 6), AutoSize = true });
+            panelStorici.Controls.Add(new Label { Text = Properties.Resources.Durata_Storicizzazione, Location = new Point(350, 6), AutoSize = true });
+            for (int j = 0; j < 4; j++)
+            {
+                chbStorico[j] = new CheckBox { Name = "chbStorico" + j, Text = CVariabile.PSHist.stringfromType((CVariabile.EHistType)j), Location = new Point(6, 30 + 28 * j), AutoSize = true };
+                cmbFreqStor[j] = new ComboBox { Name = "cmbFreqStor" + j, DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(160, 28 + 28 * j), Size = new Size(180, 22) };
+                cmbFreqStor[j].Items.AddRange(CVariabile.PSHist.frequenzeDesc(j == 0));
+                cmbDurata[j] = new ComboBox { Name = "cmbDurata" + j, DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(350, 28 + 28 * j), Size = new Size(180, 22) };
+                panelStorici.Controls.AddRange(new Control[] { chbStorico[j], cmbFreqStor[j], cmbDurata[j] });
+            }
+            Controls.Add(panelStorici);
+            btPrev = new Button { Name = "btPrev", Text = "<<", Location = new Point(10, 550), Size = new Size(50, 30) };
+            btNext = new Button { Name = "btNext", Text = ">>", Location = new Point(66, 550), Size = new Size(50, 30) };
+            btnDelete = new Button { Name = "btnDelete", Text = Properties.Resources.Elimina, Location = new Point(200, 550), Size = new Size(100, 30) };
+            btnEsci = new Button { Name = "btnEsci", Text = Properties.Resources.Annulla, Location = new Point(334, 550), Size = new Size(100, 30), DialogResult = DialogResult.Cancel };
+            btnSalva = new Button { Name = "btnSalva", Text = "OK", Location = new Point(444, 550), Size = new Size(100, 30) };
             btPrev.Click += (s, e) => { prevNoneNext = -1; btnSalva_Click(s, e); };
             btNext.Click += (s, e) => { prevNoneNext = +1; btnSalva_Click(s, e); };
             btnSalva.Click += (s, e) => { prevNoneNext = 0; btnSalva_Click(s, e); };
@@ -188,8 +208,16 @@ namespace Configuratore
                 txt[i].Text = testo(f.pfSogliaAlm != null && f.pfSogliaAlm.Length > i ? f.pfSogliaAlm[i] : 0);
             }
             txtIsteresi.Text = testo(f.pfIsteresi);
+            for (int j = 0; j < 4; j++)
+            {
+                chbStorico[j].Checked = clsVar.psHist[j].enabled;
+                cmbFreqStor[j].SelectedIndex = Math.Max(0, Array.IndexOf(CVariabile.PSHist.frequenzeVal(j == 0), (long)clsVar.psHist[j].plTimeIntervalStore));
+                CVariabile.listComboDurata(ref cmbDurata[j], Device.hwv);
+                cmbDurata[j].SelectedIndex = CVariabile.EDurStorGetIndex(clsVar.psHist[j].plDurata);
+            }
             chbAllarmato.Visible = !uscita;
             panelAllarmi.Visible = !uscita;
+            panelStorici.Visible = !uscita;
             btPrev.Visible = btNext.Visible = stagimport == "";
         }
 
@@ -290,6 +318,13 @@ namespace Configuratore
                         v.psParamAlm.FLOAT.pbAbilAlm[i] = chb[i].Checked;
                     }
                     v.psParamAlm.FLOAT.pfIsteresi = ist;
+                }
+                for (int j = 0; j < 4; j++)
+                {
+                    v.psHist[j].enabled = chbStorico[j].Checked;
+                    v.psHist[j].type = (CVariabile.EHistType)j;
+                    v.psHist[j].plTimeIntervalStore = (CVariabile.EFreqStor)CVariabile.PSHist.frequenzeVal(j == 0)[cmbFreqStor[j].SelectedIndex];
+                    v.psHist[j].plDurata = CVariabile.EDurStorfromIndex(cmbDurata[j].SelectedIndex);
                 }
             }
             return true;

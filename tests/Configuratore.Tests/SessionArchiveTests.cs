@@ -1,5 +1,6 @@
 // Archive download from the device session screens, as frmRTU opens them: the live console
-// (frmWinAquaLog) downloads the Modbus stand-in's history archive over TCP after frmCalendario, and
+// (frmWinAquaLog) downloads the Modbus stand-in's history archives over TCP after frmCalendario (of
+// two inputs whose history is set in the analog terminal dialog and saved), and
 // frmMonitor downloads the TLOG stand-in's archives over a pty; the CSV files are written, the rows
 // land in DATI_STORICI and frmGrafici (frmRTU's stored-trends menu) shows them. The forms are driven
 // by SessionUi (SessionScreensTests.cs), which answers every dialog they open with OK. The stand-ins
@@ -45,16 +46,21 @@ namespace Configuratore.Tests
                 SessionEnv.NewDb();
                 string explorer = Explorer();
                 CManager.Device d = SessionEnv.NewDevice(CManager.Device_Tipo.idCommerciale.G_LOG, "PUMP_ARC", 26);
+                // LEVEL keeps its mean (psHist[2]) and FLOW its maximum (psHist[3]) every hour.
+                foreach (int j in new[] { 2, 3 })
+                    using (OggettoDaCollegareAnalogico t = new OggettoDaCollegareAnalogico { Device = d, nMorsetto = j + 2 })
+                    {
+                        EditorEnv.Load(t, "OggettoDaCollegareAnalogico_Load");
+                        EditorEnv.Field<TextBox>(t, "txtTagVariabile").Text = j == 2 ? "LEVEL" : "FLOW";
+                        EditorEnv.Field<TextBox>(t, "txtUnitaMisura").Text = "m";
+                        EditorEnv.Field<CheckBox[]>(t, "chbStorico")[j].Checked = true;
+                        EditorEnv.Field<ComboBox[]>(t, "cmbFreqStor")[j].SelectedItem = Properties.Resources.Ora;
+                        Assert.True(t.conferma());
+                    }
+                d = EditorEnv.SaveAndReopen(d);
                 using (StandIn rtu = StandIn.Python("RtuStandIn/rtu_standin.py", "--tcp 0 --name ARC1 --version \"2024-01-01 AG\" --archive 3600:48"))
                 {
                     d.version = "2024-01-01 AG";
-                    CManager.Variabile ai = d.arrVar.addnewVarHardwired(CVariabile.ECanTypeLog.AI, "LEVEL", true, 0);
-                    ai.sUmis = "m";
-                    ai.psHist[0].enabled = true;
-                    ai.psHist[0].type = CVariabile.EHistType.MED;
-                    ai.psHist[0].plTimeIntervalStore = CVariabile.EFreqStor.N3600;
-                    ai.psHist[0].numSample = 1440;
-
                     frmWinAquaLog f = new frmWinAquaLog { gcCurrentUnit = d.clone() };
                     SessionUi ui = new SessionUi();
                     ui.Describe = () => "name " + SessionEnv.Get<Label>(f, "valNome").Text + ", explorer " + File.Exists(explorer);
@@ -80,18 +86,22 @@ namespace Configuratore.Tests
                     string calendar = new frmCalendario().Text;
                     Assert.Contains(ui.Shown, x => x.StartsWith(calendar + " |"));
 
-                    Assert.Contains("LEVEL_MED", CManager.DatiStorici.GetVarStorici(ref Program.m_clsDBManager, d.nID));
                     Assert.Equal(ui.Folder, File.ReadAllText(explorer).Trim());
-                    string csv = Directory.GetFiles(ui.Folder, "PUMP_ARC_LEVEL_MED*.csv").Single();
-                    string[] rows = File.ReadAllLines(csv).Skip(1).ToArray();
-                    Assert.InRange(rows.Length, 23, 24);
-                    foreach (string r in rows)
+                    foreach (string name in new[] { "LEVEL_MED", "FLOW_MAX" })
                     {
-                        string[] c = r.Split(';');
-                        DateTime t = DateTime.ParseExact(c[0], "dd-MM-yyyy HH:mm:ss", CultureInfo.InvariantCulture);
-                        Assert.Equal(Hourly(t), double.Parse(c[1], CultureInfo.InvariantCulture));
-                        Assert.Equal("m", c[2]);
-                        Assert.Equal("V", c[3]);
+                        string[] rows = File.ReadAllLines(Directory.GetFiles(ui.Folder, "PUMP_ARC_" + name + "*.csv").Single()).Skip(1).ToArray();
+                        Assert.InRange(rows.Length, 23, 24);
+                        foreach (string r in rows)
+                        {
+                            string[] c = r.Split(';');
+                            DateTime t = DateTime.ParseExact(c[0], "dd-MM-yyyy HH:mm:ss", CultureInfo.InvariantCulture);
+                            Assert.Equal(Hourly(t), double.Parse(c[1], CultureInfo.InvariantCulture));
+                            Assert.Equal("m", c[2]);
+                            Assert.Equal("V", c[3]);
+                        }
+                        List<CManager.DatiStorici> stored = new CManager.DatiStorici().GetAllDatiStorici(ref Program.m_clsDBManager, 0, 4e9, d.nID, name);
+                        Assert.Equal(rows.Length, stored.Count);
+                        Assert.All(stored, s => Assert.Equal(Hourly(s.dtTimeStamp), s.dDato));
                     }
                 }
 
@@ -99,7 +109,7 @@ namespace Configuratore.Tests
                 frmGrafici g = new frmGrafici { Device = d };
                 List<CManager.DatiStorici> shown = null;
                 SessionUi ui2 = new SessionUi();
-                ui2.Step(() => "LEVEL_MED".Equals(SessionEnv.Get<ComboBox>(g, "cmbVar").SelectedItem))
+                ui2.Do(() => SessionEnv.Get<ComboBox>(g, "cmbVar").SelectedItem = "LEVEL_MED")
                    .Do(() => SessionEnv.Get<Button>(g, "button1").PerformClick())
                    .Step(() => (shown = SessionEnv.Get<List<CManager.DatiStorici>>(g, "listDati")).Count > 0);
                 ui2.Run(g, 60);
