@@ -146,6 +146,11 @@ namespace OmniaServer
             return File.Exists(f) ? JArray.Parse(File.ReadAllText(f)).Cast<JObject>().ToList() : new List<JObject>();
         }
 
+        private void SaveJobs(List<JObject> jobs)
+        {
+            File.WriteAllText(Path.Combine(store, "jobs.json"), new JArray(jobs).ToString(Formatting.None));
+        }
+
         private JObject List(string usr, bool withDevices, bool withCL)
         {
             List<JObject> devs = Devices();
@@ -302,7 +307,7 @@ namespace OmniaServer
                             ["prop_CL"] = new JObject { ["CommDev"] = cl }, ["stato"] = JOB_NEW, ["commento"] = desc, ["dataora"] = DateTime.UtcNow,
                         };
                         jobs.Add(job);
-                        File.WriteAllText(Path.Combine(store, "jobs.json"), new JArray(jobs).ToString(Formatting.None));
+                        SaveJobs(jobs);
                         return Reply("OK", "Job " + job["nID"] + ": " + desc, null);
                     }
                 case "INC_GetJobs":
@@ -314,7 +319,7 @@ namespace OmniaServer
                         if (job == null) return Reply("ERROR", "Job not found", null);
                         if ((int)job["stato"] != JOB_NEW && (int)job["stato"] != JOB_SMS_TO_SEND) return Reply("ERROR", "Job " + job["nID"] + " is not waiting", null);
                         job["stato"] = JOB_CANCEL;
-                        File.WriteAllText(Path.Combine(store, "jobs.json"), new JArray(jobs).ToString(Formatting.None));
+                        SaveJobs(jobs);
                         Story(job, 76, usr, "Job " + job["nID"] + " aborted");
                         return Reply("OK", "Job " + job["nID"] + " aborted", null);
                     }

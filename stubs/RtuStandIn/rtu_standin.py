@@ -292,15 +292,16 @@ def serve_tcp_conn(unit, conn):
                 conn.sendall(struct.pack(">HHHB", tid, 0, len(ans) + 1, uid) + ans)
 
 
-def serve_tcp(unit, port):
+def serve_tcp(unit, port, serve_conn=serve_tcp_conn, framing="Modbus TCP"):
+    """Accepts connections on 127.0.0.1:port, each answered by serve_conn(unit, conn) on its own thread."""
     srv = socket.socket(socket.AF_INET, socket.SOCK_STREAM)
     srv.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
     srv.bind(("127.0.0.1", port))
     srv.listen(8)
-    print("rtu_standin: Modbus TCP on 127.0.0.1:%d" % srv.getsockname()[1], flush=True)
+    print("rtu_standin: %s on 127.0.0.1:%d" % (framing, srv.getsockname()[1]), flush=True)
     while True:
         conn, _ = srv.accept()
-        threading.Thread(target=serve_tcp_conn, args=(unit, conn), daemon=True).start()
+        threading.Thread(target=serve_conn, args=(unit, conn), daemon=True).start()
 
 
 def rtu_request_len(buf):
@@ -356,15 +357,8 @@ def serve_serial(unit, path):
 
 def serve_rtu_tcp(unit, port):
     """Modbus RTU framing on a TCP port: each connection is a serial line, e.g. a modem's data call."""
-    srv = socket.socket(socket.AF_INET, socket.SOCK_STREAM)
-    srv.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
-    srv.bind(("127.0.0.1", port))
-    srv.listen(8)
-    print("rtu_standin: Modbus RTU framing on 127.0.0.1:%d" % srv.getsockname()[1], flush=True)
-    while True:
-        conn, _ = srv.accept()
-        threading.Thread(target=serve_rtu, daemon=True,
-                         args=(unit, lambda c=conn: c.recv(4096) or None, conn.sendall)).start()
+    serve_tcp(unit, port, lambda u, conn: serve_rtu(u, lambda: conn.recv(4096) or None, conn.sendall),
+              "Modbus RTU framing")
 
 
 def call(unit, host, port):
