@@ -1120,8 +1120,7 @@ namespace Configuratore
 
             /// <summary>
             /// Deep copy of the device and its frames, passing arrvar, clonevar and device on to
-            /// each CTramaExt.clone. sDesc is not copied, so the copy's descr is regenerated from
-            /// its IP, port and address on first read.
+            /// each CTramaExt.clone. sDesc is copied too, so a description the user gave survives.
             /// </summary>
             public CExtDev clone(CListVar arrvar,bool clonevar=true, CManager.Device device = null)
             {
@@ -1139,6 +1138,7 @@ namespace Configuratore
                 newdev.psIPDev = this.psIPDev;
                 newdev.psOther = this.psOther;
                 newdev.disabled = this.disabled;
+                newdev.sDesc = this.sDesc;
                 return newdev;
             }
 

@@ -435,7 +435,7 @@ namespace Configuratore
             {
                 string fileName = Path.Combine(Path.GetTempPath(), prefix + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".txt");
                 File.WriteAllText(fileName, sb.ToString(), Encoding.UTF8);
-                Process.Start(fileName);
+                CUtilityDesktop.openUrl(fileName);
             }
             catch (Exception ex)
             {

@@ -26,11 +26,12 @@ namespace Configuratore
 				openUrl("http://" + ssAdd + (bPublic ? ":" + ((CManager.Device)(LBDevice.SelectedItems[0].Tag)).pnPublicHTTP.ToString() : ""));
 		}
 
-		/// <summary>Opens url in the browser. Mono's shell execute looks up xdg-open for a URL but never starts it: then it is started here.</summary>
+		/// <summary>Opens url in the browser, or a document in its program. Mono's shell execute looks up xdg-open for a URL but
+		/// never starts it, and refuses a document: then xdg-open is started here (a document on its path with '/').</summary>
 		public static void openUrl(string url)
 		{
 			try { Process.Start(url); }
-			catch (System.ComponentModel.Win32Exception) { Process.Start("xdg-open", url); }
+			catch (System.ComponentModel.Win32Exception) { Process.Start("xdg-open", "\"" + (File.Exists(url) ? url.Replace('\\', '/') : url) + "\""); }
 		}
 
 		public static void btwinscp_Click(ref System.Windows.Forms.ListView LBDevice)

@@ -557,9 +557,9 @@ namespace Configuratore
                     if (!Directory.Exists(Program.path + "tmp_Merge\\")) { Directory.CreateDirectory(Program.path + "tmp_Merge\\"); }
                     String file = Program.path + "tmp_Merge\\" + this.Device.tag + "_ITG_" + DateTime.UtcNow.ToString("yyyyMMddHHmmss") + ".xlsx";
                     CUtility.FileFromHexString(hj[0], file);
-                    // Process.Start on a document path opens it with its associated application
-                    // and does not wait for it.
-                    Process.Start(file);
+                    // openUrl opens the document in its associated application and does not
+                    // wait for it.
+                    CUtilityDesktop.openUrl(file);
                     // Keeps asking until the file is unlocked, meaning the editor has released it;
                     // Cancel returns and leaves the slot unchanged.
                     do
@@ -661,7 +661,7 @@ namespace Configuratore
                     if (!Directory.Exists(Program.path + "tmp_Merge\\")) { Directory.CreateDirectory(Program.path + "tmp_Merge\\"); }
                     String file = Program.path + "tmp_Merge\\" + this.Device.tag + "_ITG_" + DateTime.UtcNow.ToString("yyyyMMddHHmmss") + ".xlsx";
                     CUtility.FileFromHexString(hj[0], file);
-                    Process.Start(file);
+                    CUtilityDesktop.openUrl(file);
                     do
                     {
                         if (MessageBox.Show("Modificare il file e premere ok a modifiche terminate e chiusura del file.", "ITG XLSX", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) != DialogResult.OK)

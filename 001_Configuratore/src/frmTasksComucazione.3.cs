@@ -751,7 +751,7 @@ namespace Configuratore
             }
             string path = Program.path + "tmp_Merge\\" + curDev.tag + "_Comm_" + DateTime.UtcNow.ToString("yyyyMMddHHmmss") + ".xls";
             xlsExtTraExport(path);
-            System.Diagnostics.Process.Start(path);
+            CUtilityDesktop.openUrl(path);
             // OK only ends the wait once CUtilityDesktop.IsFileLocked reports the file free, so
             // the user has to close the workbook and not just save it. Cancel returns without
             // importing and leaves the temporary file in place.

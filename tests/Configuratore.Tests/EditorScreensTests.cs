@@ -78,6 +78,8 @@ namespace Configuratore.Tests
         public readonly List<string> Messages = new List<string>();
         public readonly List<string> Others = new List<string>();
         public string[] Prefer = { "Yes", "OK" };
+        /// <summary>Runs with a message box's text before it is answered (the user's work while it waits).</summary>
+        public Action<string> OnMessage;
 
         public EditorUi()
         {
@@ -92,6 +94,7 @@ namespace Configuratore.Tests
                     {
                         Messages.Add(string.Join(" | ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                             .Where(fi => fi.FieldType == typeof(string)).Select(fi => (string)fi.GetValue(f)).Where(t => !string.IsNullOrEmpty(t))));
+                        OnMessage?.Invoke(Messages.Last());
                         Button b = All(f).OfType<Button>().FirstOrDefault(x => Prefer.Contains(x.Text.Replace("&", "")));
                         if (b != null) b.PerformClick(); else f.Close();
                     }
@@ -343,6 +346,68 @@ namespace Configuratore.Tests
                 yield return n;
                 foreach (TreeNode m in Nodes(n.Nodes)) yield return m;
             }
+        }
+
+        [Fact]
+        public void ExternalDeviceDescriptionKeptWhenProfileReopened()
+        {
+            EditorEnv.NewDb();
+            CManager.Device d = EditorEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "RTU_EXT");
+            var rete = new CExtDevice.CReteExt { peTipoRete = CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TCP };
+            rete.pcolExtDev.Add(new CExtDevice.CExtDev { descr = "Pump house", plPortDev = 502 });
+            d.pcolRetiExt = new List<CExtDevice.CReteExt> { rete };
+            d = EditorEnv.SaveAndReopen(d);
+            // frmRTU opens the profile on a clone of its device and takes the clone back on OK.
+            using (var f = new frmTasksComucazione())
+            {
+                f.curDev = d.clone();
+                EditorEnv.Load(f, "TasksComucazione_Load");
+                f.xButton = false;
+                EditorEnv.Call(f, "btOk_Click", f, EventArgs.Empty);
+                Assert.True(f.saveit);
+                d = f.curDev;
+            }
+            CManager.Device r = EditorEnv.SaveAndReopen(d);
+            Assert.Equal("Pump house", r.pcolRetiExt.Single().pcolExtDev.Single().descr);
+        }
+
+        /// <summary>
+        /// Edit XLS on a network: the program opens the exported workbook in its program (the
+        /// xdg-open stand-in records the file), the user changes a device's Modbus address in it and
+        /// presses OK, and the network is read back from the file.
+        /// </summary>
+        [Fact]
+        public void EditXlsRoundTripThroughItsProgram()
+        {
+            EditorEnv.NewDb();
+            string log = Path.Combine(Program.path, "browser.log");
+            Environment.SetEnvironmentVariable("BROWSER_LOG", log);
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(StandIn.Root, "stubs", "Browser") + ":" + Environment.GetEnvironmentVariable("PATH"));
+            CManager.Device d = EditorEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "RTU_EDX");
+            var rete = new CExtDevice.CReteExt { peTipoRete = CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TCP };
+            rete.pcolExtDev.Add(new CExtDevice.CExtDev { descr = "Pump house", plPortDev = 502 });
+            d.pcolRetiExt = new List<CExtDevice.CReteExt> { rete };
+            ui.OnMessage = m =>
+            {
+                if (!m.StartsWith("Modificare il file")) return;
+                for (int i = 0; i < 100 && !File.Exists(log); i++) System.Threading.Thread.Sleep(100);
+                string xls = File.ReadAllLines(log).Last();
+                NPOI.SS.UserModel.IWorkbook wb;
+                using (var fs = File.OpenRead(xls)) wb = new NPOI.HSSF.UserModel.HSSFWorkbook(fs);
+                var sh = wb.GetSheetAt(0);
+                int col = sh.GetRow(0).Cells.First(c => c.StringCellValue == "pnModbusAddr").ColumnIndex;
+                sh.GetRow(1).GetCell(col).SetCellValue("7");
+                using (var fs = File.Create(xls)) wb.Write(fs);
+            };
+            using (var f = new frmTasksComucazione())
+            {
+                f.curDev = d;
+                EditorEnv.Load(f, "TasksComucazione_Load");
+                f.treeView1.SelectedNode = Nodes(f.treeView1.Nodes).First(n => n.Tag == rete);
+                EditorEnv.Call(f, "xlsExtTraEdit", f, EventArgs.Empty);
+            }
+            Assert.Contains(ui.Messages, m => m.StartsWith("Modificare il file"));
+            Assert.Equal(7, rete.pcolExtDev.Single().pnModbusAddr);
         }
 
         [Fact]
