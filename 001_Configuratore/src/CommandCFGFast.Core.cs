@@ -12,6 +12,17 @@
  *   HR 0..    the selected block table (from STARBOXCFG_ALM_SMSnTHRS for block 10)
  *   CO 57407  configuration accepted (STARBOXCFG_OK_CONF_COIL), CO 63489 end of connection
  * Each block is built and parsed by the Fill and Analizza helpers of the other CommandCFGFast pieces.
+ * The options of frmSendData go to the unit in the same way, each file a block of its own whose table is the file:
+ *   C_READ_CHK_CALIB  CR 14: calibration points of the sensors (SensoriCalib)
+ *   C_CHECK_SSH       CR 27 (non AQL-like units): two bytes, cyber security on (useCyberSecurity), old SSH check (oldcheckssh)
+ *   S_WRITEFILE_BULK  CR 15 ladder (.clp of Files[8], writeladder 2/3), 17 PEM certificate (certPem),
+ *                     18/19/20 TLS CA, client certificate, private key (NB-IoT), 21 firmware, 22 ITG payload (its JSON)
+ *   S_TRANSFER_ZIP    CR 16: the VPN files (Files[1..7], with bVPNLoad) in one zip, each under its psFileVPN name
+ *   S_WRITE_CR_RESET  commands written to CR with no table: 23 clean history, 24 clean alarms, 25 clean variables
+ *   DISCONNECT        CR 26 reboot (rebootAtEnd, writeladder 3) instead of the end-of-connection coil
+ * A file's length goes to HR 65407 whole; its bytes follow in pieces of at most FILE_PIECE bytes, each written
+ * from HR 0, which the unit appends (a firmware can be longer than the table). Only-ladder-and-reboot
+ * (onlySendLadder) runs S_WRITEFILE_BULK with the ladder alone, then the reboot.
  */
 using System;
 using System.Collections.Generic;
@@ -33,8 +44,12 @@ namespace Configuratore
         /// <summary>Block codes written to the control register (STARBOXCFG_HRorCR).</summary>
         public enum CR : ushort
         {
-            RESET = 0, FIRST = 1, IO = 2, COMM = 3, EXP = 4, ALM = 5, HIST = 6, EXT = 7, PHR = 8, PCO = 9, ALM_SMSNUM = 10, OTHER = 11, FUSORARIO = 12, POLY = 13
+            RESET = 0, FIRST = 1, IO = 2, COMM = 3, EXP = 4, ALM = 5, HIST = 6, EXT = 7, PHR = 8, PCO = 9, ALM_SMSNUM = 10, OTHER = 11, FUSORARIO = 12, POLY = 13,
+            CALIB = 14, LADDER = 15, VPN = 16, CERT = 17, TLS_CA = 18, TLS_CERT = 19, TLS_KEY = 20, FIRMWARE = 21, ITG = 22,
+            CLEAN_HIST = 23, CLEAN_ALM = 24, CLEAN_VAR = 25, REBOOT = 26, SSH = 27
         }
+        /// <summary>Largest piece of a file written to the table at once.</summary>
+        private const int FILE_PIECE = 60000;
 
         private const byte UI = 0xFF;
         /// <summary>Layout of the RTU block (CR 1): address, name, three passwords, user serial, daylight saving.</summary>
@@ -539,6 +554,98 @@ namespace Configuratore
             return cModbus.writeHR(baseOf(cr), b.Length, b, UI);
         }
 
+        /// <summary>Writes a file as the table of its block (see the header), then CR 0.</summary>
+        private CommLayerSimple.CommQuality writeFile(CR cr, byte[] file)
+        {
+            CommLayerSimple.CommQuality q = writeCR(cr);
+            byte[] l = new byte[4];
+            LongTo4Bytes(file.Length, out l[0], out l[1], out l[2], out l[3]);
+            if (q == CommLayerSimple.CommQuality.SUCCESS)
+                q = cModbus.modbusWriteHR(UI, AddrSM.STARBOXCFG_BASETABLE_START, 2, l);
+            for (int s = 0; q == CommLayerSimple.CommQuality.SUCCESS && s < file.Length; s += FILE_PIECE)
+            {
+                int n = Math.Min(FILE_PIECE, file.Length - s);
+                byte[] b = new byte[n + n % 2];
+                Array.Copy(file, s, b, 0, n);
+                q = cModbus.writeHR(0, b.Length, b, UI);
+            }
+            if (q == CommLayerSimple.CommQuality.SUCCESS)
+                q = writeCR(CR.RESET);
+            return q;
+        }
+
+        /// <summary>The bytes of a file kept in a Files slot (hex of its encoded content).</summary>
+        private static byte[] slotFile(string hex)
+        {
+            byte[] b = CUtility.StringHexToByteArray(hex);
+            CUtility.decriptByte(ref b);
+            return b;
+        }
+
+        /// <summary>The files of S_WRITEFILE_BULK, each with its block: the ladder only when onlySendLadder.</summary>
+        private List<KeyValuePair<CR, byte[]>> bulkFiles()
+        {
+            List<KeyValuePair<CR, byte[]>> l = new List<KeyValuePair<CR, byte[]>>();
+            if (writeladder >= 2 && !string.IsNullOrEmpty(gcCurrentUnit.Files[(int)CManager.FileId.LADDER]))
+                l.Add(new KeyValuePair<CR, byte[]>(CR.LADDER, slotFile(gcCurrentUnit.Files[(int)CManager.FileId.LADDER])));
+            if (onlySendLadder)
+                return l;
+            foreach (KeyValuePair<CR, byte[]> f in new[] { new KeyValuePair<CR, byte[]>(CR.CERT, certPem), new KeyValuePair<CR, byte[]>(CR.TLS_CA, byteCAServer),
+                new KeyValuePair<CR, byte[]>(CR.TLS_CERT, byteClientCert), new KeyValuePair<CR, byte[]>(CR.TLS_KEY, bytePrivateKey), new KeyValuePair<CR, byte[]>(CR.FIRMWARE, writeFirmware) })
+                if (f.Value != null)
+                    l.Add(f);
+            if (!string.IsNullOrEmpty(jsonFile_ITG_payload))
+            {
+                // Files[13]: the spreadsheet and the JSON, each as hex, joined by SPLITTER_HEX_OTHER; the unit gets the JSON.
+                string[] hj = jsonFile_ITG_payload.ToUpper().Split(new string[] { CManager.SPLITTER_HEX_OTHER }, StringSplitOptions.None);
+                l.Add(new KeyValuePair<CR, byte[]>(CR.ITG, Encoding.ASCII.GetBytes(CUtility.FileContentFromHexString(hj[hj.Length - 1]))));
+            }
+            return l;
+        }
+
+        /// <summary>The VPN files of the unit (Files[1..7]) in one zip, each under its name; null when there is none.</summary>
+        private byte[] vpnZip()
+        {
+            if (!bVPNLoad)
+                return null;
+            using (MemoryStream ms = new MemoryStream())
+            {
+                int n = 0;
+                using (ICSharpCode.SharpZipLib.Zip.ZipOutputStream z = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(ms) { IsStreamOwner = false })
+                {
+                    for (int i = 1; i < CManager.Device.psFileVPN.Length; i++)
+                    {
+                        if (string.IsNullOrEmpty(gcCurrentUnit.Files[i]))
+                            continue;
+                        byte[] b = slotFile(gcCurrentUnit.Files[i]);
+                        z.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry(CManager.Device.psFileVPN[i]));
+                        z.Write(b, 0, b.Length);
+                        n++;
+                    }
+                }
+                return n > 0 ? ms.ToArray() : null;
+            }
+        }
+
+        /// <summary>Calibration block: for each sensor slot its number of points, then each point's x and y (four bytes each).</summary>
+        private static byte[] FillCalib(SensoreCalib[] sensori)
+        {
+            List<byte> l = new List<byte>();
+            foreach (SensoreCalib c in sensori)
+            {
+                List<System.Drawing.Point> p = c != null && c.IOExist ? c.sensori : new List<System.Drawing.Point>();
+                byte[] e = new byte[2 + p.Count * 8];
+                UnsingIntTo2Bytes(p.Count, out e[1], out e[0]);
+                for (int i = 0, k = 2; i < p.Count; i++, k += 8)
+                {
+                    LongTo4Bytes(p[i].X, out e[k + 3], out e[k + 2], out e[k + 1], out e[k]);
+                    LongTo4Bytes(p[i].Y, out e[k + 7], out e[k + 6], out e[k + 5], out e[k + 4]);
+                }
+                l.AddRange(e);
+            }
+            return l.ToArray();
+        }
+
         /// <summary>Reads the table of the selected block; an empty table reads as a block of no entries.</summary>
         private CommLayerSimple.CommQuality readBlock(CR cr, out byte[] data)
         {
@@ -669,19 +776,24 @@ namespace Configuratore
             STEP n = s + 1;
             if (useUSB && n > STEP.S_WRITE_SB_XML)
                 return STEP.END;
+            if (onlySendLadder)
+                return n <= STEP.S_WRITEFILE_BULK ? STEP.S_WRITEFILE_BULK : STEP.DISCONNECT;
             while (true)
             {
                 bool skip = false;
                 switch (n)
                 {
+                    case STEP.C_READ_CHK_CALIB: skip = SensoriCalib == null; break;
+                    case STEP.C_CHECK_SSH: skip = gcCurrentUnit.isAqlLike(); break;
+                    case STEP.C_ABORT: skip = true; break;
                     case STEP.S_WRITE_POLY: skip = SensoriPol == null; break;
                     case STEP.S_WRITE_ALM_SMSNUM: break;
                     case STEP.S_WRITE_OTHER: skip = !(gcCurrentUnit.isAqlLike() || pargas); break;
                     case STEP.S_WRITE_SERIAL: skip = !writeSeriale; break;
-                    case STEP.S_WRITEFILE_BULK:
+                    case STEP.S_WRITEFILE_BULK: skip = bulkFiles().Count == 0; break;
+                    case STEP.S_TRANSFER_ZIP: skip = vpnZip() == null; break;
                     case STEP.S_AUTOGEN_INTERFACE:
                     case STEP.S_COMPILE_HMI:
-                    case STEP.S_TRANSFER_ZIP:
                     case STEP.S_WAIT:
                         skip = true; break;
                     case STEP.S_SAVE_PAGES:
@@ -799,8 +911,20 @@ namespace Configuratore
                                 if (onlyAggOra)
                                     nStatus = STEP.S_AGG_ORA;
                                 else
-                                    nStatus = send ? nextSend(STEP.S_WRITE_POLY - 1) : STEP.R_WRITE_CR_1_FIRST;
+                                    nStatus = send ? nextSend(nStatus) : STEP.R_WRITE_CR_1_FIRST;
                             }
+                            break;
+                        case STEP.C_READ_CHK_CALIB:
+                            data = FillCalib(SensoriCalib);
+                            commReturn = writeFile(CR.CALIB, data);
+                            if (commReturn == CommLayerSimple.CommQuality.SUCCESS) nStatus = nextSend(nStatus);
+                            break;
+                        case STEP.C_CHECK_SSH:
+                            commReturn = writeCR(CR.SSH);
+                            if (commReturn == CommLayerSimple.CommQuality.SUCCESS)
+                                commReturn = writeBlock(CR.SSH, new byte[] { (byte)(useCyberSecurity ? 1 : 0), (byte)(oldcheckssh ? 1 : 0) }, 2);
+                            if (commReturn == CommLayerSimple.CommQuality.SUCCESS) commReturn = writeCR(CR.RESET);
+                            if (commReturn == CommLayerSimple.CommQuality.SUCCESS) nStatus = nextSend(nStatus);
                             break;
 
                         #region SEND
@@ -875,7 +999,11 @@ namespace Configuratore
                         case STEP.S_WRITE_CR_9_PCO: commReturn = writeCR(CR.PCO);
                             if (commReturn == CommLayerSimple.CommQuality.SUCCESS) nStatus = nextSend(nStatus);
                             break;
-                        case STEP.S_WRITE_CR_RESET: commReturn = writeCR(CR.RESET);
+                        case STEP.S_WRITE_CR_RESET:
+                            if (cleanHist) commReturn = writeCR(CR.CLEAN_HIST);
+                            if (commReturn == CommLayerSimple.CommQuality.SUCCESS && cleanAlm) commReturn = writeCR(CR.CLEAN_ALM);
+                            if (commReturn == CommLayerSimple.CommQuality.SUCCESS && cleanVariabli) commReturn = writeCR(CR.CLEAN_VAR);
+                            if (commReturn == CommLayerSimple.CommQuality.SUCCESS) commReturn = writeCR(CR.RESET);
                             if (commReturn == CommLayerSimple.CommQuality.SUCCESS) nStatus = nextSend(nStatus);
                             break;
                         case STEP.S_WRITE_AH_IO:
@@ -981,6 +1109,16 @@ namespace Configuratore
                             break;
                         case STEP.S_WRITE_SB_XML:
                             nStatus = WriteFileSBConfig(gcCurrentUnit, cfgFolder()) ? nextSend(nStatus) : STEP.S_ABORT;
+                            break;
+                        case STEP.S_WRITEFILE_BULK:
+                            foreach (KeyValuePair<CR, byte[]> f in bulkFiles())
+                                if (commReturn == CommLayerSimple.CommQuality.SUCCESS)
+                                    commReturn = writeFile(f.Key, f.Value);
+                            if (commReturn == CommLayerSimple.CommQuality.SUCCESS) nStatus = nextSend(nStatus);
+                            break;
+                        case STEP.S_TRANSFER_ZIP:
+                            commReturn = writeFile(CR.VPN, vpnZip());
+                            if (commReturn == CommLayerSimple.CommQuality.SUCCESS) nStatus = nextSend(nStatus);
                             break;
                         case STEP.S_CALL_CENTER:
                             commReturn = cModbus.modbusWriteSingleCO(UI, AddrSM.STARBOXCFG_OK_CONF_COIL + 1, true);
@@ -1196,7 +1334,10 @@ namespace Configuratore
                         #endregion
 
                         case STEP.DISCONNECT:
-                            cModbus.modbusWriteSingleCO(UI, AddrSM.STARBOXCFG_CLOSE_CONN_COIL, true);
+                            if (send && !onlyAggOra && (rebootAtEnd || writeladder == 3))
+                                writeCR(CR.REBOOT);
+                            else
+                                cModbus.modbusWriteSingleCO(UI, AddrSM.STARBOXCFG_CLOSE_CONN_COIL, true);
                             commReturn = CommLayerSimple.CommQuality.SUCCESS;
                             nStatus = STEP.END;
                             break;

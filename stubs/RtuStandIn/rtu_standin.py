@@ -13,6 +13,12 @@ answers on that connection (--call HOST:PORT), like an RTU calling in. It holds 
   HR 65405  archive selector (low byte first): 0 none, 255 the alarm log, any other a history archive; while
             one is selected, holding registers read it from HR 0 (see Archives; --archive SECONDS:COUNT)
   CO 57407  configuration accepted           CO 63489 end of connection (the session must log in again)
+  CR 14..22 files, each a block whose table is the file: 14 sensor calibration, 15 ladder (.clp), 16 VPN files (a zip),
+            17 PEM certificate, 18/19/20 TLS CA, client certificate, private key, 21 firmware, 22 ITG payload (JSON);
+            HR 65407 gets the whole length and the table writes that follow are appended (a file may come in pieces)
+  CR 23..26 commands: 23 clean history (no archive sample from before it is served again), 24 clean alarms (the
+            alarm log is emptied), 25 clean variables (input registers below 65000 and discrete inputs to 0),
+            26 reboot (counted in "reboots"; the session must log in again); CR is 0 again after each
 Blocks written to it are kept (and saved to --state FILE as JSON when CR returns to 0); block 1 (RTU block:
 address, name, passwords; the level-3 password becomes the access password) is applied to the live map then. Every other address is plain memory whose values a
 live poll reads; --hr/--ir/--co/--is ADDR=VALUE preset them. Exception 0x64 answers any request but the
@@ -30,6 +36,8 @@ CO_OK_CONF = 57407
 CO_CLOSE = 63489
 BLOCK_BASE_SMS = 6160
 REG_ARCH = 65405
+CR_FILES = range(14, 23)
+CR_CLEAN_HIST, CR_CLEAN_ALM, CR_CLEAN_VAR, CR_REBOOT = 23, 24, 25, 26
 
 
 def crc16(data):
@@ -53,6 +61,8 @@ class Unit:
         self.cr = 0
         self.state = args.state
         self.ok_conf = 0
+        self.reboots = 0
+        self.file_len = 0
         self.archives = Archives(args.archive)
         if self.state and os.path.exists(self.state):
             self.load()
@@ -90,6 +100,9 @@ class Unit:
             self.hr[int(k) * 2:int(k) * 2 + 2] = bytes.fromhex(v)
         for k in st.get("co", []):
             self.co[int(k)] = 1
+        self.reboots = st.get("reboots", 0)
+        self.archives.since = st.get("hist_cleared", 0)
+        self.archives.alarms = [bytes.fromhex(a) for a in st.get("alarms", [])]
 
     def save(self):
         if not self.state:
@@ -99,7 +112,8 @@ class Unit:
             if self.hr[i * 2] or self.hr[i * 2 + 1]:
                 hr[str(i)] = self.hr[i * 2:i * 2 + 2].hex()
         st = {"password": self.password, "blocks": {str(k): v.hex() for k, v in self.blocks.items()},
-              "hr": hr, "co": [i for i in range(65536) if self.co[i]]}
+              "hr": hr, "co": [i for i in range(65536) if self.co[i]], "reboots": self.reboots,
+              "hist_cleared": self.archives.since, "alarms": [a.hex() for a in self.archives.alarms]}
         tmp = self.state + ".tmp"
         with open(tmp, "w") as f:
             json.dump(st, f)
@@ -180,6 +194,7 @@ class Unit:
                     session["auth"] = False
             else:
                 self.write_regs(addr, pdu[3:5])
+                self.command(session)
             return bytes(pdu[0:5])
         if fc in (15, 16):
             addr, n, nb = struct.unpack(">HHB", pdu[1:6])
@@ -198,8 +213,26 @@ class Unit:
                     self.co[addr + k] = (data[k // 8] >> (k % 8)) & 1
             else:
                 self.write_regs(addr, data)
+                self.command(session)
             return bytes(pdu[0:5])
         return bytes([fc | 0x80, 1])
+
+    def command(self, session):
+        """Acts on a command code in CR, then CR is 0 again."""
+        if self.cr == CR_CLEAN_HIST:
+            self.archives.since = calendar.timegm(time.localtime())
+        elif self.cr == CR_CLEAN_ALM:
+            self.archives.alarms = []
+        elif self.cr == CR_CLEAN_VAR:
+            self.ir[:65000 * 2] = bytes(65000 * 2)
+            self.di[:] = bytes(len(self.di))
+        elif self.cr == CR_REBOOT:
+            self.reboots += 1
+            session["auth"] = False
+        else:
+            return
+        self.cr = 0
+        self.save()
 
     def write_regs(self, addr, data):
         if addr == REG_CR:
@@ -214,9 +247,16 @@ class Unit:
             self.archives.select(data)
         if addr == REG_BLOCKLEN and self.cr:
             length = struct.unpack(">I", bytes(data[0:4]).ljust(4, b"\0"))[0]
+            if self.cr in CR_FILES:
+                self.blocks[self.cr], self.file_len = bytearray(), length
+                return
             b = self.blocks.setdefault(self.cr, bytearray())
             del b[length:]
             b.extend(bytes(length - len(b)))
+            return
+        if self.in_block(addr) and self.cr in CR_FILES:
+            b = self.blocks.setdefault(self.cr, bytearray())
+            b.extend(data[:max(0, self.file_len - len(b))])
             return
         if self.in_block(addr):
             self.block_write(addr, data)
@@ -231,14 +271,17 @@ class Archives:
     hold the write index (the number of samples stored, int32) and the unit's time of the newest sample (seconds
     since 1970 on its local clock, int32), the samples follow from HR 6, two registers each, oldest first. The unit
     has kept COUNT samples, the newest at the last whole SECONDS of its clock; the value of a sample is made from its
-    time, ((time // SECONDS) % 100) / 4. Slots past them are empty (all ones, a missing sample). All words are
-    little-endian, as the unit stores them. The alarm log (selector 255) holds no events: its write pointer
-    (HR 0..1) is 0 and every 10-register event slot from HR 6 is empty.
+    time, ((time // SECONDS) % 100) / 4; after a clean history (since) only the samples taken after it. Slots past
+    them are empty (all ones, a missing sample). All words are little-endian, as the unit stores them. The alarm
+    log (selector 255) holds the events of the state's "alarms" (20 bytes each; none unless the state has them):
+    its write pointer (HR 0..1) is their number, the 10-register event slots from HR 6 hold them, the rest empty.
     """
 
     def __init__(self, spec):
         self.interval, self.count = (int(x) for x in spec.split(":"))
         self.sel = 0
+        self.since = 0
+        self.alarms = []
 
     def select(self, data):
         self.sel = struct.unpack("<H", bytes(data[0:2]))[0]
@@ -253,16 +296,18 @@ class Archives:
     def read(self, addr, n):
         lo, hi = addr * 2, (addr + n) * 2
         if self.sel == 255:
-            head, size, rec = bytes(12), 20, lambda i: bytes(20)
+            head, size = struct.pack("<i", len(self.alarms)).ljust(12, b"\0"), 20
+            rec = lambda i: self.alarms[i] if i < len(self.alarms) else bytes(20)
         else:
             now = calendar.timegm(time.localtime())
             last = now // self.interval * self.interval
-            head, size = struct.pack("<iiI", self.count, last, 0), 4
+            count = min(self.count, max(0, (last - self.since - 1) // self.interval + 1)) if self.since else self.count
+            head, size = struct.pack("<iiI", count, last, 0), 4
 
             def rec(i):
-                if i >= self.count:
+                if i >= count:
                     return b"\xff" * 4
-                return struct.pack("<f", self.value(last - (self.count - 1 - i) * self.interval))
+                return struct.pack("<f", self.value(last - (count - 1 - i) * self.interval))
         first = max(0, (lo - 12) // size)
         image = bytearray(head.ljust(12 + size * first, b"\0"))
         while len(image) < hi:

@@ -518,5 +518,86 @@ namespace Configuratore.Tests
                 Assert.Null(SessionEnv.Get<System.ComponentModel.BackgroundWorker>(f, "_bw"));
             });
         }
+
+        /// <summary>Shows frmSendData on unit d (as frmRTU's menu gives it), sets its options, presses button and waits for the run to end well; returns the stand-in's state.</summary>
+        private static Newtonsoft.Json.Linq.JObject SendWithOptions(CManager.Device d, int port, string button, Action<frmSendData> options)
+        {
+            frmSendData f = new frmSendData { gcCurrentUnit = d, useCyber = false };
+            SessionUi ui = new SessionUi();
+            ui.Describe = () => Ctl<TextBox>(f, "textBox1").Text;
+            Func<bool> written = RunAndWait(ui.Do(() =>
+            {
+                Ctl<TextBox>(f, "txtPort2").Text = port.ToString();
+                options(f);
+            }), button);
+            ui.Run(f, 120);
+            Assert.True(written(), "write failed: " + ui.Describe() + " | shown: " + string.Join(" / ", ui.Shown));
+            return Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(SessionEnv.Root + "rtu.json"));
+        }
+
+        private static CManager.Device SbUnit(string tag, int addr)
+        {
+            CManager.Device d = SessionEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, tag, addr);
+            d.psIPaddr = "127.0.0.1";
+            CManagerDB.savetoDB(ref Program.m_clsDBManager, ref d);
+            return d.clone();
+        }
+
+        [Fact]
+        public void A_write_with_clean_history_clean_alarms_VPN_ITG_and_reboot_does_each_at_the_unit()
+        {
+            SessionEnv.Sta(() =>
+            {
+                SessionEnv.NewDb();
+                int port = SessionEnv.FreePort();
+                // The unit holds one alarm event before the write.
+                File.WriteAllText(SessionEnv.Root + "rtu.json", "{\"alarms\": [\"0102030405060708090a0b0c0d0e0f1011121314\"]}");
+                using (StandIn.Python("RtuStandIn/rtu_standin.py", "--tcp " + port + " --version \"2024-01-01 SB\" --state " + SessionEnv.Root + "rtu.json"))
+                {
+                    CManager.Device d = SbUnit("PUMP_OPT", 31);
+                    string[] vpn = { "key", "crt", "ca" };
+                    foreach (string v in vpn) File.WriteAllText(SessionEnv.Root + v, "VPN " + v);
+                    CUtilityDesktop.importaFileVpn(ref Program.m_clsDBManager, d, true, SessionEnv.Root + "key", SessionEnv.Root + "crt", SessionEnv.Root + "ca");
+                    string json = "{\"itg\": [1, 2]}";
+                    d.Files[13] = "00" + CManager.SPLITTER_HEX_OTHER + CUtility.FileContentToHexString(json);
+                    Newtonsoft.Json.Linq.JObject st = SendWithOptions(d, port, "button1", f =>
+                    {
+                        foreach (string c in new[] { "chkCleanHist", "chkCleanAlm", "chkVpn", "chkITG", "chkReboot" })
+                            Ctl<CheckBox>(f, c).Checked = true;
+                    });
+                    Assert.NotNull(st["blocks"]["1"]);
+                    Assert.True((long)st["hist_cleared"] > 0);
+                    Assert.Empty(st["alarms"]);
+                    Assert.Equal(1, (int)st["reboots"]);
+                    Assert.Equal(json, System.Text.Encoding.ASCII.GetString(CUtility.StringHexToByteArray(st["blocks"]["22"].ToString())));
+                    Assert.Equal("0000", st["blocks"]["27"].ToString());
+                    using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(new MemoryStream(CUtility.StringHexToByteArray(st["blocks"]["16"].ToString()))))
+                        for (int i = 0; i < vpn.Length; i++)
+                            using (StreamReader r = new StreamReader(zip.GetInputStream(zip.GetEntry(CManager.Device.psFileVPN[i + 1]))))
+                                Assert.Equal("VPN " + vpn[i], r.ReadToEnd());
+                }
+            });
+        }
+
+        [Fact]
+        public void The_ladder_button_sends_only_the_ladder_and_the_reboot()
+        {
+            SessionEnv.Sta(() =>
+            {
+                SessionEnv.NewDb();
+                int port = SessionEnv.FreePort();
+                using (StandIn.Python("RtuStandIn/rtu_standin.py", "--tcp " + port + " --version \"2024-01-01 SB\" --state " + SessionEnv.Root + "rtu.json"))
+                {
+                    CManager.Device d = SbUnit("PUMP_LAD", 32);
+                    byte[] clp = System.Text.Encoding.ASCII.GetBytes("LADDER PROJECT 1");
+                    d.Files[8] = CUtility.ByteArrayToStringHex(CUtility.encriptByte((byte[])clp.Clone()));
+                    Newtonsoft.Json.Linq.JObject st = SendWithOptions(d, port, "btLadder", f => { });
+                    Assert.Equal(new[] { "15" }, ((Newtonsoft.Json.Linq.JObject)st["blocks"]).Properties().Select(p => p.Name));
+                    Assert.Equal(clp, CUtility.StringHexToByteArray(st["blocks"]["15"].ToString()));
+                    Assert.Equal(1, (int)st["reboots"]);
+                    Assert.DoesNotContain(57407, st["co"].Select(c => (int)c));
+                }
+            });
+        }
     }
 }
