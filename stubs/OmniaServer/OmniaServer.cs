@@ -4,10 +4,12 @@
 // committing user; a check-out locks the device for its user (or multi-user), a release frees it, and each
 // list answers the devices with their lock state. The CLs it knows (--cl, default CL1) are enabled for every
 // user; a write or read of a device on a CL is kept as a job, waiting, until INC_ABORTJOB cancels it (no CL
-// runs here). Every operation on a device adds an entry to its story (ReadStory).
+// runs here). Every operation on a device adds an entry to its story (ReadStory). Each user's areas (--area,
+// USER=IDAREA[:TIPOACCESSO], idarea 0 with tipoaccesso 0 an administrator) go with each list, and so do the stored
+// devices with their area: a device takes the first area above 0 of the user who first loads it (none, -1, else).
 // Every frame received is appended to <store>/frames.jsonl; devices are kept in <store>/devices/<tag>.json
-// (with the server's own fields server_lockuser, server_cl), jobs in <store>/jobs.json, story entries in
-// <store>/story.jsonl. Start: mono OmniaServer.exe [--port 65432] [--store dir] [--user u --password p] [--cl NAME]...
+// (with the server's own fields server_lockuser, server_cl, server_idarea), jobs in <store>/jobs.json, story entries in
+// <store>/story.jsonl. Start: mono OmniaServer.exe [--port 65432] [--store dir] [--user u --password p] [--cl NAME]... [--area USER=IDAREA[:TIPOACCESSO]]...
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -27,12 +29,14 @@ namespace OmniaServer
         private readonly string store;
         private readonly string user, password;
         private readonly List<string> cls;
+        private readonly List<Tuple<string, int, int>> areas;   // user, idarea, tipoaccesso
 
         public int Port { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
 
-        public Server(int port, string store, string user, string password, List<string> cls)
+        public Server(int port, string store, string user, string password, List<string> cls, List<Tuple<string, int, int>> areas)
         {
             this.cls = cls;
+            this.areas = areas;
             this.store = store;
             this.user = user;
             this.password = password;
@@ -172,7 +176,14 @@ namespace OmniaServer
                 ["listDev"] = new JArray(withDevices ? devs : new List<JObject>()),
                 ["listDevCL"] = listDevCL,
                 ["listCLUserEnabled"] = new JArray(withCL ? cls : new List<string>()),
+                ["areeOverlandUser"] = new JArray(UserAreas(usr).Select(a => new JObject { ["idarea"] = a.Item2, ["tipoaccesso"] = a.Item3 })),
+                ["rtuOverland"] = new JArray(devs.Select(d => new JObject { ["nome"] = d["tag"], ["idArea"] = d["server_idarea"] ?? -1 })),
             };
+        }
+
+        private IEnumerable<Tuple<string, int, int>> UserAreas(string usr)
+        {
+            return areas.Where(a => string.Equals(a.Item1, usr, StringComparison.OrdinalIgnoreCase));
         }
 
         public JObject Answer(JObject fs)
@@ -199,6 +210,7 @@ namespace OmniaServer
                             dev["omnia_iddev"] = Devices().Select(d => (long)d["omnia_iddev"]).DefaultIfEmpty(0).Max() + 1;
                             dev["omnia_revision"] = 1;
                             dev["omnia_stateserver"] = FREE;
+                            dev["server_idarea"] = UserAreas(usr).Select(a => a.Item2).Where(a => a > 0).DefaultIfEmpty(-1).First();
                         }
                         else
                         {
@@ -207,7 +219,7 @@ namespace OmniaServer
                             dev["omnia_iddev"] = s["omnia_iddev"];
                             dev["omnia_revision"] = (int)s["omnia_revision"] + 1;
                             dev["omnia_stateserver"] = s["omnia_stateserver"];
-                            foreach (string k in new[] { "server_lockuser", "server_cl", "server_cl_inbound", "STATE_CL" })
+                            foreach (string k in new[] { "server_lockuser", "server_cl", "server_cl_inbound", "STATE_CL", "server_idarea" })
                                 dev[k] = s[k];
                             if (op == "ForceCommit") stateClient = stateClient == OLD_EDITABLE_MU ? EDITABLE_MU : COMMITABLE;
                         }
@@ -283,7 +295,7 @@ namespace OmniaServer
                         // A write or a read of the device through a CL becomes a job the CL runs; an install
                         // (with the CL the user picked, else the one the device is on) puts the device on that CL.
                         if (s == null) return Reply("ERROR", "Device not found", null);
-                        string cl = (string)dev["prop_CL"]?["CommDev"];
+                        string cl = (string)(dev["prop_CL"] as JObject)?["CommDev"];   // null on a write without install or an Update
                         if (string.IsNullOrEmpty(cl)) cl = (string)s["server_cl"];
                         if (string.IsNullOrEmpty(cl)) return Reply("ERROR", "Device " + s["tag"] + " is not installed on a CL", null);
                         if (!cls.Contains(cl)) return Reply("ERROR", "Unknown CL " + cl, null);
@@ -336,6 +348,7 @@ namespace OmniaServer
             int port = 65432;
             string store = "omnia-store", user = null, password = null;
             List<string> cls = new List<string>();
+            List<Tuple<string, int, int>> areas = new List<Tuple<string, int, int>>();
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 switch (args[i])
@@ -345,10 +358,14 @@ namespace OmniaServer
                     case "--user": user = args[i + 1]; break;
                     case "--password": password = args[i + 1]; break;
                     case "--cl": cls.Add(args[i + 1]); break;
-                    default: Console.Error.WriteLine("usage: OmniaServer [--port N] [--store dir] [--user u --password p] [--cl NAME]..."); return 2;
+                    case "--area":
+                        string[] a = args[i + 1].Split('=', ':');
+                        areas.Add(Tuple.Create(a[0], int.Parse(a[1]), a.Length > 2 ? int.Parse(a[2]) : 0));
+                        break;
+                    default: Console.Error.WriteLine("usage: OmniaServer [--port N] [--store dir] [--user u --password p] [--cl NAME]... [--area USER=IDAREA[:TIPOACCESSO]]..."); return 2;
                 }
             }
-            Server s = new Server(port, store, user, password, cls.Count > 0 ? cls : new List<string> { "CL1" });
+            Server s = new Server(port, store, user, password, cls.Count > 0 ? cls : new List<string> { "CL1" }, areas);
             s.Start();
             Console.WriteLine("OmniaServer: on 127.0.0.1:" + s.Port + ", store " + Path.GetFullPath(store));
             Thread.Sleep(Timeout.Infinite);

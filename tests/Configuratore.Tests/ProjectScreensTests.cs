@@ -738,6 +738,37 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void A_write_without_install_and_an_update_go_to_the_cl_the_device_is_installed_on()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                ProjectScreensEnv.NewDb("omniaW");
+                using (ProjectScreensHost omnia = ProjectScreensHost.Omnia(ProjectScreensEnv.Root + "omniaW_srv"))
+                {
+                    frmImportFromOmnia f = ProjectScreensEnv.OmniaCommitted(ui, omnia.OmniaPort, "WRITE1");
+                    Program.gblSet.opt_Used_Var = Program.gblSet.opt_System_Var = 0;
+                    Func<string, Action<Form>> click = text => d => d.Controls.OfType<Button>().First(b => b.Text == text).PerformClick();
+                    ui.Then(click("OK")).Then(click("OK")).Then(DialogResult.OK);
+                    ProjectScreensEnv.Call(f, "installaSuCLToolStripMenuItem_Click", f, EventArgs.Empty);
+                    // "NO" writes without installing, "Update" installs again: neither picks a CL, the device's own is used.
+                    foreach (string answer in new[] { "NO", "Update" })
+                    {
+                        ui.Then(click(answer)).Then(DialogResult.OK);
+                        ProjectScreensEnv.Pick(ProjectScreensEnv.Get<ListView>(f, "LBDevice"), i => i.Text == "WRITE1");
+                        ProjectScreensEnv.Call(f, "installaSuCLToolStripMenuItem_Click", f, EventArgs.Empty);
+                    }
+                    Assert.Contains("Job 2: Cl_WriteOnDevice WRITE1 v1 on CL1", ui.Shown[ui.Shown.Count - 3]);
+                    Assert.Contains("Job 3: Cl_WriteOnDeviceAndInstall WRITE1 v1 on CL1", ui.Shown.Last());
+
+                    frmJobsListOmnia j = new frmJobsListOmnia();
+                    ProjectScreensEnv.Call(j, "JobsList_Load", j, EventArgs.Empty);
+                    ListViewItem job = ProjectScreensEnv.Get<ListView>(j, "listView2").Items.Cast<ListViewItem>().Single(i => i.SubItems[7].Text == "2");
+                    Assert.Equal(new[] { Properties.Resources.IN_ATTESA, "WRITE1", "Cl_WriteOnDevice WRITE1 v1 on CL1" }, new[] { job.Text, job.SubItems[2].Text, job.SubItems[3].Text });
+                }
+            });
+        }
+
+        [Fact]
         public void The_omnia_merge_hands_the_compare_program_both_copies_with_their_variables()
         {
             ProjectScreensEnv.Sta(ui =>
