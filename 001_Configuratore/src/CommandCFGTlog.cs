@@ -418,7 +418,8 @@ namespace Configuratore
                         while (true)
                         {
                             // The layer's mutex is held for each poll of the serial line and
-                            // released at the end of the iteration.
+                            // released before its sleep (and before the session a CONNECT starts),
+                            // so a thread closing the layer gets it within one poll.
                             tlogLayer.mut.WaitOne();
 
                             if (tlogLayer == null)
@@ -456,7 +457,10 @@ namespace Configuratore
                             if (bf.IndexOf("CONNECT") > 0)
                             {
                                 if (bw_DoWorkUnknown() == true)
+                                {
+                                    tlogLayer.mut.ReleaseMutex();
                                     break;
+                                }
                                 else
                                 {
                                     bf = String.Empty;
@@ -499,6 +503,7 @@ namespace Configuratore
 
                             // Polls every 10 seconds; cancellation is checked only after this
                             // sleep, so stopping can take up to that long.
+                            tlogLayer.mut.ReleaseMutex();
                             System.Threading.Thread.Sleep(10000);
                             if (this._bw.CancellationPending)
                             {
@@ -512,9 +517,6 @@ namespace Configuratore
 
                                 return;
                             }
-                            
-                            tlogLayer.mut.ReleaseMutex();
-
                         }
                     }
 

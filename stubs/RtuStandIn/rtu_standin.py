@@ -7,7 +7,7 @@ stand-in's data call, modem_standin.py --dial 127.0.0.1:PORT), or calls the conf
 answers on that connection (--call HOST:PORT), like an RTU calling in. It holds the register map of AddrSM.cs:
   HR 65007  write 8 registers: access password (a wrong one gets exception 3); read: RTU address
   IR 65008  communication version text       HR 65200  RTU name (10 registers)
-  HR 65010  serial number (5 registers)      HR/IR 65001 clock
+  HR 65010  serial number (5 registers)      HR/IR 65001 clock (see Unit.clock)
   HR 65404  control register CR: 0 normal, n selects configuration block n (8/9: parameter memory)
   HR 65407  2 registers: length in bytes of the selected block; the block itself is at HR 0.. (HR 6160.. for 10)
   HR 65405  archive selector (low byte first): 0 none, 255 the alarm log, any other a history archive; while
@@ -30,6 +30,8 @@ CO_OK_CONF = 57407
 CO_CLOSE = 63489
 BLOCK_BASE_SMS = 6160
 REG_ARCH = 65405
+REG_CLOCK = 65001
+T2000 = calendar.timegm((2000, 1, 1, 0, 0, 0))
 
 
 def crc16(data):
@@ -53,7 +55,8 @@ class Unit:
         self.cr = 0
         self.state = args.state
         self.ok_conf = 0
-        self.archives = Archives(args.archive)
+        self.clock_ofs = 0
+        self.archives = Archives(args.archive, self.clock)
         if self.state and os.path.exists(self.state):
             self.load()
         else:
@@ -65,6 +68,12 @@ class Unit:
             for it in items or []:
                 a, v = it.split("=")
                 self.preset(area, int(a), int(v))
+
+    def clock(self):
+        """The unit's local clock in seconds (its archives are made from it): the machine's local time, moved by
+        the time last written to HR 65001 (8 bytes: month, year - 2000, hour, day, second, minute, 0, 0, as the clock
+        sync writes it). IR/HR 65001 read it as seconds from 2000-01-01, one little-endian int32."""
+        return calendar.timegm(time.localtime()) + self.clock_ofs
 
     def preset(self, area, a, v):
         if area in ("hr", "ir"):
@@ -165,6 +174,8 @@ class Unit:
                 data = self.archives.read(addr, n)
             else:
                 mem = self.hr if fc == 3 else self.ir
+                if addr <= REG_CLOCK + 1 and addr + n > REG_CLOCK:
+                    mem[REG_CLOCK * 2:REG_CLOCK * 2 + 4] = struct.pack("<i", self.clock() - T2000)
                 data = bytes(mem[addr * 2:addr * 2 + n * 2])
             return bytes([fc, len(data)]) + data
         if fc in (5, 6):
@@ -212,6 +223,10 @@ class Unit:
             return
         if addr == REG_ARCH:
             self.archives.select(data)
+        if addr == REG_CLOCK and len(data) >= 6:
+            mo, y, h, d, s, mi = data[:6]
+            self.clock_ofs = calendar.timegm((2000 + y, mo, d, h, mi, s)) - calendar.timegm(time.localtime())
+            return
         if addr == REG_BLOCKLEN and self.cr:
             length = struct.unpack(">I", bytes(data[0:4]).ljust(4, b"\0"))[0]
             b = self.blocks.setdefault(self.cr, bytearray())
@@ -236,8 +251,9 @@ class Archives:
     (HR 0..1) is 0 and every 10-register event slot from HR 6 is empty.
     """
 
-    def __init__(self, spec):
+    def __init__(self, spec, clock):
         self.interval, self.count = (int(x) for x in spec.split(":"))
+        self.clock = clock
         self.sel = 0
 
     def select(self, data):
@@ -255,7 +271,7 @@ class Archives:
         if self.sel == 255:
             head, size, rec = bytes(12), 20, lambda i: bytes(20)
         else:
-            now = calendar.timegm(time.localtime())
+            now = self.clock()
             last = now // self.interval * self.interval
             head, size = struct.pack("<iiI", self.count, last, 0), 4
 

@@ -524,6 +524,36 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void The_gsm_listener_unticked_in_the_job_list_closes_while_its_pass_runs()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                ProjectScreensEnv.NewDb("gsmoff");
+                using (ProjectScreensHost modem = ProjectScreensHost.Modem(ProjectScreensEnv.Root))
+                using (Configurator main = new Configurator())
+                {
+                    Environment.SetEnvironmentVariable("COM8", modem.Port);
+                    frmJobsList f = new frmJobsList();
+                    ProjectScreensEnv.Call(f, "JobsList_Load", f, EventArgs.Empty);
+                    CheckBox gsm = ProjectScreensEnv.Get<CheckBox>(f, "chkGSM");
+                    gsm.Checked = true;
+                    ProjectScreensEnv.Get<TextBox>(f, "txtModem").Text = "COM8";
+                    ProjectScreensEnv.Call(f, "btConferma_Click", f, EventArgs.Empty);
+                    CTLogLayer listener = Configurator.cTlogListener;
+                    main.ServeListeners();
+                    Thread.Sleep(1000);
+                    // The untick waits for the listener's mutex while its pass runs; apart, so a hang fails in time.
+                    gsm.Checked = false;
+                    Thread untick = new Thread(() => ProjectScreensEnv.Call(f, "btConferma_Click", f, EventArgs.Empty)) { IsBackground = true };
+                    untick.Start();
+                    Assert.True(untick.Join(20000), "the untick did not end within a pass of the listener");
+                    Assert.Null(Configurator.cTlogListener);
+                    Assert.False(listener.isSerialOpen());
+                }
+            });
+        }
+
+        [Fact]
         public void A_read_job_is_queued_and_its_sms_sent_to_the_modem()
         {
             ProjectScreensEnv.Sta(ui =>
