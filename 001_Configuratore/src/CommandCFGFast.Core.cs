@@ -7,7 +7,7 @@
  *   HR 65200  RTU name (10 registers), HR 65010 serial number (5 registers), HR 65001 clock
  *   HR 65404  (STARBOXCFG_HRorCR) the control register CR: 0 normal, 1 RTU block, 2 IO, 3 COMM, 4 EXP, 5 ALM,
  *             6 HIST, 7 EXT, 8 parameter holding registers, 9 parameter coils, 10 alarm SMS numbers,
- *             11 other parameters, 12 time zone, 13 polynomials of the pressure sensors
+ *             11 other parameters, 12 time zone, 13 polynomials of the pressure sensors, 22 ITG payload
  *   HR 65407  (STARBOXCFG_BASETABLE_START) two registers: length in bytes of the selected block table
  *   HR 0..    the selected block table (from STARBOXCFG_ALM_SMSnTHRS for block 10)
  *   CO 57407  configuration accepted (STARBOXCFG_OK_CONF_COIL), CO 63489 end of connection
@@ -33,7 +33,8 @@ namespace Configuratore
         /// <summary>Block codes written to the control register (STARBOXCFG_HRorCR).</summary>
         public enum CR : ushort
         {
-            RESET = 0, FIRST = 1, IO = 2, COMM = 3, EXP = 4, ALM = 5, HIST = 6, EXT = 7, PHR = 8, PCO = 9, ALM_SMSNUM = 10, OTHER = 11, FUSORARIO = 12, POLY = 13
+            RESET = 0, FIRST = 1, IO = 2, COMM = 3, EXP = 4, ALM = 5, HIST = 6, EXT = 7, PHR = 8, PCO = 9, ALM_SMSNUM = 10, OTHER = 11, FUSORARIO = 12, POLY = 13,
+            ITG = 22
         }
 
         private const byte UI = 0xFF;
@@ -293,25 +294,8 @@ namespace Configuratore
 
                     gcCurrentUnit.arrVar.Add(var);
 
-                    // Presets: the same places FillParam writes them to.
                     if (var.isPresettable(gcCurrentUnit))
-                    {
-                        if (!var.isDigital())
-                        {
-                            int a = var.lMBAddr * 2;
-                            if (a + 3 < hr.Length)
-                            {
-                                if (var.isFormatLONGnotFloat())
-                                    var.fPreset = LongFrom4Bytes(hr[a + 3], hr[a + 2], hr[a + 1], hr[a]);
-                                else
-                                    var.fPreset = SingleFrom4Bytes(hr[a + 3], hr[a + 2], hr[a + 1], hr[a]);
-                            }
-                        }
-                        else if (var.lMBAddr < co.Length)
-                        {
-                            var.fPreset = co[var.lMBAddr] == 0 ? 0 : 1;
-                        }
-                    }
+                        var.fPreset = presetLetto(var, hr, co) ?? var.fPreset;
                     i = i + step;
                 }
                 return true;
@@ -323,6 +307,17 @@ namespace Configuratore
                     MessageBox.Show("error" + System.Reflection.MethodBase.GetCurrentMethod().Name);
                 return false;
             }
+        }
+
+        /// <summary>The preset of a variable in the parameter memory images hr and co: the same places FillParam writes it to.</summary>
+        private static double? presetLetto(CManager.Variabile var, byte[] hr, byte[] co)
+        {
+            if (var.isDigital())
+                return var.lMBAddr < co.Length ? co[var.lMBAddr] == 0 ? 0 : 1 : (double?)null;
+            int a = var.lMBAddr * 2;
+            if (a + 3 >= hr.Length)
+                return null;
+            return var.isFormatLONGnotFloat() ? (double)LongFrom4Bytes(hr[a + 3], hr[a + 2], hr[a + 1], hr[a]) : SingleFrom4Bytes(hr[a + 3], hr[a + 2], hr[a + 1], hr[a]);
         }
 
         /// <summary>ALM block: the variables with an alarm, as (address, logic type) pairs of three words each.</summary>
@@ -698,7 +693,25 @@ namespace Configuratore
             }
         }
 
-        /// <summary>Next step of a read after step s.</summary>
+        /// <summary>
+        /// A read of the parameters only (tsOnlyParam, tsParamSAFE, btItg, and the read that starts an ITG Send):
+        /// the unit's variables stay, their presets read from the unit go to frmRTU.listVarPresetReaded.
+        /// </summary>
+        private bool paramOnly
+        {
+            get { return !readFromFolder && (readOnlyparam || readOnlyParamSafe || readOnlyParamITG || readOnlyParamCOHR_ITG); }
+        }
+
+        /// <summary>
+        /// The variables a parameter-only read brings back: for SAFE the presettable ED variables (the parameters the
+        /// SAFE import makes, CSAFEDesktop.readXls), otherwise every presettable variable.
+        /// </summary>
+        private List<CManager.Variabile> paramVars()
+        {
+            return gcCurrentUnit.arrVar.Where(v => v.isPresettable(gcCurrentUnit) && (!readOnlyParamSafe || v.varTypeLogic == ECanTypeLog.ED)).ToList();
+        }
+
+        /// <summary>Next step of a read after step s (a parameter-only read: the parameter steps, and the ITG payload for btItg).</summary>
         private STEP nextRecv(STEP s)
         {
             STEP n = s + 1;
@@ -707,7 +720,7 @@ namespace Configuratore
                 bool skip = false;
                 switch (n)
                 {
-                    case STEP.R_READFILE_BULK:
+                    case STEP.R_READFILE_BULK: skip = !readFromFolder && !readOnlyParamITG; break;
                     case STEP.R_READ_SB_XML:
                     case STEP.R_READ_COHR:
                     case STEP.R_READ_CFG_FILE:
@@ -715,6 +728,8 @@ namespace Configuratore
                     case STEP.R_READ_OTHER: skip = !(gcCurrentUnit.isAqlLike() || pargas); break;
                     case STEP.R_ABORT: n = STEP.DISCONNECT; break;
                 }
+                if (paramOnly && n != STEP.DISCONNECT && n != STEP.R_READFILE_BULK && n != STEP.R_READ_CR_RESET && (n < STEP.R_WRITE_CR_8_PHR || n > STEP.R_READ_PARAM_CO))
+                    skip = true;
                 if (!skip) return n;
                 n = n + 1;
             }
@@ -1007,9 +1022,14 @@ namespace Configuratore
 
                         #region RECV
                         case STEP.R_WRITE_CR_1_FIRST:
-                            gcCurrentUnit.clearForRead();
-                            frmRTU.sRetSend = "PartREAD";
-                            deviceLog(CManager.Device.codiceLog.LETTURAPARZIALE);
+                            if (paramOnly)
+                                frmRTU.sb.Clear();
+                            else
+                            {
+                                gcCurrentUnit.clearForRead();
+                                frmRTU.sRetSend = "PartREAD";
+                                deviceLog(CManager.Device.codiceLog.LETTURAPARZIALE);
+                            }
                             if (readFromFolder) { nStatus = STEP.R_READFILE_BULK; break; }
                             commReturn = writeCR(CR.FIRST);
                             if (commReturn == CommLayerSimple.CommQuality.SUCCESS) nStatus = nextRecv(nStatus);
@@ -1043,6 +1063,18 @@ namespace Configuratore
                             }
                             break;
                         case STEP.R_READFILE_BULK:
+                            if (!readFromFolder)
+                            {
+                                // btItg: the ITG payload the unit holds (its block, as the write sends jsonFile_ITG_payload).
+                                commReturn = writeCR(CR.ITG);
+                                if (commReturn == CommLayerSimple.CommQuality.SUCCESS) commReturn = readBlock(CR.ITG, out data);
+                                else data = new byte[0];
+                                string itg = Encoding.UTF8.GetString(data).TrimEnd('\0');
+                                if (commReturn == CommLayerSimple.CommQuality.SUCCESS && itg.Length > 0)
+                                    gcCurrentUnit.Files[13] = itg;
+                            }
+                            if (commReturn == CommLayerSimple.CommQuality.SUCCESS) nStatus = nextRecv(nStatus);
+                            break;
                         case STEP.R_READ_SB_XML:
                         case STEP.R_READ_COHR:
                             nStatus = nextRecv(nStatus);
@@ -1088,11 +1120,28 @@ namespace Configuratore
                             if (commReturn == CommLayerSimple.CommQuality.SUCCESS) nStatus = nextRecv(nStatus);
                             break;
                         case STEP.R_READ_CR_RESET: commReturn = writeCR(CR.RESET);
+                            if (commReturn == CommLayerSimple.CommQuality.SUCCESS && paramOnly)
+                            {
+                                // The presets as the unit holds them, for frmImportParam (READPARAM).
+                                frmRTU.listVarPresetReaded = new List<CManager.Variabile>();
+                                foreach (CManager.Variabile v in paramVars())
+                                {
+                                    CManager.Variabile letta = v.clone(gcCurrentUnit);
+                                    letta.fPreset = presetLetto(v, cPaksHR.virtualSM.GetDatiArray(), cPaksCO.virtualSM.GetDatiArray()) ?? v.fPreset;
+                                    frmRTU.listVarPresetReaded.Add(letta);
+                                }
+                                frmRTU.sRetSend = "READPARAM";
+                            }
                             if (commReturn == CommLayerSimple.CommQuality.SUCCESS) nStatus = nextRecv(nStatus);
                             break;
                         case STEP.R_READ_PARAM_HR:
                             cPaksHR.clear();
-                            if (!gcCurrentUnit.isAqlLike())
+                            if (paramOnly)
+                            {
+                                foreach (CManager.Variabile v in paramVars().Where(p => !p.isDigital()))
+                                    if (commReturn == CommLayerSimple.CommQuality.SUCCESS) commReturn = readPack(cPaksHR, v.lMBAddr, 2);
+                            }
+                            else if (!gcCurrentUnit.isAqlLike())
                             {
                                 commReturn = readPack(cPaksHR, 5000, 499);
                                 if (commReturn == CommLayerSimple.CommQuality.SUCCESS) commReturn = readPack(cPaksHR, 1024, 399);
@@ -1102,10 +1151,14 @@ namespace Configuratore
                             break;
                         case STEP.R_READ_PARAM_CO:
                             cPaksCO.clear();
-                            if (!gcCurrentUnit.isAqlLike())
+                            if (paramOnly)
+                            {
+                                foreach (CManager.Variabile v in paramVars().Where(p => p.isDigital()))
+                                    if (commReturn == CommLayerSimple.CommQuality.SUCCESS) commReturn = readPack(cPaksCO, v.lMBAddr, 1);
+                            }
+                            else if (!gcCurrentUnit.isAqlLike())
                                 commReturn = readPack(cPaksCO, 1325, 398);
-                            if (commReturn == CommLayerSimple.CommQuality.SUCCESS)
-                                nStatus = readOnlyparam ? STEP.R_READ_CR_RESET : nextRecv(nStatus);
+                            if (commReturn == CommLayerSimple.CommQuality.SUCCESS) nStatus = nextRecv(nStatus);
                             break;
                         case STEP.R_READ_AH_IO:
                             commReturn = readBlock(CR.IO, out data);

@@ -246,8 +246,8 @@ namespace Configuratore
                 f.ShowDialog();
 
                 // sRetSend picks what is taken back from the dialog. READ replaces the whole
-                // Device and reloads the form. PartREAD only warns. READPARAM copies variables and
-                // version only when sb has text. Anything else copies the version and, when
+                // Device and reloads the form. PartREAD only warns. READPARAM copies the ITG payload, and
+                // variables and version only when sb has text. Anything else copies the version and, when
                 // present, sensoriCalib.
                 if (sRetSend == "READ")
                 {
@@ -321,6 +321,8 @@ namespace Configuratore
                 }
                 else if (sRetSend == "READPARAM")
                 {
+                    // btItg reads the ITG payload back into the dialog's unit.
+                    Device.Files[13] = f.gcCurrentUnit.Files[13];
                     if (sb != null && sb.Length > 0)
                     {
                         new frmText() { strText = sb.ToString() }.ShowDialog();

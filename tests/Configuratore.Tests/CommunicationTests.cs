@@ -171,6 +171,53 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void ParameterOnlyReads_SafeAndItg_EndWithThePresetsRead_AndKeepTheUnit()
+        {
+            // The unit holds a SAFE parameter (120.0 at HR 5000, where FillParam writes an FV preset), another preset
+            // (HR 5010) and an ITG payload; the editor's unit has other values.
+            string dir = TempDir(), state = Path.Combine(dir, "rtu.json");
+            File.WriteAllText(state, "{\"password\": \"" + PWD + "\", \"blocks\": {\"22\": \"" + BitConverter.ToString(Encoding.UTF8.GetBytes("ITGHEX")).Replace("-", "") + "\"}}");
+            using (StandIn rtu = StandIn.Python("RtuStandIn/rtu_standin.py", "--tcp 0 --hr 5001=61506 --hr 5011=61506 --state " + state))
+            {
+                CManager.Device devisu = new CManager.Device(CManager.Device_Tipo.idCommerciale.DEVISU) { password3 = PWD };
+                CManager.Variabile safe = devisu.arrVar.addnewVarVirtual(CVariabile.EDSBVar.FV, "SAFE_SP", devisu, true, 5000);
+                devisu.arrVar.addnewVarVirtual(CVariabile.ECanTypeLog.FV, "OTHER_SP", devisu, true, 5010);
+                safe.fPreset = 2.5;
+                CManager.Device itg = new CManager.Device(CManager.Device_Tipo.idCommerciale.GLOG_EVO_ITG) { password3 = PWD };
+                itg.arrVar.addnewVarHardwired(CVariabile.ECanTypeLog.AI, "PRESS", true, 0);
+                // As frmSendData.readCfgTask sets them: tsParamSAFE; Send on an ITG type (onlyParam + readOnlyParamCOHR_ITG); btItg.
+                foreach (string mode in new[] { "SAFE", "COHR_ITG", "ITG" })
+                {
+                    CManager.Device dev = mode == "SAFE" ? devisu : itg;
+                    int vars = dev.arrVar.Count;
+                    frmRTU.sRetSend = "";
+                    BackgroundWorker bw = Worker();
+                    CModbusLayer m = Connect(rtu.Port);
+                    CommandCFGFast cmd = Fast(ref bw, ref m, CommandCFG.VERSO.READ, PWD);
+                    cmd.gcCurrentUnit = dev;
+                    cmd.readOnlyParamSafe = mode == "SAFE";
+                    cmd.readOnlyparam = cmd.readOnlyParamCOHR_ITG = mode == "COHR_ITG";
+                    cmd.readOnlyParamITG = mode == "ITG";
+                    List<string> log = new List<string>();
+                    Assert.Equal(100, Run(bw, log));
+                    m.closeAll();
+
+                    // READPARAM: frmSendData shows frmImportParam with these presets (the ITG Send then offers the write).
+                    Assert.Equal("READPARAM", frmRTU.sRetSend);
+                    if (mode == "SAFE")
+                        Assert.Equal(120.0, frmRTU.listVarPresetReaded.Single().fPreset);
+                    else
+                        Assert.Empty(frmRTU.listVarPresetReaded);
+                    Assert.Equal(mode == "ITG" ? "ITGHEX" : null, dev.Files[13]);
+                    // Only the parameters: the editor's unit is left whole, as the write after the ITG read sends it.
+                    Assert.Equal(vars, dev.arrVar.Count);
+                    Assert.Equal(2.5, safe.fPreset);
+                    Assert.DoesNotContain(log, l => l.StartsWith("R_READ_AH_IO"));
+                }
+            }
+        }
+
+        [Fact]
         public void TlogConfiguration_WrittenToTheUnit_IsReadBackEqual()
         {
             using (StandIn unit = StandIn.Python("TlogStandIn/tlog_standin.py", "--tcp 0 --id TL42"))
