@@ -85,6 +85,8 @@ namespace Configuratore
 						strSQL.Append("DELETE FROM RTUMAP WHERE RTU = @rtu");
 
 						SqlCommand cmd = new SqlCommand(strSQL.ToString(), m_SqlConnExport);
+						try
+						{
 						cmd.Parameters.AddWithValue("@rtu", rtu.Name ?? string.Empty);
 
 						if (cmd.ExecuteNonQuery() > 0)
@@ -102,7 +104,11 @@ namespace Configuratore
 							cmd.ExecuteNonQuery();
 						}
 
+						}
+						finally
+						{
 						cmd.Dispose();
+						}
 					}
 				}
 			}
