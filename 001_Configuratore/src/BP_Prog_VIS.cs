@@ -196,7 +196,7 @@ namespace Configuratore
                         CManager.InputBox(Resources.Offset_polinomio, Resources.Immettere_valore_di_offset_per + sensPol.descrizione + "? Default:  0 mbar", ref value);
                         double valDouble = SimulateVal.Val(value);
 
-                        if (sensPol.scala == Scala.MBAR)
+                        if (sensPol.scala == Scala.MBAR || sensPol.scala == Scala.BAR)
                         {
                             valDouble /= 1000;
                         }
