@@ -137,8 +137,8 @@ namespace Configuratore
 								s_dest += '\0';
 							}
 						}else if (obj[1] == "6") {
-							s_dest += ( obj[2].Substring(0, obj[2].Length) ).ToString();
-							for (int i = obj[2].Substring(0, obj[2].Length).Length + 2; i <= 61; i += 1) {
+							s_dest += ( obj[2].Substring(0, Math.Min(obj[2].Length, 60)) ).ToString();
+							for (int i = obj[2].Substring(0, Math.Min(obj[2].Length, 60)).Length + 2; i <= 61; i += 1) {
 								s_dest += '\0';
 							}
 							s_dest += ((char)(System.Convert.ToInt64(obj[3]) / 256)).ToString();
