@@ -279,8 +279,8 @@ namespace Configuratore
                                     // A text of up to 60 characters gives a 64-character record:
                                     // type at 0, text and NUL padding at 1 to 60, port high and
                                     // low bytes at 61 and 62, and field 4 at 63.
-                                    splitString = splitString + asplitDest[2].Substring(0, asplitDest[2].Length);
-                                    ii = asplitDest[2].Substring(0, asplitDest[2].Length).Length + 2;
+                                    splitString = splitString + asplitDest[2].Substring(0, Math.Min(60, asplitDest[2].Length));
+                                    ii = asplitDest[2].Substring(0, Math.Min(60, asplitDest[2].Length)).Length + 2;
                                     while (ii <= 61)
                                     {
                                         splitString = splitString + "\0";
@@ -821,7 +821,7 @@ namespace Configuratore
         public void splitsRadio()
         {
             string[] asplitstring = sRadio.Split('|');
-            if (asplitstring.GetUpperBound(0) >= 5)
+            if (asplitstring.GetUpperBound(0) >= 6)
             {
                 int val;
                 if (int.TryParse(asplitstring[0], out val))
