@@ -73,6 +73,7 @@ namespace Configuratore
                 b.ordine = this.ordine;
                 b.numeroColonne = this.numeroColonne;
                 b.startSpecial = this.startSpecial;
+                b.exlude = this.exlude;
                 b.subBlocks = new List<cBlock>();
                 foreach (cBlock c in this.subBlocks)
                 {
@@ -170,7 +171,11 @@ namespace Configuratore
                     else if (ixvp == 4)
                     {
                         if (tipo >= 32 && tipo < 128)
-                            tipo = visPar[ixvp].getval().ToString()[0];
+                        {
+                            string sTipoStr = visPar[ixvp].getval().ToString();
+                            if (sTipoStr.Length > 0)
+                                tipo = sTipoStr[0];
+                        }
                         else
                             tipo = (int)(long)visPar[ixvp].getval();
                     }
