@@ -729,7 +729,7 @@ using Configuratore.Properties;
             if (peTipoTask == ETipoTaskComm.TTC_P2P_TCPIP)
             {
                 plParam(1L, plPortTCP);
-                plParam(2L, peProtocol);
+                plParam(2L, (int)peProtocol);
                 plParam(3L, pnMaskAbil);
                 plParam(4L, psIpCentro1.Trim());
                 plParam(5L, psIpCentro2.Trim());
@@ -739,7 +739,7 @@ using Configuratore.Properties;
             else if (peTipoTask == ETipoTaskComm.TTC_GPRS_DIALUP)
             {
                 plParam(7L, plPortTCP);
-                plParam(6L, peProtocol);
+                plParam(6L, (int)peProtocol);
                 plParam(8L, pnMaskAbil);
                 plParam(9L, psIpCentro1.Trim());
                 plParam(10L, psIpCentro2.Trim());
