@@ -1047,7 +1047,7 @@ namespace Configuratore
                 case ETipoTaskComm.TTC_P2P_TCPIP:
                     
                     plParam(1, plPortTCP);
-                    plParam(2, peProtocol);
+                    plParam(2, (int)peProtocol);
                     plParam(3, pnMaskAbil);
                     plParam(4, psIpCentro1.Trim(charsToTrim));
                     plParam(5, psIpCentro2.Trim(charsToTrim));
@@ -1057,7 +1057,7 @@ namespace Configuratore
                 case ETipoTaskComm.TTC_GPRS_DIALUP:
 
                     plParam(7, plPortTCP);
-                    plParam(6, peProtocol);
+                    plParam(6, (int)peProtocol);
 
                     plParam(8, pnMaskAbil);
                     plParam(9, psIpCentro1.Trim(charsToTrim));
