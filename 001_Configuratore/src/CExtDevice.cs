@@ -707,8 +707,8 @@ namespace Configuratore
             }
 
             /// <summary>
-            /// Returns null for an index of 0 or less or above Count; otherwise the number goes
-            /// straight to the list indexer, and any exception raised there is caught and also
+            /// Returns null for an index of 0 or less or above Count; otherwise the 1-based number
+            /// is turned into the list position, and any exception raised there is caught and also
             /// becomes null.
             /// </summary>
             public CExtDev GetExt(int vnIndexExt)
@@ -719,7 +719,7 @@ namespace Configuratore
                     ext = null;
                     if (vnIndexExt <= 0 || vnIndexExt > pcolExtDev.Count)
                         return ext;
-                    ext = pcolExtDev[vnIndexExt];
+                    ext = pcolExtDev[vnIndexExt - 1];
                     return ext;
                 }
                 catch (OutOfMemoryException)
@@ -1746,7 +1746,7 @@ public static string[,] configSpinwheel = new string[,] {
             /// Returns -1 if oldName is unknown, -2 if newName is already taken, otherwise the
             /// number of frame links renamed. Frame links are renamed only for a VIRTUALE variable,
             /// so a physical one returns 0 yet is still renamed in the list and in alarm actions.
-            /// Device must not be null.
+            /// When Device is null, alarm actions are not scanned.
             /// </summary>
             public static int changeName(CListVar lv, string oldName, string newName, List<CReteExt> reti, CManager.Device Device)
             {// cambia nome var in trame
@@ -1773,7 +1773,7 @@ public static string[,] configSpinwheel = new string[,] {
                         }
                         // In each alarm action only the first matching entry of varAll and the
                         // first of varRit are renamed.
-                        if (Device.azioniAlm != null)
+                        if (Device != null && Device.azioniAlm != null)
                         {
                             foreach (CManager.Azioni_Allarme a in Device.azioniAlm)
                             {
@@ -1803,7 +1803,7 @@ public static string[,] configSpinwheel = new string[,] {
 
             public int changeName(CListVar lv, string newName, List<CReteExt> reti)
             {
-                return this.changeName(lv, newName, reti);
+                return varExt.changeName(lv, this.psvarName, newName, reti, null);
             }
 
             /// <summary>
