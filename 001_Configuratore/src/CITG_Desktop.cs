@@ -208,16 +208,17 @@ namespace Configuratore
             jsonFile_ITG_payload = null;
             if (fileName == null)
             {
-                OpenFileDialog openDlg = new OpenFileDialog();
-
-                openDlg.CheckPathExists = true;
-                openDlg.CheckFileExists = true;
-                openDlg.DefaultExt = "xls";
-                openDlg.Multiselect = false;
-                openDlg.Filter = "File excel |*.xls;*.xlsx";
-                if (openDlg.ShowDialog() == DialogResult.OK)
+                using (OpenFileDialog openDlg = new OpenFileDialog())
                 {
-                    fileName = openDlg.FileName;
+                    openDlg.CheckPathExists = true;
+                    openDlg.CheckFileExists = true;
+                    openDlg.DefaultExt = "xls";
+                    openDlg.Multiselect = false;
+                    openDlg.Filter = "File excel |*.xls;*.xlsx";
+                    if (openDlg.ShowDialog() == DialogResult.OK)
+                    {
+                        fileName = openDlg.FileName;
+                    }
                 }
             }
 
