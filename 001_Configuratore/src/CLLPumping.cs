@@ -1216,7 +1216,7 @@ namespace Configuratore
                         break;
                     }
                 }
-                if(reOld.serial.pnComPort == Espansioni.ComPort)
+                if(Espansioni.TipoRete != CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TCP && reOld.serial.pnComPort == Espansioni.ComPort)
                 {
                     ext = reOld;
                     break;
@@ -1638,18 +1638,18 @@ namespace Configuratore
         {
             List<MetaVar> lstvar = new List<MetaVar>();
 
-            lstvar.AddRange(cclp.GenerateGenerale().Select(p => p.Value));
+            lstvar.AddRange((cclp.GenerateGenerale() ?? new Dictionary<string, MetaVar>()).Select(p => p.Value));
             for (int i = 0; i < cclp.Pompe.Length; i++)
             {
-                lstvar.AddRange(cclp.GeneratePompa(cclp.Pompe[i], i + 1).Select(p => p.Value));
+                lstvar.AddRange((cclp.GeneratePompa(cclp.Pompe[i], i + 1) ?? new Dictionary<string, MetaVar>()).Select(p => p.Value));
             }
             for (int i = 0; i < cclp.Vasche.Length; i++)
             {
-                lstvar.AddRange(cclp.GenerateVasca(cclp.Vasche[i], i + 1).Select(p => p.Value));
+                lstvar.AddRange((cclp.GenerateVasca(cclp.Vasche[i], i + 1) ?? new Dictionary<string, MetaVar>()).Select(p => p.Value));
             }
             for (int i = 0; i < cclp.Gruppi.Length; i++)
             {
-                lstvar.AddRange(cclp.GenerateGruppo(cclp.Gruppi[i], i + 1).Select(p => p.Value));
+                lstvar.AddRange((cclp.GenerateGruppo(cclp.Gruppi[i], i + 1) ?? new Dictionary<string, MetaVar>()).Select(p => p.Value));
             }
 
             return lstvar;
@@ -1789,6 +1789,7 @@ namespace Configuratore
                     created = false;
                     blk = null;
                     string blkname = "Pompa " + (i + 1).ToString();
+                    blk = FindFunzBlock(newDev.blocks, blkname);
                     MetaVar mvgrp;
                     string strgrp = "LL_INT_GRP_P" + (i + 1).ToString();
                     pmpvars[i].TryGetValue(strgrp, out mvgrp);                    
@@ -1807,13 +1808,18 @@ namespace Configuratore
                         blk.ordine = newDev.blocks.Count;
                         
                         int idgroup = Convert.ToInt32(mvgrp.Value.ToString());
-                        if (idgroup != 0)
+                        CBlocks.cBlock grpBlk = (idgroup != 0) ? FindFunzBlock(newDev.blocks, "Gruppo " + idgroup.ToString()) : null;
+                        if (grpBlk != null)
                         {
-                            newDev.blocks.Find((b)=>b.nome == "Gruppo " + idgroup.ToString()).subBlocks.Add(blk);
-                            blk.subBlocks = new List<Configuratore.CBlocks.cBlock>();
-                            blk.subVars = new List<Configuratore.CBlocks.varBlock>();
-                            created = true;
+                            grpBlk.subBlocks.Add(blk);
                         }
+                        else
+                        {
+                            newDev.blocks.Add(blk);
+                        }
+                        blk.subBlocks = new List<Configuratore.CBlocks.cBlock>();
+                        blk.subVars = new List<Configuratore.CBlocks.varBlock>();
+                        created = true;
                     }
                     int index = 0;
                     foreach (MetaVar mv in pmpvars[i].Values)
@@ -1850,6 +1856,7 @@ namespace Configuratore
                     created = false;
                     blk = null;
                     string blkname = "Vasca " + (i + 1).ToString();
+                    blk = FindFunzBlock(newDev.blocks, blkname);
                     int idgrp = 0;
                     for (int k = 0; k < grpvars.Length; k++)
                     {
@@ -1954,6 +1961,27 @@ namespace Configuratore
                 res = newDev.arrVar.addnewVarVirtual(Formato, ID, newDev, Preset, (int)StarboxAddr, false, false);
             }
             return res;
+        }
+
+        private CBlocks.cBlock FindFunzBlock(IEnumerable<CBlocks.cBlock> blocks, string nome)
+        {
+            if (blocks == null)
+            {
+                return null;
+            }
+            foreach (CBlocks.cBlock b in blocks)
+            {
+                if (b.tipo == (int)CBlocks.EBlockType.TIPO_FUNZ && b.nome == nome)
+                {
+                    return b;
+                }
+                CBlocks.cBlock sub = FindFunzBlock(b.subBlocks, nome);
+                if (sub != null)
+                {
+                    return sub;
+                }
+            }
+            return null;
         }
 
         private void removeOldVar(CManager.Device newDev, CMappatore.AREA aa, int nAddr, string stag)
