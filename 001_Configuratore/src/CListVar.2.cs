@@ -74,7 +74,7 @@ namespace Configuratore
                 }
 
                 //ordino per sicurezza
-                this.Sort();
+                retListVar.Sort();
 
                 CManager.Device.checkUmis(retListVar);
             }
@@ -581,7 +581,7 @@ namespace Configuratore
                         }
                     }
                     #region "Derivate fisiche FVX"
-                    if (var.varTypeLogic == CVariabile.ECanTypeLog.CNT)
+                    if (var.varTypeLogic == CVariabile.ECanTypeLog.CNT && var.psParam.CNT.derived != null)
                     {
                         foreach (CManager.Variabile fv in var.psParam.CNT.derived)
                         {
@@ -668,7 +668,7 @@ namespace Configuratore
                                 campMax += (long)var.psHist[x].setNumSample(CVariabile.PSHist.SecDuratafromCode(durMax), freqAqlStore, hwv);
                             }
                         }
-                        if (var.varTypeLogic == CVariabile.ECanTypeLog.CNT)
+                        if (var.varTypeLogic == CVariabile.ECanTypeLog.CNT && var.psParam.CNT.derived != null)
                         {
                             foreach (CManager.Variabile fv in var.psParam.CNT.derived)
                             {
