@@ -176,7 +176,7 @@ namespace Configuratore
                     }
                 }
 
-                this.Sort();
+                result.Sort();
                 // Unit handling runs last, so it also covers every variable added in the steps
                 // above.
                 Device.checkUmis(ref m_clsDBManager, result);
@@ -908,6 +908,8 @@ namespace Configuratore
             CVariabile.PSHist extraHist;
             long totSamples;
             long numHist;
+            bool presCounted = false;
+            bool tempCounted = false;
 
             if (!DeviceMainInfo.isAqlLike(CurrDev.hwv))
             {
@@ -1081,6 +1083,7 @@ namespace Configuratore
                     if (extraHist.type != CVariabile.EHistType.NONE)
                     {
                         slotsPerHour += histSlotsPerHour(extraHist);
+                        presCounted = true;
                     }
                 }
 
@@ -1104,6 +1107,7 @@ namespace Configuratore
                     if (extraHist.type != CVariabile.EHistType.NONE)
                     {
                         slotsPerHour += histSlotsPerHour(extraHist);
+                        tempCounted = true;
                     }
                 }
             }
@@ -1204,7 +1208,7 @@ namespace Configuratore
                 }
                 else if (CurrDev.nTipoDevice == Device_Tipo.idCommerciale.GENIUS_PPM || CurrDev.isEpLogLike())
                 {
-                    if (CurrDev.PPL_Abill_pres != 0 && CurrDev.GetSingleVariable(1, CVariabile.ECanTypeLog.AI) != null)
+                    if (CurrDev.PPL_Abill_pres != 0 && CurrDev.GetSingleVariable(1, CVariabile.ECanTypeLog.AI) != null && presCounted)
                     {
                         totSamples += extraHist.setNumSample(CVariabile.PSHist.SecDuratafromCode(maxDurata), slotsPerHour, CurrDev.hwv);
                         numHist++;
@@ -1214,7 +1218,7 @@ namespace Configuratore
                     {
                         morsTemp = 3;
                     }
-                    if (CurrDev.PPL_Abill_temp != 0 && CurrDev.GetSingleVariable(morsTemp, CVariabile.ECanTypeLog.AI) != null)
+                    if (CurrDev.PPL_Abill_temp != 0 && CurrDev.GetSingleVariable(morsTemp, CVariabile.ECanTypeLog.AI) != null && tempCounted)
                     {
                         totSamples += extraHist.setNumSample(CVariabile.PSHist.SecDuratafromCode(maxDurata), slotsPerHour, CurrDev.hwv);
                         numHist++;
