@@ -191,16 +191,16 @@ namespace Configuratore
                                                     varTable = new CTable(); ;
                                                     varTable.pnTipo = 1; varTable.pnColonne = bl.numeroColonne < 2 || bl.numeroColonne > 4 ? 3 : bl.numeroColonne; varTable.psNome = bl.nome;
                                                     varTableP = new CTable();
-                                                    if (bl.tipo == EBlockType.TABella_INDIVIDUALE || bl.tipo == EBlockType.TABella_MULTIPLA)
+                                                    if (blt.tipo == EBlockType.TABella_INDIVIDUALE || blt.tipo == EBlockType.TABella_MULTIPLA)
                                                     {
-                                                        varTableP.pnTipo = (bl.tipo == EBlockType.TABella_INDIVIDUALE ? 2 : 3);
-                                                        varTableP.pnIndexStart = bl.startSpecial;
-                                                        varTableP.pnColonne = bl.numeroColonne;
-                                                        varTableP.pnIndexLen = bl.numeroColonne;
+                                                        varTableP.pnTipo = (blt.tipo == EBlockType.TABella_INDIVIDUALE ? 2 : 3);
+                                                        varTableP.pnIndexStart = blt.startSpecial;
+                                                        varTableP.pnColonne = blt.numeroColonne;
+                                                        varTableP.pnIndexLen = blt.numeroColonne;
                                                         varTableP.psDescr = bl.descrizioneL1;
                                                         varTableP.psDesc = bl.descrizioneL1;
                                                         varTableP.psNome = bl.nome;
-                                                        foreach (varBlock v in bl.subVars)
+                                                        foreach (varBlock v in blt.subVars)
                                                         {
                                                             addvarHMITable(v.psvarName, v.tagvis, varTableP, v.startingPadder);
                                                             addvarHMITable(v.psvarName, v.tagvis, varTable, v.startingPadder);
@@ -219,16 +219,16 @@ namespace Configuratore
                                                     }
                                                     page.pcolTabelle.Add(varTableP);
                                                     varTableP = new CTable(); ;
-                                                    if (bl.tipo == EBlockType.TABella_INDIVIDUALE || bl.tipo == EBlockType.TABella_MULTIPLA)
+                                                    if (blt.tipo == EBlockType.TABella_INDIVIDUALE || blt.tipo == EBlockType.TABella_MULTIPLA)
                                                     {
-                                                        varTableP.pnTipo = (bl.tipo == EBlockType.TABella_INDIVIDUALE ? 2 : 3);
-                                                        varTableP.pnIndexStart = bl.startSpecial;
-                                                        varTableP.pnColonne = bl.numeroColonne;
-                                                        varTableP.pnIndexLen = bl.numeroColonne;
+                                                        varTableP.pnTipo = (blt.tipo == EBlockType.TABella_INDIVIDUALE ? 2 : 3);
+                                                        varTableP.pnIndexStart = blt.startSpecial;
+                                                        varTableP.pnColonne = blt.numeroColonne;
+                                                        varTableP.pnIndexLen = blt.numeroColonne;
                                                         varTableP.psDescr = bl.descrizioneL1;
                                                         varTableP.psDesc = bl.descrizioneL1;
                                                         varTableP.psNome = bl.nome;
-                                                        foreach (varBlock v in bl.subVars)
+                                                        foreach (varBlock v in blt.subVars)
                                                         {
                                                             addvarHMITable(v.psvarName, v.tagvis, varTableP, v.startingPadder);
                                                             addvarHMITable(v.psvarName, v.tagvis, varTable, v.startingPadder);
@@ -317,7 +317,7 @@ namespace Configuratore
                                     vuoTag.psPrefix = v.sTag;
                                     vuoTag.psDescrizione = v.sDescrizione;
                                     tempTag = v.sDescStato0 + "/" + v.sDescStato1;
-                                    rightNumSub = tempTag.IndexOf("/") + 1;
+                                    rightNumSub = (v.sDescStato0 ?? "").Length + 1;
                                     if (rightNumSub > 0)
                                     {
                                         vuoTag.psLabel0 = tempTag.Substring(0, (Int32)rightNumSub - 1);
@@ -355,7 +355,7 @@ namespace Configuratore
                                     vuoTag.psPrefix = v.sTag;
                                     vuoTag.psDescrizione = v.sDescrizione;
                                     tempTag = v.sDescStato0 + "/" + v.sDescStato1;
-                                    rightNumSub = tempTag.IndexOf("/") + 1;
+                                    rightNumSub = (v.sDescStato0 ?? "").Length + 1;
                                     if (rightNumSub > 0)
                                     {
                                         vuoTag.psLabel0 = tempTag.Substring(0, (Int32)rightNumSub - 1);
