@@ -162,7 +162,7 @@ namespace Configuratore
                             { Properties.Resources.Disabilitato, "30 minuti", "15 minuti" }, new long[] { 0, 0x20, 0x40 }, true, true, false, false);
                             break;
                         case (ipvp_no_passwd):
-                            visPar[k] = new VisPar( VisPar.TipoDato.BOOL, Properties.Resources.Disabilita_controllo_password, (tLogparam.CfgFlags == 0x08000), true, true, false, false);
+                            visPar[k] = new VisPar( VisPar.TipoDato.BOOL, Properties.Resources.Disabilita_controllo_password, ((tLogparam.CfgFlags & 0x08000) != 0), true, true, false, false);
                             break;
                         //  Scarico storici
                         case (ipvp_log_from_date):
