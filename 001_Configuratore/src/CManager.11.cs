@@ -310,7 +310,8 @@ namespace Configuratore
 
                                         // Once a read table holds more than 300 entries, the
                                         // current read page is closed and a continuation page is
-                                        // started. The display table is not split. Example: if
+                                        // started, and the display table is closed onto the
+                                        // display page. Example: if
                                         // pWebMenu then holds two pnTipo 0 pages, the new page is
                                         // named "Istantanei 3" (resource text, trimmed, plus a
                                         // space and the number).
@@ -319,6 +320,7 @@ namespace Configuratore
                                             if (!bIstantaneiEmpty)
                                             {
                                                 cPag1.pcolTabelle.Add(tableMain);
+                                                pageIstantanei.pcolTabelle.Add(tableMainIstant);
                                             }
                                             pWebMenu.pcolPage.Add(cPag1);
                                             nIstan++;
@@ -349,6 +351,7 @@ namespace Configuratore
                                         }
 
                                         addvarHMI(item, tableMainWrite, "*");
+                                        absentVars.Remove(item);
 
 
                                         // The write split works like the read split: close cPag2,
@@ -651,21 +654,21 @@ namespace Configuratore
 
                                             tableMain = new CTable();
 
-                                            // This branch tests the parent sub-block's type, and
-                                            // its custom layout and subVars come from the parent,
-                                            // not from the sub-sub-block.
-                                            if (subblock.tipo == (int)EBlockTypes.tableCustom ||
-                                                subblock.tipo == (int)EBlockTypes.tableMeterCustom_16Registers)
+                                            // This branch tests the sub-sub-block's own type, and
+                                            // its custom layout and subVars come from it; the
+                                            // description and name come from the parent.
+                                            if (subsubblock.tipo == (int)EBlockTypes.tableCustom ||
+                                                subsubblock.tipo == (int)EBlockTypes.tableMeterCustom_16Registers)
                                             {
-                                                tableMain.pnTipo = subblock.tipo == (int)EBlockTypes.tableCustom ? 2 : 3;
-                                                tableMain.pnIndexStart = subblock.startSpecial;
-                                                tableMain.pnColonne = subblock.numeroColonne;
-                                                tableMain.pnIndexLen = subblock.numeroColonne;
+                                                tableMain.pnTipo = subsubblock.tipo == (int)EBlockTypes.tableCustom ? 2 : 3;
+                                                tableMain.pnIndexStart = subsubblock.startSpecial;
+                                                tableMain.pnColonne = subsubblock.numeroColonne;
+                                                tableMain.pnIndexLen = subsubblock.numeroColonne;
                                                 tableMain.psDescr = subblock.descrizioneL1;
                                                 tableMain.psDesc = subblock.descrizioneL1;
                                                 tableMain.psNome = subblock.nome;
 
-                                                foreach (var item in subblock.subVars)
+                                                foreach (var item in subsubblock.subVars)
                                                 {
                                                     if (addvarHMITable(item.psvarName, item.tagvis, ref tableMain, item.startingPadder, true))
                                                     {
@@ -729,18 +732,18 @@ namespace Configuratore
                                             // listSubVarsReadWrite calls.
                                             tableMainWrite = new CTable();
 
-                                            if (subblock.tipo == (int)EBlockTypes.tableCustom ||
-                                                subblock.tipo == (int)EBlockTypes.tableMeterCustom_16Registers)
+                                            if (subsubblock.tipo == (int)EBlockTypes.tableCustom ||
+                                                subsubblock.tipo == (int)EBlockTypes.tableMeterCustom_16Registers)
                                             {
-                                                tableMainWrite.pnTipo = subblock.tipo == (int)EBlockTypes.tableCustom ? 2 : 3;
-                                                tableMainWrite.pnIndexStart = subblock.startSpecial;
-                                                tableMainWrite.pnColonne = subblock.numeroColonne;
-                                                tableMainWrite.pnIndexLen = subblock.numeroColonne;
+                                                tableMainWrite.pnTipo = subsubblock.tipo == (int)EBlockTypes.tableCustom ? 2 : 3;
+                                                tableMainWrite.pnIndexStart = subsubblock.startSpecial;
+                                                tableMainWrite.pnColonne = subsubblock.numeroColonne;
+                                                tableMainWrite.pnIndexLen = subsubblock.numeroColonne;
                                                 tableMainWrite.psDescr = subblock.descrizioneL1;
                                                 tableMainWrite.psDesc = subblock.descrizioneL1;
                                                 tableMainWrite.psNome = subblock.nome;
 
-                                                foreach (var item in subblock.subVars)
+                                                foreach (var item in subsubblock.subVars)
                                                 {
                                                     if (addvarHMITable(item.psvarName, item.tagvis, ref tableMainWrite, item.startingPadder, false))
                                                     {
