@@ -172,7 +172,7 @@ namespace Configuratore
                                         tLogparam.NumeroCentroOperativoBackUp = Encoding.ASCII.GetBytes( (string)visPar[i].getval() );
                                         break;
                                     case 117:
-                                        tLogparam.TData.GiornoCollegamentoLOG = (byte)( (long)visPar[i].getval() % 31 );
+                                        tLogparam.TData.GiornoCollegamentoLOG = (byte)( ( ( (long)visPar[i].getval() - 1 ) % 31 ) + 1 );
                                         if ( tLogparam.TData.GiornoCollegamentoLOG <= 0 )
                                             tLogparam.TData.GiornoCollegamentoLOG = 1;
                                         break;
