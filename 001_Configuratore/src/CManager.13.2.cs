@@ -54,6 +54,7 @@ namespace Configuratore
                 p.pnTipo = this.pnTipo;
                 p.psDesc = this.psDesc;
                 p.psDesc2 = this.psDesc2;
+                p.index = this.index;
 
                 foreach (CTable o in this.pcolTabelle)
                 {
