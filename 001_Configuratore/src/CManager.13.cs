@@ -1137,7 +1137,6 @@ namespace Configuratore
 					{
 						if(device == null || DeviceMainInfo.isSBLike(device.nTipoDevice))
 						{
-							this.psHist[x].numSample =0;
 							var.psHist[x].numSample = 0;
 						}
 					}
