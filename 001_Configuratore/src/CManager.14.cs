@@ -194,6 +194,7 @@ namespace Configuratore
                 np.bOnWeb = bOnWeb;
                 np.psNome = psNome;
                 np.pnTipo = pnTipo;
+                np.index = index;
                 np.psDesc = psDesc;
                 np.psDesc2 = psDesc2;
                 foreach (CTable lab in pcolTabelle)
