@@ -60,9 +60,17 @@ namespace Configuratore
             sSql = " SELECT MAX(ID_DEVICE) AS MAXDEV FROM DEVICE ";
 
             CSQLGlobalDataReader rdr = Program.m_clsDBManager.Query(sSql);
-            while (rdr.Read())
+            try
             {
-                maxId = (int)CSQLGlobalDataReader.CReader.Int32(rdr, "MAXDEV") + 1;
+                while (rdr.Read())
+                {
+                    maxId = (int)CSQLGlobalDataReader.CReader.Int32(rdr, "MAXDEV") + 1;
+                }
+            }
+            finally
+            {
+                rdr.Close();
+                rdr.Dispose();
             }
 
             string sOraReplace = "GETDATE()";
@@ -84,9 +92,6 @@ namespace Configuratore
 
             Program.m_clsDBManager.ExecuteNonQuery(query);
             Device.insert_Device_Log(maxId, Device.codiceLog.CREATO, "");
-
-            rdr.Close();
-            rdr.Dispose();
 
             return maxId;
         }
@@ -233,18 +238,24 @@ namespace Configuratore
 
             while (rdr.Read())
             {
-                if (conta == 0)
+                Device rowDev = new Device(Program.gblSet.tipoDeviceDefault);
+                ReadDeviceFromRecord(rdr, ref rowDev);
+                if (!rowDev.isTLOG())
                 {
-                    ReadDeviceFromRecord(rdr, ref tmpDevice);
-                    bSuccess = !tmpDevice.isTLOG();
+                    if (conta == 0)
+                    {
+                        ReadDeviceFromRecord(rdr, ref tmpDevice);
+                        bSuccess = true;
+                    }
+                    conta++;
                 }
-                if (!tmpDevice.isTLOG()) conta++;
             }
 
             rdr.Close();
             rdr.Dispose();
 
-            readDeviceParam(tmpDevice);
+            if (bSuccess)
+                readDeviceParam(tmpDevice);
 
             if (conta > 1)
                 bAmbiguos = true;
