@@ -197,9 +197,11 @@ namespace Configuratore
                  {
                      cnt = (int)CSQLGlobalDataReader.CReader.Int32(rd, "cnt");
                  }
+                 rd.Close();
                  if (cnt == 1)
                  {
                      rd = Program.m_clsDBManager.Query("DROP TABLE IMP_INTERNAZIONALI");
+                     rd.Close();
                  }
                  strSQL = "select count (*) as cnt ";
                  strSQL += "from information_schema.tables ";
@@ -213,6 +215,7 @@ namespace Configuratore
                  {
                      cnt = (int)CSQLGlobalDataReader.CReader.Int32(rd, "cnt");
                  }
+                 rd.Close();
                  if (cnt == 1)
                  {
                      strSQL = "SELECT SEPARATORE FROM IMPOSTAZIONI WHERE NOME = 'DECIMALE'";
@@ -221,92 +224,108 @@ namespace Configuratore
                      {
                          Program.gblSet.pSeparatoreDecimale = CSQLGlobalDataReader.CReader.String(rd, "SEPARATORE");
                      }
+                     rd.Close();
                      strSQL = "SELECT SEPARATORE FROM IMPOSTAZIONI WHERE NOME = 'COLONNA_CSV'";
                      rd = Program.m_clsDBManager.Query(strSQL);
                      while (rd.Read())
                      {
                          Program.gblSet.pSeparatoreCSV = CSQLGlobalDataReader.CReader.String(rd, "SEPARATORE");
                      }
+                     rd.Close();
                      strSQL = "SELECT SEPARATORE AS VAL FROM IMPOSTAZIONI WHERE NOME = 'Language'";
                      rd = Program.m_clsDBManager.Query(strSQL);
                      while (rd.Read())
                      {
                          Program.gblSet.sLanguage = CSQLGlobalDataReader.CReader.String(rd, "VAL");
                      }
+                     rd.Close();
                      strSQL = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'COMPORT'";
                      rd = Program.m_clsDBManager.Query(strSQL);
                      while (rd.Read())
                      {
                          Program.gblSet.sCOMMPORT = CSQLGlobalDataReader.CReader.String(rd, "VAL");
                      }
+                     rd.Close();
                      strSQL = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'RTUGEN'";
                      rd = Program.m_clsDBManager.Query(strSQL);
                      while (rd.Read())
                      {
                          Program.gblSet.sRTUGEN = CSQLGlobalDataReader.CReader.String(rd, "VAL");
                      }
+                     rd.Close();
                      strSQL = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'SHOWMSG'";
                      rd = Program.m_clsDBManager.Query(strSQL);
                      while (rd.Read())
                      {
                          Program.gblSet.bSHOWMSG = Convert.ToBoolean(CSQLGlobalDataReader.CReader.String(rd, "VAL"));
                      }
+                     rd.Close();
                      strSQL = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'AttivaEsportCentro'";
                      rd = Program.m_clsDBManager.Query(strSQL);
                      while (rd.Read())
                      {
                          Program.gblSet.bAttivaEsportCentro = Convert.ToBoolean(CSQLGlobalDataReader.CReader.String(rd, "VAL"));
                      }
+                     rd.Close();
                      strSQL = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'server_smtp_host'";
                      rd = Program.m_clsDBManager.Query(strSQL);
                      while (rd.Read())
                      {
                          Program.gblSet.server_smtp_host = CSQLGlobalDataReader.CReader.String(rd, "VAL");
                      }
+                     rd.Close();
                      strSQL = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'server_smtp_port'";
                      rd = Program.m_clsDBManager.Query(strSQL);
                      while (rd.Read())
                      {
                          Program.gblSet.server_smtp_port = CSQLGlobalDataReader.CReader.String(rd, "VAL");
                      }
+                     rd.Close();
                      strSQL = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'server_smtp_SSL'";
                      rd = Program.m_clsDBManager.Query(strSQL);
                      while (rd.Read())
                      {
                          Program.gblSet.server_smtp_SSL = CSQLGlobalDataReader.CReader.String(rd, "VAL");
                      }
+                     rd.Close();
                      strSQL = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'server_smtp_from'";
                      rd = Program.m_clsDBManager.Query(strSQL);
                      while (rd.Read())
                      {
                          Program.gblSet.server_smtp_from = CSQLGlobalDataReader.CReader.String(rd, "VAL");
                      }
+                     rd.Close();
                      strSQL = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'server_smtp_contenuto_email'";
                      rd = Program.m_clsDBManager.Query(strSQL);
                      while (rd.Read())
                      {
                          Program.gblSet.server_smtp_contenuto_email = CSQLGlobalDataReader.CReader.String(rd, "VAL");
                      }
+                     rd.Close();
                      strSQL = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'server_smtp_oggetto_email'";
                      rd = Program.m_clsDBManager.Query(strSQL);
                      while (rd.Read())
                      {
                          Program.gblSet.server_smtp_oggetto_email = CSQLGlobalDataReader.CReader.String(rd, "VAL");
                      }
+                     rd.Close();
                      strSQL = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'server_smtp_password'";
                      rd = Program.m_clsDBManager.Query(strSQL);
                      while (rd.Read())
                      {
                          Program.gblSet.server_smtp_password = CSQLGlobalDataReader.CReader.String(rd, "VAL");
                      }
+                     rd.Close();
                     strSQL = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'lastUpdate'";
                      rd = Program.m_clsDBManager.Query(strSQL);
                      if (rd.Read())
                      {
                          Program.gblSet.lastUpdate = DateTime.FromBinary((long)SimulateVal.Val(CSQLGlobalDataReader.CReader.String(rd, "VAL"))); 
+                         rd.Close();
                      }
                      else
                      {
+                         rd.Close();
                          strSQL = " INSERT INTO IMPOSTAZIONI (NOME,SEPARATORE) VALUES ('lastUpdate','"+Program.gblSet.lastUpdate.ToBinary()+"')";
                          Program.m_clsDBManager.ExecuteNonQuery(strSQL);
 
@@ -320,6 +339,7 @@ namespace Configuratore
                          bOk = true;
                          Program.rac.bAbilita =  (CSQLGlobalDataReader.CReader.String(rd, "VAL") == "0") ? false : true; 
                     }
+                     rd.Close();
                      if (bOk)
                      {
                          strSQL = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'rac_bExcludePrsent'";
@@ -328,12 +348,14 @@ namespace Configuratore
                          {
                              Program.rac.bExcludePrsent = (CSQLGlobalDataReader.CReader.String(rd, "VAL")=="0")?false:true; 
                          }
+                         rd.Close();
                          strSQL = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'rac_bPing'";
                          rd = Program.m_clsDBManager.Query(strSQL);
                          while (rd.Read())
                          {
                              Program.rac.bPing = (CSQLGlobalDataReader.CReader.String(rd, "VAL") == "0") ? false : true;
                          }
+                         rd.Close();
                          strSQL = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'rac_numPoll'";
                          rd = Program.m_clsDBManager.Query(strSQL);
                          int numPoll=0;
@@ -341,6 +363,7 @@ namespace Configuratore
                          {
                              numPoll=(int)SimulateVal.Val(CSQLGlobalDataReader.CReader.String(rd, "VAL")); 
                          }
+                         rd.Close();
                          Program.rac.lstIpPoll = new List<string>();
                          for (int i = 0; i < numPoll;i++)
                          {
@@ -350,6 +373,7 @@ namespace Configuratore
                              {
                                  Program.rac.lstIpPoll.Add(CSQLGlobalDataReader.CReader.String(rd, "VAL"));
                              }
+                             rd.Close();
                          }
                          strSQL = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'rac_numExc'";
                          rd = Program.m_clsDBManager.Query(strSQL);
@@ -358,6 +382,7 @@ namespace Configuratore
                          {
                              numExc=(int)SimulateVal.Val(CSQLGlobalDataReader.CReader.String(rd, "VAL")); 
                          }
+                         rd.Close();
                          Program.rac.lstIpExc = new List<string>();
                          for (int i = 0; i < numExc;i++)
                          {
@@ -367,18 +392,21 @@ namespace Configuratore
                              {
                                  Program.rac.lstIpExc.Add(CSQLGlobalDataReader.CReader.String(rd, "VAL"));
                              }
+                             rd.Close();
                          }
                          strSQL = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'rac_other'";
                          rd = Program.m_clsDBManager.Query(strSQL);
                          if (rd.Read())
                          {
                              Program.rac.other=CSQLGlobalDataReader.CReader.String(rd, "VAL");
+                             rd.Close();
                          }
                          else
                          {
+                             rd.Close();
                              strSQL = " INSERT INTO IMPOSTAZIONI (NOME,SEPARATORE) VALUES ('rac_other','0')";
                              Program.m_clsDBManager.ExecuteNonQuery(strSQL);
-                             Program.rac.lstIpExc = new List<string>();
+                             Program.rac.other = "0";
                          }
                      }
                      else
@@ -415,6 +443,7 @@ namespace Configuratore
                          bFound3 = true;
                          Program.gblSet.sCOMMLAYER = CSQLGlobalDataReader.CReader.String(rd, "VAL");
                      }
+                     rd.Close();
                      if (bFound3)
                      {
                          strSQL = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'COMMLAYER'";
@@ -423,6 +452,7 @@ namespace Configuratore
                          {
                              Program.gblSet.sCOMMLAYER = CSQLGlobalDataReader.CReader.String(rd, "VAL");
                          }
+                         rd.Close();
                      }
                      else
                      {
@@ -533,6 +563,7 @@ namespace Configuratore
                 bFound = true;
                 value = CSQLGlobalDataReader.CReader.String(rd, "VAL");
             }
+            rd.Close();
             if (!bFound)
             {
                 strSQL = " INSERT INTO IMPOSTAZIONI (NOME,SEPARATORE) VALUES (" + CSQLGlobalDataReader.CWriter.String(nome) + "," + CSQLGlobalDataReader.CWriter.String(defvalue) + ")";
@@ -555,6 +586,7 @@ namespace Configuratore
                 Program.m_clsDBManager.ExecuteNonQuery("update variabile set unita_misura = " + CSQLGlobalDataReader.CReader.Int32(rd, "id_unita") + " where unita_misura = " + CSQLGlobalDataReader.CReader.Int32(rd, "id_unitaold"));
                 Program.m_clsDBManager.ExecuteNonQuery("delete unita_misura where id_unita = " + CSQLGlobalDataReader.CReader.Int32(rd, "id_unitaold"));
             }
+            rd.Close();
         }
         public static bool CheckTableExist(string tablename)
         {            
@@ -569,8 +601,10 @@ namespace Configuratore
             CSQLGlobalDataReader rd = Program.m_clsDBManager.Query(strSQL);
             while (rd.Read())
             {
+                rd.Close();
                 return true;
             }
+            rd.Close();
             return false;
         }
         public static bool CheckColumnExist(string tablename,string Column)
@@ -586,8 +620,10 @@ namespace Configuratore
             CSQLGlobalDataReader rd = Program.m_clsDBManager.Query(strSQL);
             while (rd.Read())
             {
+                rd.Close();
                 return true;
             }
+            rd.Close();
             return false;
         }
         public static void CheckDB_Exist()
