@@ -406,6 +406,8 @@ namespace Configuratore
         {
           res = (Int32)CSQLGlobalDataReader.CReader.Int32(rdr, "cnt");
         }
+        rdr.Close();
+        rdr.Dispose();
 
         if (res == 1) return;
 
@@ -433,8 +435,10 @@ namespace Configuratore
             Program.m_clsDBManager.Connect();
           Int32 result = Program.m_clsDBManager.ExecuteNonQuery(hQueryCmd);
         }
-        catch
-        { }
+        catch (Exception ex)
+        {
+          Logger.Log(System.Reflection.MethodInfo.GetCurrentMethod(), ex);
+        }
 
 
         hQueryCmd = String.Empty;
@@ -446,7 +450,7 @@ namespace Configuratore
         hQueryCmd += "	[TIMESTAMP] [bigint] NOT NULL,";
         hQueryCmd += "	[COMMENTO] [nvarchar](2048) NULL,";
         hQueryCmd += "	[MODIFICABILE] [bit] DEFAULT 0 NOT NULL,";
-        hQueryCmd += "	CONSTRAINT [PK_Stori] PRIMARY KEY ";
+        hQueryCmd += "	CONSTRAINT [PK_StoriCommenti] PRIMARY KEY ";
         hQueryCmd += "	(";
         hQueryCmd += "		[ID_RTU],";
         hQueryCmd += "		[ID_VAR],";
@@ -460,8 +464,10 @@ namespace Configuratore
             Program.m_clsDBManager.Connect();
           Int32 result = Program.m_clsDBManager.ExecuteNonQuery(hQueryCmd);
         }
-        catch
-        { }
+        catch (Exception ex)
+        {
+          Logger.Log(System.Reflection.MethodInfo.GetCurrentMethod(), ex);
+        }
       }
     }
 
@@ -811,6 +817,7 @@ namespace Configuratore
 
       DialogResult dialogResult = form.ShowDialog();
       value = textBox.Text;
+      form.Dispose();
       return dialogResult;
     }
     #endregion
