@@ -760,8 +760,8 @@ namespace Configuratore
             if (hasOther && !omniasrv)
             {
                 strsql += " inner join ";
-                strsql += "DEVICE_FILE as df ";
-                strsql += "on df.ID_DEVICE= DEVICE.id_device and df.id_file = " + 13.ToString();
+                strsql += "DEVICE_FILE as dfOther ";
+                strsql += "on dfOther.ID_DEVICE= DEVICE.id_device and dfOther.id_file = " + 13.ToString();
             }
 
             // Every unit with at least one row in ATTACHMENTS passes this filter, whatever the
