@@ -688,6 +688,8 @@ public static void ReadDestinatariFromRecord(CSQLGlobalDataReader rdr, ref strin
                 m_clsDBManager.ExecuteNonQuery("update variabile set unita_misura = "+CSQLGlobalDataReader.CReader.Int32(rdr, "id_unita").ToString()+ " where unita_misura = "+ CSQLGlobalDataReader.CReader.Int32(rdr, "id_unitaold").ToString());
                 m_clsDBManager.ExecuteNonQuery("delete unita_misura where id_unita = " + CSQLGlobalDataReader.CReader.Int32(rdr, "id_unitaold").ToString()); 
             }
+            rdr.Close();
+            rdr.Dispose();
         }
     }
 }
