@@ -49,15 +49,20 @@ namespace Configuratore
 
                 Variabile var;
                 CSQLGlobalDataReader rdr = Program.m_clsDBManager.Query(sql);
-                while (rdr.Read())
+                try
                 {
-                    var = new Variabile();
-                    ReadVariabileFromRecord(rdr, var);
-                    lstVar.Add(var);
+                    while (rdr.Read())
+                    {
+                        var = new Variabile();
+                        ReadVariabileFromRecord(rdr, var);
+                        lstVar.Add(var);
+                    }
                 }
-
-                rdr.Close();
-                rdr.Dispose();
+                finally
+                {
+                    rdr.Close();
+                    rdr.Dispose();
+                }
 
                 //Storici associati
                 foreach (Variabile var2 in lstVar)
