@@ -31,11 +31,19 @@ namespace Configuratore
             SQL = "SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = " + CSQLGlobalDataReader.CWriter.String(ref m_clsDBManager, tablename);
 
             CSQLGlobalDataReader rdr = m_clsDBManager.Query(SQL);
-            while (rdr.Read())
+            try
             {
-                return true;
+                while (rdr.Read())
+                {
+                    return true;
+                }
+                return false;
             }
-            return false;
+            finally
+            {
+                rdr.Close();
+                rdr.Dispose();
+            }
         }
 
         /// <summary>
@@ -49,11 +57,19 @@ namespace Configuratore
             SQL = "SELECT     *  FROM INFORMATION_SCHEMA.COLUMNS  WHERE     (TABLE_NAME = " + CSQLGlobalDataReader.CWriter.String(ref m_clsDBManager, tablename) + ") AND (COLUMN_NAME = " + CSQLGlobalDataReader.CWriter.String(ref m_clsDBManager, Column) + ")";
 
             CSQLGlobalDataReader rdr = m_clsDBManager.Query(SQL);
-            while (rdr.Read())
+            try
             {
-                return true;
+                while (rdr.Read())
+                {
+                    return true;
+                }
+                return false;
             }
-            return false;
+            finally
+            {
+                rdr.Close();
+                rdr.Dispose();
+            }
         }
 
         #region classe DatiStorici
@@ -327,6 +343,7 @@ namespace Configuratore
             static public void FillCsv( ref List<DatiStorici> ListDatStorVar, string pathCsv = "")
             {
                 string curTag = string.Empty;
+                int curDev = 0;
 
                 // An empty list only shows an error box; no dialog opens and no file is written.
                 if (ListDatStorVar.Count <= 0)
@@ -366,10 +383,10 @@ namespace Configuratore
                     if (stDatStorVar.sTag == string.Empty) continue;
 
                     // A new file starts each time the tag differs from the previous sample's tag.
-                    // Sorting makes each tag one run, but the check compares only the tag, not the
-                    // unit.
-                    if (stDatStorVar.sTag != curTag)
+                    // Sorting makes each tag one run, and the check also compares the unit.
+                    if (stDatStorVar.sTag != curTag || stDatStorVar.nIDDevice != curDev)
                     {
+                        curDev = stDatStorVar.nIDDevice;
                         // Closes the previous tag's file before the next one opens; the last file
                         // is closed after the loop.
                         if (curTag != string.Empty && sw != null)
@@ -618,6 +635,9 @@ namespace Configuratore
                 {
                     cnt = (int)CSQLGlobalDataReader.CReader.Int32(rdr, "cnt");
                 }
+                rdr.Close();
+                rdr.Dispose();
+                rdr = null;
 
                 if (cnt == 1)
                    return;
@@ -649,8 +669,9 @@ namespace Configuratore
                 {
                     Logger.CheckOutOfMemory();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    Logger.Log(MethodBase.GetCurrentMethod(), ex);
                 }
 
                 SQL = string.Empty;
@@ -661,7 +682,7 @@ namespace Configuratore
                 SQL += "\t[TIMESTAMP] [bigint] NOT NULL,";
                 SQL += "\t[COMMENTO] [nvarchar](2048) NULL,";
                 SQL += "\t[MODIFICABILE] [bit] DEFAULT 0 NOT NULL,";
-                SQL += "\tCONSTRAINT [PK_Stori] PRIMARY KEY ";
+                SQL += "\tCONSTRAINT [PK_Stori_Commenti] PRIMARY KEY ";
                 SQL += "\t(";
                 SQL += "\t\t[ID_RTU],";
                 SQL += "\t\t[ID_VAR],";
@@ -677,8 +698,9 @@ namespace Configuratore
                 {
                     Logger.CheckOutOfMemory();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    Logger.Log(MethodBase.GetCurrentMethod(), ex);
                 }
 
             }   // CheckTableStoriciCSVExist
