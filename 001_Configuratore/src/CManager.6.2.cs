@@ -133,7 +133,7 @@ namespace Configuratore
                 System.IO.MemoryStream stream = new System.IO.MemoryStream();
                 if (clsVar.img != null)
                     clsVar.img.Save(stream, System.Drawing.Imaging.ImageFormat.Jpeg);
-                str += " CONVERT(image,0x" + CUtility.ByteArrayToStringHex(stream.GetBuffer()) + ")";
+                str += " CONVERT(image,0x" + CUtility.ByteArrayToStringHex(stream.ToArray()) + ")";
 
                 str += "," + CSQLGlobalDataReader.CWriter.Int32(clsVar.bDigHist?4:0);//flags
                 str += "," + CSQLGlobalDataReader.CWriter.Int32(clsVar.psParamAlm.ALMPRIORITY);
@@ -147,6 +147,7 @@ namespace Configuratore
                 catch (Exception ex)
                 {
                     Configuratore.Logger.Log(System.Reflection.MethodBase.GetCurrentMethod(),ex);
+                    return;
                 }
 
                 if (clsVar.bStorici())
