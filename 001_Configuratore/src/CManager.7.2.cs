@@ -35,7 +35,10 @@ namespace Configuratore
                 foreach (Azioni_Allarme item in azioniAlm)
                 {
                     if (item.tipo == Azioni_Allarme.Tipo.NONE)
+                    {
+                        i++;
                         continue;
+                    }
                     int a;
                     for (a = 0; a < item.varAll.Count; a++)
                     {
@@ -143,7 +146,7 @@ namespace Configuratore
                     sQuery += Configuratore.CSQLGlobalDataReader.CWriter.Int32(item.numero_retry) + ",";
                     sQuery += Configuratore.CSQLGlobalDataReader.CWriter.Int32(item.attesa_retry) + ",";
                     sQuery += Configuratore.CSQLGlobalDataReader.CWriter.Int32(item.durata) + ",";
-                    sQuery += Configuratore.CSQLGlobalDataReader.CWriter.String("") + ",";
+                    sQuery += Configuratore.CSQLGlobalDataReader.CWriter.String(item.descrizione) + ",";
                     if (item.sDest != null)
                         for (int i = 0; i < item.sDest.Length; i++)
                         {
@@ -180,6 +183,8 @@ namespace Configuratore
                 sQuery += "  FROM DEVICE_ALM where id_device = " + optionalID;
                 sQuery += " order by id_alm";
                 Configuratore.CSQLGlobalDataReader dr = Program.m_clsDBManager.Query(sQuery);
+                try
+                {
                 while (dr.Read())
                 {
                     if (azioniAlm == null) azioniAlm = new List<Azioni_Allarme>();
@@ -203,8 +208,12 @@ namespace Configuratore
                     for (int i = 0; i < alstring.Count; i++)
                         azioniAlm[azioniAlm.Count - 1].sDest[i] = alstring[i];
                 }
-                dr.Close();
-                dr.Dispose();
+                }
+                finally
+                {
+                    dr.Close();
+                    dr.Dispose();
+                }
             }
             /// <summary>
             /// Lettura Id Blocchi Dettagliata (Invio managed)
@@ -328,6 +337,7 @@ namespace Configuratore
                 catch (Exception ee)
                 {
                     Logger.Log(MethodBase.GetCurrentMethod(), ee);
+                    throw;
                 }
             }
             /// <summary>
@@ -376,6 +386,7 @@ namespace Configuratore
 
                             dbref.ExecuteNonQuery(sQuery);
                             nLocalcount = insertBlocks(idDev, ref item.subBlocks, nCount + 1, dbref, dbSupervisione, Nomertu, arrvar);
+                            int nSubId = nCount + 1;
                             for (int i = 0; i < item.subBlocks.Count; i++)
                             {
                                 if (item.subBlocks[i] != null)
@@ -386,11 +397,13 @@ namespace Configuratore
                                     else
                                         sQuery += Configuratore.CSQLGlobalDataReader.CWriter.Int32(idDev) + ",";
                                     sQuery += Configuratore.CSQLGlobalDataReader.CWriter.Int32(nCount) + ",";
-                                    sQuery += Configuratore.CSQLGlobalDataReader.CWriter.Int32(i + nCount + 1) + ",";
+                                    sQuery += Configuratore.CSQLGlobalDataReader.CWriter.Int32(nSubId) + ",";
                                     sQuery += Configuratore.CSQLGlobalDataReader.CWriter.Int32(item.subBlocks[i].ordine);
                                     sQuery += ")";
                                     dbref.ExecuteNonQuery(sQuery);
+                                    nSubId += countBlocks(item.subBlocks[i].subBlocks);
                                 }
+                                nSubId++;
                             }
                             foreach (CBlocks.varBlock item2 in item.subVars)
                             {
@@ -444,7 +457,20 @@ namespace Configuratore
 
 
                 }
-                return nCount - startId;
+                return startId == -1 ? nCount : nCount - startId;
+            }
+
+            private static int countBlocks(List<CBlocks.cBlock> blocchi)
+            {
+                int n = 0;
+                if (blocchi != null)
+                    foreach (CBlocks.cBlock b in blocchi)
+                    {
+                        n++;
+                        if (b != null)
+                            n += countBlocks(b.subBlocks);
+                    }
+                return n;
             }
 
             public void ClearBlock(Configuratore.CSQLGlobal dbref = null, bool dbSupervisione =false, string Nomertu ="")
@@ -588,6 +614,7 @@ namespace Configuratore
                 catch (Exception ee)
                 {
                     Logger.Log(MethodBase.GetCurrentMethod(), ee);
+                    throw;
                 }
             }
 
