@@ -189,7 +189,7 @@ namespace Configuratore
                     Program.m_clsDBManager.ExecuteNonQuery(commandText);
 
                     int i = 0;
-                    if (this.pcolRetiExt != null)
+                    if (this.pcolComunicazioni != null)
                     {
                         foreach (CComunicazione oTMPComm in this.pcolComunicazioni)
                         {
