@@ -162,6 +162,7 @@ namespace Configuratore
                     // The clone is taken before any sub-variable of this block is removed, so it
                     // is made from the block as it was on entry.
                     CBlocks.cBlock tmp = lBlk[i].clone(false);
+                    bool blockHit = false;
                     // Receives the disabled children found by the recursive call into subBlocks.
                     // It is not attached to anything afterwards.
                     List<CBlocks.cBlock> lDisabledSubThing = new List<CBlocks.cBlock>();
@@ -169,6 +170,7 @@ namespace Configuratore
                         if (lBlk[i].subVars[u].funzione == CBlocks.cBlock.CSubVars.FUNZIONI.VARIABILE && vardisabled.Contains(lBlk[i].subVars[u].psvarName))
                         {
                             isSomethingDisabled = true;
+                            blockHit = true;
                             lBlk[i].subVars.RemoveAt(u);
                             u--;
                         }
@@ -179,6 +181,7 @@ namespace Configuratore
                     if (lBlk[i].disabled || disableGroupRecoursive(ref lBlk[i].subBlocks, ref lDisabledSubThing, vardisabled))
                     {
                         isSomethingDisabled = true;
+                        blockHit = true;
                         if (lBlk[i].disabled)
                         {
                             // Same step back on the index as in clearDisabled, so the block that
@@ -187,9 +190,8 @@ namespace Configuratore
                             i--;
                         }
                     }
-                    // isSomethingDisabled is never reset inside the loop, so from the first hit
-                    // onward every block that follows in this list also has its clone appended.
-                    if (isSomethingDisabled)
+                    // Only a block that was itself affected has its clone appended.
+                    if (blockHit)
                     {
                         lDisabledThing.Add(tmp);
                     }
@@ -604,8 +606,6 @@ namespace Configuratore
                             }
                         }
                     });
-                    if (ParamPID != null && ParamPID.Length == 0)
-                        ParamPID = null;
                     // Errors in slot 13 are caught on their own, so a failure there does not skip
                     // the wait on the tasks started above.
                     try
@@ -620,6 +620,8 @@ namespace Configuratore
                     // If any awaited task fails, WaitAll throws an AggregateException. The outer
                     // catch logs it, and the attachment read below is then skipped.
                     Task.WaitAll(tfFile8, tfFile11, tfFile12, tPID, tJz);
+                    if (ParamPID != null && ParamPID.Length == 0)
+                        ParamPID = null;
 
 
                     Console.WriteLine("End8-12");
@@ -778,14 +780,20 @@ namespace Configuratore
                 if (rdr.isNull())
                     return;
 
-                while (rdr.Read())
+                try
                 {
-                    var = new CManager.Variabile();
-                    ReadVariabileFromRecord(ref db, rdr, var, nTipoDevice);
-                    lstVar.Add(var);
+                    while (rdr.Read())
+                    {
+                        var = new CManager.Variabile();
+                        ReadVariabileFromRecord(ref db, rdr, var, nTipoDevice);
+                        lstVar.Add(var);
+                    }
                 }
-                rdr.Close();
-                rdr.Dispose();
+                finally
+                {
+                    rdr.Close();
+                    rdr.Dispose();
+                }
 
                 // History is loaded for every variable in lstVar, including any the caller put
                 // there before, and only after the first reader has been closed.
