@@ -330,7 +330,7 @@ namespace Configuratore {
                 cs.psDescrizione = CCan.sDescrizione;
                 //trovo la posizione del carattere "/" nella recheiva dello decrizione e copio le due label
                 string tmp = CCan.sDescStato0 + "/" + CCan.sDescStato1;
-                int sep = tmp.IndexOf("/") + 1;
+                int sep = (CCan.sDescStato0 ?? "").Length + 1;
                 if (sep > 0) {
                     cs.psLabel0 = tmp.Substring(0, sep - 1);
                     cs.psLabel1 = tmp.Substring(Convert.ToInt32(sep));
