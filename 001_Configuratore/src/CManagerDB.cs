@@ -860,7 +860,14 @@ namespace Configuratore
             if(!Program.m_clsDBManager.IsConnected()) { Program.m_clsDBManager.Connect(); }
             StrSQL = " SELECT MAX(ID_DEVICE) AS MAXDEV FROM DEVICE ";
             CSQLGlobalDataReader rdrCount = Program.m_clsDBManager.Query(StrSQL, -1);
-            while(rdrCount.Read()) { maxDev = (int)CSQLGlobalDataReader.CReader.Int32(rdrCount, "MAXDEV") + 1; }
+            try
+            {
+                while(rdrCount.Read()) { maxDev = (int)CSQLGlobalDataReader.CReader.Int32(rdrCount, "MAXDEV") + 1; }
+            }
+            finally
+            {
+                rdrCount.Close(); rdrCount.Dispose();
+            }
 
             StrSQL = " INSERT INTO DEVICE (ID_DEVICE,TAG,ID_TIPO_DEVICE,DATAORA_CREATE,";
             StrSQL += "DATAORA_LAST_LOAD,UBICAZIONE,INFO_DISPOSITIVO,AREA3,hardware,flagsRTU) ";
@@ -873,14 +880,13 @@ namespace Configuratore
             StrSQL += "'',";
             StrSQL += "'',";
             StrSQL += areaDevice.ToString();
-            StrSQL += "," + ((int)Program.device_tipo.Find((CManager.Device_Tipo p) => { return ((int)p.ID).ToString() == tipoDevice; }).gethwv()).ToString();
+            StrSQL += "," + ((int?)Program.device_tipo.Find((CManager.Device_Tipo p) => { return ((int)p.ID).ToString() == tipoDevice; })?.gethwv() ?? (int)CManager.Device_Tipo.gethwv(Program.gblSet.tipoDeviceDefault)).ToString();
             StrSQL += "," + flagsRTU.ToString();
             StrSQL += ")";
             Program.m_clsDBManager.ExecuteNonQuery(StrSQL);
 
             CManager.Device.insert_Device_Log(ref m_clsDBManager, maxDev, CManager.Device.codiceLog.CREATO);
 
-            rdrCount.Close(); rdrCount.Dispose();
             CManager.Device dev;
             try
             {
@@ -891,7 +897,7 @@ namespace Configuratore
                 dev = new CManager.Device(Program.gblSet.tipoDeviceDefault);
             }
             dev.nID = maxDev;
-            dev.nTipoDevice = Program.gblSet.tipoDeviceDefault;
+            dev.nTipoDevice = Program.device_tipo.Find((CManager.Device_Tipo p) => { return ((int)p.ID).ToString() == tipoDevice; })?.ID ?? Program.gblSet.tipoDeviceDefault;
             dev.password3 = Program.gblSet.lev3passwordDefault;
             dev.tag = tagDevice;
             dev.nIdRtuAddr = rtuAddr;
@@ -1037,18 +1043,23 @@ namespace Configuratore
             int durCount = 0;
             while(rdrCount.Read())
             {
-                if(durCount == 0)
+                CManager.Device rowDev = new CManager.Device(Program.gblSet.tipoDeviceDefault);
+                CManager.ReadDeviceFromRecord(rdrCount, ref rowDev, false);
+                if(!rowDev.isTLOG())
                 {
-                    CManager.ReadDeviceFromRecord(rdrCount, ref tmpDevice, false);
-                    retval = !tmpDevice.isTLOG();
-                }
-                if(!tmpDevice.isTLOG())
+                    if(durCount == 0)
+                    {
+                        CManager.ReadDeviceFromRecord(rdrCount, ref tmpDevice, false);
+                        retval = true;
+                    }
                     durCount++;
+                }
             }
             rdrCount.Close();
             rdrCount.Dispose();
 
-            readDeviceParam(tmpDevice, -1);
+            if(retval)
+                readDeviceParam(tmpDevice, -1);
 
             if(durCount > 1)
                 bAmbiguos = true;
@@ -1175,6 +1186,8 @@ namespace Configuratore
                 foreach(long iddev in toUpdate_OmniaIDs)
                 {
                     CManager.Device tmp = listDev.FirstOrDefault(p => p.omnia_iddev == iddev);
+                    if(tmp == null)
+                        continue;
                     StrSQL += tmp.nID.ToString() + ", ";
                     try
                     {
@@ -1184,6 +1197,8 @@ namespace Configuratore
                     {
                     }
                 }
+                if(!StrSQL.EndsWith(", "))
+                    return;
                 StrSQL = StrSQL.Remove(StrSQL.Length - 2, 2);
                 StrSQL += ") and id_param = 1031";
                 Program.m_clsDBManager.ExecuteNonQuery(StrSQL);
@@ -1208,9 +1223,11 @@ namespace Configuratore
                 {
                     nTables = (int)CSQLGlobalDataReader.CReader.Int32(rdr1, "cnt");
                 }
+                rdr1.Close(); rdr1.Dispose();
                 if(nTables == 1)
                 {// poi ho tolto
                     rdr1 = Program.m_clsDBManager.Query("DROP TABLE IMP_INTERNAZIONALI",-1);
+                    rdr1.Close(); rdr1.Dispose();
                 }
 
                 //(caso2)'un nuovo cambiomento dopo aver deciso di spostare lo stato delle impostazioni pesonali in locale e non piu' su sql server
@@ -1223,6 +1240,7 @@ namespace Configuratore
                 {
                     nTables = (int)CSQLGlobalDataReader.CReader.Int32(rdr1, "cnt");
                 }
+                rdr1.Close(); rdr1.Dispose();
                 if(nTables == 1)
                 {
                      StrSQL1 = "SELECT SEPARATORE FROM IMPOSTAZIONI WHERE NOME = 'DECIMALE'";
@@ -1233,6 +1251,7 @@ namespace Configuratore
                      }
 
                     StrSQL1 = "SELECT SEPARATORE FROM IMPOSTAZIONI WHERE NOME = 'COLONNA_CSV'";
+                    rdr1.Close(); rdr1.Dispose();
                     rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                     while(rdr1.Read())
                     {
@@ -1240,6 +1259,7 @@ namespace Configuratore
                     }
 
                     StrSQL1 = "SELECT SEPARATORE AS VAL FROM IMPOSTAZIONI WHERE NOME = 'Language'";
+                    rdr1.Close(); rdr1.Dispose();
                     rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                     while(rdr1.Read())
                     {
@@ -1247,6 +1267,7 @@ namespace Configuratore
                     }
 
                     StrSQL1 = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'COMPORT'";
+                    rdr1.Close(); rdr1.Dispose();
                     rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                     while(rdr1.Read())
                     {
@@ -1254,6 +1275,7 @@ namespace Configuratore
                     }
 
                     StrSQL1 = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'RTUGEN'";
+                    rdr1.Close(); rdr1.Dispose();
                     rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                     while(rdr1.Read())
                     {
@@ -1261,6 +1283,7 @@ namespace Configuratore
                     }
 
                     StrSQL1 = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'SHOWMSG'";
+                    rdr1.Close(); rdr1.Dispose();
                     rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                     while(rdr1.Read())
                     {
@@ -1268,6 +1291,7 @@ namespace Configuratore
                     }
 
                     StrSQL1 = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'AttivaEsportCentro'";
+                    rdr1.Close(); rdr1.Dispose();
                     rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                     while(rdr1.Read())
                     {
@@ -1282,6 +1306,7 @@ namespace Configuratore
                     }
                     
                     StrSQL1 = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'server_smtp_host'";
+                    rdr1.Close(); rdr1.Dispose();
                     rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                     while(rdr1.Read())
                     {
@@ -1289,6 +1314,7 @@ namespace Configuratore
                     }
 
                     StrSQL1 = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'server_smtp_port'";
+                    rdr1.Close(); rdr1.Dispose();
                     rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                     while(rdr1.Read())
                     {
@@ -1296,6 +1322,7 @@ namespace Configuratore
                     }
 
                     StrSQL1 = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'server_smtp_SSL'";
+                    rdr1.Close(); rdr1.Dispose();
                     rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                     while(rdr1.Read())
                     {
@@ -1303,6 +1330,7 @@ namespace Configuratore
                     }
 
                     StrSQL1 = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'server_smtp_from'";
+                    rdr1.Close(); rdr1.Dispose();
                     rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                     while(rdr1.Read())
                     {
@@ -1310,6 +1338,7 @@ namespace Configuratore
                     }
 
                     StrSQL1 = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'server_smtp_contenuto_email'";
+                    rdr1.Close(); rdr1.Dispose();
                     rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                     while(rdr1.Read())
                     {
@@ -1317,6 +1346,7 @@ namespace Configuratore
                     }
 
                     StrSQL1 = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'server_smtp_oggetto_email'";
+                    rdr1.Close(); rdr1.Dispose();
                     rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                     while(rdr1.Read())
                     {
@@ -1324,6 +1354,7 @@ namespace Configuratore
                     }
 
                     StrSQL1 = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'server_smtp_password'";
+                    rdr1.Close(); rdr1.Dispose();
                     rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                     while(rdr1.Read())
                     {
@@ -1331,6 +1362,7 @@ namespace Configuratore
                     }
 
                     StrSQL1 = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'lastUpdate'";
+                    rdr1.Close(); rdr1.Dispose();
                     rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                     if(rdr1.Read())
                     {
@@ -1347,6 +1379,7 @@ namespace Configuratore
                     {//RAC
                         bool l1 = false;
                         StrSQL1 = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'rac_bAbilita'";
+                        rdr1.Close(); rdr1.Dispose();
                         rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                         while(rdr1.Read())
                         {
@@ -1356,18 +1389,21 @@ namespace Configuratore
                         if(l1)
                         {
                             StrSQL1 = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'rac_bExcludePrsent'";
+                            rdr1.Close(); rdr1.Dispose();
                             rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                             while(rdr1.Read())
                             {
                                 Program.rac.bExcludePrsent = (CSQLGlobalDataReader.CReader.String(rdr1, "VAL") == "0") ? false : true;
                             }
                             StrSQL1 = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'rac_bPing'";
+                            rdr1.Close(); rdr1.Dispose();
                             rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                             while(rdr1.Read())
                             {
                                 Program.rac.bPing = (CSQLGlobalDataReader.CReader.String(rdr1, "VAL") == "0") ? false : true;
                             }
                             StrSQL1 = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'rac_numPoll'";
+                            rdr1.Close(); rdr1.Dispose();
                             rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                             int iTmp = 0;
                             while(rdr1.Read())
@@ -1378,6 +1414,7 @@ namespace Configuratore
                             for(int ii = 0; ii < iTmp; ii++)
                             {
                                 StrSQL1 = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'rac_lstIpPoll" + ii.ToString() + "'";
+                                rdr1.Close(); rdr1.Dispose();
                                 rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                                 while(rdr1.Read())
                                 {
@@ -1385,6 +1422,7 @@ namespace Configuratore
                                 }
                             }
                             StrSQL1 = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'rac_numExc'";
+                            rdr1.Close(); rdr1.Dispose();
                             rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                             iTmp = 0;
                             while(rdr1.Read())
@@ -1395,6 +1433,7 @@ namespace Configuratore
                             for(int ii = 0; ii < iTmp; ii++)
                             {
                                 StrSQL1 = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'rac_lstIpExc" + ii.ToString() + "'";
+                                rdr1.Close(); rdr1.Dispose();
                                 rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                                 while(rdr1.Read())
                                 {
@@ -1402,6 +1441,7 @@ namespace Configuratore
                                 }
                             }
                             StrSQL1 = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'rac_other'";
+                            rdr1.Close(); rdr1.Dispose();
                             rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                             if(rdr1.Read())
                             {
@@ -1411,7 +1451,7 @@ namespace Configuratore
                             {
                                 StrSQL1 = " INSERT INTO IMPOSTAZIONI (NOME,SEPARATORE) VALUES ('rac_other','0')";
                                 Program.m_clsDBManager.ExecuteNonQuery(StrSQL1);
-                                Program.rac.lstIpExc = new List<string>();//unica cosa da inizilizzare qua
+                                Program.rac.other = "0";//unica cosa da inizilizzare qua
                             }
                         }
                         else
@@ -1444,6 +1484,7 @@ namespace Configuratore
                     {//commlayer
                         bool c1 = false;
                         StrSQL1 = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'COMMLAYER'";
+                        rdr1.Close(); rdr1.Dispose();
                         rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                         while(rdr1.Read())
                         {
@@ -1453,6 +1494,7 @@ namespace Configuratore
                         if(c1)
                         {
                             StrSQL1 = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'COMMLAYER'";
+                            rdr1.Close(); rdr1.Dispose();
                             rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                             while(rdr1.Read())
                             {
@@ -1469,6 +1511,7 @@ namespace Configuratore
                     {
                         bool c1 = false;
                         StrSQL1 = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'TIPO_DEVICE_DEFAULT'";
+                        rdr1.Close(); rdr1.Dispose();
                         rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                         while(rdr1.Read())
                         {
@@ -1491,6 +1534,7 @@ namespace Configuratore
                     {
                         bool c1 = false;
                         StrSQL1 = "SELECT SEPARATORE AS VAL  FROM IMPOSTAZIONI WHERE NOME = 'PASSWORD_DEFAULT'";
+                        rdr1.Close(); rdr1.Dispose();
                         rdr1 = Program.m_clsDBManager.Query(StrSQL1, -1);
                         while(rdr1.Read())
                         {
@@ -1563,6 +1607,7 @@ namespace Configuratore
                         Program.gblSet.omnia.OverlandDBsetting.DATABASE             = ImpostazioniValueReadCheck("omnia_OverlandDBsetting_DATABASE", "");
                         Program.gblSet.omnia.OverlandDBsetting.username             = ImpostazioniValueReadCheck("omnia_OverlandDBsetting_username", "");
                     }
+                    rdr1.Close(); rdr1.Dispose();
                     break;
                 }
 
@@ -1687,6 +1732,7 @@ namespace Configuratore
                 l1 = true;
                 defvalue1 = CSQLGlobalDataReader.CReader.String(rdr1, "VAL");
             }
+            rdr1.Close(); rdr1.Dispose();
             if(!l1)
             {
                 s = " INSERT INTO IMPOSTAZIONI (NOME,SEPARATORE) VALUES ('" + SqlText(nome) + "','" + SqlText(defvalue) + "')";
