@@ -139,7 +139,7 @@ namespace Configuratore
                 if (devSource.pcolRetiExt != null) {
                     for (int i = 0; i < devSource.pcolRetiExt.Count; i++) {
                         if (devSource.pcolRetiExt[i] != null) {
-                            devDest.pcolRetiExt.Add(devSource.pcolRetiExt[i].clone(devSource.arrVar, false , devSource));
+                            devDest.pcolRetiExt.Add(devSource.pcolRetiExt[i].clone(devDest.arrVar, false , devDest));
                         }
                     }
                 }
