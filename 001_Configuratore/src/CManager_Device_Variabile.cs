@@ -436,13 +436,13 @@ namespace Configuratore
                 sqlQuery += CSQLGlobalDataReader.CWriter.String(ref m_clsDBManager, clsVar.lblGen3) + ",";
                 sqlQuery += CSQLGlobalDataReader.CWriter.String(ref m_clsDBManager, clsVar.lblGen4) + ",";
 
-                // A null image leaves the stream empty. GetBuffer returns the stream's underlying
-                // array, which is hex-encoded into a CONVERT(image,0x...) literal. No comma
+                // A null image leaves the stream empty. ToArray returns the bytes written to the
+                // stream, which are hex-encoded into a CONVERT(image,0x...) literal. No comma
                 // follows it because the flags value starts with its own.
                 MemoryStream ms = new MemoryStream();
                 if (clsVar.img != null)
                     clsVar.img.Save(ms, ImageFormat.Jpeg);
-                sqlQuery += " CONVERT(image,0x" + CUtility.ByteArrayToStringHex(ms.GetBuffer()) + ")";
+                sqlQuery += " CONVERT(image,0x" + CUtility.ByteArrayToStringHex(ms.ToArray()) + ")";
 
                 // Packs flags with the same bits ReadVariabileFromRecord tests. A wait of 10 with
                 // disabled and bDigHist set gives 1 + 4 + (10 << 8) = 0x0A05.
@@ -467,11 +467,12 @@ namespace Configuratore
                 sqlQuery += " ) ";
 
                 // An execution failure is logged and not rethrown. The history and discrete-value
-                // inserts below still run, and the caller gets no signal.
+                // inserts below are then skipped, and the caller gets no signal.
                 try { m_clsDBManager.ExecuteNonQuery(sqlQuery); }
                 catch (OutOfMemoryException) { Logger.CheckOutOfMemory(); }
                 catch(Exception ex) {
                     Logger.Log(System.Reflection.MethodBase.GetCurrentMethod(), ex);
+                    return;
                 }
 
                 // History rows are written only when bStorici() is true, and discrete values only
