@@ -1131,11 +1131,11 @@ namespace Configuratore
             int localreturn = lmbAddress;
             if (areavirtual == CMappatore.AREA.CO)
             {
-                if (lmbAddress == CMappatore.MB_DISAB_STORICI || lmbAddress == CMappatore.MB_ALLARME_STORICI)
+                if (lmbAddress == CMappatore.MB_DISAB_STORICI || lmbAddress == CMappatore.MB_ALLARME_STORICI || lmbAddress == MB_DisabAI_DI)
                 {
                     localreturn = 1526;
                 }
-                else if (lmbAddress == CMappatore.MB_ONOFF || lmbAddress == MB_PID1 || lmbAddress == MB_PID2 || lmbAddress == MB_DisabAI_DI)
+                else if (lmbAddress == CMappatore.MB_ONOFF || lmbAddress == MB_PID1 || lmbAddress == MB_PID2)
                 {
                     localreturn = lmbAddress + 1;
                 }
