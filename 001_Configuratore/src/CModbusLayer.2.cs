@@ -279,7 +279,7 @@ namespace Configuratore
                   if ((pstart >= 8192) || (rcvdata[pstart] == 0)) break;
                 }
                 if (pstart < rcvlen) { pstep = ParsingStep.WAIT_LENGTH; goto case ParsingStep.WAIT_LENGTH; } // entro nel ciclo successivo subito
-                pstart = pstart + 1;
+                pstart = rcvlen;
                 break;
               case ParsingStep.WAIT_LENGTH:
                 if (rcvlen > (pstart + 7))
@@ -295,7 +295,7 @@ namespace Configuratore
                   {
                     pstart = pstart + 1;
                     pstep = ParsingStep.WAIT_START;
-                    break;
+                    goto case ParsingStep.WAIT_START;
                   }
                 }
                 break;
@@ -545,7 +545,7 @@ namespace Configuratore
                   if ((pstart >= 8192) || (rcvdata[pstart] == 0)) break;
                 }
                 if (pstart < rcvlen) { pstep = ParsingStep.WAIT_LENGTH; goto case ParsingStep.WAIT_LENGTH; } // entro nel ciclo successivo subito
-                pstart = pstart + 1;
+                pstart = rcvlen;
                 break;
               case ParsingStep.WAIT_LENGTH:
                 if (rcvlen > (pstart + 7))//1+UI+Function+L
@@ -561,7 +561,7 @@ namespace Configuratore
                   {
                     pstart = pstart + 1;
                     pstep = ParsingStep.WAIT_START;
-                    break;
+                    goto case ParsingStep.WAIT_START;
                   }
                 }
                 break;
@@ -803,7 +803,7 @@ namespace Configuratore
                   if ((pstart >= 8192) || (rcvdata[pstart] == 0)) break;
                 }
                 if (pstart < rcvlen) { pstep = ParsingStep.WAIT_LENGTH; goto case ParsingStep.WAIT_LENGTH; } // entro nel ciclo successivo subito
-                pstart = pstart + 1;
+                pstart = rcvlen;
                 break;
               case ParsingStep.WAIT_LENGTH:
                 if (rcvlen > (pstart + 7))
@@ -819,7 +819,7 @@ namespace Configuratore
                   {
                     pstart = pstart + 1;
                     pstep = ParsingStep.WAIT_START;
-                    break;
+                    goto case ParsingStep.WAIT_START;
                   }
                 }
                 break;
