@@ -165,8 +165,8 @@ namespace Configuratore
                 progress = (gb * 100) / (LengthByte - 1);
 
                 Array.Clear(data, 0, MAXLENBYTE);
-                if ((Address + (jb * MAXLENBYTE / 2) % 65500) == 0)
-                    oldphysAddress = (jb * MAXLENBYTE / 2);
+                if ((Address + (jb * MAXLENBYTE / 2)) % 65500 == 0)
+                    oldphysAddress = Address + (jb * MAXLENBYTE / 2);
 
                 if (jb == ((LengthByte - 1) / MAXLENBYTE) && LengthByte % MAXLENBYTE != 0)
                 {
@@ -505,7 +505,7 @@ namespace Configuratore
                         {
                             if (Application.MessageLoop) Application.DoEvents(); // only a thread with a message loop has events to pump
                             nRx = Receive(rx, rd, 8192 - rd);
-                            if (nRx > 0)
+                            if (nRx > 0 || (step == ParsingStep.WAIT_START && ix < rd)) // bytes left after a rejected start are scanned again
                             {
                                 rd += nRx;
                                 if (rd > 8192)
@@ -526,7 +526,7 @@ namespace Configuratore
                                     if (startFrame < rd)
                                         step = ParsingStep.WAIT_LENGTH;
                                     else
-                                        ix = startFrame + 1;
+                                        ix = startFrame;
                                 }
                                 if (step == ParsingStep.WAIT_LENGTH && rd > (startFrame + 7))
                                 {
@@ -846,7 +846,7 @@ namespace Configuratore
                     {
                         if (Application.MessageLoop) Application.DoEvents(); // only a thread with a message loop has events to pump
                         nRx = Receive(rx, rd, 8192 - rd);
-                        if (nRx > 0)
+                        if (nRx > 0 || (step == ParsingStep.WAIT_START && ix < rd)) // bytes left after a rejected start are scanned again
                         {
                             rd += nRx;
                             if (rd > 8192)
@@ -867,7 +867,7 @@ namespace Configuratore
                                 if (startFrame < rd)
                                     step = ParsingStep.WAIT_LENGTH;
                                 else
-                                    ix = startFrame + 1;
+                                    ix = startFrame;
                             }
                             if (step == ParsingStep.WAIT_LENGTH && rd > (startFrame + 7))
                             {
@@ -1166,7 +1166,7 @@ namespace Configuratore
                     {
                         if (Application.MessageLoop) Application.DoEvents(); // only a thread with a message loop has events to pump
                         nRx = Receive(rx, rd, 8192 - rd);
-                        if (nRx > 0)
+                        if (nRx > 0 || (step == ParsingStep.WAIT_START && ix < rd)) // bytes left after a rejected start are scanned again
                         {
                             rd += nRx;
                             if (rd > 8192)
@@ -1187,7 +1187,7 @@ namespace Configuratore
                                 if (startFrame < rd)
                                     step = ParsingStep.WAIT_LENGTH;
                                 else
-                                    ix = startFrame + 1;
+                                    ix = startFrame;
                             }
                             if (step == ParsingStep.WAIT_LENGTH && rd > (startFrame + 7))
                             {
@@ -1502,7 +1502,7 @@ namespace Configuratore
                     {
                         if (Application.MessageLoop) Application.DoEvents(); // only a thread with a message loop has events to pump
                         nRx = Receive(rx, rd, 8192 - rd);
-                        if (nRx > 0)
+                        if (nRx > 0 || (step == ParsingStep.WAIT_START && ix < rd)) // bytes left after a rejected start are scanned again
                         {
                             rd += nRx;
                             if (rd > 8192)
@@ -1523,7 +1523,7 @@ namespace Configuratore
                                 if (startFrame < rd)
                                     step = ParsingStep.WAIT_LENGTH;
                                 else
-                                    ix = startFrame + 1;
+                                    ix = startFrame;
                             }
                             if (step == ParsingStep.WAIT_LENGTH && rd > (startFrame + 7))
                             {
@@ -1767,7 +1767,7 @@ namespace Configuratore
         ushort numseg
         )
             {
-                Address <<= 16;
+                Address = (Address << 16) | numseg;
 
                 data = new byte[Length * 2];
 
@@ -1826,7 +1826,7 @@ namespace Configuratore
                     {
                         if (Application.MessageLoop) Application.DoEvents(); // only a thread with a message loop has events to pump
                         nRx = Receive(rx, rd, 8192 - rd);
-                        if (nRx > 0)
+                        if (nRx > 0 || (step == ParsingStep.WAIT_START && ix < rd)) // bytes left after a rejected start are scanned again
                         {
                             rd += nRx;
                             if (rd > 8192)
@@ -1847,7 +1847,7 @@ namespace Configuratore
                                 if (startFrame < rd)
                                     step = ParsingStep.WAIT_LENGTH;
                                 else
-                                    ix = startFrame + 1;
+                                    ix = startFrame;
                             }
                             if (step == ParsingStep.WAIT_LENGTH && rd > (startFrame + 7))
                             {
