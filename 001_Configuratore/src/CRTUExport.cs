@@ -678,6 +678,7 @@ namespace Configuratore
                         Field.ChannelFullScaleHigh = "100";
                         Field.ChannelPointsLow = 780;
                         Field.ChannelPointsHigh = 3950;
+                        Field.ChannelMemoryFormat = -1;
 
                         if (Field.CannelTypeLogic == CVariabile.ECanTypeLog.AI || Field.CannelTypeLogic == CVariabile.ECanTypeLog.AO || Field.CannelTypeLogic == CVariabile.ECanTypeLog.ED)
                         {
@@ -705,7 +706,6 @@ namespace Configuratore
                         sbSql.Append("_");
                         sbSql.Append(Field.ChannelMBAddress);
                         ImportTagList.Add(sbSql.ToString(), Field);
-                        Field.ChannelMemoryFormat = -1;
                     }
                 }
                 SqlDRVariables.Close();
@@ -952,6 +952,7 @@ namespace Configuratore
                         SqlCommand.ExecuteNonQuery();
                         sbSql.Clear();
                     }
+                    sbSql.Clear();
                 }
                 if (bExportAeE)
                 {
@@ -1316,7 +1317,11 @@ namespace Configuratore
             {
                 var rootKey = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, Microsoft.Win32.RegistryView.Registry32);
                 if (!string.IsNullOrEmpty(keyPath))
-                    return rootKey.OpenSubKey(keyPath);
+                {
+                    var subKey = rootKey.OpenSubKey(keyPath);
+                    rootKey.Close();
+                    return subKey;
+                }
                 else
                     return rootKey;
             }
