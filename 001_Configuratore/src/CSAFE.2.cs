@@ -195,7 +195,7 @@ namespace Configuratore
                 case "INPUT DIGITALE":
                     return "DI";
 
-                case "OUTPUT ANALOGICO'":
+                case "OUTPUT ANALOGICO":
                     return "AO";
                     
                 case "OUTPUT DIGITALE":
@@ -483,7 +483,7 @@ namespace Configuratore
                     case "PARAMETRO ANALOGICO":
                         fnz = CBlocks.varBlock.FunzioneVar.analog_param;
                         break;
-                    case "PARAMENTRO DIGITALE":
+                    case "PARAMETRO DIGITALE":
                         fnz = CBlocks.varBlock.FunzioneVar.digital_param;
                         break;
                     case "WARNING":
@@ -631,7 +631,11 @@ namespace Configuratore
                 catch
                 {
                     bRetry = true;
-                    MessageBox.Show(Configuratore.Properties.Resources.Attenzione_impossibile_aprire_);
+                    if (MessageBox.Show(Configuratore.Properties.Resources.Attenzione_impossibile_aprire_, Configuratore.Properties.Resources.Attenzione, MessageBoxButtons.RetryCancel) != DialogResult.Retry)
+                    {
+                        connection.Close();
+                        return false;
+                    }
                 }
             }
             while (bRetry);
@@ -1805,6 +1809,12 @@ namespace Configuratore
                     if ((row > 0) && (dr.ItemArray.Length > 7))
                     {
                         CManager.Variabile var = dev.arrVar.retExistVarName(dr.ItemArray[0].ToString().Trim());
+                        if (var == null)
+                        {
+                            Logger.Log(MethodBase.GetCurrentMethod(), Configuratore.Properties.Resources.Variabilie_non_estraibile_nome + row + " " + dr.ItemArray[0].ToString().Trim());
+                            row += 1;
+                            continue;
+                        }
                         string newvarname = dr.ItemArray[1].ToString().Trim();
                         Regex reg = new Regex("[^A-Za-z0-9]");
 
@@ -1847,8 +1857,9 @@ namespace Configuratore
                     row += 1;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                Logger.Log(MethodBase.GetCurrentMethod(), ex);
             }
             #endregion
 
