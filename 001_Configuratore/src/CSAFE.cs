@@ -1259,6 +1259,8 @@ namespace Configuratore
                 System.IO.File.Delete(pXMLPath + "safe.xml");
             }
             XmlWriter writer = XmlWriter.Create(pXMLPath + "safe.xml", wr);
+            try
+            {
 
 
             writer.WriteStartElement("safe");
@@ -1497,6 +1499,11 @@ namespace Configuratore
             writer.WriteEndDocument();
             writer.Flush();
             writer.Close();
+            }
+            finally
+            {
+                writer.Close();
+            }
 
         }
 
