@@ -442,6 +442,7 @@ namespace Configuratore
 
                             idLanguage = comb1.SelectedIndex;
                             idLanguage2 = comb2.SelectedIndex;
+                            f1.Dispose();
                         }
                     }
                     i++;
@@ -1094,7 +1095,7 @@ namespace Configuratore
                                     idStart = isPreset ? i_old_Preset_FV : i_old_Not_Preset_FV;
                                 }
 
-                                if ((typeSbVar == CVariabile.EDSBVar.BV) && i_old_Preset_BV_val1 >= 1723)
+                                if (isPreset && (typeSbVar == CVariabile.EDSBVar.BV) && i_old_Preset_BV_val1 >= 1723)
                                 {
                                     if (i_old_Preset_BV_val1 < dev.arrVar.cMap.customPresetCO_Start || i_old_Preset_BV_val1 >= dev.arrVar.cMap.customPresetCO_Start + dev.arrVar.cMap.customPresetCO_Len - 1)
                                     {
@@ -1103,7 +1104,7 @@ namespace Configuratore
                                     }
                                 }
 
-                                if (typeSbVar == EDSBVar.FV && i_old_Preset_FV >= 5500)
+                                if (isPreset && typeSbVar == EDSBVar.FV && i_old_Preset_FV >= 5500)
                                 {
                                     if (i_old_Preset_FV < dev.arrVar.cMap.customPresetHR_Start || i_old_Preset_FV >= dev.arrVar.cMap.customPresetHR_Start + dev.arrVar.cMap.customPresetHR_Len - 2)
                                     {
@@ -1112,7 +1113,7 @@ namespace Configuratore
                                     }
                                 }
 
-                                if (typeSbVar == EDSBVar.LV && i_old_Preset_LV >= 1424)
+                                if (isPreset && typeSbVar == EDSBVar.LV && i_old_Preset_LV >= 1424)
                                 {
                                     if (i_old_Preset_LV < dev.arrVar.cMap.customPresetHR_Start || i_old_Preset_LV >= dev.arrVar.cMap.customPresetHR_Start + dev.arrVar.cMap.customPresetHR_Len - 2)
                                     {
@@ -1689,19 +1690,19 @@ namespace Configuratore
                         CBlocks.cBlock block5;
                         if (item.Item3 == CBlocks.varBlock.FunzioneVar.analog_input)
                         {
-                            block5 = block9.subBlocks.Find(par => par.nome == CSAFE.vartypeStrTovarTipo("INPUT ANALOGICO"));
+                            block5 = block9?.subBlocks.Find(par => par.nome == CSAFE.vartypeStrTovarTipo("INPUT ANALOGICO"));
                         }
                         else if (item.Item3 == CBlocks.varBlock.FunzioneVar.digital_input)
                         {
-                            block5 = block9.subBlocks.Find(par => par.nome == CSAFE.vartypeStrTovarTipo("INPUT DIGITALE"));
+                            block5 = block9?.subBlocks.Find(par => par.nome == CSAFE.vartypeStrTovarTipo("INPUT DIGITALE"));
                         }
                         else
                         {
-                            block5 = block9.subBlocks.Find(par => par.nome == CSAFE.vartypeStrTovarTipo("INPUT DIGITALE"));
+                            block5 = block9?.subBlocks.Find(par => par.nome == CSAFE.vartypeStrTovarTipo("INPUT DIGITALE"));
                         }
 
 
-                        if (!block5.subVars.Exists(p => p.psvarName == item.Item2))
+                        if (block5 != null && !block5.subVars.Exists(p => p.psvarName == item.Item2))
                         {
                             varBlock newVarBlock = new varBlock(item.Item2, item.Item3);
                             newVarBlock.tagvis = item.Item2;
@@ -1756,8 +1757,10 @@ namespace Configuratore
                             {
                                 if (dev.blocks[j].subBlocks[k] != null && dev.blocks[j].subBlocks[k].nome == "DBG")
                                 {
-                                    dev.blocks[j].subBlocks[k].subVars.Add(new CBlocks.varBlock("TSUNIX_LOCAL", dev.blocks[j].subBlocks[k].subVars.Count + 1));
-                                    dev.blocks[j].subBlocks[k].subVars.Add(new CBlocks.varBlock("DELTADAY_LOCAL", dev.blocks[j].subBlocks[k].subVars.Count + 1));
+                                    if (dev.arrVar.existVarName("TSUNIX_LOCAL"))
+                                        dev.blocks[j].subBlocks[k].subVars.Add(new CBlocks.varBlock("TSUNIX_LOCAL", dev.blocks[j].subBlocks[k].subVars.Count + 1));
+                                    if (dev.arrVar.existVarName("DELTADAY_LOCAL"))
+                                        dev.blocks[j].subBlocks[k].subVars.Add(new CBlocks.varBlock("DELTADAY_LOCAL", dev.blocks[j].subBlocks[k].subVars.Count + 1));
                                     break;
                                 }
                             }
@@ -1786,6 +1789,11 @@ namespace Configuratore
                         {
 
                             var dare = dev.arrVar.retExistVarName(r.ItemArray[0].ToString().Trim());
+                            if (dare == null)
+                            {
+                                i++;
+                                continue;
+                            }
                             string name = r.ItemArray[1].ToString().Trim();
 
                             var regexItem = new Regex("[^A-Za-z0-9]");
