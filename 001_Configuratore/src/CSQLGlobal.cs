@@ -360,7 +360,7 @@ namespace Configuratore
                     case "int":
                         return "CONVERT(" + Value + ",SIGNED)";
                     case "bit":
-                        return "CONVERT(" + Value + ",bit)";
+                        return "CONVERT(" + Value + ",UNSIGNED)";
                     default:
                         return "CONVERT(" + Value + "," + Type + ")";
 
@@ -791,23 +791,47 @@ namespace Configuratore
                     case TypeDB.SqlClient:
                         // Passes -1 as timeout, the same value Query uses by default.
                         tbRecord1 = ((CSqlDBManager)dbManager).Query(vsSql,-1);
-                        dt.Load(tbRecord1);
-                        tbRecord1.Close();
+                        try
+                        {
+                            dt.Load(tbRecord1);
+                        }
+                        finally
+                        {
+                            tbRecord1?.Close();
+                        }
                         break;
                     case TypeDB.MySql:
                         tbRecord2 = ((CSqlMySqlManager)dbManager).Query(vsSql,-1);
-                        dt.Load(tbRecord2);
-                        tbRecord2.Close();
+                        try
+                        {
+                            dt.Load(tbRecord2);
+                        }
+                        finally
+                        {
+                            tbRecord2?.Close();
+                        }
                         break;
                     case TypeDB.OleDB:
                         tbRecord3 = ((CSqlOleManager)dbManager).Query(vsSql,-1);
-                        dt.Load(tbRecord3);
-                        tbRecord3.Close();
+                        try
+                        {
+                            dt.Load(tbRecord3);
+                        }
+                        finally
+                        {
+                            tbRecord3?.Close();
+                        }
                         break;                        
                     default:
                         tbRecord = ((CSqlCEManager)dbManager).Query(vsSql,-1);
-                        dt.Load(tbRecord);
-                        tbRecord.Close();
+                        try
+                        {
+                            dt.Load(tbRecord);
+                        }
+                        finally
+                        {
+                            tbRecord?.Close();
+                        }
                         break;
                 }
                 
@@ -816,8 +840,9 @@ namespace Configuratore
             {
                 Logger.CheckOutOfMemory();
             }
-            catch 
+            catch (Exception ex)
             { 
+                Logger.Log(System.Reflection.MethodBase.GetCurrentMethod(), ex);
                 
             }
             return dt;
@@ -951,9 +976,10 @@ namespace Configuratore
         public static String readOneFieldSQL(CSQLGlobal conn, String sSQL, String field, bool isint = false, bool isDouble = false)
         {
             string rit = "";
+            CSQLGlobalDataReader common_result = null;
             try
             {
-                CSQLGlobalDataReader common_result = conn.Query(sSQL);
+                common_result = conn.Query(sSQL);
                 bool someRead = false;
                 // isint takes precedence over isDouble when both are true.
                 while (common_result.Read())
@@ -980,12 +1006,18 @@ namespace Configuratore
                 // Closes the reader so the connection can run another command.
                 common_result.Close();
                 common_result.Dispose();
+                common_result = null;
             }
             catch (OutOfMemoryException oome)
             {
                 Logger.CheckOutOfMemory();
             }
             catch { }
+            finally
+            {
+                common_result?.Close();
+                common_result?.Dispose();
+            }
             // An exception from the query or a read is swallowed, and the text gathered so far is
             // returned without the final trim.
             return rit;
