@@ -230,11 +230,17 @@ namespace Configuratore
                             }
                             else if (cType.FullName == "System.DateTime")
                             {
-                                // The column is converted to text first and must match yyyy-MM-dd
+                                // A DateTime column value is used as it is. Any other value is
+                                // converted to text first and must match yyyy-MM-dd
                                 // HH:mm:ss exactly. When TryParseExact fails, date keeps its
                                 // default, so the field is overwritten with DateTime.MinValue
                                 // rather than left as it was.
-                                DateTime.TryParseExact(dr[prop.Name] + "", "yyyy-MM-dd HH:mm:ss", new CultureInfo("en-US"), DateTimeStyles.None, out DateTime date);
+                                object dtValue = dr[prop.Name];
+                                DateTime date;
+                                if (dtValue is DateTime)
+                                    date = (DateTime)dtValue;
+                                else
+                                    DateTime.TryParseExact(dtValue + "", "yyyy-MM-dd HH:mm:ss", new CultureInfo("en-US"), DateTimeStyles.None, out date);
                                 prop.SetValue(obj, date);
                             }
                             else
