@@ -66,9 +66,10 @@ namespace Configuratore
             try
             {
                 int num;
-                SqlCeCommand command = new SqlCeCommand(vsSql, this.m_SqlConnection);
-                num = command.ExecuteNonQuery();
-                command.Dispose();
+                using (SqlCeCommand command = new SqlCeCommand(vsSql, this.m_SqlConnection))
+                {
+                    num = command.ExecuteNonQuery();
+                }
                 return num;
             }
             catch (Exception exception)
@@ -87,17 +88,18 @@ namespace Configuratore
             {
                 try
                 {
-                    SqlCeCommand command = new SqlCeCommand(vsSql, this.m_SqlConnection);
-                    object obj2 = command.ExecuteScalar();
-                    if (obj2 == null || obj2.ToString() == DBNull.Value.ToString())
+                    using (SqlCeCommand command = new SqlCeCommand(vsSql, this.m_SqlConnection))
                     {
-                        nDefaultForNull = vnDefaultForNull;
+                        object obj2 = command.ExecuteScalar();
+                        if (obj2 == null || obj2.ToString() == DBNull.Value.ToString())
+                        {
+                            nDefaultForNull = vnDefaultForNull;
+                        }
+                        else
+                        {
+                            nDefaultForNull = (int)obj2;
+                        }
                     }
-                    else
-                    {
-                        nDefaultForNull = (int)obj2;
-                    }
-                    command.Dispose();
                 }
                 catch (Exception exception)
                 {
@@ -145,6 +147,7 @@ namespace Configuratore
                 {
                     this.m_SqlConnection.Close();
                     this.m_SqlConnection.Dispose();
+                    this.m_SqlConnection = new SqlCeConnection(this.m_strConn);
                     if (this.m_SqlConnection.State == ConnectionState.Closed)
                     {
                         this.m_bIsConnected = false;
