@@ -166,24 +166,31 @@ namespace Configuratore
 
 			SqlCeEngine engine = new SqlCeEngine(m_strConn);
 
-			// Shrink sits outside any try, so its exceptions reach the caller and the reconnect at
-			// the end is skipped.
-			engine.Shrink();
-
 			try
 			{
-				// Compact receives the same connection string; any failure except out-of-memory is
-				// ignored.
-				engine.Compact(m_strConn);
-			}
-			catch (OutOfMemoryException)
-			{
-				Logger.CheckOutOfMemory();
-			}
-			catch { }
+				// Shrink has no catch of its own, so its exceptions reach the caller once the
+				// finally below has released the engine and reconnected.
+				engine.Shrink();
 
-			// Connect resets the error and refreshes the flag from the reopened connection.
-			if (connessione) { Connect(); }
+				try
+				{
+					// Compact receives the same connection string; any failure except out-of-memory is
+					// ignored.
+					engine.Compact(m_strConn);
+				}
+				catch (OutOfMemoryException)
+				{
+					Logger.CheckOutOfMemory();
+				}
+				catch { }
+			}
+			finally
+			{
+				engine.Dispose();
+
+				// Connect resets the error and refreshes the flag from the reopened connection.
+				if (connessione) { Connect(); }
+			}
 		}
 
 		/// <summary>
@@ -199,14 +206,13 @@ namespace Configuratore
 			{
 				// The shared connection must already be open; a closed one raises an exception
 				// that ends in the catch below with a -1 result.
-				SqlCeCommand command = new SqlCeCommand(vsSql.ToString(), m_SqlConnection);
+				using (SqlCeCommand command = new SqlCeCommand(vsSql.ToString(), m_SqlConnection))
+				{
+					// Gives the number of rows the statement affected.
+					int retValue = command.ExecuteNonQuery();
 
-				// Gives the number of rows the statement affected.
-				int retValue = command.ExecuteNonQuery();
-
-				command.Dispose();
-
-				return retValue;
+					return retValue;
+				}
 			}
 			catch (OutOfMemoryException)
 			{
@@ -234,13 +240,12 @@ namespace Configuratore
 			try
 			{
 				// Same flow as the StringBuilder overload, taking the text directly.
-				SqlCeCommand command = new SqlCeCommand(vsSql, m_SqlConnection);
+				using (SqlCeCommand command = new SqlCeCommand(vsSql, m_SqlConnection))
+				{
+					int retValue = command.ExecuteNonQuery();
 
-				int retValue = command.ExecuteNonQuery();
-
-				command.Dispose();
-
-				return retValue;
+					return retValue;
+				}
 			}
 			catch (OutOfMemoryException)
 			{
@@ -274,19 +279,16 @@ namespace Configuratore
 			{
                 try
                 {
-                    SqlCeCommand command = new SqlCeCommand(vsSql, m_SqlConnection);
+                    using (SqlCeCommand command = new SqlCeCommand(vsSql, m_SqlConnection))
+                    {
+                        object read = command.ExecuteScalar();
 
-
-                    object read = command.ExecuteScalar();
-
-                    // Convert.DBNull turns into an empty string, so a NULL scalar (for example MAX
-                    // over an empty table) returns vnDefaultForNull. Otherwise the cast unboxes,
-                    // so the scalar must be an Int32; other types take the error path.
-                    if (read.ToString() == Convert.DBNull.ToString()) { retVal = vnDefaultForNull; }
-                    else { retVal = (int)read; }
-
-
-                    command.Dispose();
+                        // Convert.DBNull turns into an empty string, so a NULL scalar (for example MAX
+                        // over an empty table), like no row at all, returns vnDefaultForNull. Otherwise the cast unboxes,
+                        // so the scalar must be an Int32; other types take the error path.
+                        if (read == null || read.ToString() == Convert.DBNull.ToString()) { retVal = vnDefaultForNull; }
+                        else { retVal = (int)read; }
+                    }
                 }
                 catch (OutOfMemoryException)
                 {
@@ -373,6 +375,7 @@ namespace Configuratore
 
 					// forza il distruttore per essere sicuri di aver liberato il processo del DB
 					m_SqlConnection.Dispose();
+					m_SqlConnection = new SqlCeConnection(m_strConn);
 
 					// The flag is cleared only if the connection reports Closed after disposal.
 					if (m_SqlConnection.State == ConnectionState.Closed)
