@@ -357,11 +357,12 @@ namespace Configuratore
                 sm_List.WaitOne();
                 try
                 {
-                    MySqlCommand SqlCommand = new MySqlCommand(vsSql.ToString(), m_SqlConnection);
-                    int iRetval = SqlCommand.ExecuteNonQuery();
-                    SqlCommand.Dispose();
-                    sm_List.ReleaseMutex();
-                    return iRetval;
+                    using (MySqlCommand SqlCommand = new MySqlCommand(vsSql.ToString(), m_SqlConnection))
+                    {
+                        int iRetval = SqlCommand.ExecuteNonQuery();
+                        sm_List.ReleaseMutex();
+                        return iRetval;
+                    }
                 }
                 catch (OutOfMemoryException er) { Logger.CheckOutOfMemory(); return -1; }
                 catch (Exception e)
@@ -396,11 +397,12 @@ namespace Configuratore
                 sm_List.WaitOne();
                 try
                 {
-                    MySqlCommand SqlCommand = new MySqlCommand(vsSql, m_SqlConnection);
-                    int iRetval = SqlCommand.ExecuteNonQuery();
-                    SqlCommand.Dispose();
-                    sm_List.ReleaseMutex();
-                    return iRetval;
+                    using (MySqlCommand SqlCommand = new MySqlCommand(vsSql, m_SqlConnection))
+                    {
+                        int iRetval = SqlCommand.ExecuteNonQuery();
+                        sm_List.ReleaseMutex();
+                        return iRetval;
+                    }
                 }
                 catch (OutOfMemoryException er) { Logger.CheckOutOfMemory(); return -1; }
                 catch (Exception e)
@@ -434,17 +436,18 @@ namespace Configuratore
             {
                 try
                 {
-                    MySqlCommand SqlCommand = new MySqlCommand(vsSql, m_SqlConnection);
-                    Object oRetVal = SqlCommand.ExecuteScalar();
-                    if (oRetVal.ToString() == DBNull.Value.ToString())
+                    using (MySqlCommand SqlCommand = new MySqlCommand(vsSql, m_SqlConnection))
                     {
-                        iRetval = vnDefaultForNull;
+                        Object oRetVal = SqlCommand.ExecuteScalar();
+                        if (oRetVal == null || oRetVal.ToString() == DBNull.Value.ToString())
+                        {
+                            iRetval = vnDefaultForNull;
+                        }
+                        else
+                        {
+                            iRetval = Convert.ToInt32(oRetVal);
+                        }
                     }
-                    else
-                    {
-                        iRetval = (int)oRetVal;
-                    }
-                    SqlCommand.Dispose();
                 }
                 catch (OutOfMemoryException er) { Logger.CheckOutOfMemory(); }
                 catch (Exception e)
