@@ -393,11 +393,12 @@ namespace Configuratore
                 sm_List.WaitOne();
                 try
                 {
-                    OleDbCommand cmd = new OleDbCommand(vsSql.ToString(), m_SqlConnection);
-                    int iRes = cmd.ExecuteNonQuery();
-                    cmd.Dispose();
-                    sm_List.ReleaseMutex();
-                    return iRes;
+                    using (OleDbCommand cmd = new OleDbCommand(vsSql.ToString(), m_SqlConnection))
+                    {
+                        int iRes = cmd.ExecuteNonQuery();
+                        sm_List.ReleaseMutex();
+                        return iRes;
+                    }
                 }
                 catch (OutOfMemoryException x) { Logger.CheckOutOfMemory();  return -1; }
                 catch (Exception x)
@@ -437,11 +438,12 @@ namespace Configuratore
                 sm_List.WaitOne();
                 try
                 {
-                    OleDbCommand cmd = new OleDbCommand(vsSql, m_SqlConnection);
-                    int iRes = cmd.ExecuteNonQuery();
-                    cmd.Dispose();
-                    sm_List.ReleaseMutex();
-                    return iRes;
+                    using (OleDbCommand cmd = new OleDbCommand(vsSql, m_SqlConnection))
+                    {
+                        int iRes = cmd.ExecuteNonQuery();
+                        sm_List.ReleaseMutex();
+                        return iRes;
+                    }
                 }
                 catch (OutOfMemoryException x) { Logger.CheckOutOfMemory();  return -1; }
                 catch (Exception x)
@@ -479,13 +481,14 @@ namespace Configuratore
             {
                 try
                 {
-                    OleDbCommand cmd = new OleDbCommand(vsSql, m_SqlConnection);
-                    object oRes = cmd.ExecuteScalar();
-                    if (oRes.ToString() == System.DBNull.Value.ToString())
-                        iRes = vnDefaultForNull;
-                    else
-                        iRes = (int)oRes;
-                    cmd.Dispose();
+                    using (OleDbCommand cmd = new OleDbCommand(vsSql, m_SqlConnection))
+                    {
+                        object oRes = cmd.ExecuteScalar();
+                        if (oRes == null || oRes.ToString() == System.DBNull.Value.ToString())
+                            iRes = vnDefaultForNull;
+                        else
+                            iRes = (int)oRes;
+                    }
                 }
                 catch (OutOfMemoryException x) { Logger.CheckOutOfMemory(); }
                 catch (Exception x)
