@@ -505,6 +505,10 @@ namespace Configuratore
                         Array.Copy(data, 13, data2, (index - 12), (data.Length - 13));
                     }
                 }
+                else
+                {
+                    Array.Copy(data, 13, data2, 0, data2.Length);
+                }
             }
             else
             {
@@ -671,7 +675,8 @@ namespace Configuratore
             catch
             {
                 mut.ReleaseMutex();
-                return comm;
+                LogToFile("Bad response frame.");
+                return CommQuality.BADFRAME;
             }
         }
 
@@ -1001,8 +1006,8 @@ namespace Configuratore
                 Array.Copy(data, copied, request, frameindex, prl);
 
                 chksum = this.computeCRCTLB(request, frameindex, prl);
-                request[frameindex + prl] = LOBYTE(chksum);
-                request[frameindex + prl + 1] = HIBYTE(chksum);
+                request[frameindex + prl] = HIBYTE(chksum);
+                request[frameindex + prl + 1] = LOBYTE(chksum);
 
                 copied = (byte)(copied + prl);
                 frameindex = (ushort)(frameindex + prl + 2);
