@@ -724,6 +724,7 @@ namespace Configuratore
             {
                 // Configuration bytes start at data[13]; bytes 0 to 12 form the reply head.
                 data2 = new byte[data.Length - 13];
+                Array.Copy(data, 13, data2, 0, data.Length - 13);
 
                 if (nRead != 0)
                 {
@@ -972,7 +973,7 @@ namespace Configuratore
                 Logger.CheckOutOfMemory();
                 return (retCode);
             }
-            catch { mut.ReleaseMutex(); return (retCode); }
+            catch { mut.ReleaseMutex(); LogToFile("Bad response frame."); return CommQuality.BADFRAME; }
  
         }
 
@@ -1401,8 +1402,8 @@ namespace Configuratore
                 Array.Copy(data, uDataIdx, m_Tx, iOutIdx, uLastCExtraLen);
 
                 usCRC = computeCRCTLB(m_Tx, iOutIdx, uLastCExtraLen);
-                m_Tx[iOutIdx + uLastCExtraLen] = TLog.LOBYTE(usCRC);
-                m_Tx[iOutIdx + uLastCExtraLen + 1] = TLog.HIBYTE(usCRC);
+                m_Tx[iOutIdx + uLastCExtraLen] = TLog.HIBYTE(usCRC);
+                m_Tx[iOutIdx + uLastCExtraLen + 1] = TLog.LOBYTE(usCRC);
 
                 uDataIdx += uLastCExtraLen;
                 iOutIdx += (UInt16)(uLastCExtraLen + 2);
