@@ -49,7 +49,7 @@ namespace Configuratore
                         if (dd.GetType().GetMember(s1, BindingFlags.IgnoreCase | BindingFlags.Public | BindingFlags.Instance)?.Count() > 0)
                         {
                             Type tt = Type.GetType(((FieldInfo)dd.GetType().GetMember(s1, BindingFlags.IgnoreCase | BindingFlags.Public | BindingFlags.Instance).FirstOrDefault()).FieldType.FullName);
-                            dynamic ddd = dd.GetType().GetField(s1)?.GetValue(dd);
+                            dynamic ddd = dd.GetType().GetField(s1, BindingFlags.IgnoreCase | BindingFlags.Public | BindingFlags.Instance)?.GetValue(dd);
 
                             int count = 0;
                             bool continua = false;
@@ -78,7 +78,7 @@ namespace Configuratore
                     else if (dd.GetType().GetMember(s1, BindingFlags.IgnoreCase | BindingFlags.Public | BindingFlags.Instance)?.Count() > 0)
                     {
                         Type tt = Type.GetType(((FieldInfo)dd.GetType().GetMember(s1, BindingFlags.IgnoreCase | BindingFlags.Public | BindingFlags.Instance).FirstOrDefault()).FieldType.FullName);
-                        object ddd = dd.GetType().GetField(s1)?.GetValue(dd);
+                        object ddd = dd.GetType().GetField(s1, BindingFlags.IgnoreCase | BindingFlags.Public | BindingFlags.Instance)?.GetValue(dd);
                         // A null field value makes the recursive call throw on GetType, and its
                         // own catch turns that into false.
                         finscrittura = checkNestedMemb(s2, jj, ddd);
