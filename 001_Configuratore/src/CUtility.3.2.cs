@@ -176,7 +176,7 @@ namespace Configuratore
                         {
                             dEmpty = double.Parse(lines[i + 3], customCulture);
                         }
-                        if ((nMode & 0x00000200) != 0)    //variabile mostra mancanza acqua
+                        if ((nMode & 0x00000800) != 0)    //variabile mostra mancanza acqua
                         {
                             v = newDevice.addURMVar(CVariabile.ECanTypeLog.DO, sGrpCod + "_DOEMPTY", "Mostra mancanza acqua", lines[i + 5], false, false);
                             if (v != null)
