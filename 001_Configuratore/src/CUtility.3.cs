@@ -102,7 +102,7 @@ namespace Configuratore {
                             // The text is converted to the runtime type of the value already in
                             // the cell, so a cell holding a double turns "5" into 5.0. Text that
                             // cannot be converted throws, and the path is reported.
-                            dynamic val1 = Convert.ChangeType(value, nested_base);
+                            dynamic val1 = nested_base.IsEnum ? Enum.Parse(nested_base, value) : Convert.ChangeType(value, nested_base);
                             bool index_exist = false;
                             if (nested_value != null && (nested_value is System.Collections.IEnumerable || nested_value is System.Collections.IList || nested_value?.GetType()?.IsArray)) {
                                 if (nested_value.GetLength(0) - 1 < row || nested_value.GetLength(1) - 1 < column)
@@ -144,11 +144,12 @@ namespace Configuratore {
                         // on the indexing and is reported by the catch.
                         if (len != 1 && !index_exist && nested_value[array_index] != null) {                                                  //Nel caso in cui non ho preso una proprietà ed esiste ancora il sottocampo oppure non esiste l'indirizzo impostato
                             bool conv_base = false;
-                            // When the field's type is an enum, the text must equal one of its
+                            // When the element's type is an enum, the text must equal one of its
                             // value names; otherwise the write is skipped without any report
                             // entry.
-                            if (fieldattr.FieldType.IsEnum) {
-                                Array enumvalues = Enum.GetValues(fieldattr.FieldType);
+                            Type elem_type = nested_value[array_index].GetType();
+                            if (elem_type.IsEnum) {
+                                Array enumvalues = Enum.GetValues(elem_type);
                                 for (int i = 0; i < enumvalues.Length; i++) {
                                     if (enumvalues.GetValue(i).ToString() == value) {
                                         conv_base = true;
@@ -164,7 +165,8 @@ namespace Configuratore {
                                 Type nested_type = nested_value[array_index].GetType();
                                 // The conversion targets the runtime type of the element now
                                 // stored, so the existing element decides how the text is parsed.
-                                dynamic val1 = Convert.ChangeType(value, Nullable.GetUnderlyingType(nested_type) ?? nested_type);
+                                Type conv_type = Nullable.GetUnderlyingType(nested_type) ?? nested_type;
+                                dynamic val1 = conv_type.IsEnum ? Enum.Parse(conv_type, value) : Convert.ChangeType(value, conv_type);
                                 nested_value[array_index] = val1;
                                 // The collection is written back to its owner after the element is
                                 // replaced.
