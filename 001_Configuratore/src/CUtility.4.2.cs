@@ -187,7 +187,8 @@ namespace Configuratore
                 FileInfo fileInfo = new FileInfo(filePath);
                 if (fileInfo.Exists && fileInfo.Length > 4000000)
                 {
-                    string srenameFilePath = filePath.IndexOf("log") > 0 ? filePath.Replace("log", "bak") : filePath + "bak";
+                    int iLog = filePath.LastIndexOf("log");
+                    string srenameFilePath = iLog > filePath.LastIndexOf(Path.DirectorySeparatorChar) ? filePath.Substring(0, iLog) + "bak" + filePath.Substring(iLog + 3) : filePath + "bak";
                     if (File.Exists(srenameFilePath))
                     {
                         File.Delete(srenameFilePath);
@@ -214,7 +215,7 @@ namespace Configuratore
         }
         public static void Log(MethodBase method, Exception ex)
         {
-            Log("Func: " + method.Name + " - Err: " + ex.StackTrace + "\r\n", "");
+            Log("Func: " + method.Name + " - Err: " + ex.GetType().FullName + ": " + ex.Message + "\r\n" + ex.StackTrace + "\r\n", "");
         }
     }
     /// <summary>
