@@ -114,7 +114,7 @@ namespace Configuratore
                             // text must therefore parse as that type, for example "7" into an int
                             // element; a failed conversion throws into the catch.
                             var underlyingType = Nullable.GetUnderlyingType(tipo) ?? tipo;
-                            var val1 = System.Convert.ChangeType(value, underlyingType);
+                            var val1 = underlyingType.IsEnum ? Enum.Parse(underlyingType, value) : System.Convert.ChangeType(value, underlyingType);
                             var yes = false;
                             if (array != null && (array is IEnumerable || array is IList || array?.GetType().IsArray))
                             {
@@ -158,13 +158,13 @@ namespace Configuratore
                         // otherwise the segment is recorded.
                         if (count != 1 && !yes && array[index] != null)
                         {
-                            // When the property's type is an enum, value is written only if it
+                            // When the element's type is an enum, value is written only if it
                             // equals a member name exactly. A mismatch writes nothing and records
                             // nothing.
-                            if (_In.PropertyType.IsEnum)
+                            if (((System.Type)array[index].GetType()).IsEnum)
                             {
                                 var check = false;
-                                Array values = Enum.GetValues(_In.PropertyType);
+                                Array values = Enum.GetValues((System.Type)array[index].GetType());
                                 for (int i = 0; i < values.Length; i++)
                                 {
                                     if (values.GetValue(i).ToString() == value)
@@ -177,7 +177,7 @@ namespace Configuratore
                                 {
                                     System.Type tipo = array[index].GetType();
                                     var underlyingType = Nullable.GetUnderlyingType(tipo) ?? tipo;
-                                    var val1 = System.Convert.ChangeType(value, underlyingType);
+                                    var val1 = Enum.Parse(underlyingType, value);
                                     array[index] = val1;
                                     _In.SetValue(NestedDev, array);
                                 }
