@@ -202,6 +202,8 @@ namespace Configuratore
         {
             string myJSonCompare = serializejson(self);
             string myJSonCompare1 = serializejson(to);
+            if (myJSonCompare.Length == 0 || myJSonCompare1.Length == 0)
+                return (ReferenceEquals(self, to));
             if (myJSonCompare.Equals(myJSonCompare1) || serializejson(self).Equals(serializejson(to)))
                 return (true);
             return (false);
@@ -421,7 +423,7 @@ namespace Configuratore
                             object toValue = field.GetValue(to);
                             if (!serializeComparer(selfValue, toValue))
                             {
-                                switch (field.FieldType.BaseType.FullName)
+                                switch ((field.FieldType.BaseType ?? typeof(object)).FullName)
                                 {
                                     case "System.ValueType":
                                         if (field.FieldType.FullName.IndexOf("System.") == 0)
@@ -484,7 +486,7 @@ namespace Configuratore
                                         if (field.FieldType.BaseType.FullName.Contains("System.Collections.Generic.List"))
                                         {
                                             string strl = String.Empty;
-                                            if (field.FieldType.FullName == "Configuratore.CListVar")
+                                            if (field.FieldType.FullName == "Configuratore.CListVar" && selfValue != null && toValue != null)
                                             {
                                                 CListVar selflist = (CListVar)selfValue;
                                                 CListVar tolist = (CListVar)toValue;
@@ -798,7 +800,7 @@ namespace Configuratore
             else
                 newstr = hex;
             int NumberChars = newstr.Length;
-            byte[] bytes = new byte[expectedLenByte];
+            byte[] bytes = new byte[expectedLenByte > 0 ? expectedLenByte : (NumberChars + 1) / 2];
             for (int i = 0; i < NumberChars; i += 2)
             {
                 try
@@ -862,9 +864,16 @@ namespace Configuratore
                         case 6:
                             if (wVer.Minor == 0)
                                 os = "Vista";
-                            else
+                            else if (wVer.Minor == 1)
                                 os = "7";
-                            break;                        
+                            else if (wVer.Minor == 2)
+                                os = "8";
+                            else
+                                os = "8.1";
+                            break;
+                        case 10:
+                            os = wVer.Build >= 22000 ? "11" : "10";
+                            break;
                     }
                     break;
             }
@@ -883,7 +892,9 @@ namespace Configuratore
 
         public static int getOSArchitecture()
         {
-            string pa = Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE");
+            string pa = Environment.GetEnvironmentVariable("PROCESSOR_ARCHITEW6432");
+            if (String.IsNullOrEmpty(pa))
+                pa = Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE");
             return ((String.IsNullOrEmpty(pa) || String.Compare(pa, 0, "x86", 0, 3, true) == 0) ? 32 : 64);
         }
 
