@@ -335,7 +335,7 @@ namespace Configuratore
                     }
 
                     BringWindowToTop(handle);
-                    ShowWindow(handle, 1);
+                    ShowWindow(handle, 5); // SW_SHOW keeps the current size and position
                     SetForegroundWindow(handle);
                 }
                 finally
