@@ -282,7 +282,7 @@ namespace Configuratore
                     }
                     else if (words[i].IndexOf("[ESPANSIONI_IO]") != -1) {
                         // alias di connessione, numero di moduli, variabili comuni in lettura, numero di contatti in lettura, variabili comuni in scrittura, numero di contatti in scrittura
-                        if (!words[i + 4].Equals("0") && !words[i + 6].Equals("0")) {
+                        if (!words[i + 4].Equals("0") || !words[i + 6].Equals("0")) {
                             string sConnAlias = words[i + 1].Substring(0, words[i + 1].IndexOf(','));
                             string tmpConn = null;
                             long tmpCOMPort;
