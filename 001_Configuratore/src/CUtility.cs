@@ -162,8 +162,8 @@ namespace Configuratore
 
 				using (var proc = System.Diagnostics.Process.Start(procStartInfo))
 				{
-					proc.WaitForExit(Timeout);
-					string txt = proc.StandardOutput.ReadToEnd();
+					var outTask = proc.StandardOutput.ReadToEndAsync();
+					string txt = proc.WaitForExit(Timeout) ? outTask.Result : "";
 
 					Console.WriteLine(@"Process Result = " + txt);
 					ExitCode = proc.ExitCode;
@@ -211,9 +211,13 @@ namespace Configuratore
 
 				using (var proc = System.Diagnostics.Process.Start(procStartInfo))
 				{
-					result = proc.StandardOutput.ReadToEndAsync().Result.ToString();
-					errr = proc.StandardError.ReadToEndAsync().Result.ToString();
-					proc.WaitForExit(Timeout);
+					var outTask = proc.StandardOutput.ReadToEndAsync();
+					var errTask = proc.StandardError.ReadToEndAsync();
+					if (proc.WaitForExit(Timeout))
+					{
+						result = outTask.Result.ToString();
+						errr = errTask.Result.ToString();
+					}
 					Console.WriteLine(@"Process Result = " + result);
 					ExitCode = proc.ExitCode;
 					Console.WriteLine(@"%%%%%%%%%%% EXIT CODE = " + ExitCode.ToString());
