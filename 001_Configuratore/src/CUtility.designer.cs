@@ -26,7 +26,7 @@ namespace Configuratore
                             if (dd.GetType().GetField(prefix, System.Reflection.BindingFlags.IgnoreCase | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance) != null)
                             {
                                 Type.GetType((dd.GetType().GetMember(prefix, System.Reflection.BindingFlags.IgnoreCase | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).FirstOrDefault() as System.Reflection.FieldInfo).FieldType.FullName);
-                                dynamic val = dd.GetType().GetField(prefix)?.GetValue(dd);
+                                dynamic val = dd.GetType().GetField(prefix, System.Reflection.BindingFlags.IgnoreCase | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance)?.GetValue(dd);
                                 int z = 0; bool e = false;
 
                                 if (val != null && ((val is System.Collections.IEnumerable || val is System.Collections.IList) || (val.GetType().IsArray)))
@@ -53,7 +53,7 @@ namespace Configuratore
                         else  if (dd.GetType().GetField(prefix, System.Reflection.BindingFlags.IgnoreCase | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance) != null)
                         {
                             Type.GetType((dd.GetType().GetMember(prefix, System.Reflection.BindingFlags.IgnoreCase | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).FirstOrDefault() as System.Reflection.FieldInfo).FieldType.FullName);
-                            object val = dd.GetType().GetField(prefix)?.GetValue(dd);
+                            object val = dd.GetType().GetField(prefix, System.Reflection.BindingFlags.IgnoreCase | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance)?.GetValue(dd);
 
                             result = checkNestedProp(suffix, jj, val);
                         }
@@ -75,7 +75,7 @@ namespace Configuratore
                                     if (val.GetLength(0) - 1 < sub1 || val.GetLength(1) - 1 < sub2) e = true;
                                 }
 
-                                if (val != null && !e && (val as System.Reflection.PropertyInfo).CanWrite)
+                                if (val != null && !e && dd.GetType().GetProperty(prefix).CanWrite)
                                 {
                                     result = true;
                                 }
@@ -98,7 +98,7 @@ namespace Configuratore
                                 }
 
                                 object target = (val != null && z != 1) ? val : null;
-                                if (target != null && !e && (val as System.Reflection.PropertyInfo).CanWrite)
+                                if (target != null && !e && dd.GetType().GetProperty(prefix).CanWrite)
                                 {
                                     result = true;
                                 }
