@@ -72,9 +72,11 @@ namespace Configuratore
                 strSole += Configuratore.Properties.Resources._2_Creare_una_riga_di_intestaz;
             }
             strSole += fillIstructionCloneXls(parDev, "", Sostituisci);
-            var myfrmText = new frmText();
-            myfrmText.strText = strSole;
-            myfrmText.ShowDialog();
+            using (var myfrmText = new frmText())
+            {
+                myfrmText.strText = strSole;
+                myfrmText.ShowDialog();
+            }
         }
     }
 }
