@@ -338,14 +338,22 @@ namespace Configuratore
                         }
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(Properties.Resources.Errore + ": " + ex.Message, Properties.Resources.Errore, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    Logger.Log(MethodBase.GetCurrentMethod(), ex);
+                }
                 try
                 {
                     sr.Close();
                 }
                 catch { }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(Properties.Resources.Errore + ": " + ex.Message, Properties.Resources.Errore, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Logger.Log(MethodBase.GetCurrentMethod(), ex);
+            }
             try
             {
                 if (bres)
@@ -478,8 +486,8 @@ namespace Configuratore
                                         else
                                         {
                                             var = null;
-                                            nImp++;
                                             var = Device.arrVar.addnewVarVirtual(tlogic, varname, Device, Device.arrVar.cMap.canIsPresettable(CMappatore.LogicTypetoArea(tlogic, CVariabile.EDSBVar.BV), mbAdd), mbAdd);
+                                            nImp++;
                                             if (var.sTag != varname)
                                                 sShortReport.AppendLine("WARNING (" + tlogic.ToString() + "_" + mbAdd.ToString() + "): " + var.sTag + " <--> " + varname);
                                             else
@@ -509,8 +517,8 @@ namespace Configuratore
                                         else
                                         {
                                             var = null;
-                                            nImp++;
                                             var = Device.arrVar.addnewVarHardwired(tlogic, varname, false, mbAdd);
+                                            nImp++;
                                             if (var.sTag != varname)
                                                 sShortReport.AppendLine("WARNING (" + tlogic.ToString() + "_" + mbAdd.ToString() + "): " + var.sTag + " <--> " + varname);
                                             else
@@ -537,7 +545,12 @@ namespace Configuratore
                                 sShortReport.AppendLine("SKIPPED (" + tlogic.ToString() + "_" + mbAdd.ToString() + "): " + varname + " " + vardesc);
                             }
                         }
-                        catch { }
+                        catch (Exception ex)
+                        {
+                            nSkip++;
+                            sShortReport.AppendLine("ERROR: " + string.Join(" ", dr.ItemArray) + " " + ex.Message);
+                            Logger.Log(MethodBase.GetCurrentMethod(), ex);
+                        }
                     }
                     Cursor.Current = Cursors.Default;
                     var frmTxt = new frmText();
