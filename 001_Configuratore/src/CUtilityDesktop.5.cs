@@ -29,7 +29,7 @@ namespace Configuratore
 
         public static void EsportazioneCentro(ref CSQLGlobal localDB, ref CSQLGlobal m_SuperVisor, bool hasSupervisor, List<Device> listDevice, bool silent, bool reimportBlock, bool onlyCreateFile)
         {
-            Process process = new Process();
+            using Process process = new Process();
             process.StartInfo.FileName = Program.gblSet.sRTUGEN;
             bool writeOnsuoervisor = false;
             if ((File.Exists(process.StartInfo.FileName)) | onlyCreateFile)
@@ -120,7 +120,7 @@ namespace Configuratore
                 {
                     if (!onlyCreateFile)
                     {
-                        process.StartInfo.Arguments = (bUseRun ? "/R " : "") + "/B " + sXmlOut;
+                        process.StartInfo.Arguments = (bUseRun ? "/R " : "") + "/B \"" + sXmlOut + "\"";
 
                         string commLayer = Program.gblSet.sCOMMLAYER;
 
@@ -269,7 +269,7 @@ namespace Configuratore
                 {
                     xmlSerializer = new System.Xml.Serialization.XmlSerializer(publicxml.rt.GetType());
                 }
-                catch { }
+                catch { throw; }
                 xmlSerializer.Serialize(writer, publicxml.rt, ns);
                 StreamWriter sauvoXml = new StreamWriter(sXmlOut);
                 sauvoXml.Write(sb);
