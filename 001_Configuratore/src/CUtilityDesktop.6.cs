@@ -42,13 +42,15 @@ namespace Configuratore
                         }
 
                         bool Success = false;
+                        bool Reported = false;
 
                         AlCOMInterface ll = null;
 
                         string args = "\"" + path + "\\" + projectname + EXTENSION + "\" /CONSOLEONLY"; // apre progetto LL
+                        Process llproc = null;
                         try
                         {
-                            Process llproc = new Process();
+                            llproc = new Process();
                             llproc.StartInfo.FileName = lllabpath;
                             llproc.StartInfo.Arguments = args;
                             llproc.StartInfo.UseShellExecute = false;
@@ -96,8 +98,9 @@ namespace Configuratore
                                         Thread.Sleep(1000);
                                     }
                                 }
-                                else
+                                else if (!Reported)
                                 {
+                                    Reported = true;
                                     _ = MessageBox.Show(Resources.Errore + ": ExtensionExists(logiclab) failed", Resources.Errore, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                                 if (Success)
@@ -113,8 +116,9 @@ namespace Configuratore
                                         Thread.Sleep(1000);
                                     }
                                 }
-                                else
+                                else if (!Reported)
                                 {
+                                    Reported = true;
                                     _ = MessageBox.Show(Resources.Errore + ": logiclab.get_Opening failed", Resources.Errore, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                                 if (Success)
@@ -142,17 +146,20 @@ namespace Configuratore
                                 if (Success)
                                 {
                                     // aspettiamo per un massimo di 30 secondi che lo ambiente generi istanziato la compilazione
+                                    Success = false;
                                     for (int i = 0; i < 30; i++)
                                     {
                                         Thread.Sleep(1000);
                                         if (!ll.CallFunction("logiclab.get_Compiling"))
                                         {
+                                            Success = true;
                                             break;
                                         }
                                     }
                                 }
-                                else
+                                if (!Success && !Reported)
                                 {
+                                    Reported = true;
                                     _ = MessageBox.Show(Resources.Errore + ": Compilazione progetto Logiclab su Starbox fallito: " + llprocStout.ToString(), Resources.Errore, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                                 if (Success)
@@ -163,24 +170,28 @@ namespace Configuratore
                                 {
                                     Success = 0 == ll.CallFunction("logiclab.Download");
                                 }
-                                else
+                                else if (!Reported)
                                 {
+                                    Reported = true;
                                     _ = MessageBox.Show(Resources.Errore + ": Connessione Logiclab a Starbox fallita: " + llprocStout.ToString(), Resources.Errore, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                                 if (Success)
                                 {
                                     // aspettiamo per un massimo di 30 secondi che lo ambiente effettui il download
+                                    Success = false;
                                     for (int i = 0; i < 30; i++)
                                     {
                                         Thread.Sleep(1000);
                                         if (!ll.CallFunction("logiclab.get_Downloading"))
                                         {
+                                            Success = true;
                                             break;
                                         }
                                     }
                                 }
-                                else
+                                if (!Success && !Reported)
                                 {
+                                    Reported = true;
                                     _ = MessageBox.Show(Resources.Errore + ": Download progetto Logiclab su Starbox fallito: " + llprocStout.ToString(), Resources.Errore, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                                 _ = ll.CallFunction("logiclab.Connect", false);
@@ -211,6 +222,10 @@ namespace Configuratore
                                 }
                                 return Success;
                             }
+                            else
+                            {
+                                _ = MessageBox.Show(Resources.Errore + ": GetLogicLabInstance failed", Resources.Errore, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
                         }
                         catch (Exception ex)
                         {
@@ -221,6 +236,21 @@ namespace Configuratore
                             ll.CallFunction("logiclab.Close");
                             Thread.Sleep(1000);
                             ll.SendWindowsMessage(0x10, 0, false);
+                        }
+                        if (llproc != null)
+                        {
+                            try
+                            {
+                                if (!llproc.HasExited)
+                                {
+                                    llproc.Kill();
+                                }
+                            }
+                            catch (Exception)
+                            {
+                                // processo non avviato o già terminato
+                            }
+                            llproc.Dispose();
                         }
                         return false;
                     }
