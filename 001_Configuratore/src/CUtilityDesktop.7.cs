@@ -76,6 +76,8 @@ public static partial class CUtilityDesktop
 					}
 					Process process = Process.Start( strLlExe, str );
 					dynamic llIntf = null;
+					try
+					{
 					//Limit the number of attempt to 30 to avoid dead loop if the return.IID from GetLogicLabInstance didn't changed or GetLogicLabInstance didn't find the new LogicLab or any other problems
 					for ( int i=0; i<30; i++ )
 					{
@@ -84,6 +86,11 @@ public static partial class CUtilityDesktop
 							break;
 						else
 							Thread.Sleep( 1000 );
+					}
+					}
+					finally
+					{
+						process?.Dispose();
 					}
 					if ( llIntf != null )
 					{
@@ -145,10 +152,7 @@ public static partial class CUtilityDesktop
 						
 						if ( bSuccess )
 						{
-							if ( (string)LIntf.CallFunction( "logiclab.get_CommString" ) != "" )
-							{
-								LIntf.CallFunction( "logiclab.put_CommString", "GDB:0,1000#TCPIP:" + sIPAddr + "/5000" );
-							}
+							LIntf.CallFunction( "logiclab.put_CommString", "GDB:0,1000#TCPIP:" + sIPAddr + "/5000" );
 							return LIntf;
 						}
                         else
