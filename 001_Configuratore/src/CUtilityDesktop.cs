@@ -223,10 +223,10 @@ namespace Configuratore
 					{
 						string sFileName = "ModbusMap_" + dd.tag + "_" + dd.nIdRtuAddr.ToString() + ".csv";
 						if (File.Exists(sName + "\\" + sFileName)) File.Delete(sName + "\\" + sFileName);
-						var objStreamWriter = File.AppendText(sName + "\\" + sFileName);
+						using var objStreamWriter = File.AppendText(sName + "\\" + sFileName);
 						//RTU & Descriptions
 						objStreamWriter.WriteLine(string.Join(Program.gblSet.pSeparatoreCSV, new string[] { "RTU", "Descr", "IDRTU", "IDMODBUS","PUBLIC IP", "PHONE", "COMM PATTERN", "OUTBOUND", "ON-LINE", "MODEL" }));
-						objStreamWriter.WriteLine(string.Join(Program.gblSet.pSeparatoreCSV, (new string[] { dd.tag, dd.sDescrizione, dd.nIdRtuAddr.ToString(), (dd.nIdRtuAddr & 255).ToString(), dd.pbPublic == true ? dd.psPublic + ":" + dd.pnPublicMODBUS.ToString() : dd.psIPaddr + ":502", dd.psNumTelefono, dd.onlyread_StateCL_more, dd.onlyread_StateCL_more.Contains("OutBound") ? "Y" : "N" , dd.onlyread_StateCL_more.Contains("OnLine") || dd.isAqlLike()  &&  (dd.aquaComm.lSecON >= 65534 || dd.aquaComm.nPeriodoMeseInBound == 255) ? "Y" : "N", Program.device_tipo.FirstOrDefault(p => p.ID == dd.nTipoDevice).sDescrizione}).Select(p => p.Replace(Program.gblSet.pSeparatoreCSV, "--"))));
+						objStreamWriter.WriteLine(string.Join(Program.gblSet.pSeparatoreCSV, (new string[] { dd.tag, dd.sDescrizione, dd.nIdRtuAddr.ToString(), (dd.nIdRtuAddr & 255).ToString(), dd.pbPublic == true ? dd.psPublic + ":" + dd.pnPublicMODBUS.ToString() : dd.psIPaddr + ":502", dd.psNumTelefono, dd.onlyread_StateCL_more, dd.onlyread_StateCL_more.Contains("OutBound") ? "Y" : "N" , dd.onlyread_StateCL_more.Contains("OnLine") || dd.isAqlLike()  &&  (dd.aquaComm.lSecON >= 65534 || dd.aquaComm.nPeriodoMeseInBound == 255) ? "Y" : "N", Program.device_tipo.FirstOrDefault(p => p.ID == dd.nTipoDevice)?.sDescrizione}).Select(p => p?.Replace(Program.gblSet.pSeparatoreCSV, "--"))));
 						objStreamWriter.WriteLine();
 						objStreamWriter.WriteLine();
 
