@@ -1230,7 +1230,7 @@ namespace Configuratore
                         if ((nMode & 0x80) != 0)
                         {
                             //attivazione remota
-                            CManager.Variabile var = newDevice.addURMVar(CVariabile.ECanTypeLog.BV, sVarPrefix + "REMSTART", sGrp2 + " Marcia da remoto", lines[nrLine + 3], false, false);
+                            CManager.Variabile var = newDevice.addURMVar(CVariabile.ECanTypeLog.BV, sVarPrefix + "_REMSTART", sGrp2 + " Marcia da remoto", lines[nrLine + 3], false, false);
                             if (var != null)
                             {
                                 var.sDescStato1 = "on";
@@ -1241,7 +1241,7 @@ namespace Configuratore
                             }
 
                             //deattivazione remota
-                            var = newDevice.addURMVar(CVariabile.ECanTypeLog.BV, sVarPrefix + "REMSTOP", sGrp2 + " Arresto da remoto", lines[nrLine + 4], false, false);
+                            var = newDevice.addURMVar(CVariabile.ECanTypeLog.BV, sVarPrefix + "_REMSTOP", sGrp2 + " Arresto da remoto", lines[nrLine + 4], false, false);
                             if (var != null)
                             {
                                 var.sDescStato1 = "on";
