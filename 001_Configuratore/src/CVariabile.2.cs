@@ -300,7 +300,8 @@ public class CVariabile : IComparable<CVariabile>
         pnIndexRete = this.pnIndexRete,
         pnIndexEsp = this.pnIndexEsp,
         pnIndexTrama = this.pnIndexTrama,
-        pnMorsettoEsp = this.pnMorsettoEsp
+        pnMorsettoEsp = this.pnMorsettoEsp,
+        peReadWriteType = this.peReadWriteType
       };
     }
   };
@@ -418,6 +419,7 @@ public class CVariabile : IComparable<CVariabile>
       ds.desc = string.Empty;
       ds.descBis = string.Empty;
       foreach (var item in ss) {
+        if (string.IsNullOrWhiteSpace(item)) continue;
         ds.value = (long)SimulateVal.Val(item);
         discreteVal.Add(ds);
       }
@@ -505,7 +507,7 @@ public class CVariabile : IComparable<CVariabile>
         discreteVal[j] = ds;
       }
     }
-    private const EDDevVar ENDOFENUM = EDDevVar.FLOAT_S7 + 1;
+    private const EDDevVar ENDOFENUM = EDDevVar.S5TIME + 1;
 
     // restituisce array ordinato per CanVareType
     public static string[] getDesc_EdDevVar()
@@ -1955,7 +1957,7 @@ public static bool isToReversedDI(CManager.Device.HWV hw, CVariabile.ECanTypeLog
             string valnewtag = visPar[i].getval().ToString().Trim();
             if (valnewtag.Length > 0) {
               if (getParamVIS(changetype)[i].getval().ToString() != valnewtag) {
-                while (device.arrVar.existVarName(valnewtag)) { CListVar.Incr(valnewtag, 1); }
+                while (device.arrVar.existVarName(valnewtag)) { valnewtag = CListVar.Incr(valnewtag, 1); }
               }
               device.arrVar.changeName(this, valnewtag, device.pcolRetiExt,device.blocks);
               sTag = valnewtag;
@@ -2032,6 +2034,22 @@ public static bool isToReversedDI(CManager.Device.HWV hw, CVariabile.ECanTypeLog
                 this.psParam.ED.setValL2((visPar[i].getval().ToString()));
                 i = 9;
               }
+            } else if (isDigital()) {
+              this.sDescStato0Bis = visPar[i].getval().ToString();
+            }
+            break;
+          case 7:
+            if (isDigital()) {
+              this.sDescStato1 = visPar[i].getval().ToString();
+            } else if (isFormatLONGnotFloat() && psParam.ED.discreteType >= 1) {
+              this.psParam.ED.setValL1(visPar[i].getval().ToString());
+            }
+            break;
+          case 8:
+            if (isDigital()) {
+              this.sDescStato1Bis = visPar[i].getval().ToString();
+            } else if (isFormatLONGnotFloat() && psParam.ED.discreteType >= 1) {
+              this.psParam.ED.setValL2(visPar[i].getval().ToString());
             }
             break;
           case 10:
@@ -2109,6 +2127,23 @@ public static bool isToReversedDI(CManager.Device.HWV hw, CVariabile.ECanTypeLog
               }
             }
             i = 98;
+            break;
+          case 56:
+          case 57:
+          case 58:
+          case 59:
+          case 60:
+          case 61:
+          case 62:
+          case 63:
+            if (this.bAllarme && !this.isDigital()) {
+              if (i == 63)
+                this.psParamAlm.FLOAT.pfIsteresi = (double)visPar[i].getval();
+              else if ((i - 55) % 2 == 1)
+                this.psParamAlm.FLOAT.pfSogliaAlm[(i - 56) / 2] = (double)visPar[i].getval();
+              else
+                this.psParamAlm.FLOAT.pbAbilAlm[(i - 55) / 2] = (bool)visPar[i].getval();
+            }
             break;
           case 99:
             if (this.isDigital())
