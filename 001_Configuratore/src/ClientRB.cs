@@ -211,6 +211,7 @@ namespace Configuratore
                     if (!bOK)
                         break;
                 }
+                fed.Dispose();
                 if (lDev.Count != 1)
                 {
                     MessageBox.Show("Sent: " + sendedOK.ToString() + "/" + lDev.Count.ToString() + " Last: " + lastSend, "Omnia Central Server System", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -746,7 +747,7 @@ namespace Configuratore
                                 List<MBroker.RTU_Overland> listRtuOVuserCanSee = new List<MBroker.RTU_Overland>();
                                 foreach (var item in arrRet.rtuOverland)
                                 {
-                                    if (item.idArea >= 0 && arrRet.areeOverlandUser.Exists(p=>p.idarea == item.idArea && p.tipoaccesso <= 2))
+                                    if (item.idArea >= 0 && arrRet.areeOverlandUser != null && arrRet.areeOverlandUser.Exists(p=>p.idarea == item.idArea && p.tipoaccesso <= 2))
                                     {
                                         listRtuOVuserCanSee.Add(item);
                                     }
