@@ -220,6 +220,8 @@ namespace Configuratore
                 try
                 {
                     // Chiudo il client (evitare duplicazioni):
+                    if (this.m_wclClient != null) this.m_wclClient.Dispose();
+                    if (this.m_wclBluetoothDiscovery != null) this.m_wclBluetoothDiscovery.Dispose();
                     if (Program.m_wclAPI != null)
                     {
                         // Program.m_wclAPI is static, so any driver instance from an earlier open,
@@ -300,8 +302,8 @@ namespace Configuratore
 
         #region bt 4.0
         /// <summary>
-        /// Both are created by btOpen, set to null by btClose, and Client is also set to null by
-        /// btDisconnect. Their presence decides which branch btClose and btDisconnect take.
+        /// Both are created by btOpen and set to null by btClose and btDisconnect. Their presence
+        /// decides which branch btClose and btDisconnect take.
         /// </summary>
         private wclBluetoothManager Manager;
         private wclGattClient Client;
@@ -543,8 +545,8 @@ namespace Configuratore
         }
 
         /// <summary>
-        /// Sets step to 3 whatever Error reports. This is the only thing that ends btConnect's wait
-        /// loop, which otherwise keeps calling Connect.
+        /// Sets step to 3 whatever Error reports. Apart from a failed Connect call, this is the only
+        /// thing that ends btConnect's wait loop, which otherwise keeps calling Connect.
         /// </summary>
         private void Client_OnConnect(object Sender, int Error)
         {
@@ -583,6 +585,7 @@ namespace Configuratore
                     if (res != wclErrors.WCL_E_SUCCESS)
                     {
                         MessageBox.Show("Error: 0x" + res.ToString("X8"), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return false;
                     }
                     // Waits in one-second steps, at most 15, running Application.DoEvents so the
                     // form stays responsive until Client_OnConnect sets step to 3. If it never
@@ -706,9 +709,9 @@ namespace Configuratore
                     }
                     else
                     {
-                        // errnr 0 is reported as "no devices found"; any other value is shown with
+                        // errnr 998 is reported as "no devices found"; any other value is shown with
                         // its number.
-                        if (errnr == 0)
+                        if (errnr == 998)
                         {
                             MessageBox.Show(Resources.Errore_driver_Bluetooth_non_in + " (no devices found)", "RtuConsole",
                                             MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1030,7 +1033,7 @@ namespace Configuratore
                     if (Client != null) Client.Disconnect();
                     Client = null;
                     if (Manager != null) Manager.Close();
-                    Manager.Close();
+                    Manager = null;
                 }
                 #endregion BT 4 . 0
                 #region bt 2 . 0
@@ -1061,7 +1064,7 @@ namespace Configuratore
         {
             if (isBluetoohBLE_like)
             {
-                return Client.State == wclCommunication.wclClientState.csConnected;
+                return Client != null && Client.State == wclCommunication.wclClientState.csConnected;
             }
             return (this.m_wclClient.State == wcl.wclClientState.csConnected);
         }
