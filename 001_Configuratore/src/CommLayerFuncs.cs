@@ -1515,7 +1515,7 @@ namespace Configuratore
                                 // IndexOf(';') > 0 needs a non-empty item, so a list that starts
                                 // with ';' yields no records, and an item without a trailing ';'
                                 // is skipped.
-                                while (sData.IndexOf(';') > 0)
+                                while (sData.IndexOf(';') > 0 && x <= 134)
                                 {
                                     Val = UInt16.Parse(sData.Substring(0, sData.IndexOf(';')));
                                     bmsg[x++] = HIBYTE(Val);
