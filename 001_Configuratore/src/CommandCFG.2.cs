@@ -67,10 +67,15 @@ namespace Configuratore
                 // Run the external process & wait for it to finish
                 Process proc = System.Diagnostics.Process.Start(start);
                 
-                proc.WaitForExit(Timeout);
+                StringBuilder sbOut = new StringBuilder();
+                proc.OutputDataReceived += (s, e) => { if (e.Data != null) lock (sbOut) sbOut.AppendLine(e.Data); };
+                proc.BeginOutputReadLine();
+                if (proc.WaitForExit(Timeout))
+                    proc.WaitForExit();
 
                 // Retrieve the app's exit code
-                string Result = proc.StandardOutput.ReadToEnd();
+                string Result;
+                lock (sbOut) Result = sbOut.ToString();
              
                 Console.WriteLine("Process Result = " + Result);
                 exitCode = proc.ExitCode;
@@ -122,12 +127,19 @@ namespace Configuratore
                 Process proc = System.Diagnostics.Process.Start(start);
 
 
-                proc.WaitForExit(Timeout);
+                StringBuilder sbOut = new StringBuilder();
+                StringBuilder sbErr = new StringBuilder();
+                proc.OutputDataReceived += (s, e) => { if (e.Data != null) lock (sbOut) sbOut.AppendLine(e.Data); };
+                proc.ErrorDataReceived += (s, e) => { if (e.Data != null) lock (sbErr) sbErr.AppendLine(e.Data); };
+                proc.BeginOutputReadLine();
+                proc.BeginErrorReadLine();
+                if (proc.WaitForExit(Timeout))
+                    proc.WaitForExit();
 
 
-                result = proc.StandardOutput.ReadToEnd();
+                lock (sbOut) result = sbOut.ToString();
 
-                 errr = proc.StandardError.ReadToEnd();
+                 lock (sbErr) errr = sbErr.ToString();
                 Console.WriteLine("Process Result = " + result);
                 exitCode = proc.ExitCode;
                 Console.WriteLine("%%%%%%%%%%% EXIT CODE = " + exitCode);
@@ -278,7 +290,7 @@ namespace Configuratore
         public static void LongTo4Bytes(Int64 vlLongVal, out byte rbytByteHH, out byte rbytByteH, out byte rbytByteL, out byte rbytByteLL)
         {
 
-            Int32 lTemp = Convert.ToInt32(vlLongVal);
+            Int32 lTemp = unchecked((Int32)vlLongVal);
             rbytByteHH = (byte)(lTemp >> 24);
             rbytByteH = (byte)(lTemp >> 16);
             rbytByteL = (byte)(lTemp >> 8);
