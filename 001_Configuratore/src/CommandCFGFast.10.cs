@@ -100,6 +100,7 @@ namespace Configuratore
 
                 gcCurrentUnit.enwifi = false;
                 gcCurrentUnit.dhcpwifi = false;
+                gcCurrentUnit.bAPWiFi = false;
 
                 gcCurrentUnit.pbDhcpServerWiFi = false;
                 gcCurrentUnit.pnRangeLDhcpWiFi = 6;
