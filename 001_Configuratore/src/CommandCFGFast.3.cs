@@ -84,6 +84,7 @@ namespace Configuratore {
             }
             catch (Exception ex) {
                 Logger.Log(System.Reflection.MethodBase.GetCurrentMethod(), ex);
+                throw;
             }
         }
 
@@ -95,6 +96,7 @@ namespace Configuratore {
             }
             catch (Exception ex) {
                 Logger.Log(System.Reflection.MethodBase.GetCurrentMethod(), ex);
+                throw;
             }
         }
 
