@@ -98,6 +98,10 @@ namespace Configuratore
 				{
 					lenMsg++;
 				}
+				else if (cComm.mvarpcProtAppl[index].peDescrittore == CComunicazione.CProtocolloApplicativo.EDescrittoreProtocolloApplicativo.DPA_IEC60870_104)
+				{
+					lenMsg += 18;
+				}
 				else
 				{
 					lenMsg++;
@@ -140,6 +144,11 @@ namespace Configuratore
                 foreach (CComunicazione current in gcCurrentUnit.pcolComunicazioni)
 				{
 					ind0 = 2 * offSetW - 1;
+					if (current.peTipoTask == CComunicazione.ETipoTaskComm.TTC_P2P_TCPIP || current.peTipoTask == CComunicazione.ETipoTaskComm.TTC_GPRS_DIALUP)
+					{
+						current.psIpCentro1 = current.psIpCentro1.Trim();
+						current.psIpCentro2 = current.psIpCentro2.Trim();
+					}
 					lenCommC = NumWBlockComm(current);
 					
 					UnsingIntTo2Bytes(System.Convert.ToInt32(lenCommC) - 1, out hW1, out w1);
