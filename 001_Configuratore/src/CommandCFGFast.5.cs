@@ -256,7 +256,8 @@ namespace Configuratore
                             prot.psIPAddrCentro = "";
                             for (xx = 1; xx <= 15; xx++)
                             {
-                                prot.psIPAddrCentro = prot.psIPAddrCentro + Convert.ToChar(arraydati[plOff + 2 + xx]);
+                                if (arraydati[plOff + 2 + xx] > 0)
+                                    prot.psIPAddrCentro = prot.psIPAddrCentro + Convert.ToChar(arraydati[plOff + 2 + xx]);
                             }
                             plOff = plOff + 2 + 16;
                         }
