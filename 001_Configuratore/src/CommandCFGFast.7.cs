@@ -43,6 +43,8 @@ namespace Configuratore
                     for (i = 1; i <= netExt.pcolExtDev.Count; i++)
                     {
                         lenAll += 8;
+                        // Parametri S7 PLC (stringhe e slot), IP e porta del device
+                        lenAll += 43;
                         // Per ogni device
                         foreach (CExtDevice.CTramaExt ete in netExt.pcolExtDev[(int)i - 1].pcolTrame)
                         {
@@ -58,7 +60,7 @@ namespace Configuratore
                         }
                     }
                 }
-                // Margine di sicurezza: la stima per device non basta con molti device
+                // Margine di sicurezza oltre la stima per device
                 lenAll += 512;
 
                 pvDati = new byte[(int) (lenAll * 2)];
@@ -295,7 +297,7 @@ namespace Configuratore
                                             case 1: // Tipo di dispositivo, Ethernet o PB
                                                 if (x <= s4.GetUpperBound(0))
                                                 {
-                                                    UnsingIntTo2Bytes((s4[1] == "1" ? 1 : 0) * 2 + (s4[3] == "1" ? 1 : 0) + (s4[1] == "1" ? 1 : 0) * 4, out b1, out b2);
+                                                    UnsingIntTo2Bytes((s4[1] == "1" ? 1 : 0) * 2 + (s4.GetUpperBound(0) >= 3 && s4[3] == "1" ? 1 : 0) + (s4[1] == "1" ? 1 : 0) * 4, out b1, out b2);
                                                     pvDati[i] = b2;
                                                     pvDati[i + 1] = b1;
                                                 }
@@ -315,9 +317,12 @@ namespace Configuratore
                                                 {
                                                     pvDati[psvar + (int)i] = 0;
                                                 }
-                                                for (psvar = 0; psvar <= s4[x].Length - 1; psvar++)
+                                                if (x <= s4.GetUpperBound(0))
                                                 {
-                                                    pvDati[psvar + (int)i] = Convert.ToByte(s4[x][psvar]);
+                                                    for (psvar = 0; psvar <= s4[x].Length - 1; psvar++)
+                                                    {
+                                                        pvDati[psvar + (int)i] = Convert.ToByte(s4[x][psvar]);
+                                                    }
                                                 }
                                                 i += 16;
                                                 break;
@@ -786,6 +791,8 @@ namespace Configuratore
                                                 + Environment.NewLine + Configuratore.Properties.Resources.La_prima_è
                                                 + s + "'" + trme.peFunzione + " " + trme.plFirstReg
                                                 + "." + Environment.NewLine + Configuratore.Properties.Resources.Controllare_la_configurazione, "");
+                                            retVal = false;
+                                            return retVal;
                                         } // quando c'è scritto "|" al posto nome variabile 
                                         else if (v.sVarName == null)
                                         {
@@ -794,6 +801,8 @@ namespace Configuratore
                                                 + Environment.NewLine + Configuratore.Properties.Resources.La_prima_è
                                                 + s + "'" + trme.peFunzione + " " + trme.plFirstReg
                                                 + "." + Environment.NewLine + Configuratore.Properties.Resources.Controllare_la_configurazione, "");
+                                            retVal = false;
+                                            return retVal;
                                         }
                                         else
                                         {
@@ -823,6 +832,8 @@ namespace Configuratore
                                                     + Environment.NewLine + Configuratore.Properties.Resources.La_prima_è
                                                     + s + "'" + trme.peFunzione + " " + trme.plFirstReg
                                                     + "." + Environment.NewLine + Configuratore.Properties.Resources.Controllare_la_configurazione, "");
+                                                retVal = false;
+                                                return retVal;
                                             }
                                             else
                                             {
