@@ -118,6 +118,7 @@ namespace Configuratore
             try
             {
                 int WRDimension = 0;
+                int totDimension = 0;
                 if (gcCurrentUnit == null || gcCurrentUnit.azioniAlm == null)
                 {
                     return 0;
@@ -143,13 +144,17 @@ namespace Configuratore
                             {
                                 WRDimension = 64;
                             }
+                            if (act.sDest != null)
+                            {
+                                totDimension += WRDimension * act.sDest.Length;
+                            }
                         }
                     }
                 }
 
-                if ((!aqualog) || (WRDimension / 2 < 512))
+                if ((!aqualog) || (totDimension / 2 < 512))
                 {
-                    return WRDimension / 2;
+                    return totDimension / 2;
                 }
                 else
                 {
@@ -437,8 +442,8 @@ namespace Configuratore
         public static bool WriteCommentFile(CManager.Device gcCurrentUnit, string pXMLPath)
         {
             bool b = WriteCommentFileTXT(gcCurrentUnit, pXMLPath);
-            WriteCommentFileXML(gcCurrentUnit, pXMLPath);
-            return b;
+            bool bXml = WriteCommentFileXML(gcCurrentUnit, pXMLPath);
+            return b && bXml;
         }
 
 
@@ -492,7 +497,7 @@ namespace Configuratore
 
         public static bool WriteCommentFileXML(CManager.Device gcCurrentUnit, string pXMLPath)
         {
-
+            XmlWriter writer = null;
             try
             {
 
@@ -508,7 +513,7 @@ namespace Configuratore
                 settings.NewLineChars = ("\n");
                 settings.OmitXmlDeclaration = true;
 
-                XmlWriter writer = XmlWriter.Create(pXMLPath + "root\\app\\Comment.xml", settings);
+                writer = XmlWriter.Create(pXMLPath + "root\\app\\Comment.xml", settings);
                 writer.WriteStartElement("comment");
 
 
@@ -551,6 +556,10 @@ namespace Configuratore
             catch (Exception ex)
             {
                 Logger.Log(MethodInfo.GetCurrentMethod(), ex);
+                if (writer != null)
+                {
+                    writer.Close();
+                }
                 return false;
             }
 
