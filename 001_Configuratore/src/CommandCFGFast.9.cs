@@ -20,8 +20,9 @@ namespace Configuratore
         {
             string sgroup;
             int groupIST, groupEDIT, groupSIN;
-            int i, j, k;
+            int i = 0, j, k;
             bool result;
+            XmlWriter xtw = null;
             try
             {
                 sgroup = string.Empty;
@@ -62,7 +63,7 @@ namespace Configuratore
                 {
                     if ((page.bOnWeb == true) || (page.bOnDisplay == true))
                     {
-                        XmlWriter xtw = null;
+                        xtw = null;
                         XmlWriterSettings settings = new XmlWriterSettings();      //Setup the format. Things like indenting and new line chars.
                         settings.NewLineChars = "\n";
                         settings.Indent = true;
@@ -221,6 +222,10 @@ namespace Configuratore
             }
             catch
             {
+                if (xtw != null)
+                    try { xtw.Close(); } catch { }
+                if (i > 0)
+                    FileSystem.FileClose(i);
                 MessageBox.Show("error" + System.Reflection.MethodBase.GetCurrentMethod().Name);
                 result = false;
             }
@@ -232,6 +237,7 @@ namespace Configuratore
         static public bool WriteFileSBConfig(CManager.Device gcCurrentUnit, String pXMLPath)
         {
             int i;
+            XmlWriter xtw = null;
             try
             {
                 i = 0;
@@ -243,7 +249,7 @@ namespace Configuratore
 
                 XmlWriterSettings settings = new XmlWriterSettings();      //Setup the format. Things like indenting and new line chars.
                 settings.Indent = true;
-                XmlWriter xtw = XmlWriter.Create(pXMLPath + "root" + "\\" + "app" + "\\" + "sb-conf.xml", settings); //Write the Xml to this file.
+                xtw = XmlWriter.Create(pXMLPath + "root" + "\\" + "app" + "\\" + "sb-conf.xml", settings); //Write the Xml to this file.
 
 
 
@@ -704,8 +710,8 @@ namespace Configuratore
 
                 // geo position
                 xtw.WriteStartElement("geo");
-                xtw.WriteElementString("latitudine", gcCurrentUnit.pfLat.ToString());
-                xtw.WriteElementString("longitudine", gcCurrentUnit.pfLong.ToString());
+                xtw.WriteElementString("latitudine", gcCurrentUnit.pfLat.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                xtw.WriteElementString("longitudine", gcCurrentUnit.pfLong.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
                 xtw.WriteEndElement();
 
@@ -731,6 +737,8 @@ namespace Configuratore
             }
             catch
             {
+                if (xtw != null)
+                    try { xtw.Close(); } catch { }
                 MessageBox.Show("error" + System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
 
@@ -740,7 +748,7 @@ namespace Configuratore
 
         static public string xml_to_string(string str1)
         {
-            if (str1.Substring(0, 1) == "\"")
+            if (str1.Length > 0 && str1.Substring(0, 1) == "\"")
                 str1 = SimulateVal.Right(str1, str1.Length - 1);
 
             if (SimulateVal.Right(str1, 1) == "\"")
