@@ -89,7 +89,7 @@ namespace Configuratore
                     // string literal.
                     sQry = " INSERT INTO IMPOSTAZIONI (NOME,SEPARATORE) VALUES ('rac_lstIpPoll" + k.ToString() + "','" + itm.Text.Replace("'", "''") + "')";
                     Program.m_clsDBManager.ExecuteNonQuery(sQry);
-                    Program.rac.bExcludePrsent = true;
+                    Program.rac.bExcludePrsent = chkNotPresent.Checked;
                     Program.rac.lstIpPoll.Add(itm.Text);
                     k++;
                 }
@@ -111,7 +111,7 @@ namespace Configuratore
                 {
                     sQry = " INSERT INTO IMPOSTAZIONI (NOME,SEPARATORE) VALUES ('rac_lstIpExc" + k.ToString() + "','" + itm.Text.Replace("'", "''") + "')";
                     Program.m_clsDBManager.ExecuteNonQuery(sQry);
-                    Program.rac.bExcludePrsent = true;
+                    Program.rac.bExcludePrsent = chkNotPresent.Checked;
                     Program.rac.lstIpExc.Add(itm.Text);
                     k++;
                 }
