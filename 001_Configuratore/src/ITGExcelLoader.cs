@@ -459,6 +459,7 @@ namespace Configuratore
 					}
 					catch
 					{
+						throw;
 					}
 				}
 			}
