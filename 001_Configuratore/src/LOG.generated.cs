@@ -109,7 +109,7 @@ namespace Configuratore
 				return (punti * (CSS - CSI))/(AI_TLOG_CSS - AI_TLOG_CSI);
 			}
 			public static Int16 UItoPunti(double value, Int64 CSS, Int64 CSI) {
-				return (Int16)((((double)value - CSI) * (AI_TLOG_CSS - AI_TLOG_CSI))/(CSS-CSI) + AI_TLOG_CSI);
+				return unchecked((Int16)(Int32)((((double)value - CSI) * (AI_TLOG_CSS - AI_TLOG_CSI))/(CSS-CSI) + AI_TLOG_CSI));
 			}
 			public static Int16 UItoisteresi(double value, Int64 CSS, Int64 CSI) {
 				return (Int16)(((double)value * (AI_TLOG_CSS - AI_TLOG_CSI))/(CSS-CSI));
@@ -610,7 +610,7 @@ namespace Configuratore
 				Array.Copy(this.Password, x.Password, this.Password.Length);
 				Array.Copy(this.CodiceIdentificativoOperatore, x.CodiceIdentificativoOperatore, this.CodiceIdentificativoOperatore.Length);
 				Array.Copy(this.PIN, x.PIN, this.PIN.Length);
-				x.PIN = this.PIN;
+				x.PIN = (byte[])this.PIN.Clone();
 				Array.Copy(this.Spare_0, x.Spare_0, this.Spare_0.Length);
 				Array.Copy(this.NumeroCentroOperativo, x.NumeroCentroOperativo, this.NumeroCentroOperativo.Length);
 				Array.Copy(this.NumeroCentroOperativoDati, x.NumeroCentroOperativoDati, this.NumeroCentroOperativoDati.Length);
