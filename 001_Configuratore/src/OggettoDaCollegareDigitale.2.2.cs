@@ -18,7 +18,7 @@ namespace Configuratore
                 }
                 ClsVariabile.sTag = this.txtTagVariabile.Text;
                 ClsVariabile.sDescrizione = this.txtDescrizione.Text;
-                if (this.pcbSensore.Image != Resources.generic_analog && this.pcbSensore.Image != null)
+                if (this.pcbSensore.Image != null && !isImmagineGenerica(this.pcbSensore.Image))
                 {
                     ClsVariabile.img = (Bitmap)this.pcbSensore.Image;
                 }
@@ -381,6 +381,33 @@ namespace Configuratore
             {
                 Logger.Log(System.Reflection.MethodInfo.GetCurrentMethod(), ex);
             }
+        }
+
+        private static bool isImmagineGenerica(Image img)
+        {
+            Bitmap a = img as Bitmap;
+            if (a == null)
+            {
+                return false;
+            }
+            using (Bitmap b = Resources.generic_analog)
+            {
+                if (b == null || a.Size != b.Size)
+                {
+                    return false;
+                }
+                for (int x = 0; x < a.Width; x++)
+                {
+                    for (int y = 0; y < a.Height; y++)
+                    {
+                        if (a.GetPixel(x, y).ToArgb() != b.GetPixel(x, y).ToArgb())
+                        {
+                            return false;
+                        }
+                    }
+                }
+            }
+            return true;
         }
     }
 }
