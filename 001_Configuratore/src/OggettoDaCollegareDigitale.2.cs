@@ -816,9 +816,10 @@ namespace Configuratore
             }
             catch (Exception e)
             {
-                // Any exception is logged and swallowed. Fields already written to ClsVariabile,
+                // Any exception is logged and rethrown. Fields already written to ClsVariabile,
                 // the alarm actions or the blocks before the failure stay changed.
                 Logger.Log(MethodBase.GetCurrentMethod(), e);
+                throw;
             }
         }
     }
