@@ -51,15 +51,17 @@ namespace Configuratore
 
                 if (chbBidirezionale.Checked && morsettoTrovato == null)
                 {
-                    OggettoDaCollegareDigitale digdo = new OggettoDaCollegareDigitale();
-                    digdo.nMorsetto = cmbMorsetto.SelectedIndex + 1;
-                    digdo.Device = Device;
-                    digdo.tlogic = CVariabile.ECanTypeLog.DI;
-                    digdo.bAltroDigitaleStato = true;
-                    digdo.bMorsettoCollegato = true;
-                    digdo.ShowDialog();
-                    if (digdo.EscoDirezione)
-                        return;
+                    using (OggettoDaCollegareDigitale digdo = new OggettoDaCollegareDigitale())
+                    {
+                        digdo.nMorsetto = cmbMorsetto.SelectedIndex + 1;
+                        digdo.Device = Device;
+                        digdo.tlogic = CVariabile.ECanTypeLog.DI;
+                        digdo.bAltroDigitaleStato = true;
+                        digdo.bMorsettoCollegato = true;
+                        digdo.ShowDialog();
+                        if (digdo.EscoDirezione)
+                            return;
+                    }
                 }
 
                 bIsOk = true;
@@ -244,7 +246,7 @@ namespace Configuratore
                     // seleziono l'unità m3
                     if (cmbUnitaMisura.Items.Count > 0)
                     {
-                        for (int i = 0; i < cmbUnitaMisura.Items.Count - 1; i++)
+                        for (int i = 0; i < cmbUnitaMisura.Items.Count; i++)
                         {
                             if (((ListItem)cmbUnitaMisura.Items[i]).Text == "m3")
                             {
@@ -297,7 +299,7 @@ namespace Configuratore
                     // Quello selezionato deve essere " " che è il no_unity
                     if (cmbUnitaMisura.Items.Count > 0)
                     {
-                        for (int i = 0; i < cmbUnitaMisura.Items.Count - 1; i++)
+                        for (int i = 0; i < cmbUnitaMisura.Items.Count; i++)
                         {
                             if (((ListItem)cmbUnitaMisura.Items[i]).Text == " ")
                             {
