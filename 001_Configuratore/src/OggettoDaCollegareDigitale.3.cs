@@ -86,9 +86,9 @@ namespace Configuratore
 			}
 			// salva runs before the list insert, so the variable is complete when the block check
 			// below reads Device.arrVar.
-			salva(clsVar);
 			try
 			{
+				salva(clsVar);
 				if (bNuovaVariabile)
 				{
 					Device.arrVar.Add(clsVar);
@@ -111,9 +111,11 @@ namespace Configuratore
 					oggettoDaCollegareDigitale.bAltroDigitaleStato = true;
 					oggettoDaCollegareDigitale.bMorsettoCollegato = true;
 					oggettoDaCollegareDigitale.ShowDialog();
+					bool escoDirezione = oggettoDaCollegareDigitale.EscoDirezione;
+					oggettoDaCollegareDigitale.Dispose();
 					// The parent dialog stays open and bIsOk remains false when the nested dialog
 					// sets EscoDirezione.
-					if (oggettoDaCollegareDigitale.EscoDirezione)
+					if (escoDirezione)
 					{
 						return;
 					}
