@@ -438,8 +438,8 @@ namespace Configuratore
 
         private void btnProfili_Click(object sender, EventArgs e)
         {
-            frmAzioniAllarmi frmAA = new frmAzioniAllarmi();
-            frmAA.ShowDialog();
+            using (frmAzioniAllarmi frmAA = new frmAzioniAllarmi())
+                frmAA.ShowDialog();
         }
 
         private void rdbContatore_CheckedChanged(object sender, EventArgs e)
