@@ -79,7 +79,7 @@ namespace Configuratore
                     // brought back to three when it is off, so its length matches the device flag
                     // on every load.
                     if (Device.enableEVC && this.cmbPortataImpulsiva.Items.Count == 3) this.cmbPortataImpulsiva.Items.Add("Portata oraria convenzionale");
-                    if (!Device.enableEVC && this.cmbPortataImpulsiva.Items.Count == 4) this.cmbPortataImpulsiva.Items.RemoveAt(2);
+                    if (!Device.enableEVC && this.cmbPortataImpulsiva.Items.Count == 4) this.cmbPortataImpulsiva.Items.RemoveAt(3);
 
                     break;
             }
