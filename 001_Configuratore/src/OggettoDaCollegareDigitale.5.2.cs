@@ -169,8 +169,8 @@ namespace Configuratore
                     }
 
                     panelStatoAllarme.Visible = false;
-                    chbBidirezionale.Visible = true;
-                    cmbMorsetto.Visible = true;
+                    chbBidirezionale.Visible = !(nMorsetto == 2 || nMorsetto > 3);
+                    cmbMorsetto.Visible = !(nMorsetto == 2 || nMorsetto > 3);
                     panelContatore.Visible = true;
                     pnlCntTLog.Visible = true;
                     pnlCntTLog.Location = panelPortata.Location;
@@ -859,6 +859,8 @@ namespace Configuratore
             try
             {
                 string sInput = Microsoft.VisualBasic.Interaction.InputBox(Resources.Inserire_unità_di_misura, Resources.Nuova_Unità_di_misura, "", -1, -1);
+                if (string.IsNullOrEmpty(sInput))
+                    return;
                 for (int i = 0; i < ListUnitaMisura.Count; i++)
                 {
                     if (sInput == ListUnitaMisura[i].sDescrizione)
@@ -920,13 +922,15 @@ namespace Configuratore
             {
                 try
                 {
-                    bpTemp = (Bitmap)Image.FromFile(openFileDialog1.FileName);
+                    using (Image imgFile = Image.FromFile(openFileDialog1.FileName))
+                        bpTemp = new Bitmap(imgFile);
                 }
                 catch (System.Exception ex)
                 {
                     MessageBox.Show(Resources.Error_Impossibilie_caricare_l_ + ex.Message);
                 }
             }
+            openFileDialog1.Dispose();
             if (bpTemp != null) pcbSensore.Image = (Image)bpTemp;
 
         }
