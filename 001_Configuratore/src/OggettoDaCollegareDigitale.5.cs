@@ -154,8 +154,10 @@ namespace Configuratore
         /// </summary>
         private void btnProfili_Click(object sender, EventArgs e)
         {
-            frmAzioniAllarmi frmAzioniAllarmi = new frmAzioniAllarmi();
-            frmAzioniAllarmi.ShowDialog();
+            using (frmAzioniAllarmi frmAzioniAllarmi = new frmAzioniAllarmi())
+            {
+                frmAzioniAllarmi.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -416,8 +418,8 @@ namespace Configuratore
                         chkFlagDouble.Checked = true;
                     }
                     panelStatoAllarme.Visible = false;
-                    chbBidirezionale.Visible = true;
-                    cmbMorsetto.Visible = true;
+                    chbBidirezionale.Visible = !(nMorsetto == 2 || nMorsetto > 3);
+                    cmbMorsetto.Visible = !(nMorsetto == 2 || nMorsetto > 3);
                     panelContatore.Visible = true;
                     pnlCntTLog.Visible = true;
                     // pnlCntTLog is moved to the spot of panelPortata, which is hidden in this
