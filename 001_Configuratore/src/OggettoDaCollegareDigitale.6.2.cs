@@ -252,6 +252,7 @@ namespace Configuratore
             frm.device = this.Device;
             frm.vVar = this.clsVar;
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         #region EXCITER
