@@ -108,6 +108,7 @@ namespace Configuratore
             // Hidden first and shown again only on the AQL-like counter branch, so changing type
             // never leaves it visible.
             chkFlagSign.Visible = false;
+            chkFlagDouble.Visible = false;
             // Bidirectional counting is offered only for counters. Non-CNT types, and on a TLOG
             // terminal 2 or any terminal above 3, hide the checkbox and terminal combo, untick the
             // checkbox and reset the combo to index 0, so the hidden controls hold no leftover
@@ -158,15 +159,16 @@ namespace Configuratore
 
         /// <summary>
         /// Prompts for a new unit, rejects a reply that exactly matches an existing description,
-        /// inserts it, reloads the combo and selects its last item. The match is case-sensitive,
-        /// and an empty reply, which is also what InputBox returns on Cancel, passes the check
-        /// unless an empty description already exists.
+        /// inserts it, reloads the combo and selects its last item. The match is case-sensitive;
+        /// an empty reply, which is also what InputBox returns on Cancel, adds nothing.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
             try
             {
                 String sVal = Interaction.InputBox(Resources.Inserire_unità_di_misura, Resources.Nuova_Unità_di_misura, String.Empty, -1, -1);
+                if (string.IsNullOrEmpty(sVal))
+                    return;
                 for (int i = 0; i < ListUnitaMisura.Count; i++)
                 {
                     if (sVal == ListUnitaMisura[i].sDescrizione)
@@ -253,16 +255,17 @@ namespace Configuratore
             {
                 try
                 {
-                    // Image.FromFile returns an Image, and the cast throws for formats that do not
-                    // decode to a Bitmap. That exception is caught and reported like any load
-                    // error.
-                    img = (Bitmap)Bitmap.FromFile(ofd.FileName);
+                    // The picture is copied so the file is not kept open; a load error is
+                    // caught and reported.
+                    using (Image imgFile = Image.FromFile(ofd.FileName))
+                        img = new Bitmap(imgFile);
                 }
                 catch (Exception due)
                 {
                     MessageBox.Show(Resources.Error_Impossibilie_caricare_l_ + due.Message);
                 }
             }
+            ofd.Dispose();
 
             if (img != null)
             {
@@ -287,7 +290,7 @@ namespace Configuratore
                     // salva copies the current form settings into the template, which is then
                     // updated in the database. For counters, each non-null derived variable is
                     // updated too.
-                    salva(clsW);
+                    try { salva(clsW); } catch (Exception) { return; }
                     CManager.Device.updateVariabile(ref Program.m_clsDBManager, -255, clsW, Device);
                     if (clsW.psParam.CNT.derived != null && clsW.varTypeLogic == CVariabile.ECanTypeLog.CNT)
                     {
@@ -312,7 +315,7 @@ namespace Configuratore
                 clsW = new Variabile();
                 clsW.varTypeFisic = CVariabile.ECanTypeFis.HARDWIRED;
                 clsW.varTypeLogic = tlogic;
-                salva(clsW);
+                try { salva(clsW); } catch (Exception) { return; }
                 CManager.Device.InsertVariabile(ref Program.m_clsDBManager, clsW, -255, Device, false, -1);
                 // The derived variables are inserted only after the parent, because the parent's
                 // nID_Variabile, read after its insert, is passed as their last argument.
@@ -484,6 +487,7 @@ namespace Configuratore
             frmE.device = this.Device;
             frmE.vVar = clsVar;
             frmE.ShowDialog();
+            frmE.Dispose();
 
         }
 
