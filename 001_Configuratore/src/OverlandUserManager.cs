@@ -97,7 +97,9 @@ namespace Configuratore
                             if (groups.Exists(p => p == "OVL_WRITE" || p == "OVL_ADMIN" || p == "OVL_READ"))
                             {
                                 List<string> areeWrite, areeRead;
+                                int idEsistente = clsUtente.pnID;
                                 clsUtente = setUserAsGroupsAre(groups, username, email, displayName, out areeWrite, out areeRead);
+                                clsUtente.pnID = idEsistente;
                                 clsUtente.pnTipoUtente = tipoUtente;
                                 updateAreeUtente(clsUtente.pnID, areeWrite, areeRead);
                                 UpdateUtente(clsUtente, isSAFE, this.isOmniaEnabled);
@@ -108,6 +110,10 @@ namespace Configuratore
                                 m_clsDBManager.ExecuteNonQuery("Delete from UTENTE_RETE where id_rete <>0 and ID_UTENTE = " + clsUtente.pnID);
                                 result = false;
                             }
+                        }
+                        else
+                        {
+                            result = true;
                         }
 
                     }
@@ -432,9 +438,10 @@ namespace Configuratore
                 #endregion
             }
 
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                Logger.Log(System.Reflection.MethodInfo.GetCurrentMethod(), ex);
+                throw;
             }
         }
 
