@@ -308,7 +308,7 @@ namespace Configuratore
                             case 21:    // scala var pico
                                 if (v.varTypeLogic == CVariabile.ECanTypeLog.ED)
                                 {
-                                    if ((v.psParam.ED.pnEdDatiStarbox == CVariabile.EDSBVar.LV && v.doublePrecision) || v.psParam.ED.pnEdDatiStarbox == CVariabile.EDSBVar.DBL)
+                                    if ((v.psParam.ED.pnEdDatiStarbox == CVariabile.EDSBVar.LV && v.doublePrecision) || (v.psParam.ED.pnEdDatiStarbox == CVariabile.EDSBVar.FV && v.doublePrecision))
                                         v.psParam.ED.pfEdFScala = 1;
                                     else
                                         v.psParam.ED.pfEdFScala = (double)visPar[i].getval();
@@ -318,7 +318,7 @@ namespace Configuratore
                             case 22:    // base var pico
                                 if (v.varTypeLogic == CVariabile.ECanTypeLog.ED)
                                 {
-                                    if ((v.psParam.ED.pnEdDatiStarbox == CVariabile.EDSBVar.LV && v.doublePrecision) || v.psParam.ED.pnEdDatiStarbox == CVariabile.EDSBVar.DBL)
+                                    if ((v.psParam.ED.pnEdDatiStarbox == CVariabile.EDSBVar.LV && v.doublePrecision) || (v.psParam.ED.pnEdDatiStarbox == CVariabile.EDSBVar.FV && v.doublePrecision))
                                         v.psParam.ED.pfEdFBase = 0;
                                     else
                                         v.psParam.ED.pfEdFBase = (double)visPar[i].getval();
