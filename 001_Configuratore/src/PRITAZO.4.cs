@@ -147,6 +147,8 @@ namespace Configuratore
                             case 31:
                                 if (sPar.Length > 27) { isControlArea = !(sPar[27] == "0"); }
                                 if (sPar.Length > i) { tmpAreaDim = (long)SimulateVal.Val(sPar[i]); }
+                                if (tmpAreaDim <= (long)SimulateVal.Val(visPar[i - 25].getval().ToString()))
+                                    { tmpAreaDim = (long)SimulateVal.Val(visPar[i - 25].getval().ToString()) + 1; }
                                 visPar[i] = new VisPar(VisPar.TipoDato.INT, "Indirizzo area estesa C_SC_XY_1", tmpAreaDim, isControlArea, true, false, true);
                                 visPar[i].stooltip = "Indirizzo area estesa C_SC_XY_1 (scrittura BV)(default 1424)";
                                 break;
@@ -213,7 +215,7 @@ namespace Configuratore
                                 visPar[i] = new VisPar(VisPar.TipoDato.INT, "COM Number", (long)SimulateVal.Val(sPar[i]));
                                 break;
                             case 2: if ((long)SimulateVal.Val(sPar[i]) == 0 || (long)SimulateVal.Val(sPar[i]) > 3) { sPar[i] = "1"; }
-                                visPar[i] = new VisPar("Parity", (long)SimulateVal.Val(sPar[i]), new string[] { "N", "E", "0" }, new long[] { 1, 2, 3 });
+                                visPar[i] = new VisPar("Parity", (long)SimulateVal.Val(sPar[i]), new string[] { "N", "E", "O" }, new long[] { 1, 2, 3 });
                                 break;
                             case 3: if ((long)SimulateVal.Val(sPar[i]) == 0 || (long)SimulateVal.Val(sPar[i]) > 2) { sPar[i] = "1"; }
                                 visPar[i] = new VisPar("Stop", (long)SimulateVal.Val(sPar[i]), new string[] { "1", "2" }, new long[] { 1, 2 });
