@@ -40,7 +40,7 @@ namespace Configuratore
                 case 114: d.tLogparam.TData.MinutiScaricoDati = (byte)((long)visPar[idx].getval() % 60); break;
                 case 115: d.tLogparam.NumeroCentroOperativoDati = System.Text.Encoding.ASCII.GetBytes((string)visPar[idx].getval()); break;
                 case 116: d.tLogparam.NumeroCentroOperativoBackUp = System.Text.Encoding.ASCII.GetBytes((string)visPar[idx].getval()); break;
-                case 117: d.tLogparam.TData.GiornoCollegamentoLOG = (byte)((long)visPar[idx].getval() % 31);
+                case 117: d.tLogparam.TData.GiornoCollegamentoLOG = (byte)((long)visPar[idx].getval() % 32);
                     if (d.tLogparam.TData.GiornoCollegamentoLOG <= 0)
                         d.tLogparam.TData.GiornoCollegamentoLOG = 1;
                     break;
