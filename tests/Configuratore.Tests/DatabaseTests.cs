@@ -359,5 +359,28 @@ namespace Configuratore.Tests
             Assert.True(db.IsConnected());
             Assert.Equal("A2", CSQLGlobal.readOneFieldSQL(db, "select TAG from DEVICE order by ID_DEVICE", "TAG"));
         }
+
+        [Fact]
+        public void UnitSharingItsAddressWithATlogUnitIsFoundAndNotAmbiguous()
+        {
+            DatabaseEnv.NewDatabase("Address");
+            Program.device_tipo.Add(new CManager.Device_Tipo(CManager.Device_Tipo.idCommerciale.TLOG, "TLOG", "Contoso Ltd.", "RTU", null, "TLOG"));
+            CSQLGlobal db = Program.m_clsDBManager;
+            foreach (CManager.Device row in new[] {
+                CManagerDB.InsertDevice(ref db, "PUMP_4", CManager.Device_Tipo.idCommerciale.SB2, 0, 4, 0),
+                CManagerDB.InsertDevice(ref db, "LOGGER_4", CManager.Device_Tipo.idCommerciale.TLOG, 0, 4, 0) })
+            {
+                CManager.Device d = new CManager.Device(row.nTipoDevice);
+                Assert.True(CManagerDB.GetDevice(ref d, row.nID));
+                d.nIdRtuAddr = 4;
+                CManagerDB.UpdateDevice(d);
+            }
+
+            CManager.Device found = new CManager.Device(CManager.Device_Tipo.idCommerciale.SB2);
+            bool ambiguous = false;
+            Assert.True(CManagerDB.GetDeviceWithAddress(ref db, ref found, 4, ref ambiguous));
+            Assert.Equal("PUMP_4", found.tag);
+            Assert.False(ambiguous);
+        }
     }
 }
