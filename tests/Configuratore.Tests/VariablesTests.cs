@@ -159,6 +159,28 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void A_clone_of_a_variable_keeps_the_original_history_samples()
+        {
+            List<string> shown = VariablesEnv.Ui(() =>
+            {
+                VariablesEnv.NewDb();
+                CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "HIST");
+                d.arrVar.regenMap(d);
+                CManager.Variabile lv = d.arrVar.addnewVarVirtual(CVariabile.ECanTypeLog.LV, "LEVEL1", true, d);
+                lv.psHist[0].numSample = 1440;
+                lv.psHist[4].numSample = 60;
+
+                // the clone for an SB unit drops the samples of slots 0 and 4; the original keeps them
+                CManager.Variabile c = lv.clone(d);
+                Assert.Equal(0, c.psHist[0].numSample);
+                Assert.Equal(0, c.psHist[4].numSample);
+                Assert.Equal(1440, lv.psHist[0].numSample);
+                Assert.Equal(60, lv.psHist[4].numSample);
+            });
+            Assert.Empty(shown);
+        }
+
+        [Fact]
         public void Extended_logic_address_puts_the_type_in_the_high_word()
         {
             CManager.Variabile v = new CManager.Variabile { varTypeLogic = CVariabile.ECanTypeLog.ED, lMBAddr = 65536 + 12 };
