@@ -312,16 +312,16 @@ namespace Configuratore
       public CVariabile.ECanReadWriteType peReadWriteType;//IN/Out o Solo In o Solo Out
 
       /// <summary>
-      /// Only the four indices are copied. peReadWriteType in the copy keeps the default 0, so a
-      /// clone reads as READ whatever the source held.
+      /// The four indices and peReadWriteType are copied.
       /// </summary>
-      public CVariabile.psParamExp clone() //non serve clonare peReadWriteType
+      public CVariabile.psParamExp clone()
       {
         CVariabile.psParamExp psParamExp = new CVariabile.psParamExp();
         psParamExp.pnIndexRete = this.pnIndexRete;
         psParamExp.pnIndexEsp = this.pnIndexEsp;
         psParamExp.pnIndexTrama = this.pnIndexTrama;
         psParamExp.pnMorsettoEsp = this.pnMorsettoEsp;
+        psParamExp.peReadWriteType = this.peReadWriteType;
         return psParamExp;
       }
     }
@@ -2401,7 +2401,7 @@ namespace Configuratore
     }
 
     /// <summary>
-    /// READ is 0, so zeroed structs and psParamExp.clone results read as READ.
+    /// READ is 0, so zeroed structs read as READ.
     /// </summary>
     public enum ECanReadWriteType
     {
