@@ -189,12 +189,11 @@ namespace Configuratore
                         if (!isEVC)
                         {
                             string sAlfa = "0";
-                            // The offset is entered in mbar. On an MBAR sensor it is divided by
-                            // 1000 before being added to a[0], so typing 5 adds 0.005; on a BAR
-                            // sensor the value is added unchanged. EVC inputs skip this step.
+                            // The offset is entered in mbar. It is divided by 1000 before being
+                            // added to a[0], so typing 5 adds 0.005. EVC inputs skip this step.
                             InputBox.Show(Configuratore.Properties.Resources.Offset_polinomio, Configuratore.Properties.Resources.Immettere_valore_di_offset_per + sensPol.descrizione + ". Default:  0 mbar", ref sAlfa, true, false);
                             double dAlfa = SimulateVal.Val(sAlfa);
-                            if (sensPol.scala == SensorePol.Scala.MBAR)
+                            if (sensPol.scala == SensorePol.Scala.MBAR || sensPol.scala == SensorePol.Scala.BAR)
                                 dAlfa /= 1000;
                             sensPol.a[0] += (float)dAlfa;
                         }
