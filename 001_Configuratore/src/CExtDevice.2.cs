@@ -304,7 +304,7 @@ namespace Configuratore
                         return vpExt;
                     }
 
-                    vpExt = pcolExtDev[vnIndexExt];
+                    vpExt = pcolExtDev[vnIndexExt - 1];
 
                     return vpExt;
                 }
