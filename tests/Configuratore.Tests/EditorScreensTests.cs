@@ -313,6 +313,29 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void PumpingVariablesGeneratedTwiceKeepOneBlockPerPump()
+        {
+            EditorEnv.NewDb();
+            CManager.Device d = EditorEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "RTU_PW");
+            Func<IEnumerable<CBlocks.cBlock>, IEnumerable<CBlocks.cBlock>> all = null;
+            all = bs => bs.SelectMany(b => new[] { b }.Concat(all(b.subBlocks)));
+            using (var f = new frmPWLL(d))
+            {
+                EditorEnv.Load(f, "frmPWLL_Load");
+                f.abilita("Gruppi", 0, true);
+                f.abilita("Pompe", 0, true);
+                f.abilita("Pompe", 1, true);
+                f.prj.Pompe[0].IdGruppo = 1;
+                f.prj.Pompe[1].IdGruppo = 2; // group 2 left unchecked
+                f.salva(true);
+                f.salva(true);              // OK with Yes a second time
+            }
+            Assert.Single(all(d.blocks), b => b.nome == "Pompa 1");
+            Assert.Single(all(d.blocks), b => b.nome == "Pompa 2");
+            Assert.Contains(d.blocks.Single(b => b.nome == "Gruppo 1").subBlocks, b => b.nome == "Pompa 1");
+        }
+
+        [Fact]
         public void CommunicationProfileWithTaskAndProtocol()
         {
             EditorEnv.NewDb();
