@@ -343,6 +343,16 @@ namespace Configuratore.Tests
             Assert.Equal(8081L, PRITAZO.getParamVIS(ref d, new[] { 1067 })[1067].getval());
         }
 
+        [Fact]
+        public void Log_call_day_31_is_kept_through_PRITAZO()
+        {
+            CManager.Device d = new CManager.Device(CManager.Device_Tipo.idCommerciale.TLOG);
+            VisPar[] p = PRITAZO.getParamVIS(ref d, 117, 117);
+            p[117].setval(31L);
+            PRITAZO.setParamVIS(ref d, p, 117, 117);
+            Assert.Equal(31, d.tLogparam.TData.GiornoCollegamentoLOG);
+        }
+
         // --- rtugen.xml -----------------------------------------------------------------------------
 
         [Fact]
