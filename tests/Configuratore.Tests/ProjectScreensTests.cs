@@ -475,6 +475,23 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void Rescan_not_present_unchecked_with_a_range_stays_off()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                ProjectScreensEnv.NewDb("racnp");
+                frmRac f = new frmRac();
+                ProjectScreensEnv.Get<CheckBox>(f, "chkNotPresent").Checked = false;
+                ProjectScreensEnv.Get<TextBox>(f, "txtIp1").Text = "10.0.0.1";
+                ProjectScreensEnv.Get<TextBox>(f, "txtIp2").Text = "10.0.0.20";
+                ProjectScreensEnv.Call(f, "btnPoll_Click", f, EventArgs.Empty);
+                ui.Then(DialogResult.Yes);
+                ProjectScreensEnv.Call(f, "btnClose_Click", f, EventArgs.Empty);
+                Assert.False(Program.rac.bExcludePrsent);
+            });
+        }
+
+        [Fact]
         public void An_enabled_rescan_finds_the_rtu_of_its_range_and_asks_no_excluded_address()
         {
             ProjectScreensEnv.Sta(ui =>
