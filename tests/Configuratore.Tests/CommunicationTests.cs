@@ -248,6 +248,24 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void TlogConfiguration_AnsweredInOneReply_IsReadWhole()
+        {
+            // A unit holding at most 243 configuration bytes answers the read in one reply.
+            byte[] cfg = Enumerable.Range(1, 200).Select(i => (byte)i).ToArray();
+            string state = Path.Combine(TempDir(), "tlog.hex");
+            File.WriteAllText(state, BitConverter.ToString(cfg).Replace("-", ""));
+            using (StandIn unit = StandIn.Python("TlogStandIn/tlog_standin.py", "--tcp 0 --id TL42 --state " + state))
+            {
+                CTLogLayer t = new CTLogLayer(3000);
+                Assert.True(t.tcpConnect("127.0.0.1", unit.Port));
+                Assert.Equal(CommLayerSimple.CommQuality.SUCCESS, t.doAuthentication(0, new byte[16]));
+                Assert.Equal(CommLayerSimple.CommQuality.SUCCESS, t.readCfg(out byte[] read));
+                t.closeAll();
+                Assert.Equal(cfg, read);
+            }
+        }
+
+        [Fact]
         public void LivePoll_ReturnsTheValuesOfTheRtu()
         {
             using (StandIn rtu = StandIn.Python("RtuStandIn/rtu_standin.py", "--tcp 0 --password " + PWD + " --hr 1030=4321 --co 1400=1"))
