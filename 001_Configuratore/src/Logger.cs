@@ -55,7 +55,8 @@ public static class Logger
                     var fileInfo = new FileInfo(sfilename);
                     if (fileInfo.Exists && fileInfo.Length > 4000000)
                     {
-                        string destF = sfilename.IndexOf("log") > 0 ? sfilename.Replace("log", "bak") : sfilename + "bak";
+                        int iLog = sfilename.LastIndexOf("log");
+                        string destF = iLog > sfilename.LastIndexOfAny(new[] { '\\', '/' }) ? sfilename.Substring(0, iLog) + "bak" + sfilename.Substring(iLog + 3) : sfilename + "bak";
 
                         if (File.Exists(destF))
                         {
