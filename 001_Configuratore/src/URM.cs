@@ -426,7 +426,7 @@ namespace Configuratore
 
                     else if (lines[contLine].IndexOf("[ESPANSIONI_IO]") != -1)
                     {
-                        if (!lines[contLine + 4].Equals("0") && !lines[contLine + 6].Equals("0"))
+                        if (!lines[contLine + 4].Equals("0") || !lines[contLine + 6].Equals("0"))
                         {
                             string portType = lines[contLine + 1].Substring(0, lines[contLine + 1].IndexOf(','));
                             long portNum;
@@ -1465,7 +1465,7 @@ namespace Configuratore
                         {
                             lev_empt= double.Parse(lines[contLine + 3], culture);
                         }
-                        if ((um & 512) != 0)
+                        if ((um & 2048) != 0)
                         {
                             vascaEmpty = newDevice.addURMVar(oldDev, CVariabile.ECanTypeLog.DO, sVasca + "_DOEMPTY", "Mostra mancanza acqua", lines[contLine + 5], ref level_fault, newManual, blockVasca, false, false);
                             if (vascaEmpty != null)
@@ -2785,14 +2785,14 @@ namespace Configuratore
 
                         if ((um & 128) != 0)
                         {
-                            varStart = newDevice.addURMVar(oldDev, CVariabile.ECanTypeLog.BV, sPompa + "REMSTART", "Marcia da remoto", lines[contLine + 3], ref varSTART, newManual, blockPompa, false, false);
+                            varStart = newDevice.addURMVar(oldDev, CVariabile.ECanTypeLog.BV, sPompa + "_REMSTART", "Marcia da remoto", lines[contLine + 3], ref varSTART, newManual, blockPompa, false, false);
                             if (varStart != null)
                             {
                                 varStart.sDescStato1 = "on";
                                 varStart.sDescStato0 = "off";
                                 blockPompa.subVars.Add(new CBlocks.varBlock(varStart.sTag, order++));
                             }
-                            varStart = newDevice.addURMVar(oldDev, CVariabile.ECanTypeLog.BV, sPompa + "REMSTOP", "Arresto da remoto", lines[contLine + 4], ref varSTART, newManual, blockPompa, false, false);
+                            varStart = newDevice.addURMVar(oldDev, CVariabile.ECanTypeLog.BV, sPompa + "_REMSTOP", "Arresto da remoto", lines[contLine + 4], ref varSTART, newManual, blockPompa, false, false);
                             if (varStart != null)
                             {
                                 varStart.sDescStato1 = "on";
