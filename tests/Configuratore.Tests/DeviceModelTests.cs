@@ -251,6 +251,33 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void ModbusMapOfADeviceOfAnUnlistedTypeIsExported()
+        {
+            // G_MASTER is not among the types the test database lists (TestDb), as a type this
+            // program does not know: its MODEL column stays empty and the map is still written.
+            string root = DeviceModelEnv.NewDb();
+            CManager.Device d = DeviceModelEnv.NewDevice(CManager.Device_Tipo.idCommerciale.G_MASTER, "MAP_GM", 14);
+            DeviceModelEnv.Fill(d);
+            CManagerDB.savetoDB(ref Program.m_clsDBManager, ref d);
+
+            List<string> shown = null;
+            DeviceModelEnv.Sta(() =>
+            {
+                using (DeviceModelUi ui = new DeviceModelUi())
+                {
+                    CUtilityDesktop.esportaMappaModbus(new List<CManager.Device> { DeviceModelEnv.Loaded(d.nID) });
+                    shown = ui.Shown;
+                }
+            });
+
+            string[] lines = File.ReadAllLines(Path.Combine(root, "ModbusMap_MAP_GM_14.csv"));
+            Assert.True(lines.Length > 2, "dialogs: " + string.Join(" / ", shown));
+            Assert.StartsWith("MAP_GM;Pumping station MAP_GM;14;14;10.1.2.3:502;3330000000;", lines[1]);
+            Assert.EndsWith(";", lines[1]);
+            Assert.Contains(lines, l => l.StartsWith("LEVEL;"));
+        }
+
+        [Fact]
         public void IpAddressesAreCheckedAndOrderedAsNumbers()
         {
             Assert.True(CUtility.IsIP("192.168.0.234"));
