@@ -635,6 +635,31 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void URM_expansion_module_with_read_contacts_only_gets_its_network()
+        {
+            bool ok = false;
+            CManager.Device d = null;
+            VariablesEnv.Sta(() =>
+            {
+                string root = VariablesEnv.NewDb();
+                d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB_URM, "URM3");
+                string urm = root + "expansion.urm";
+                // 8 read contacts, no write contacts, on RS485 at Modbus address 1
+                File.WriteAllText(urm, "[URMX]\nStazione con espansione\n\n[RTUADDRESS]\n13\n[ESPANSIONI_IO]\nRS485,9600,8,1,NONE\n1\n10\n8\n0\n0\n0\n[END URM]\n");
+                using (VariablesUi ui = new VariablesUi(System.Windows.Forms.DialogResult.No))
+                    ok = URM.importaURM(ref Program.m_clsDBManager, urm, d, true, false);
+            });
+            Assert.True(ok);
+            CExtDevice.CReteExt net = Assert.Single(d.pcolRetiExt);
+            Assert.Equal(CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_RTU, net.peTipoRete);
+            CExtDevice.CExtDev dev = Assert.Single(net.pcolExtDev);
+            Assert.Equal(1, dev.pnModbusAddr);
+            CExtDevice.CTramaExt frame = Assert.Single(dev.pcolTrame);
+            Assert.Equal(8, frame.pnNumDati);
+            Assert.NotNull(d.arrVar.retExistVarName("EXP_ENABLE"));
+        }
+
+        [Fact]
         public void URM_file_without_end_marker_is_refused_with_a_message()
         {
             bool ok = true;
