@@ -130,6 +130,7 @@ namespace Configuratore
                             {
                                 sql += CSQLGlobalDataReader.CWriter.Int32(idDev) + ",";
                             }
+                            cBlock.id = currentId;
                             sql += CSQLGlobalDataReader.CWriter.Int32(currentId) + ",";
                             sql += CSQLGlobalDataReader.CWriter.Int32((int)cBlock.tipo) + ",";
                             sql += CSQLGlobalDataReader.CWriter.String(ref dbref, cBlock.nome) + ",";
@@ -168,9 +169,8 @@ namespace Configuratore
                                         sql += CSQLGlobalDataReader.CWriter.Int32(idDev) + ",";
                                     }
                                     sql += CSQLGlobalDataReader.CWriter.Int32(currentId) + ",";
-                                    // The child id is computed as the parent id + 1 + the child's
-                                    // position i in the subBlocks list.
-                                    sql += CSQLGlobalDataReader.CWriter.Int32(i + currentId + 1) + ",";
+                                    // The child id is the one the recursive call above gave it.
+                                    sql += CSQLGlobalDataReader.CWriter.Int32(cBlock.subBlocks[i].id) + ",";
                                     sql += CSQLGlobalDataReader.CWriter.Int32((int)cBlock.subBlocks[i].ordine);
                                     sql += ")";
                                     dbref.ExecuteNonQuery(sql);
@@ -818,11 +818,11 @@ namespace Configuratore
                 CVars cVarx = new CVars();
                 cVarx.psPrefix = CCan.sTag;
                 cVarx.psDescrizione = CCan.sDescrizione;
-                // Joins the two state texts with "/" and splits again at the first slash. "ON" and
+                // Joins the two state texts with "/" and splits again at the joining slash. "ON" and
                 // "OFF" give "ON/OFF", so nSlash is 3, label0 is "ON" and label1 is "OFF". A slash
-                // inside the first text moves the split: "A/B" and "C" give "A" and "B/C".
+                // inside a text stays in its label: "A/B" and "C" give "A/B" and "C".
                 string sDescr = CCan.sDescStato0 + "/" + CCan.sDescStato1;
-                int nSlash = sDescr.IndexOf("/") + 1;
+                int nSlash = (CCan.sDescStato0 ?? "").Length + 1;
                 if (nSlash > 0)
                 {
                     cVarx.psLabel0 = sDescr.Substring(0, Convert.ToInt32(nSlash - 1));
