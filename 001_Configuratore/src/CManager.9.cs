@@ -948,9 +948,7 @@ namespace Configuratore
                             sQuery = sQuery + CSQLGlobalDataReader.CWriter.Int32(alm.numero_retry) + ",";
                             sQuery = sQuery + CSQLGlobalDataReader.CWriter.Int32(alm.attesa_retry) + ",";
                             sQuery = sQuery + CSQLGlobalDataReader.CWriter.Int32(alm.durata) + ",";
-                            // DESCRIZIONE is always written as an empty string, not as
-                            // alm.descrizione.
-                            sQuery = sQuery + CSQLGlobalDataReader.CWriter.String(ref m_clsDBManager, "") + ",";
+                            sQuery = sQuery + CSQLGlobalDataReader.CWriter.String(ref m_clsDBManager, alm.descrizione) + ",";
                             if (alm.sDest != null)
                             {
                                 // Non-empty destinations are joined with '|' after each one. For
