@@ -397,7 +397,7 @@ namespace Configuratore
             {
                 MemoryStream stream = new System.IO.MemoryStream();
                 image.Save(stream, ImageFormat.Jpeg);
-                return CUtility.ByteArrayToStringHex(stream.GetBuffer());
+                return CUtility.ByteArrayToStringHex(stream.ToArray());
             }
             return "";
         }
