@@ -132,7 +132,7 @@ namespace Configuratore
                             CambiaColoreLogFlagsAn);
                     break;
                 case (int)PVIndex.Password_disabled:
-                    visPar[idx] = new VisPar(VisPar.TipoDato.BOOL, Configuratore.Properties.Resources.Disabilita_controllo_password, (d.tLogparam.CfgFlags == (uint)CManager.Device.CFG_FLAG.PasswordControl)); break;
+                    visPar[idx] = new VisPar(VisPar.TipoDato.BOOL, Configuratore.Properties.Resources.Disabilita_controllo_password, ((d.tLogparam.CfgFlags & (uint)CManager.Device.CFG_FLAG.PasswordControl) != 0)); break;
                 case (int)PVIndex.Log_Start:
                     visPar[idx] = new VisPar(VisPar.TipoDato.DATETIME, Configuratore.Properties.Resources.Inizio_campagna, t0.AddSeconds(d.tLogparam.TData.Log_Start)); break;
                 case (int)PVIndex.Log_Stop:
