@@ -162,7 +162,7 @@ namespace Configuratore
             /// back into 8000.
             /// </summary>
             public static Int16 UItoPunti(double value, Int64 CSS, Int64 CSI) // == actToADC == actToPunti
-            { return (Int16)((value - CSI) * (AI_TLOG_CSS - AI_TLOG_CSI) / (CSS - CSI) + AI_TLOG_CSI); }
+            { return unchecked((Int16)(Int32)((value - CSI) * (AI_TLOG_CSS - AI_TLOG_CSI) / (CSS - CSI) + AI_TLOG_CSI)); }
 
             /// <summary>
             /// Inverse of isteresiToUI: 1000 over a 16000 range gives 1000*57344/16000 = 3584
@@ -813,7 +813,7 @@ namespace Configuratore
                 Array.Copy(Password, tmp.Password, Password.Length);
                 Array.Copy(CodiceIdentificativoOperatore, tmp.CodiceIdentificativoOperatore, CodiceIdentificativoOperatore.Length);
                 Array.Copy(PIN, tmp.PIN, PIN.Length);
-                tmp.PIN = PIN;
+                tmp.PIN = (byte[])PIN.Clone();
                 Array.Copy(Spare_0, tmp.Spare_0, Spare_0.Length);
                 Array.Copy(NumeroCentroOperativo, tmp.NumeroCentroOperativo, NumeroCentroOperativo.Length);
                 Array.Copy(NumeroCentroOperativoDati, tmp.NumeroCentroOperativoDati, NumeroCentroOperativoDati.Length);
