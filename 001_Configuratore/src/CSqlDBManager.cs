@@ -97,11 +97,11 @@ namespace Configuratore
 			sm_List.WaitOne();
 			try
 			{
-				SqlCommand command = new SqlCommand(NameProcedure, m_SqlConnection);
-				command.CommandType = CommandType.StoredProcedure;
-				int retValue = command.ExecuteNonQuery();
-				command.Dispose();
-				return retValue;
+				using (SqlCommand command = new SqlCommand(NameProcedure, m_SqlConnection))
+				{
+					command.CommandType = CommandType.StoredProcedure;
+					return command.ExecuteNonQuery();
+				}
 			}
 			catch (OutOfMemoryException)
 			{
@@ -132,10 +132,8 @@ namespace Configuratore
 			sm_List.WaitOne();
 			try
 			{
-				SqlCommand command = new SqlCommand(vsSql, m_SqlConnection);
-				int retValue = command.ExecuteNonQuery();
-				command.Dispose();
-				return retValue;
+				using (SqlCommand command = new SqlCommand(vsSql, m_SqlConnection))
+					return command.ExecuteNonQuery();
 			}
 			catch (OutOfMemoryException)
 			{
