@@ -439,6 +439,7 @@ namespace Configuratore
             }
             catch (Exception err) { 
                 Logger.Log(MethodBase.GetCurrentMethod(), err); 
+                throw;
             }
         }
 
