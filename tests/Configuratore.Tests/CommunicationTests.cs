@@ -360,6 +360,55 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void ChannelAfterAnIec104Channel_WrittenToTheRtu_IsReadBackEqual()
+        {
+            // An IEC 60870-5-104 protocol takes 18 words of its channel's block; the next channel starts after them.
+            string dir = TempDir();
+            NewDb(dir);
+            using (StandIn rtu = StandIn.Python("RtuStandIn/rtu_standin.py", "--tcp 0 --password " + PWD))
+            {
+                CManager.Device sent = new CManager.Device(CManager.Device_Tipo.idCommerciale.SB2);
+                sent.clearForRead();
+                sent.tag = "SB_IEC";
+                sent.nIdRtuAddr = 9;
+                sent.password3 = PWD;
+                // As frmRTU has them when it opens frmSendData.
+                sent.sDescrizione = "";
+                sent.psNumTelefono = "";
+                CComunicazione iec = new CComunicazione { peTipoTask = CComunicazione.ETipoTaskComm.TTC_P2P_TCPIP, psIpCentro1 = "10.0.0.5", plPortTCP = 2404, pnTimeOut = 30 };
+                iec.mvarpcProtAppl.Add(new CComunicazione.CProtocolloApplicativo { peDescrittore = CComunicazione.CProtocolloApplicativo.EDescrittoreProtocolloApplicativo.DPA_IEC60870_104, psIPAddrCentro = "5|1|2|3|4|5|6|7|8|9|10|11|12|13|14" });
+                CComunicazione mb = new CComunicazione { peTipoTask = CComunicazione.ETipoTaskComm.TTC_P2P_TCPIP, psIpCentro1 = "10.0.0.6", plPortTCP = 502, pnTimeOut = 20 };
+                mb.mvarpcProtAppl.Add(new CComunicazione.CProtocolloApplicativo { peDescrittore = CComunicazione.CProtocolloApplicativo.EDescrittoreProtocolloApplicativo.DPA_MODBUS_FAST_TCP });
+                sent.pcolComunicazioni.Add(iec);
+                sent.pcolComunicazioni.Add(mb);
+                BackgroundWorker bw = Worker();
+                CModbusLayer m = Connect(rtu.Port);
+                CommandCFGFast cmd = Fast(ref bw, ref m, CommandCFG.VERSO.SEND, PWD);
+                cmd.gcCurrentUnit = sent;
+                List<string> log = new List<string>();
+                Assert.Equal(100, Run(bw, log));
+                m.closeAll();
+
+                bw = Worker();
+                m = Connect(rtu.Port);
+                CManager.Device read = new CManager.Device(CManager.Device_Tipo.idCommerciale.SB2);
+                cmd = Fast(ref bw, ref m, CommandCFG.VERSO.READ, PWD);
+                cmd.gcCurrentUnit = read;
+                Assert.Equal(100, Run(bw, log));
+                m.closeAll();
+
+                Assert.Equal(2, read.pcolComunicazioni.Count);
+                Assert.Equal(iec.mvarpcProtAppl.Single().psIPAddrCentro, read.pcolComunicazioni[0].mvarpcProtAppl.Single().psIPAddrCentro);
+                CComunicazione r = read.pcolComunicazioni[1];
+                Assert.Equal(mb.peTipoTask, r.peTipoTask);
+                Assert.Equal(mb.psIpCentro1, r.psIpCentro1);
+                Assert.Equal(mb.plPortTCP, r.plPortTCP);
+                Assert.Equal(mb.pnTimeOut, r.pnTimeOut);
+                Assert.Equal(mb.mvarpcProtAppl.Single().peDescrittore, r.mvarpcProtAppl.Single().peDescrittore);
+            }
+        }
+
+        [Fact]
         public void WrongPassword_IsRefused_WithTheAuthenticationMessage()
         {
             using (StandIn rtu = StandIn.Python("RtuStandIn/rtu_standin.py", "--tcp 0 --password " + PWD))
