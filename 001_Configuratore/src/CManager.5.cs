@@ -30,20 +30,7 @@ namespace Configuratore
             // every string value takes in this file.
             SQL = "SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = " + CSQLGlobalDataReader.CWriter.String(ref m_clsDBManager, tablename);
 
-            CSQLGlobalDataReader rdr = m_clsDBManager.Query(SQL);
-            try
-            {
-                while (rdr.Read())
-                {
-                    return true;
-                }
-                return false;
-            }
-            finally
-            {
-                rdr.Close();
-                rdr.Dispose();
-            }
+            return firstRowFound(ref m_clsDBManager, SQL);
         }
 
         /// <summary>
@@ -56,14 +43,18 @@ namespace Configuratore
 
             SQL = "SELECT     *  FROM INFORMATION_SCHEMA.COLUMNS  WHERE     (TABLE_NAME = " + CSQLGlobalDataReader.CWriter.String(ref m_clsDBManager, tablename) + ") AND (COLUMN_NAME = " + CSQLGlobalDataReader.CWriter.String(ref m_clsDBManager, Column) + ")";
 
+            return firstRowFound(ref m_clsDBManager, SQL);
+        }
+
+        /// <summary>
+        /// True when the query yields a row; the reader is closed either way.
+        /// </summary>
+        static bool firstRowFound(ref CSQLGlobal m_clsDBManager, string SQL)
+        {
             CSQLGlobalDataReader rdr = m_clsDBManager.Query(SQL);
             try
             {
-                while (rdr.Read())
-                {
-                    return true;
-                }
-                return false;
+                return rdr.Read();
             }
             finally
             {

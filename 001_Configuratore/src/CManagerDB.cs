@@ -869,6 +869,8 @@ namespace Configuratore
                 rdrCount.Close(); rdrCount.Dispose();
             }
 
+            // A type missing from the list falls back to the default type.
+            CManager.Device_Tipo.idCommerciale tipoId = Program.device_tipo.Find((CManager.Device_Tipo p) => { return ((int)p.ID).ToString() == tipoDevice; })?.ID ?? Program.gblSet.tipoDeviceDefault;
             StrSQL = " INSERT INTO DEVICE (ID_DEVICE,TAG,ID_TIPO_DEVICE,DATAORA_CREATE,";
             StrSQL += "DATAORA_LAST_LOAD,UBICAZIONE,INFO_DISPOSITIVO,AREA3,hardware,flagsRTU) ";
             StrSQL += " VALUES(";
@@ -880,7 +882,7 @@ namespace Configuratore
             StrSQL += "'',";
             StrSQL += "'',";
             StrSQL += areaDevice.ToString();
-            StrSQL += "," + ((int?)Program.device_tipo.Find((CManager.Device_Tipo p) => { return ((int)p.ID).ToString() == tipoDevice; })?.gethwv() ?? (int)CManager.Device_Tipo.gethwv(Program.gblSet.tipoDeviceDefault)).ToString();
+            StrSQL += "," + ((int)CManager.Device_Tipo.gethwv(tipoId)).ToString();
             StrSQL += "," + flagsRTU.ToString();
             StrSQL += ")";
             Program.m_clsDBManager.ExecuteNonQuery(StrSQL);
@@ -897,7 +899,7 @@ namespace Configuratore
                 dev = new CManager.Device(Program.gblSet.tipoDeviceDefault);
             }
             dev.nID = maxDev;
-            dev.nTipoDevice = Program.device_tipo.Find((CManager.Device_Tipo p) => { return ((int)p.ID).ToString() == tipoDevice; })?.ID ?? Program.gblSet.tipoDeviceDefault;
+            dev.nTipoDevice = tipoId;
             dev.password3 = Program.gblSet.lev3passwordDefault;
             dev.tag = tagDevice;
             dev.nIdRtuAddr = rtuAddr;

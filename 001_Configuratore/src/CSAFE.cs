@@ -1494,11 +1494,10 @@ namespace Configuratore
             }
             writer.WriteEndElement();
 
-            // Closes the root element if it is still open; Flush and Close then write out and
-            // release the file.
+            // Closes the root element if it is still open; Flush then writes out the file, which
+            // the finally below releases.
             writer.WriteEndDocument();
             writer.Flush();
-            writer.Close();
             }
             finally
             {

@@ -1003,10 +1003,6 @@ namespace Configuratore
                 // string has nothing to trim.
                 if (someRead)
                     rit = rit.Substring(0, rit.Length - 2);
-                // Closes the reader so the connection can run another command.
-                common_result.Close();
-                common_result.Dispose();
-                common_result = null;
             }
             catch (OutOfMemoryException oome)
             {
@@ -1015,6 +1011,7 @@ namespace Configuratore
             catch { }
             finally
             {
+                // Closes the reader so the connection can run another command.
                 common_result?.Close();
                 common_result?.Dispose();
             }
