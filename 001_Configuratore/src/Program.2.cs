@@ -72,6 +72,7 @@ namespace Configuratore
                 obj.sRTUGEN = sRTUGEN;
                 obj.bSHOWMSG = bSHOWMSG;
                 obj.sLanguage = sLanguage;
+                obj.nLanguage = nLanguage;
                 obj.bAttivaEsportCentro = bAttivaEsportCentro;
                 obj.server_smtp_host = server_smtp_host;
                 obj.server_smtp_port = server_smtp_port;
@@ -107,6 +108,7 @@ namespace Configuratore
 
         // variabili gestione DB
         static bool bICompactEditionSqlCE = false;
+        static System.Threading.Mutex instanceMutex;
         public static CSQLGlobal m_clsDBManager;
         public static string m_strConnPUBB = Settings.Default.ConnString; 
         public static CSQLGlobal m_SuperVisor;  
@@ -151,6 +153,7 @@ namespace Configuratore
             {
                 bool bfirst;
                 System.Threading.Mutex sm = new System.Threading.Mutex(true, Application.ProductName, out bfirst);
+                instanceMutex = sm;
                 if (!bfirst)
                 {
                     String sMsg = Resources.The_Program +" "+ Application.ProductName +" "+ Resources._is_already_running;
@@ -229,7 +232,10 @@ namespace Configuratore
                                 }
                             }
                         }
-                        catch { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message, Application.ProductName);
+                        }
 
                         if (m_clsDBManager.Connect())
                         {
@@ -342,15 +348,17 @@ namespace Configuratore
                     newname = newname + "_";
                 }
                 newname = newname + ".sdf";
-                FileStream fs = new FileStream(newname, FileMode.Create, FileAccess.Write);
-                fs.Write(Resources.DataBase_sdf, 0, Resources.DataBase_sdf.Length);
-                fs.Close();
+                using (FileStream fs = new FileStream(newname, FileMode.Create, FileAccess.Write))
+                {
+                    fs.Write(Resources.DataBase_sdf, 0, Resources.DataBase_sdf.Length);
+                }
                 
                 if (File.Exists(newname))
                 {
                     m_clsDBManager.Disconnect();
                     //cambio stringa di connessione
                     m_strNomeDB = newname;
+                    sNuovoDBSelezionato = newname;
                     m_strConnPUBB = "Data Source=" + newname + ";Persist Security Info=True;Password=DB_PASSWORD;";
                     m_clsDBManager = new CSQLGlobal(pbICompactEditionSqlCE ? CSQLGlobal.TypeDB.SqlCe : CSQLGlobal.TypeDB.SqlClient, m_strConnPUBB);
 					
@@ -383,10 +391,15 @@ namespace Configuratore
 
             RegistryKey s2 = Registry.ClassesRoot.CreateSubKey(KeyName);
             s2.SetValue("", FileDescription);
-            s2.CreateSubKey("DefaultIcon").SetValue("", "\"" + OpenWith + "\",0");
+            using (RegistryKey kIcon = s2.CreateSubKey("DefaultIcon"))
+                kIcon.SetValue("", "\"" + OpenWith + "\",0");
             RegistryKey s3 = s2.CreateSubKey("Shell");
-            s3.CreateSubKey("edit").CreateSubKey("command").SetValue("", "\"" + OpenWith + "\" \"%1\"");
-            s3.CreateSubKey("open").CreateSubKey("command").SetValue("", "\"" + OpenWith + "\" \"%1\"");
+            using (RegistryKey kEdit = s3.CreateSubKey("edit"))
+            using (RegistryKey kEditCmd = kEdit.CreateSubKey("command"))
+                kEditCmd.SetValue("", "\"" + OpenWith + "\" \"%1\"");
+            using (RegistryKey kOpen = s3.CreateSubKey("open"))
+            using (RegistryKey kOpenCmd = kOpen.CreateSubKey("command"))
+                kOpenCmd.SetValue("", "\"" + OpenWith + "\" \"%1\"");
 
             s1.Close();
             s2.Close();
@@ -487,7 +500,7 @@ namespace Configuratore
                     sqlCmd2 += " WHERE NOME = 'COMPORT' ";
                     m_clsDBManager.ExecuteNonQuery(sqlCmd2);
 
-                    gblSet.sCOMMPORT = txtCOM.Text.Replace("'", "''");
+                    gblSet.sCOMMPORT = txtCOM.Text.Trim();
                 }
             }
         }

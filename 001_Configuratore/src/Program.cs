@@ -483,7 +483,10 @@ namespace Configuratore
                                     }
                                 }
                             }
-                            catch { }
+                            catch (Exception ex)
+                            {
+                                MessageBox.Show(ex.Message, Application.ProductName);
+                            }
 
                             // CRITICO: proviamo ad aprire il DB selezionato
                             if (m_clsDBManager.Connect())
@@ -890,9 +893,10 @@ private static void CleanupCompareTempDbFiles()
 
                 // FileMode.Create would truncate an existing file; the loop above guarantees a
                 // name that is not in use.
-                System.IO.FileStream oFileStream = new System.IO.FileStream(newname, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-                oFileStream.Write((Properties.Resources.DataBase_sdf), 0, (Properties.Resources.DataBase_sdf).Length);
-                oFileStream.Close();
+                using (System.IO.FileStream oFileStream = new System.IO.FileStream(newname, System.IO.FileMode.Create, System.IO.FileAccess.Write))
+                {
+                    oFileStream.Write((Properties.Resources.DataBase_sdf), 0, (Properties.Resources.DataBase_sdf).Length);
+                }
 
                 if (System.IO.File.Exists(newname))
                 {
@@ -956,10 +960,15 @@ private static void CleanupCompareTempDbFiles()
 
             OpenMethod = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(KeyName);
             OpenMethod.SetValue("", FileDescription);
-            OpenMethod.CreateSubKey("DefaultIcon").SetValue("", "\"" + OpenWith + "\",0");
+            using (Microsoft.Win32.RegistryKey kIcon = OpenMethod.CreateSubKey("DefaultIcon"))
+                kIcon.SetValue("", "\"" + OpenWith + "\",0");
             Shell = OpenMethod.CreateSubKey("Shell");
-            Shell.CreateSubKey("edit").CreateSubKey("command").SetValue("", "\"" + OpenWith + "\" \"%1\"");
-            Shell.CreateSubKey("open").CreateSubKey("command").SetValue("", "\"" + OpenWith + "\" \"%1\"");
+            using (Microsoft.Win32.RegistryKey kEdit = Shell.CreateSubKey("edit"))
+            using (Microsoft.Win32.RegistryKey kEditCmd = kEdit.CreateSubKey("command"))
+                kEditCmd.SetValue("", "\"" + OpenWith + "\" \"%1\"");
+            using (Microsoft.Win32.RegistryKey kOpen = Shell.CreateSubKey("open"))
+            using (Microsoft.Win32.RegistryKey kOpenCmd = kOpen.CreateSubKey("command"))
+                kOpenCmd.SetValue("", "\"" + OpenWith + "\" \"%1\"");
             BaseKey.Close();
             OpenMethod.Close();
             Shell.Close();
@@ -1190,7 +1199,7 @@ private static void CleanupCompareTempDbFiles()
                 sqlSetion += " WHERE NOME = 'COMPORT' ";
                 m_clsDBManager.ExecuteNonQuery(sqlSetion);
 
-                gblSet.sCOMMPORT = txtCOM.Text.Replace("'", "''");
+                gblSet.sCOMMPORT = txtCOM.Text.Trim();
             }
         }
 
