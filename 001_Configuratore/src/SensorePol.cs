@@ -176,7 +176,8 @@ namespace Configuratore
                 }
 
 
-                OpenFileDialog fileBrowserDialog = new OpenFileDialog();
+                using (OpenFileDialog fileBrowserDialog = new OpenFileDialog())
+                {
                 fileBrowserDialog.Title = Configuratore.Properties.Resources.Seleziona_file_di_polinomio_pe + sensPol.descrizione;
                 fileBrowserDialog.Filter = Configuratore.Properties.Resources.File_di_testo + " (*.txt)|*.txt";
                 fileBrowserDialog.FilterIndex = 1;
@@ -211,6 +212,7 @@ namespace Configuratore
                 }
                 else
                     return DialogResult.Cancel;
+                }
             }
             return DialogResult.OK;
         }
