@@ -27,6 +27,17 @@ namespace Configuratore
             string sGrpCod = sGrp + "_" + lines[i++];
             string sGrpTitle = sGrpCod.Replace('_', '-');
             CBlocks.cBlock newGrp = newDevice.blocks[newDevice.blocks.Count - 1];
+            if (!bNew)
+            {
+                foreach (CBlocks.cBlock g in newDevice.blocks)
+                {
+                    if (g.tipo == 1 && g.nome == "Gruppo " + sGrp)
+                    {
+                        newGrp = g;
+                        break;
+                    }
+                }
+            }
             CBlocks.cBlock vascaGrp = null;
             foreach (CBlocks.cBlock currGrp in newGrp.subBlocks)
             {

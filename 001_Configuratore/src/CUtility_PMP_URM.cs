@@ -44,6 +44,17 @@ namespace Configuratore
             string sGrp2 = sVarPrefix.Replace('_', '-');
 
             CBlocks.cBlock dest_group = newDevice.blocks[newDevice.blocks.Count - 1];
+            if (!bNew)
+            {
+                foreach (CBlocks.cBlock g in newDevice.blocks)
+                {
+                    if (g.tipo == 1 && g.nome == "Gruppo " + sGrp)
+                    {
+                        dest_group = g;
+                        break;
+                    }
+                }
+            }
             CBlocks.cBlock pump_block = null;
             foreach (CBlocks.cBlock pump in dest_group.subBlocks)
 

@@ -161,6 +161,8 @@ namespace Configuratore
                             contLine += 2;
                             while (lines[contLine++].IndexOf("[END PROTOCOL]") == -1) ;
                         }
+                        else
+                            contLine++;
                     }
 
                     else if (lines[contLine].IndexOf("[BAUDRATE]") != -1)
@@ -1309,6 +1311,17 @@ namespace Configuratore
             Boolean newManual = false;
 
             CBlocks.cBlock blockGrp = newDevice.blocks[newDevice.blocks.Count-1];
+            if (!bNew)
+            {
+                foreach (CBlocks.cBlock g in newDevice.blocks)
+                {
+                    if ((g.tipo == 1) && (g.nome == "Gruppo " + sGrp))
+                    {
+                        blockGrp = g;
+                        break;
+                    }
+                }
+            }
             CBlocks.cBlock blockVasca = null;
             foreach (CBlocks.cBlock b in blockGrp.subBlocks)
             {
@@ -1680,6 +1693,17 @@ namespace Configuratore
             Boolean newManual = false;
 
             CBlocks.cBlock blockGrp = newDevice.blocks[newDevice.blocks.Count - 1];
+            if (!bNew)
+            {
+                foreach (CBlocks.cBlock g in newDevice.blocks)
+                {
+                    if ((g.tipo == 1) && (g.nome == "Gruppo " + sGrp))
+                    {
+                        blockGrp = g;
+                        break;
+                    }
+                }
+            }
             CBlocks.cBlock blockPompa = null;
             foreach (CBlocks.cBlock b in blockGrp.subBlocks)
             {
@@ -2801,7 +2825,7 @@ namespace Configuratore
                             }
                         }
 
-                        if (!lines[contLine].Contains("["))
+                        if (!lines[contLine + 6].Contains("["))
                         {
                             varStart = newDevice.addURMVar(oldDev, CVariabile.ECanTypeLog.BV, sPompa + "_ALARM", "Allarme anomalia", lines[contLine + 6], ref varSTART, newManual, blockPompa, false, false);
                             if (varStart != null)
@@ -2856,7 +2880,7 @@ namespace Configuratore
                                     varStart.sDescStato0 = "No";
                                     blockPompa.subVars.Add(new CBlocks.varBlock(varStart.sTag, order++));
                                 }
-                                contLine += 20;
+                                contLine += 10;
                             }
                             else
                                 contLine += 9;
