@@ -236,7 +236,10 @@ namespace Configuratore
         {
             if (cleanPanel)
             {
+                Control[] oldControls = new Control[pnl.Controls.Count];
+                pnl.Controls.CopyTo(oldControls, 0);
                 pnl.Controls.Clear();
+                foreach (Control oc in oldControls) oc.Dispose();
             }
             int top = 10, left1 = 2, left2 = 120, left3 = 170;
             int left4 = 315, left5 = 400, left6 = 480;
@@ -298,7 +301,10 @@ namespace Configuratore
         {
             if (cleanPanel)
             {
+                Control[] oldControls = new Control[pnl.Controls.Count];
+                pnl.Controls.CopyTo(oldControls, 0);
                 pnl.Controls.Clear();
+                foreach (Control oc in oldControls) oc.Dispose();
             }
             int top = 10, left1 = 2, left2 = 150;
             int left3 = 290, left4 = 345;
@@ -332,7 +338,8 @@ namespace Configuratore
                         {
                             if (v.tipoDato == VisPar.TipoDato.SETPOINT)
                             {
-                                v.setval(((TextBox)c).Text + "|" + v.getval().ToString().Split(new char[] { '|' })[1]);
+                                string[] spParts = v.getval().ToString().Split(new char[] { '|' });
+                                v.setval(((TextBox)c).Text + "|" + (spParts.Length > 1 ? spParts[1] : "00:00"));
                             }
                             else
                             {// l'altro campo deve corrispondere all'altro elemento della classe che non è oggetto di queta combo.
@@ -442,7 +449,7 @@ namespace Configuratore
                             {
                                 case VP_RT.MBSwap.Standard:
                                 case VP_RT.MBSwap.XW:
-                                    CommandCFG.UnsingIntTo2Bytes((int)(long)v.getval(), out cmd.val[1], out cmd.val[0]);
+                                    CommandCFG.UnsingIntTo2Bytes((int)(long)v.getval(), out cmd.val[0], out cmd.val[1]);
                                     break;
                                 case VP_RT.MBSwap.XWXB:
                                 case VP_RT.MBSwap.XB:
