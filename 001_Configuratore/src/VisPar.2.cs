@@ -500,6 +500,8 @@ namespace Configuratore
 
 		public static void showParPanel(VisPar[] visPar, Panel pnlctrl, Device device, EventHandler updfnc = null, bool horiz = false, int NRIP = 1, int btnH = 25, int btnW = 250, bool multi = false, bool resize = true)
 		{
+			for (int k = pnlctrl.Controls.Count - 1; k >= 0; k--)
+				pnlctrl.Controls[k].Dispose();
 			pnlctrl.Controls.Clear();
 			for (int i = 0; i < visPar.Count(); i++)
 			{
@@ -511,6 +513,7 @@ namespace Configuratore
 						txtDscr.Tag = pnlctrl.Controls.Count.ToString() + "V";
 						txtDscr.Text = visPar[i].descrizione;
 						ToolTip toolTip1 = new ToolTip();
+						txtDscr.Disposed += (s, e) => toolTip1.Dispose();
 						if (!String.IsNullOrEmpty(visPar[i].stooltip))
 							toolTip1.SetToolTip(txtDscr, visPar[i].stooltip);
 						else
@@ -593,8 +596,8 @@ namespace Configuratore
 									var frmOptVar = new frmVars();
 
 									frmOptVar.arrVar = device.arrVar.clone();
-									frmOptVar.ShowDialog();
 									frmOptVar.multi = false;
+									frmOptVar.ShowDialog();
 									if (frmOptVar.retString.Count > 0)
 										txtTag.Text = frmOptVar.retString[0];
 								}
@@ -918,6 +921,7 @@ namespace Configuratore
 				frmEdit.ShowDialog();
 				((TextBoxDev)sender).Text = frmEdit.vVar.sTag;
 			}
+			frmEdit.Dispose();
 		}
 
 		private static void txtED_Click(object sender, MouseEventArgs e)
@@ -967,6 +971,7 @@ namespace Configuratore
 							frmOptVar.ShowDialog();
 							if (frmOptVar.retString.Count > 0)
 								((TextBoxDev)sender).Text = frmOptVar.retMb[0].ToString();
+							frmOptVar.Dispose();
 							return;
 						}
 					}
@@ -974,6 +979,7 @@ namespace Configuratore
 				frmEdit.ShowDialog();
 				((TextBoxDev)sender).Text = frmEdit.vVar.lMBAddr.ToString();
 			}
+			frmEdit.Dispose();
 		}
 
 		private static void txtCO_Click(object sender, MouseEventArgs e)
@@ -1025,6 +1031,7 @@ namespace Configuratore
 							frmOptVar.ShowDialog();
 							if (frmOptVar.retString.Count > 0)
 								((TextBoxDev)sender).Text = frmOptVar.retMb[0].ToString();
+							frmOptVar.Dispose();
 							return;
 						}
 					}
@@ -1032,6 +1039,7 @@ namespace Configuratore
 				frmEdit.ShowDialog();
 				((TextBoxDev)sender).Text = frmEdit.vVar.lMBAddr.ToString();
 			}
+			frmEdit.Dispose();
 		}
 
 		private static void txtHR_Click(object sender, MouseEventArgs e)
