@@ -842,8 +842,8 @@ namespace Configuratore
                             {
                                 frmVars fvarR = new frmVars();
                                 fvarR.arrVar = device.arrVar.clone();
-                                fvarR.ShowDialog();
                                 fvarR.multi = false;
+                                fvarR.ShowDialog();
                                 if (fvarR.retString.Count > 0)
                                     txt.Text = fvarR.retString[0];
                             }
@@ -1234,6 +1234,11 @@ namespace Configuratore
                             case TipoDato.VARCO:
                             case TipoDato.VARHR:
                             case TipoDato.VARHRFV:
+                                if (device == null)
+                                {
+                                    retPar[i].setval(((Int64)SimulateVal.Val(((TextBoxDev)item).Text)));
+                                    break;
+                                }
                                 CSQLGlobal sql = null;
                                 // The box shows a tag, so the tag is looked up among all generated
                                 // variables and converted to its real address. An unknown tag
@@ -1472,6 +1477,7 @@ namespace Configuratore
                 fvar.ShowDialog();
                 ((TextBoxDev)sender).Text = fvar.vVar.sTag;
             }
+            fvar.Dispose();
         }
 
         private static void txtED_Click(object sender, MouseEventArgs e)
@@ -1498,7 +1504,7 @@ namespace Configuratore
                 fvar.preservTagNMb = true;
 
                 int retIdx = 0;
-                DialogResult drV = InputBox.MsgBox(out retIdx, Properties.Resources.Variabile + " " + fvar.vVar.sDescrizione, Properties.Resources.Utilizzare_una_variabile_diffe + fvar.vVar.sTag + "'?",
+                DialogResult drV = InputBox.MsgBox(out retIdx, Properties.Resources.Variabile + " " + (fvar.vVar != null ? fvar.vVar.sDescrizione : ""), Properties.Resources.Utilizzare_una_variabile_diffe + (fvar.vVar != null ? fvar.vVar.sTag : "") + "'?",
                     new string[] { Properties.Resources.Si + ", " + Properties.Resources.Selezionare_manualmente, Properties.Resources.Creare_una_nuova_variabile.Replace("?", ""), Properties.Resources.No + ", " + Properties.Resources.Modifica_variabile });
                 if (drV == System.Windows.Forms.DialogResult.OK)
                 {
@@ -1534,6 +1540,7 @@ namespace Configuratore
                                 fvarR.ShowDialog();
                                 if (fvarR.retString.Count > 0)
                                     ((TextBoxDev)sender).Text = fvarR.retString[0].ToString();
+                                fvarR.Dispose();
                             }
                         }
 
@@ -1550,6 +1557,7 @@ namespace Configuratore
                 fvar.ShowDialog();
                 ((TextBoxDev)sender).Text = fvar.vVar.sTag;
             }
+            fvar.Dispose();
         }
 
         private static void txtEDHist_Click(object sender, MouseEventArgs e)
@@ -1625,6 +1633,7 @@ namespace Configuratore
                                             ((TextBoxDev)sender).Text = vvAll.sTag;
                                         }
                                     }
+                                    fvarR.Dispose();
                                 }
                             }
                             return;
@@ -1651,6 +1660,7 @@ namespace Configuratore
                     }
                 }
             }
+            fvar.Dispose();
         }
 
         private static void txtCO_Click(object sender, MouseEventArgs e)
@@ -1756,6 +1766,7 @@ namespace Configuratore
                                             ((TextBoxDev)sender).Text = vvAll.sTag;
                                         }
                                     }
+                                    fvarR.Dispose();
                                 }
                             }
                             return;
@@ -1770,6 +1781,7 @@ namespace Configuratore
                     ((TextBoxDev)sender).Text = fvar.vVar.sTag;
                 }
             }
+            fvar.Dispose();
         }
         private static void txtHR_Click(object sender, MouseEventArgs e, string suggestedName)
         {
