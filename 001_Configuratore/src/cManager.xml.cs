@@ -50,6 +50,7 @@ namespace Configuratore
                 // Saved so the finally block can put the caller's UI culture back, whatever
                 // happens below.
                 System.Globalization.CultureInfo currentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
+                System.Globalization.CultureInfo currentFormatCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
 
                 // The map is regenerated on the input device before cloning. From here on the code
                 // reads the clone dev, though a few checks further down still read devin.
@@ -65,6 +66,7 @@ namespace Configuratore
                     // Switched only for the duration of this method; the finally block restores
                     // the saved value even on exception.
                     System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
                     CManager.Device.Mapping104 mapp104 = new CManager.Device.Mapping104();
                     // Fills mapp104 from the device. Its Is104 flag later decides whether each
                     // variable gets an IOA60870 string, and it is exported as IEC60870_104.
@@ -712,6 +714,7 @@ namespace Configuratore
                     // Runs on success and after every caught exception, so the caller's UI culture
                     // is never left as en-US.
                     System.Threading.Thread.CurrentThread.CurrentUICulture = currentCulture;
+                    System.Threading.Thread.CurrentThread.CurrentCulture = currentFormatCulture;
                 }
             }
         }
