@@ -114,7 +114,7 @@ namespace Configuratore
           if (!cloning)
           {
             // URM-like types need a .urm file chosen by the user; if the dialog is cancelled, the
-            // inserted row stays and bSalva keeps its previous value.
+            // inserted row is removed and the form stays open.
             if (CManager.DeviceMainInfo.isURM_Like(nTipo))
             {
               System.Windows.Forms.OpenFileDialog ofd = new OpenFileDialog();
@@ -170,8 +170,9 @@ namespace Configuratore
 
                       #endregion
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                      MessageBox.Show(ex.Message);
                     }
                   }
                   else
@@ -182,6 +183,13 @@ namespace Configuratore
                     return;
                   }
                 }
+              }
+              else
+              {
+                CManagerDB.DeleteDevice(CManagerDB.GetDevice(d_new.nID));
+
+                this.bSalva = false;
+                return;
               }
             }
             else
