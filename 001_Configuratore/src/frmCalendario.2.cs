@@ -48,18 +48,23 @@ namespace Configuratore
         public Boolean abort;
 
         /// <summary>
+        /// Tooltip condiviso dai cursori per mostrare il valore corrente
+        /// </summary>
+        private readonly ToolTip toolTip = new ToolTip();
+
+        /// <summary>
         /// Costruttore della classe
         /// </summary>
         public frmCalendario()
         {
             InitializeComponent();
+            Disposed += (s, ev) => toolTip.Dispose();
 
             //Intervalli dei cursori in base alla versione hardware
             if (Device.isAqlLike(hwv))
             {
                 // These ranges depend on hwv as it is read during construction, which is always
-                // its initializer value, because a caller cannot assign the field before the
-                // constructor runs.
+                // its initializer value; Load applies them again once the caller has set hwv.
                 tckBefore.Minimum = -3;
                 tckBefore.Maximum = -1;
                 tckAfter.Minimum = 1;
@@ -101,6 +106,27 @@ namespace Configuratore
             // The caller's date preselects the calendar; dataSelezionata changes again only
             // through the DateSelected event.
             CalendarDateTime.SelectionStart = dataSelezionata;
+
+            //Intervalli dei cursori in base alla versione hardware impostata dal chiamante
+            if (Device.isAqlLike(hwv))
+            {
+                tckBefore.Minimum = -3;
+                tckBefore.Maximum = -1;
+                tckAfter.Minimum = 1;
+                tckAfter.Maximum = 27;
+                tckBefore.Value = -3;
+                tckAfter.Value = 27;
+            }
+            else
+            {
+                tckBefore.Minimum = -30;
+                tckBefore.Maximum = -1;
+                tckAfter.Minimum = 1;
+                tckAfter.Maximum = 270;
+                tckBefore.Value = -15;
+                tckAfter.Value = 15;
+            }
+
             if (colpoariete == true)
             {
                 tckBefore.Enabled = true;
@@ -109,7 +135,7 @@ namespace Configuratore
                 label2.Enabled = true;
 
                 // Out-of-range values are ignored rather than clamped, which leaves the
-                // constructor default in place.
+                // default in place.
                 if (secafter <= tckAfter.Maximum && secafter >= tckAfter.Minimum)
                 {
                     tckAfter.Value = secafter;
@@ -158,7 +184,6 @@ namespace Configuratore
         private void tckBefore_Scroll(object sender, EventArgs e)
         {
             // The tooltip shows the raw slider value, which is negative for the before slider.
-            ToolTip toolTip = new ToolTip();
             toolTip.SetToolTip(tckBefore, tckBefore.Value.ToString());
         }//EOM
 
@@ -167,7 +192,6 @@ namespace Configuratore
         /// </summary>
         private void tckAfter_Scroll(object sender, EventArgs e)
         {
-            ToolTip toolTip = new ToolTip();
             toolTip.SetToolTip(tckAfter, tckAfter.Value.ToString());
         }//EOM
 
