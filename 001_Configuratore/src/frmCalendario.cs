@@ -40,6 +40,7 @@ namespace Configuratore
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Button button2;
 		private System.ComponentModel.IContainer components;
+		private ToolTip tipPos = new ToolTip();
 		#endregion
         public frmCalendario() {
             InitializeComponent();            
@@ -124,12 +125,12 @@ namespace Configuratore
         }
         private void tckBefore_Scroll (System.Object sender, System.EventArgs e)  {
             // Shows the slider's current value, negative for this slider, as the tooltip text.
-            ToolTip tPos = new ToolTip();
+            ToolTip tPos = this.tipPos;
             tPos.SetToolTip(this.tckBefore, this.tckBefore.Value.ToString());
         }
         private void tckAfter_Scroll(System.Object sender, System.EventArgs e)
         {
-            ToolTip tPos = new ToolTip ();
+            ToolTip tPos = this.tipPos;
             tPos.SetToolTip(this.tckAfter, this.tckAfter.Value.ToString());
         }
         private void button2_Click(System.Object sender, System.EventArgs e)
@@ -143,6 +144,10 @@ namespace Configuratore
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                this.tipPos.Dispose();
             }
             base.Dispose(disposing);
         }
