@@ -428,6 +428,7 @@ namespace Configuratore
 					this.resize();
 				}
 			}
+			frmVars.Dispose();
 		}
 
 		private void btVirtual_Click(object sender, System.EventArgs e)
@@ -516,6 +517,7 @@ namespace Configuratore
 				{
 				}
 			}
+			frmPunti.Dispose();
 		}
 
 		/// <summary>
