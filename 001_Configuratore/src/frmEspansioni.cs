@@ -559,6 +559,7 @@ namespace Configuratore
             {
                 ((TextBox)ctrGrp.Controls.Cast<Control>().FirstOrDefault(p => p.Name == txtToFill)).Text = vars.retMb[0].ToString();
             }
+            vars.Dispose();
         }
         private void enableChekAI(object sender, EventArgs e)
         {
