@@ -48,8 +48,10 @@ namespace Configuratore
         {
             int.TryParse(txtIndirizzoEspansione.Text, out _variabile.AWCustomExpVars.IndirizzoEspansione);
             int.TryParse(txtIndirizzoVariabile.Text, out _variabile.AWCustomExpVars.IndirizzoVar);
-            _variabile.AWCustomExpVars.FormatoDato = (int)((ComboboxItem)cmbTipodato.SelectedItem).Value;
-            _variabile.AWCustomExpVars.AreaModbus = (int)((ComboboxItem)cmbAreaMb.SelectedItem).Value;
+            if (cmbTipodato.SelectedItem != null)
+                _variabile.AWCustomExpVars.FormatoDato = (int)((ComboboxItem)cmbTipodato.SelectedItem).Value;
+            if (cmbAreaMb.SelectedItem != null)
+                _variabile.AWCustomExpVars.AreaModbus = (int)((ComboboxItem)cmbAreaMb.SelectedItem).Value;
             int.TryParse(txtInizioScala.Text, out _variabile.AWCustomExpVars.FondoScalaInf);
             int.TryParse(txtFineScala.Text, out _variabile.AWCustomExpVars.FondoScalaSup);
 
