@@ -102,7 +102,7 @@ namespace Configuratore
                 // afterwards would undo the selection made on the next line.
                 if (this.listView1.SelectedIndices.Count > 0)
                     {
-                    for (int i = 0; i < this.listView1.SelectedIndices.Count; i++)
+                    for (int i = this.listView1.SelectedIndices.Count - 1; i >= 0; i--)
                         {
                         this.listView1.Items [this.listView1.SelectedIndices [i]].Selected = false;
                         }
@@ -399,7 +399,7 @@ namespace Configuratore
                     // Each matching variable is added to the new group by its sTag.
                     foreach (Variabile var in listRO)
                         {
-                        cbTmp.subVars.Add ( new varBlock ( var.sTag , block.subVars.Count ) );
+                        cbTmp.subVars.Add ( new varBlock ( var.sTag , cbTmp.subVars.Count ) );
                         }
 
                     listBlock.Add ( cbTmp );
@@ -427,7 +427,7 @@ namespace Configuratore
                         }
                     foreach (Variabile var in listRO)
                         {
-                        cbTmp.subVars.Add ( new varBlock ( var.sTag , block.subVars.Count ) );
+                        cbTmp.subVars.Add ( new varBlock ( var.sTag , cbTmp.subVars.Count ) );
                         }
 
                     listBlock.Add ( cbTmp );
@@ -457,7 +457,7 @@ namespace Configuratore
                         }
                     foreach (Variabile var in listRW)
                         {
-                        cbTmp.subVars.Add ( new varBlock ( var.sTag , block.subVars.Count ) );
+                        cbTmp.subVars.Add ( new varBlock ( var.sTag , cbTmp.subVars.Count ) );
                         }
 
                     listBlock.Add ( cbTmp );
@@ -488,7 +488,7 @@ namespace Configuratore
                         }
                     foreach (Variabile var in listRW)
                         {
-                        cbTmp.subVars.Add ( new varBlock ( var.sTag , block.subVars.Count ) );
+                        cbTmp.subVars.Add ( new varBlock ( var.sTag , cbTmp.subVars.Count ) );
                         }
 
                     listBlock.Add ( cbTmp );
@@ -517,7 +517,7 @@ namespace Configuratore
                         }
                     foreach (Variabile var in listRO)
                         {
-                        cbTmp.subVars.Add ( new varBlock ( var.sTag , block.subVars.Count ) );
+                        cbTmp.subVars.Add ( new varBlock ( var.sTag , cbTmp.subVars.Count ) );
                         }
 
                     listBlock.Add ( cbTmp );
@@ -571,7 +571,7 @@ namespace Configuratore
                         }
                     foreach (Variabile var in listRO)
                         {
-                        cbTmp.subVars.Add ( new varBlock ( var.sTag , block.subVars.Count ) );
+                        cbTmp.subVars.Add ( new varBlock ( var.sTag , cbTmp.subVars.Count ) );
                         }
 
                     listBlock.Add ( cbTmp );
@@ -598,7 +598,7 @@ namespace Configuratore
                         }
                     foreach (Variabile var in listRO)
                         {
-                        cbTmp.subVars.Add ( new varBlock ( var.sTag , block.subVars.Count ) );
+                        cbTmp.subVars.Add ( new varBlock ( var.sTag , cbTmp.subVars.Count ) );
                         }
 
                     listBlock.Add ( cbTmp );
@@ -624,7 +624,7 @@ namespace Configuratore
                         }
                     foreach (Variabile var in listRO)
                         {
-                        cbTmp.subVars.Add ( new varBlock ( var.sTag , block.subVars.Count ) );
+                        cbTmp.subVars.Add ( new varBlock ( var.sTag , cbTmp.subVars.Count ) );
                         }
 
                     listBlock.Add ( cbTmp );
@@ -651,7 +651,7 @@ namespace Configuratore
                         }
                     foreach (Variabile var in listRO)
                         {
-                        cbTmp.subVars.Add ( new varBlock ( var.sTag , block.subVars.Count ) );
+                        cbTmp.subVars.Add ( new varBlock ( var.sTag , cbTmp.subVars.Count ) );
                         }
 
                     listBlock.Add ( cbTmp );
@@ -967,6 +967,7 @@ namespace Configuratore
                             } while (f);
 
                             blTmp.subVars.Add ( new varBlock ( textPref , blTmp.subVars.Count, varBlock.FunzioneVar.VARTABLE ) );
+                            listView1.Items.Clear ();
                         // The variables of a group node live in tn.Nodes[1], the second child that
                         // refresh creates. From a Variabili container, tn itself is refreshed.
                         if (ndt == nodeType.VARIABILI)
@@ -1025,6 +1026,7 @@ namespace Configuratore
                             {
                             MessageBox.Show ( Properties.Resources.Non_ci_sono_variabili_ulterior , Properties.Resources.Inserimento_variabile , MessageBoxButtons.OK , MessageBoxIcon.Asterisk );
                             }
+                        diag.Dispose ();
                         }
                     }
                 }
@@ -1238,6 +1240,7 @@ namespace Configuratore
             {
             if (trNode != null && blk != null)
                 {
+                trNode.Nodes.Clear ();
                 trNode.Nodes.Add(trNode.Parent.Name + "_" + trNode.Tag, Properties.Resources.Gruppi, 0, 0);
                 }
 
@@ -1373,7 +1376,7 @@ namespace Configuratore
 
                 if ( this.listView1.SelectedIndices.Count > 0)
                     {
-                        for (int i = 0; i < this.listView1.SelectedIndices.Count; i++)
+                        for (int i = this.listView1.SelectedIndices.Count - 1; i >= 0; i--)
                         {
                             this.listView1.Items [ this.listView1.SelectedIndices [ i ] ].Selected = false;
                         }
@@ -1877,7 +1880,7 @@ namespace Configuratore
                     }
                 else if (ndt == nodeType.VARIABILE)
                     {
-                    bl = findBlock(this.device.blocks, tnselected.Name.Split('_'), 1, ref path);
+                    bl = findBlock(this.device.blocks, tnselected.Parent.Parent.Name.Split('_'), 1, ref path);
                     vbl = findVar(this.device.blocks, tnselected.Name.Split('_'));
                     this.showAllsubVars(vbl, path);
                     bl = null;
