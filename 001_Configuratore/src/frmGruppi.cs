@@ -105,7 +105,7 @@ namespace Configuratore
                     // Deselecting the list row comes before the node is selected, because
                     // listView1_SelectedIndexChanged sets treeView1.SelectedNode to null and would
                     // otherwise undo the selection made just below.
-                    for (int i = 0; i < listView1.SelectedIndices.Count; i++)
+                    for (int i = listView1.SelectedIndices.Count - 1; i >= 0; i--)
                     {
                         listView1.Items[listView1.SelectedIndices[i]].Selected = false;
                     }
@@ -402,7 +402,7 @@ namespace Configuratore
                         newgrp.tipo = 20;
                     foreach (CManager.Variabile var in vars)
                     {
-                        newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, block.subVars.Count));
+                        newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, newgrp.subVars.Count));
 
                     }
                     // The group goes into listBlock only after it is filled, so a caller's later
@@ -423,7 +423,7 @@ namespace Configuratore
                         newgrp.tipo = 20;
                     foreach (CManager.Variabile var in vars)
                     {
-                        newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, block.subVars.Count));
+                        newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, newgrp.subVars.Count));
                     }
                     listBlock.Add(newgrp);
 
@@ -442,7 +442,7 @@ namespace Configuratore
                         newgrp.tipo = 20;
                     foreach (CManager.Variabile var in vars)
                     {
-                        newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, block.subVars.Count));
+                        newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, newgrp.subVars.Count));
                     }
                     listBlock.Add(newgrp);
 
@@ -463,7 +463,7 @@ namespace Configuratore
                         newgrp.tipo = 20;
                     foreach (CManager.Variabile var in vars)
                     {
-                        newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, block.subVars.Count));
+                        newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, newgrp.subVars.Count));
                     }
                     listBlock.Add(newgrp);
 
@@ -485,7 +485,7 @@ namespace Configuratore
                         newgrp.tipo = 20;
                     foreach (CManager.Variabile var in vars)
                     {
-                        newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, block.subVars.Count));
+                        newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, newgrp.subVars.Count));
                     }
                     listBlock.Add(newgrp);
                 }
@@ -522,7 +522,7 @@ namespace Configuratore
                         newgrp.tipo = 20;
                     foreach (CManager.Variabile var in vars)
                     {
-                        newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, block.subVars.Count));
+                        newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, newgrp.subVars.Count));
 
                     }
                     listBlock.Add(newgrp);
@@ -542,7 +542,7 @@ namespace Configuratore
                         newgrp.tipo = 20;
                     foreach (CManager.Variabile var in vars)
                     {
-                        newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, block.subVars.Count));
+                        newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, newgrp.subVars.Count));
                     }
                     listBlock.Add(newgrp);
 
@@ -562,7 +562,7 @@ namespace Configuratore
                         newgrp.tipo = 20;
                     foreach (CManager.Variabile var in vars)
                     {
-                        newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, block.subVars.Count));
+                        newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, newgrp.subVars.Count));
                     }
                     listBlock.Add(newgrp);
                 }
@@ -583,7 +583,7 @@ namespace Configuratore
                         newgrp.tipo = 20;
                     foreach (CManager.Variabile var in vars)
                     {
-                        newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, block.subVars.Count));
+                        newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, newgrp.subVars.Count));
 
                     }
                     listBlock.Add(newgrp);
@@ -904,6 +904,7 @@ namespace Configuratore
                         // The prefix entry is appended with index subVars.Count and function
                         // VARTABLE and, unlike picked variables, is not sorted.
                         block.subVars.Add(new CBlocks.varBlock(textPref, block.subVars.Count, CBlocks.varBlock.FunzioneVar.VARTABLE));
+                        listView1.Items.Clear();
 
                         // Refresh target: the VARIABILI node itself, or Nodes[1] of a BLOCCO node,
                         // which is its Variabili child.
@@ -954,6 +955,7 @@ namespace Configuratore
                             // nessuna variabile disponibile
                             MessageBox.Show(Properties.Resources.Non_ci_sono_variabili_ulterior, Properties.Resources.Inserimento_variabile, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
+                        selvar.Dispose();
                     }
                 }
 
@@ -1169,6 +1171,7 @@ namespace Configuratore
             // from blk.
             if (trNode != null && blk != null)
             {
+                trNode.Nodes.Clear();
                 trNode.Nodes.Add(trNode.Parent.Name + "_" + trNode.Tag?.ToString(), Configuratore.Properties.Resources.Gruppi, 0, 0);
             }
 
@@ -1301,7 +1304,7 @@ namespace Configuratore
                 {
                     // Same reason as in treeView1_MouseUp: no list row may stay selected while a
                     // tree node is the target.
-                    for (int i = 0; i < listView1.SelectedIndices.Count; i++)
+                    for (int i = listView1.SelectedIndices.Count - 1; i >= 0; i--)
                     {
                         listView1.Items[listView1.SelectedIndices[i]].Selected = false;
                     }
@@ -1928,7 +1931,7 @@ namespace Configuratore
                 {
                     // Only currVVl is kept for a variable; currVBl is cleared so the panel shows
                     // the variable's options, not a block's.
-                    currVBl = findBlock(device.blocks, tnselected.Name.Split('_'), 1, ref path);
+                    currVBl = findBlock(device.blocks, tnselected.Parent.Parent.Name.Split('_'), 1, ref path);
                     currVVl = findVar(device.blocks, tnselected.Name.Split('_'));
                     showAllsubVars(currVVl, path);
                     currVBl = null;
