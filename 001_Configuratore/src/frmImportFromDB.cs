@@ -174,7 +174,7 @@ namespace Configuratore
                 //DEFLAGGO tutti gli items selezionati
                 if (this.LBDevice.SelectedIndices.Count > 0)
                 {
-                    for (int i = 0; i < this.LBDevice.SelectedIndices.Count; i++)
+                    for (int i = this.LBDevice.SelectedIndices.Count - 1; i >= 0; i--)
                     {
                         this.LBDevice.Items[this.LBDevice.SelectedIndices[i]].Selected = false;
                     }
@@ -209,11 +209,11 @@ namespace Configuratore
                 // Loops until the device no longer clashes, adjusting tag and RTU number in the
                 // same pass. For example, tag PLC with RTU 5, where PLC and 5 are both taken,
                 // becomes PLC1 with RTU 6. If PLC1 is also taken, it becomes PLC11.
-                while (Program.usedName.Contains(dev.tag) && currentlistDevice.Exists(p => p.tag == dev.tag)
+                while ((Program.usedName.Contains(dev.tag) || currentlistDevice.Exists(p => p.tag == dev.tag))
                     || (dev.isSBLike() || dev.isAqlLike()) && currentlistDevice.Exists(p => p.nIdRtuAddr == dev.nIdRtuAddr)
                     )
                 {
-                    if (Program.usedName.Contains(dev.tag) && currentlistDevice.Exists(p => p.tag == dev.tag))
+                    if (Program.usedName.Contains(dev.tag) || currentlistDevice.Exists(p => p.tag == dev.tag))
                     {
                         dev.tag += "1";
                     }
