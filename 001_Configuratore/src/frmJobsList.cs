@@ -325,6 +325,7 @@ namespace Configuratore {
         {
             try
             {
+                listView2.BeginUpdate();
                 string query =
                     "SELECT SERVER_JOBS.ID_DEVICE AS ID_DEVICE,";
                 query += " SERVER_JOBS.STATO AS STATO,";
@@ -338,7 +339,6 @@ namespace Configuratore {
 
                 CSQLGlobalDataReader dr = Program.m_clsDBManager.Query(query, -1);
 
-                listView2.BeginUpdate();
                 listView2.Items.Clear();
 
                 while (dr.Read())
@@ -384,8 +384,6 @@ namespace Configuratore {
                     listView2.Items.Add(listviewitem);
                 }
 
-                listView2.EndUpdate();
-
                 // This list only shows jobs, so it has no checkboxes. Any selection is cleared at
                 // once by listView2_ItemSelectionChanged.
                 listView2.CheckBoxes = false;
@@ -397,6 +395,10 @@ namespace Configuratore {
             catch (System.Exception ex)
             {
                 Logger.Log(System.Reflection.MethodBase.GetCurrentMethod(), ex);
+            }
+            finally
+            {
+                listView2.EndUpdate();
             }
 
         }
@@ -414,6 +416,7 @@ namespace Configuratore {
             long lastID;
             try
             {
+                listView1.BeginUpdate();
                 query = " select DEVICE.TAG AS RTU, SJ.STATO AS STATO, DEVICE.ID_DEVICE AS ID_DEVICE,";
                 query += " SJ.DATAORA AS DATAORA, SJ.COMMENTO AS COMMENTO,SJ.OPTMASK, a.* ";
                 query += " from DEVICE ";
@@ -440,7 +443,6 @@ namespace Configuratore {
                 if (Program.m_clsDBManager.IsConnected() == false)
                     Program.m_clsDBManager.Connect();
                 CSQLGlobalDataReader dr = Program.m_clsDBManager.Query(query, -1);
-                listView1.BeginUpdate();
                 listView1.Items.Clear();
                 lastID = -1;
                 while (dr.Read())
@@ -500,6 +502,7 @@ namespace Configuratore {
                                     listviewitem.BackColor = System.Drawing.Color.Azure;
                                     break;
                                 case Server_Job.STATO.STEP:
+                                    listviewitem.SubItems.Add(Resources.IN_CORSO);
                                     break;
                                 case Server_Job.STATO.SUCCESS:
                                     listviewitem.SubItems.Add(Resources.CONCLUSO);
@@ -524,8 +527,6 @@ namespace Configuratore {
                     }
                 }
 
-                listView1.EndUpdate();
-
                 listView1.FullRowSelect = true;
                 // The checkboxes are how units are chosen for btnAdd_Click, because selection is
                 // cleared by listView1_ItemSelectionChanged.
@@ -538,6 +539,10 @@ namespace Configuratore {
             catch (System.Exception ex)
             {
                 Logger.Log(System.Reflection.MethodBase.GetCurrentMethod(), ex);
+            }
+            finally
+            {
+                listView1.EndUpdate();
             }
         }
 
@@ -718,7 +723,7 @@ namespace Configuratore {
                         }
 
                         if (bDialog ||
-                            System.Windows.Forms.MessageBox.Show(Resources.Inviare_comandi_per + CSQLGlobalDataReader.CReader.String(dr, "RTU") + "?", "", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No)
+                            System.Windows.Forms.MessageBox.Show(Resources.Inviare_comandi_per + CSQLGlobalDataReader.CReader.String(dr, "RTU") + "?", "", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                         {
                             // TLOG units get a fixed command text sent through the GSM link in
                             // Configurator.cTlogListener, whatever command is stored in smsTool.
@@ -729,7 +734,7 @@ namespace Configuratore {
                                 // on the next run.
                                 if (CSQLGlobalDataReader.CReader.String(dr, "NUMERO_TELEFONO") != string.Empty)
                                 {
-                                    esegui = Configurator.cTlogListener.SendSMS(CSQLGlobalDataReader.CReader.String(dr, "NUMERO_TELEFONO"), "TCL8CALL");//comando undocumented temporaneo
+                                    esegui = Configurator.cTlogListener != null && Configurator.cTlogListener.SendSMS(CSQLGlobalDataReader.CReader.String(dr, "NUMERO_TELEFONO"), "TCL8CALL");//comando undocumented temporaneo
                                     if (!esegui)
                                         System.Windows.Forms.MessageBox.Show(Resources.Errore_invio_sms_per + CSQLGlobalDataReader.CReader.String(dr, "RTU"), Resources.Impossibile_inviare_SMS, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
