@@ -112,7 +112,6 @@ namespace Configuratore
                     item.SubItems.Add(serverJob.omnia_id.ToString());
                     listView2.Items.Add(item);
                 }
-                listView2.EndUpdate();
 
                 listView2.CheckBoxes = false;
                 listView2.HideSelection = false;
@@ -121,6 +120,10 @@ namespace Configuratore
             catch (Exception ex)
             {
                 Logger.Log(System.Reflection.MethodBase.GetCurrentMethod(), ex);
+            }
+            finally
+            {
+                listView2.EndUpdate();
             }
         }
 
@@ -195,7 +198,6 @@ namespace Configuratore
 
                     listView1.Items.Add(item);
                 }
-                listView1.EndUpdate();
 
                 listView1.FullRowSelect = true;
                 listView1.CheckBoxes = false;
@@ -204,6 +206,10 @@ namespace Configuratore
             catch (Exception ex)
             {
                 Logger.Log(System.Reflection.MethodBase.GetCurrentMethod(), ex);
+            }
+            finally
+            {
+                listView1.EndUpdate();
             }
         }
 
@@ -264,7 +270,15 @@ namespace Configuratore
                         if (s.stato == Server_Job.STATO.NEW || s.stato == Server_Job.STATO.SMS_TO_SEND)
                             if (!String.IsNullOrWhiteSpace(s.RTU))
                             { 
-                                ClientRB.AbortJob(s);
+                                try
+                                {
+                                    ClientRB.AbortJob(s);
+                                }
+                                catch (Exception ex)
+                                {
+                                    Logger.Log(System.Reflection.MethodBase.GetCurrentMethod(), ex);
+                                    MessageBox.Show(ex.Message);
+                                }
                             }                            
                     }
                     refreshListView();
