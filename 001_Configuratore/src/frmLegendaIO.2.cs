@@ -240,8 +240,9 @@ namespace Configuratore
             if (!currDev.isSBLike()) { return; }
             // The editor opens on a BV variable with changetype enabled; ShowDialog blocks, so
             // reload runs only after it closes.
-            frmEditVar edv = new frmEditVar() { device = this.currDev, bED = false, vtype = CVariabile.ECanTypeLog.BV, changetype = true };
-            edv.ShowDialog(); reload();
+            using (frmEditVar edv = new frmEditVar() { device = this.currDev, bED = false, vtype = CVariabile.ECanTypeLog.BV, changetype = true })
+            { edv.ShowDialog(); }
+            reload();
         }
         private void listView1_operate(bool delete = false)
         {
@@ -256,7 +257,7 @@ namespace Configuratore
                 if (var.varTypeLogic == CVariabile.ECanTypeLog.CNT || CMappatore.isSys_Var_Attr_Unmapp_Deriv_CntD(var.varTypeLogic, var.lMBAddr, var.psParam.ED.pnEdDatiStarbox) != 1)
                 {
                     Variabile vVar = currDev.arrVar.retExistVarAll(var.varTypeLogic, var.lMBAddr, var.isDigital());
-                    if (vVar != null) { frmEditVar edv = new frmEditVar() { preservTagNMb = true, device = this.currDev, vVar = vVar }; edv.ShowDialog(); currDev.checkUmis(); reload(); }
+                    if (vVar != null) { using (frmEditVar edv = new frmEditVar() { preservTagNMb = true, device = this.currDev, vVar = vVar }) { edv.ShowDialog(); } currDev.checkUmis(); reload(); }
                     else { MessageBox.Show(Properties.Resources.Variabile_non_reale); }
                     return;
                 }
@@ -275,7 +276,7 @@ namespace Configuratore
                         { currDev.arrVar.Remove(vVar2); }
                     }
                     else
-                    { frmEditVar edv = new frmEditVar() { device = this.currDev, vVar = vVar2 }; edv.ShowDialog(); }
+                    { using (frmEditVar edv = new frmEditVar() { device = this.currDev, vVar = vVar2 }) { edv.ShowDialog(); } }
                     // Reloads even when the user answered No or cancelled the editor.
                     reload(); return;
                 }
@@ -347,10 +348,10 @@ namespace Configuratore
         public string getString(ListViewItem item)
         {
             string s = string.Empty;
-            // Writes the tag first, then every subitem. Each value is followed by a tab, so every
+            // Writes the tag first, then the other subitems. Each value is followed by a tab, so every
             // line ends with a tab.
             s = item.Text + "\t";
-            foreach (ListViewItem.ListViewSubItem subItem in item.SubItems) { s = s + subItem.Text + "\t"; }
+            for (int i = 1; i < item.SubItems.Count; i++) { s = s + item.SubItems[i].Text + "\t"; }
             return s;
         }
         /// <summary>
