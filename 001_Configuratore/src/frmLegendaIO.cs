@@ -1030,6 +1030,7 @@ namespace Configuratore
                 {
                     lastSelected = null;
                 }
+                frm.Dispose();
                 reload(false);
             }
         }
@@ -1164,6 +1165,7 @@ namespace Configuratore
                         {
                             lastSelected = null;
                         }
+                        frm.Dispose();
 
                         // Units are checked against the database after every edit, before the list
                         // is rebuilt.
@@ -1205,6 +1207,7 @@ namespace Configuratore
                             {
                                 lastSelected = null;
                             }
+                            frm.Dispose();
 
                             currDev.checkUmis(ref Program.m_clsDBManager);
                         }
@@ -1330,7 +1333,8 @@ namespace Configuratore
                     str_clip = str_clip + getString(item) + "\r\n";
                 }
             }
-            Clipboard.SetText(str_clip);
+            if (str_clip.Length > 0)
+                Clipboard.SetText(str_clip);
 
         }
         /// <summary>
@@ -1359,17 +1363,17 @@ namespace Configuratore
         }
 
         /// <summary>
-        /// Starts with the item text and then adds every sub-item. In Windows Forms SubItems[0] is
-        /// the item text itself, so each line begins with the tag twice and ends with a tab.
+        /// Starts with the item text and then adds the other sub-items. In Windows Forms SubItems[0]
+        /// is the item text itself, so it is skipped; the line ends with a tab.
         /// </summary>
         public string getString(ListViewItem item)
         {
             string str = string.Empty;
 
             str = item.Text + "\t";
-            foreach (ListViewItem.ListViewSubItem subitem in item.SubItems)
+            for (int i = 1; i < item.SubItems.Count; i++)
             {
-                str = str + subitem.Text + "\t";
+                str = str + item.SubItems[i].Text + "\t";
             }
 
             return str;
@@ -1640,6 +1644,10 @@ namespace Configuratore
                     this.currDev.arrVar.addFromOther(vTemp, dev);
                 }
                 reload();
+            }
+            else if (b_new)
+            {
+                db.Disconnect();
             }
 
         }
@@ -2443,6 +2451,7 @@ namespace Configuratore
 
 
                     }
+                    frm.Dispose();
 
                     // The selection is not restored after a multi-edit, because several rows
                     // changed at once.
@@ -3621,6 +3630,7 @@ namespace Configuratore
                                         vtemp = ((CManager.Variabile)item.Tag).clone(currDev);
                                     else
                                         vtemp = (CManager.Variabile)item.Tag;
+                                    long oldMbAddr = vtemp.lMBAddr;
 
                                     bool presettable = (((CManager.Variabile)(item.Tag)).isPresettable(currDev.arrVar.cMap));
                                     bool first = true;
@@ -3661,8 +3671,8 @@ namespace Configuratore
 
                                     lve[index2].lMBAddr = vtemp.lMBAddr;
                                     // move also params in other layers
-                                    if (start != 0)
-                                        MoveVisParVarType(start, vtemp.lMBAddr);
+                                    if (r != 0 && start != 0)
+                                        MoveVisParVarType(oldMbAddr, vtemp.lMBAddr);
                                 }
                                 catch
                                 {
@@ -3734,7 +3744,7 @@ namespace Configuratore
                                                 }
                                             }
                                         }
-                                        PRITAZO.setParamVIS(ref trz, PRITAZO.getParamVIS(ref trz, rete.peTipoRete), rete.peTipoRete);
+                                        PRITAZO.setParamVIS(ref trz, tmpStruct, rete.peTipoRete);
                                         {
                                             for (int cntVar = 0; cntVar < trz.pcolTV.Count; cntVar++)
                                             {
@@ -3952,7 +3962,8 @@ namespace Configuratore
                 {
                     Variabile vTemp = (CManager.Variabile)listView1.SelectedItems[i2].Tag;
                     var vOrig = currDev.arrVar.Find(p => ((p.varTypeLogic == vTemp.varTypeLogic) && ((vTemp.lMBAddr == p.lMBAddr) && (p.isDigital() == vTemp.isDigital()))));
-                    vOrig.disabled = !abilita;
+                    if (vOrig != null)
+                        vOrig.disabled = !abilita;
                 }
 
                 reload();
