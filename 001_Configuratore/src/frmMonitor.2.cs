@@ -383,7 +383,10 @@ namespace Configuratore
 				false,
 				true);
 			
+			if ((this._bw != null) && this._bw.IsBusy)
+				return;
 			// create a new logLayer
+			if (tlogLayer != null) tlogLayer.closeAll();
 			tlogLayer = new CTLogLayer(5000); // 5 sec
 			
 				if (this.Open()) {
@@ -545,7 +548,9 @@ namespace Configuratore
 				}
 				oldprogress = e.ProgressPercentage;
 				this.textBox1.AppendText(e.UserState.ToString());
-			} catch {} finally {
+			} catch (Exception ex) {
+				this.textBox1.AppendText(ex.Message + Environment.NewLine);
+			} finally {
 				tlogLayer.mut.ReleaseMutex();
 			}
 		}
