@@ -386,6 +386,8 @@ namespace Configuratore
         private void btOKSub_Click(object sender, EventArgs e)
         {
             //click su invia
+            if (this._bw != null && this._bw.IsBusy)
+                return;
             this.setParamVIS(VisPar.saveParPanel(this.getParamVIS(), this.pnlctrl, this.device, false));
 
             //refresh parametri
@@ -562,13 +564,14 @@ namespace Configuratore
 
                 oldprogress = e.ProgressPercentage;
 
-                // UserState must be non-null; a null would throw, and the catch would swallow the
-                // exception, which would drop the message.
+                // UserState must be non-null; a null would throw, and the catch would show the
+                // exception's message in place of it.
                 textBox1.AppendText(e.UserState.ToString());
 
             }
-            catch
+            catch (Exception ex)
             {
+                textBox1.AppendText(ex.Message + Environment.NewLine);
             }
             finally
             {
