@@ -228,6 +228,10 @@ namespace Configuratore
                     PRITAZO.setParamVIS(ref device, VisPar.saveParPanel(PRITAZO.getParamVIS(ref device, this.indexStart[i], this.indexStop[i]), this.pnlctrl[i], this.device, false), this.indexStart[i], this.indexStop[i]);
                     VisPar.showParPanel(PRITAZO.getParamVIS(ref device, this.indexStart[i], this.indexStop[i]), this.pnlctrl[i], this.device, parChanged, false, 1, 25, btnW, false, true, null, null);
                 }
+                if (this.device.nTipoDevice == CManager.Device_Tipo.idCommerciale.AQUALOG_AW && this.device.has_AWLog_Exp(CManager.Device.AW_BITMASK.GENERIC))
+                {
+                    GetCodificaComunicazione(this.device);
+                }
             }
             else
                 for (int i = 0; i < this.nSection; i++)
