@@ -57,6 +57,9 @@ namespace Configuratore
                 if (img != null)
                 {
                     imageList1.Images.Add(img);
+                    // Once the list has its handle it keeps its own copy, so the bitmap can go.
+                    if (imageList1.Handle != IntPtr.Zero)
+                        img.Dispose();
                     lv.ImageIndex = imageList1.Images.Count - 1;
                 }
                 else
@@ -144,7 +147,10 @@ namespace Configuratore
             {
                 try
                 {
-                    return Project.stringFromImage(Image.FromFile(OpenFileImg.FileName));
+                    using (Image src = Image.FromFile(OpenFileImg.FileName))
+                    {
+                        return Project.stringFromImage(src);
+                    }
                 }
                 catch (Exception E)
                 {
@@ -345,10 +351,12 @@ namespace Configuratore
                         objXmlSer = new XmlSerializer(typeof(ManyProject));
                     }
 
-                    StreamReader objStReader = new StreamReader(ini, System.Text.Encoding.UTF8);
-                    ManyProject newMini = (ManyProject)objXmlSer.Deserialize(objStReader);
-                    objStReader.Close();
-                    return newMini.projects;
+                    using (StreamReader objStReader = new StreamReader(ini, System.Text.Encoding.UTF8))
+                    {
+                        ManyProject newMini = (ManyProject)objXmlSer.Deserialize(objStReader);
+                        objStReader.Close();
+                        return newMini.projects;
+                    }
                 }
             }
             catch (Exception E)
