@@ -458,7 +458,7 @@ namespace Configuratore
                                     // The label text comes from labeblEmpty_Morsetto for the same
                                     // block-relative number rather than from the generic Morsetto0
                                     // text.
-                                    panelAI.Controls.Add(createLbl(i, (panelAI.Width - 2) / 8, "lblAI", CMappatore.labeblEmpty_Morsetto(CVariabile.ECanTypeLog.AI, e, (i + 1) - numChannels), visible, CManager.Device.color_AWLog_Exp(e), i - numChannels + lblPos, false));
+                                    panelAI.Controls.Add(createLbl(i, (panelAI.Width - 2) / 8, "lblAI", CMappatore.labeblEmpty_Morsetto(CVariabile.ECanTypeLog.AI, e, (i + 1) - numChannels), false, CManager.Device.color_AWLog_Exp(e), i - numChannels + lblPos, visible));
                                 }
 
                                 if ((lblPos + numControllerChannels) % 8 == 0)
@@ -846,7 +846,7 @@ namespace Configuratore
                                     panelAO.Controls.Add(createLiS(i, (panelAO.Width - 2) / 8, "lisAO", CManager.Device.color_AWLog_Exp(e), i - numChannels + lblPos));
                                     panelAO.Controls.Add(createPib(true, i, (panelAO.Width - 2) / 8, "configAO", CManager.Device.color_AWLog_Exp(e), i - numChannels + lblPos, false));
                                     panelAO.Controls.Add(createPib(false, i, (panelAO.Width - 2) / 8, "strumAO", CManager.Device.color_AWLog_Exp(e), i - numChannels + lblPos, false));
-                                    panelAO.Controls.Add(createLbl(i, (panelAO.Width - 2) / 8, "lblDO", Configuratore.Properties.Resources.Morsetto0 + (i + 1).ToString(), false, CManager.Device.color_AWLog_Exp(e), i - numChannels + lblPos, false));
+                                    panelAO.Controls.Add(createLbl(i, (panelAO.Width - 2) / 8, "lblAO", Configuratore.Properties.Resources.Morsetto0 + (i + 1).ToString(), false, CManager.Device.color_AWLog_Exp(e), i - numChannels + lblPos, false));
                                 }
 
                                 if ((lblPos + numControllerChannels) % 8 == 0)
