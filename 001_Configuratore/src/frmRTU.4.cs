@@ -207,7 +207,9 @@ namespace Configuratore
                 // read, it decides which of the two questions about the connection IP is asked.
                 string publicIpOld = "";
 
-                if (!chnNsaveDescPwd())
+                // In the read-send state the form's edits are not taken (they cannot be saved
+                // either), so the configuration that goes out is the unchanged one compared above.
+                if (!Device.isOnlyReadSend() && !chnNsaveDescPwd())
                     return;
 
                 if (!String.IsNullOrEmpty(Device.psPublic) && Device.pbPublic)
