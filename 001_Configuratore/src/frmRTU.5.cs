@@ -134,9 +134,11 @@ namespace Configuratore
                         if (Device.nTipoDevice == CManager.Device_Tipo.idCommerciale.GENIUS3 || Device.nTipoDevice == CManager.Device_Tipo.idCommerciale.GENIUS_SLIM)
                         {
                             var geniusParam = new frmParam();
+                            geniusParam.nSection = 1;
                             geniusParam.device = Device;
                             geniusParam.indexStart[0] = 84;
                             geniusParam.indexStop[0] = 99;
+                            geniusParam.ShowDialog();
                         }
                         else
                         {
