@@ -195,7 +195,8 @@ namespace Configuratore
         {
             if (MessageBox.Show(Configuratore.Properties.Resources.Eliminare0.Trim() + "?", "LogicLab Project", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.OK)
             {
-                closeLogicLab();
+                if (!closeLogicLab())
+                { return; }
                 CManager.singleFileDeleteOnDB(ref Program.m_clsDBManager, this.Device.nID, CManager.FileId.LOGICLAB);
                 this.Device.Files[11] = "";
                 updateStateLogicLabIcon(true);
@@ -228,8 +229,8 @@ namespace Configuratore
                 if (folderBrowserDialog.ShowDialog() != DialogResult.OK)
                 { return; }
                 // The nested if means the overwrite question only appears when the target path
-                // already exists as a file; Cancel aborts.
-                if (File.Exists(folderBrowserDialog.SelectedPath + "//" + CUtilityDesktop.getEndPathLogicLab(this.Device))) if (MessageBox.Show("Sovrascrivere la cartella " + folderBrowserDialog.SelectedPath + "//" + CUtilityDesktop.getEndPathLogicLab(this.Device) + " ?", Configuratore.Properties.Resources.Conferma, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
+                // already exists as a folder; Cancel aborts.
+                if (Directory.Exists(folderBrowserDialog.SelectedPath + "//" + CUtilityDesktop.getEndPathLogicLab(this.Device))) if (MessageBox.Show("Sovrascrivere la cartella " + folderBrowserDialog.SelectedPath + "//" + CUtilityDesktop.getEndPathLogicLab(this.Device) + " ?", Configuratore.Properties.Resources.Conferma, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
                     { return; }
                 CUtilityDesktop.ZipHexToFolderLogicLab(folderBrowserDialog.SelectedPath + "//" + CUtilityDesktop.getEndPathLogicLab(this.Device), this.Device.Files[11], CUtilityDesktop.getRootLogicLab(), this.Device.tag);
             }
