@@ -70,14 +70,16 @@ namespace Configuratore
         {
             try
             {
-                frmMiniListAttachments frm = new frmMiniListAttachments();
-                frm.Device = this.Device;
-                frm.Text = Resources.Gestisci_allegati +" -->" + Device.tag;
-                // The dialog starts from the current flag. The OR afterwards lets it set the flag
-                // but never clear it.
-                frm.requireSave = this.requireSave;
-                frm.ShowDialog();
-                this.requireSave |= frm.requireSave;
+                using (frmMiniListAttachments frm = new frmMiniListAttachments())
+                {
+                    frm.Device = this.Device;
+                    frm.Text = Resources.Gestisci_allegati +" -->" + Device.tag;
+                    // The dialog starts from the current flag. The OR afterwards lets it set the flag
+                    // but never clear it.
+                    frm.requireSave = this.requireSave;
+                    frm.ShowDialog();
+                    this.requireSave |= frm.requireSave;
+                }
             }
             catch (Exception ex)
             {
