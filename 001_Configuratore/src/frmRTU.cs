@@ -351,7 +351,7 @@ namespace Configuratore
                                 nTag = 0;
                                 rep++;
                             }
-                            if (this.Controls.Find(configDO + Convert.ToString(nTag), true).Length >= 0)
+                            if (this.Controls.Find(configDO + Convert.ToString(nTag), true).Length > 0)
                             {
                                 // Only a terminal that the mapper reports as enabled for this
                                 // device type, signal kind and direction ends the walk.
