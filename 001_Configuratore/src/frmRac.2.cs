@@ -85,7 +85,7 @@ namespace Configuratore
                     // display order, so the stored numbering matches the list as shown.
                     strSql = " INSERT INTO IMPOSTAZIONI (NOME,SEPARATORE) VALUES ('rac_lstIpPoll" + intIdx + "','" + (itm.Text ?? string.Empty).Replace("'", "''") + "')";
                     Program.m_clsDBManager.ExecuteNonQuery(strSql);
-                    Program.rac.bExcludePrsent = true;
+                    Program.rac.bExcludePrsent = chkNotPresent.Checked;
                     Program.rac.lstIpPoll.Add(itm.Text);
                     intIdx++;
                 }
@@ -106,7 +106,7 @@ namespace Configuratore
                 {
                     strSql = " INSERT INTO IMPOSTAZIONI (NOME,SEPARATORE) VALUES ('rac_lstIpExc" + intIdx + "','" + (itm.Text ?? string.Empty).Replace("'", "''") + "')";
                     Program.m_clsDBManager.ExecuteNonQuery(strSql);
-                    Program.rac.bExcludePrsent = true;
+                    Program.rac.bExcludePrsent = chkNotPresent.Checked;
                     Program.rac.lstIpExc.Add(itm.Text);
                     intIdx++;
                 }
