@@ -224,8 +224,14 @@ namespace Configuratore
             tipoRete = CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7TCP_SIMPLE;
             NI50 = true;
             pnModbusAddr = (int)SimulateVal.Val(txt_NL_rack.Text) % 256 * 256 + (int)SimulateVal.Val(txt_NL_slot.Text) % 256;
-            ipPLC = txt_NL_ip.Text;
-            port = (int)SimulateVal.Val(txt_NL_port.Text);
+            ipPLC = txt_NL_ip.Text.Trim();
+            port = (int)SimulateVal.Val(txt_NL_port.Text) % 65536;
+            // verifica parametri IP
+            if (!CUtility.IsIP(ipPLC))
+            {
+                MessageBox.Show(Configuratore.Properties.Resources.Errore + " PLC " + Configuratore.Properties.Resources.Indirizzo_IP, Configuratore.Properties.Resources.Errore_bloccante, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             Close();
         }
 
@@ -282,6 +288,8 @@ namespace Configuratore
                     AcceptButton = bt_NL;
                     txt_NL_rack.Text = ((int)(pnModbusAddr / 256 % 256)).ToString();
                     txt_NL_slot.Text = ((int)(pnModbusAddr % 256)).ToString();
+                    txt_NL_ip.Text = ipPLC;
+                    txt_NL_port.Text = port.ToString();
                 }
                 else if (tipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7TCP_SIMPLE)
                 {
