@@ -591,9 +591,9 @@ namespace Configuratore
                         }
                         else
                         {
-                            // Row 2's text is tested with IsIP as typed, before any resolution.
+                            // Row 2's text is resolved through getIpFromDns before IsIP, as in row 1.
                             // gsIpConnection stores the resolved value.
-                            if (CUtility.IsIP(txtEth2.Text))
+                            if (CUtility.IsIP(CUtility.getIpFromDns(txtEth2.Text)))
                             {
                                 m_bOpen = cModbus.tcpConnect(CUtility.getIpFromDns(txtEth2.Text), (int)SimulateVal.Val(txtPort2.Text));
                                 if (m_bOpen)
@@ -783,6 +783,7 @@ namespace Configuratore
                 {
                     txtPortssh2.Text = "22";
                 }
+                portNum = (int)SimulateVal.Val(rdBEth1.Checked ? txtPortssh1.Text : txtPortssh2.Text);
                 // The warning text depends on whether a VPN file exists for the unit's nID. Cancel
                 // unticks the VPN option and stops the send.
                 if (chkVpn.Checked)
