@@ -79,7 +79,7 @@ namespace Configuratore
         private byte[] certPem = null;
         /// <summary>
         /// Ids of runs that have not been aborted. Each task adds its own id and btnAbort_Click
-        /// removes the oldest one. A task whose id is gone does not start its worker and shows no
+        /// removes all of them. A task whose id is gone does not start its worker and shows no
         /// failure message, and Open leaves gsIpConnection unchanged for it.
         /// </summary>
         private List<Guid> procStarted = new List<Guid>();
@@ -1143,7 +1143,8 @@ namespace Configuratore
         /// <summary>
         /// Scans for Bluetooth devices into lvBtDevices. Any existing layer is given the device's
         /// BLE layer type, closed and dropped, so a new CModbusLayer is always built here; its
-        /// constructor receives BLUETOOTHLE for BLE devices and classic BLUETOOTH for all others.
+        /// constructor receives BLUETOOTHLE for BLE devices, BLUETOOTHLEv2 for BLE v2 devices and
+        /// classic BLUETOOTH for all others.
         /// btDiscover then runs with 20 as its argument. A failure to open reports the driver error
         /// number, and error 0 is shown as no devices found.
         /// </summary>
@@ -1165,7 +1166,8 @@ namespace Configuratore
             }
             if (this.cModbus == null)
                 this.cModbus = new CModbusLayer(this.lvBtDevices, this.txtBtStatus, 5000
-                    , gcCurrentUnit.isBlueTooth_BLE() ? CommLayerSimple.Layertype.BLUETOOTHLE : CommLayerSimple.Layertype.BLUETOOTH);
+                    , gcCurrentUnit.isBlueTooth_BLE() ? CommLayerSimple.Layertype.BLUETOOTHLE
+                    : (gcCurrentUnit.isBlueTooth_BLEv2() ? CommLayerSimple.Layertype.BLUETOOTHLEv2 : CommLayerSimple.Layertype.BLUETOOTH));
             else
             {
                 if (gcCurrentUnit.isBlueTooth_BLE())
@@ -1417,6 +1419,7 @@ namespace Configuratore
             {
                 // Blank or zero ports become 502 for Modbus and 22 for SSH.
                 checkTcpPort();
+                portSSH = rdBEth1.Checked ? (int)SimulateVal.Val(txtPortssh1.Text) : (int)SimulateVal.Val(txtPortssh2.Text);
                 // With VPN checked, one of two warnings appears, depending on whether a VPN file
                 // is stored for the unit. Cancelling clears chkVpn on the UI thread and ends the
                 // run.
@@ -2018,8 +2021,8 @@ namespace Configuratore
         /// Aborts the current run. It asks the worker to cancel and pumps messages while waiting up
         /// to ten seconds; after that the reference is dropped and the wait ends. Both layers are
         /// then closed, the link is marked closed, the blink timer is stopped and the idle state is
-        /// restored. The oldest run id is removed from procStarted, so a task still connecting
-        /// under that id will not start its worker.
+        /// restored. Every run id is removed from procStarted, so a task still connecting will not
+        /// start its worker.
         /// </summary>
         private void btnAbort_Click(object sender, EventArgs e)
         {
@@ -2059,7 +2062,7 @@ namespace Configuratore
             Cursor.Current = Cursors.Default;
             enable_button_stop();
             if (procStarted.Count > 0)
-                procStarted.RemoveAt(0);
+                procStarted.Clear();
         }
 
         private void btnOK_Click(object sender, EventArgs e)
