@@ -208,8 +208,8 @@ namespace Configuratore
                 chbEth2GW.Checked = Device.pbEth2DGW;
                 txtEth2GW.Text = Device.psEth2DGW;
                 chbEth2DHCPserver.Checked = Device.pbDhcpServerEth2;
-                txtEth2RangeDa.Text = Device.pnRangeHDhcpEth2.ToString();
-                txtEth2RangeA.Text = Device.pnRangeLDhcpEth2.ToString();
+                txtEth2RangeDa.Text = Device.pnRangeLDhcpEth2.ToString();
+                txtEth2RangeA.Text = Device.pnRangeHDhcpEth2.ToString();
 
                 // Keep Alive
 
