@@ -157,8 +157,8 @@ namespace Configuratore
                     Device.pbEth2DGW = chbEth2GW.Checked;
                     Device.psEth2DGW = txtEth2GW.Text;
                     Device.pbDhcpServerEth2 = chbEth2DHCPserver.Checked;
-                    Device.pnRangeHDhcpEth2 = Convert.ToInt32(Val(txtEth2RangeDa.Text));
-                    Device.pnRangeLDhcpEth2 = Convert.ToInt32(Val(txtEth2RangeA.Text));
+                    Device.pnRangeLDhcpEth2 = Convert.ToInt32(Val(txtEth2RangeDa.Text));
+                    Device.pnRangeHDhcpEth2 = Convert.ToInt32(Val(txtEth2RangeA.Text));
 
                     Device.pbAlive = chbKeepAliveAbilita.Checked;
                     Device.pbAlivedDns = chbKeepAliveVerificaDNS.Checked;
@@ -295,7 +295,7 @@ namespace Configuratore
 
         private void chbDHCP_Subnet_CheckedChanged(object sender, EventArgs e)
         {
-            this.txtDHCP_Subnet.Enabled = this.chbDHCP_Subnet.Checked;
+            this.txtDHCP_Subnet.Enabled = this.chbDHCP_Subnet.Checked && this.chbDHCP_Subnet.Enabled;
         }
 
         private void chbDHCP_GW_CheckedChanged(object sender, EventArgs e)
