@@ -28,6 +28,7 @@ namespace Configuratore
         /// it only after a successful save, so the Close it then issues does not ask a second time.
         /// </summary>
         public bool closeit;
+        private bool loadFailed;
 
 //---------------------------------------------------------------------------------------------
 
@@ -195,13 +196,9 @@ private void StarBox_Load(object sender, System.EventArgs e)
         chbEth2GW.Checked=Device.pbEth2DGW;
         txtEth2GW.Text=Device.psEth2DGW;
 
-        // For Eth2 the "Da" box holds pnRangeHDhcpEth2 and the "A" box holds pnRangeLDhcpEth2, the
-        // reverse of Eth0, Eth1 and Wi-Fi. CloseBis applies the same crossing, so a pair such as
-        // H=200, L=100 appears as 200 and 100 and is saved back unchanged.
         chbEth2DHCPserver.Checked=Device.pbDhcpServerEth2;
-        //invertito
-        txtEth2RangeDa.Text=Device.pnRangeHDhcpEth2.ToString();
-        txtEth2RangeA.Text=Device.pnRangeLDhcpEth2.ToString();
+        txtEth2RangeDa.Text=Device.pnRangeLDhcpEth2.ToString();
+        txtEth2RangeA.Text=Device.pnRangeHDhcpEth2.ToString();
 		
         chbKeepAliveAbilita.Checked=Device.pbAlive;
         chbKeepAliveVerificaDNS.Checked=Device.pbAlivedDns;
@@ -333,6 +330,8 @@ private void StarBox_Load(object sender, System.EventArgs e)
      }
      catch (Exception eeee)
      {
+        loadFailed=true;
+        MessageBox.Show(Resources.Errore_generico, Resources.Errore);
         Logger.Log(MethodBase.GetCurrentMethod(), eeee);
      }
   }
@@ -349,7 +348,7 @@ private void chbFrwuser_CheckedChanged(object sender, System.EventArgs e)
      {
         // Returns true to let the form close and false to keep it open. With no Device there is
         // nothing to save, so closing is always allowed.
-        if(Device==null)return true;
+        if(Device==null || loadFailed)return true;
 
 
         // None means the caller has not decided, so the user is asked; btOKSub_Click passes Yes to
@@ -487,10 +486,8 @@ private void chbFrwuser_CheckedChanged(object sender, System.EventArgs e)
               Device.psEth2DGW=txtEth2GW.Text;
 
               Device.pbDhcpServerEth2=chbEth2DHCPserver.Checked;
-              // Eth2 keeps the crossed mapping used at load: the "Da" box goes to the H field and
-              // the "A" box to the L field.
-              Device.pnRangeHDhcpEth2=Convert.ToInt32(SimulateVal.Val(txtEth2RangeDa.Text));
-              Device.pnRangeLDhcpEth2=Convert.ToInt32(SimulateVal.Val(txtEth2RangeA.Text));
+              Device.pnRangeLDhcpEth2=Convert.ToInt32(SimulateVal.Val(txtEth2RangeDa.Text));
+              Device.pnRangeHDhcpEth2=Convert.ToInt32(SimulateVal.Val(txtEth2RangeA.Text));
 
 
               Device.pbAlive=chbKeepAliveAbilita.Checked;
@@ -590,9 +587,9 @@ private void chbFrwuser_CheckedChanged(object sender, System.EventArgs e)
 // fatto che il checkbox relativo sia Checked
 private void chbDHCP_Subnet_CheckedChanged(object sender, System.EventArgs e)
 {
-   // Unlike the gateway and DNS handlers, this one ignores chbDHCP_Subnet.Enabled. The subnet text
-   // therefore stays editable while the DHCP client is active, as long as its box is checked.
-   txtDHCP_Subnet.Enabled=chbDHCP_Subnet.Checked;
+   // Like the gateway and DNS handlers, this one also requires chbDHCP_Subnet.Enabled, so the
+   // subnet text is locked while the DHCP client is active.
+   txtDHCP_Subnet.Enabled=chbDHCP_Subnet.Checked && chbDHCP_Subnet.Enabled;
 }
 
 //---------------------------------------------------------------------------------------------
