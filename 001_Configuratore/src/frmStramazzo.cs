@@ -91,7 +91,7 @@ namespace Configuratore
 
         public double S4_Thompson(double alfaAngolo, double mmstramazzo)
         {
-            return 4.48 * Math.Pow(10.0, -5.0) * Math.Tan(alfaAngolo * Math.PI / 180.0) * Math.Pow(mmstramazzo, 2.5);
+            return 4.48 * Math.Pow(10.0, -5.0) * Math.Tan(alfaAngolo * Math.PI / 360.0) * Math.Pow(mmstramazzo, 2.5);
         }
 
         private void cmbTipo_SelectedIndexChanged(object sender, EventArgs e)
@@ -141,7 +141,7 @@ namespace Configuratore
             double nuovodeltaTraVariazioni;
             double nuovopar1;
             string nuovaTabella;
-            doCalc(out nuovoMmAltezzaStramazzo, out nuovomilliPrimo, out nuovonumeroValori, out nuovodeltaTraVariazioni, out nuovopar1, out nuovaTabella,false,ultimi_appunti_tabella);
+            doCalc(out nuovoMmAltezzaStramazzo, out nuovomilliPrimo, out nuovonumeroValori, out nuovodeltaTraVariazioni, out nuovopar1, out nuovaTabella,false,ultimi_appunti_tabella ?? tabella);
 
         }
 
@@ -154,7 +154,8 @@ namespace Configuratore
                 {
                     sb.AppendLine(item.Text + "\t" + item.SubItems[1].Text + "\t" + item.SubItems[2].Text);
                 }
-                Clipboard.SetText(sb.ToString());
+                if (sb.Length > 0)
+                    Clipboard.SetText(sb.ToString());
             }
             else
             if (e.Control && e.KeyCode == Keys.V)
@@ -182,7 +183,7 @@ namespace Configuratore
 
         private void btWzSave_Click(object sender, EventArgs e)
         {
-            doCalc(out mmAltezzaStramazzo, out mmPrimovalorestramazzo, out numeroValori, out deltaTraVariazioni, out par1, out tabella, false, ultimi_appunti_tabella);
+            doCalc(out mmAltezzaStramazzo, out mmPrimovalorestramazzo, out numeroValori, out deltaTraVariazioni, out par1, out tabella, false, ultimi_appunti_tabella ?? tabella);
             morsettoScolmo = cmbMorsettoScolmo.SelectedIndex;
             tipoFormula = cmbTipo.SelectedIndex;
             this.DialogResult = DialogResult.OK;
