@@ -33,6 +33,7 @@ namespace Configuratore
         // Hiding and emptying the panel first means a click that produces no buttons leaves no
         // stale menu from the previous click.
         panel1.Visible = false;
+        foreach (Control c in panel1.Controls.Cast<Control>().ToArray()) c.Dispose();
         panel1.Controls.Clear();
         if (importMode)
           {
@@ -125,6 +126,7 @@ namespace Configuratore
                       // A new ToolTip component is created for each button.
                       ToolTip tool = new ToolTip();
                       tool.SetToolTip(btn, Properties.Resources.Protocollo_device);
+                      btn.Disposed += (s, a) => tool.Dispose();
                       }
                 // A second pass lists the implemented communication task types, but only for ETH
                 // or COM ports. Their buttons use image 3, which keeps them apart from the
@@ -142,6 +144,7 @@ namespace Configuratore
                       btn.Tag = i;
                       ToolTip tool = new ToolTip();
                       tool.SetToolTip(btn, Properties.Resources.Protocollo_centro);
+                      btn.Disposed += (s, a) => tool.Dispose();
                       panel1.Controls.Add(btn);
                       btn.ImageList = treeView1.ImageList;
                       btn.ImageIndex = 3;
@@ -288,6 +291,7 @@ namespace Configuratore
                   btn.Top = btnH * (panel1.Controls.Count - 1);
                   ToolTip t = new ToolTip();
                   t.SetToolTip(btn, Properties.Resources.Tasto_destro_guida);
+                  btn.Disposed += (s, a) => t.Dispose();
 
 
                   btn = new Button();
