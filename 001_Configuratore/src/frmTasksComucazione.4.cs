@@ -203,8 +203,7 @@ namespace Configuratore
             if (string.IsNullOrWhiteSpace(fileNamewithPath))
             {
                 // The default name is the device tag, "_", the network type and a timestamp down
-                // to the second. If the dialog is cancelled, this name is kept and the write below
-                // still runs with it.
+                // to the second. If the dialog is cancelled, nothing is written.
                 filePathToOpen = curDev.tag + "_" + cRete.peTipoRete.ToString()  + DateTime  .Now.ToString("yyyyMMddHHmmss") + ".xls";
                 var saveFileDialog1 = new SaveFileDialog();
                 saveFileDialog1.FileName = filePathToOpen;
@@ -212,6 +211,7 @@ namespace Configuratore
                 saveFileDialog1.DefaultExt = ".xls";
                 saveFileDialog1.Filter = "File excel |*.xls";
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK) filePathToOpen = saveFileDialog1.FileName;
+                else return;
             }
             else
             {
@@ -374,7 +374,7 @@ namespace Configuratore
                                     // null on this path and is reused as a local.
                                     cTra = new CExtDevice.CTramaExt();
                                     // Six or more parts means the full exported header layout: [3]
-                                    // time frequency, [4] timeout, [5] function, [6] frame type,
+                                    // time frequency, [4] timeout, [5] function, [6] optional frame type,
                                     // [7] optional iddbread.
                                     if (headerStr.Length >= 6)
                                     {
@@ -383,7 +383,8 @@ namespace Configuratore
                                         // that converts to a different string is ignored.
                                         if (((int) SimulateVal.Val(headerStr[5])).ToString() == headerStr[5])
                                             cTra.peFunzione = (int) SimulateVal.Val(headerStr[5]);
-                                        cTra.peTipoTrama = (long) SimulateVal.Val(headerStr[6]);
+                                        if (headerStr.Length > 6)
+                                            cTra.peTipoTrama = (long) SimulateVal.Val(headerStr[6]);
                                         cTra.plTimeFreq = (long) SimulateVal.Val(headerStr[3]);
                                         cTra.plTimeout = (int) SimulateVal.Val(headerStr[4]);
                                         if (headerStr.Length > 7)
@@ -578,15 +579,15 @@ namespace Configuratore
                         else
                         {
                             // For an existing tag, each non-null cell is written again onto the
-                            // existing variable or its ED parameters. Cells whose text is "STAG"
-                            // are skipped, and frame-entry fields are not touched here because
+                            // existing variable or its ED parameters. The sTag column is
+                            // skipped, and frame-entry fields are not touched here because
                             // varExt already holds them.
                             i = 0;
                             foreach (var item in row.ItemArray)
                             {
                                 if (item != null)
                                 {
-                                    if (item.ToString().ToUpper() != "STAG")
+                                    if (tags[i].ToUpper() != "STAG")
                                     {
                                         var value = SetMemberValue(varout, tags[i], item);
                                         if (value == null)
@@ -750,7 +751,8 @@ namespace Configuratore
                     {
                         var Itemtra = (CTramaExt)treeView1.SelectedNode.Tag;
                         
-                        var frm = new frmVars();
+                        using (var frm = new frmVars())
+                        {
                         frm.addED = true;
                         frm.dev = this.curDev;
                         // The dialog gets a copy of the list that holds only ED variables: the
@@ -850,15 +852,19 @@ namespace Configuratore
                             // When no ED variables exist, an editor for a new ED variable is
                             // opened. Its vVar tag is then added to the frame with offsets 0 and
                             // 0.
-                            var tmpfrm = new frmEditVar();
+                            using (var tmpfrm = new frmEditVar())
+                            {
                             tmpfrm.bED = true;
                             tmpfrm.changetype = true;
                             tmpfrm.device = curDev;
-                            tmpfrm.Show();
+                            tmpfrm.ShowDialog();
 
-                            Itemtra.addVar(new CExtDevice.varExt(curDev.arrVar ,tmpfrm.vVar.sTag, curDev, 0, 0));
+                            if (tmpfrm.vVar != null)
+                                Itemtra.addVar(new CExtDevice.varExt(curDev.arrVar ,tmpfrm.vVar.sTag, curDev, 0, 0));
+                            }
                             refresh(Itemtra, treeView1.SelectedNode);
                         }
+                    }
                     }
                 }
             }
