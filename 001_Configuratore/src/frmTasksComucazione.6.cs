@@ -760,6 +760,7 @@ namespace Configuratore
                 {
                     this.showAllsubVars();
                 }
+                edv.Dispose();
             }
         }
 
