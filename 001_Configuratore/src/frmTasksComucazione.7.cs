@@ -164,6 +164,7 @@ namespace Configuratore
         /// </summary>
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
         {
+            bool listsInUpdate = false;
             try
             {
                 // Stays hidden unless a branch below puts a parameter set into pnlctrl; the root
@@ -185,6 +186,7 @@ namespace Configuratore
                 listView1.BeginUpdate();
                 listView2.BeginUpdate();
                 listView3.BeginUpdate();
+                listsInUpdate = true;
 
                 // Every branch below only appends rows, so all three lists must start empty.
                 listView1.Items.Clear();
@@ -305,6 +307,7 @@ namespace Configuratore
                 listView1.EndUpdate();
                 listView2.EndUpdate();
                 listView3.EndUpdate();
+                listsInUpdate = false;
 
                 listView1.Visible = true;
                 listView2.Visible = true;
@@ -312,6 +315,15 @@ namespace Configuratore
             }
             catch (Exception xe)
             {
+                if (listsInUpdate)
+                {
+                    listView1.EndUpdate();
+                    listView2.EndUpdate();
+                    listView3.EndUpdate();
+                    listView1.Visible = true;
+                    listView2.Visible = true;
+                    listView3.Visible = true;
+                }
                 Logger.Log(MethodInfo.GetCurrentMethod(), xe);
             }
         }
@@ -645,6 +657,7 @@ namespace Configuratore
             {
                 // Old buttons are removed first, so each menu holds only the current node's
                 // actions.
+                while (this.panel1.Controls.Count > 0) this.panel1.Controls[0].Dispose();
                 this.panel1.Controls.Clear();
                 if (e.Button == System.Windows.Forms.MouseButtons.Right)
                 {
@@ -698,6 +711,7 @@ namespace Configuratore
                                         new_btn.Top = btnH * (this.panel1.Controls.Count - 1);
                                         ToolTip tt = new ToolTip();
                                         tt.SetToolTip(new_btn, Resources.Protocollo_device);
+                                        new_btn.Disposed += (s, a) => tt.Dispose();
                                     }
                                 }
                             }
@@ -717,6 +731,7 @@ namespace Configuratore
                                         new_btn.Tag = i;
                                         ToolTip tt = new ToolTip();
                                         tt.SetToolTip(new_btn, Resources.Protocollo_centro);
+                                        new_btn.Disposed += (s, a) => tt.Dispose();
                                         this.panel1.Controls.Add(new_btn);
                                         new_btn.ImageList = this.treeView1.ImageList;
                                         new_btn.ImageIndex = 3;
@@ -945,6 +960,7 @@ namespace Configuratore
                 {
                     if (this.treeView1.SelectedNode != null)
                     {
+                        DialogResult answer = DialogResult.Cancel;
                         switch (getNodeType(treeView1.SelectedNode.Name))
                         {
                             case nodeType.COM:
@@ -988,7 +1004,7 @@ namespace Configuratore
                                 }
                                 break;
                             case nodeType.COMRETE:
-                                if (MessageBox.Show(Resources.Eliminare0 + treeView1.SelectedNode.Text + "?", Resources.Conferma_eliminazione, MessageBoxButtons.OKCancel) == DialogResult.OK)
+                                if ((answer = MessageBox.Show(Resources.Eliminare0 + treeView1.SelectedNode.Text + "?", Resources.Conferma_eliminazione, MessageBoxButtons.OKCancel)) == DialogResult.OK)
                                 {
                                     if (this.treeView1.SelectedNode.Tag != null)
                                     {
@@ -999,7 +1015,7 @@ namespace Configuratore
                                 }
                                 break;
                             case nodeType.COMTASK:
-                                if (MessageBox.Show(Resources.Eliminare0 + treeView1.SelectedNode.Text + "?", Resources.Conferma_eliminazione, MessageBoxButtons.OKCancel) == DialogResult.OK) { 
+                                if ((answer = MessageBox.Show(Resources.Eliminare0 + treeView1.SelectedNode.Text + "?", Resources.Conferma_eliminazione, MessageBoxButtons.OKCancel)) == DialogResult.OK) { 
                                     if (this.treeView1.SelectedNode.Tag != null && this.treeView1.SelectedNode.Parent.Tag != null)
                                     {
                                         ((CComunicazione)this.treeView1.SelectedNode.Parent.Tag).mvarpcProtAppl.Remove((CComunicazione.CProtocolloApplicativo)this.treeView1.SelectedNode.Tag);
@@ -1007,7 +1023,7 @@ namespace Configuratore
                                 }
                                 break;
                             case nodeType.EXTRETE:
-                                if (MessageBox.Show(Resources.Eliminare0 + treeView1.SelectedNode.Text + "?", Resources.Conferma_eliminazione, MessageBoxButtons.OKCancel) == DialogResult.OK)
+                                if ((answer = MessageBox.Show(Resources.Eliminare0 + treeView1.SelectedNode.Text + "?", Resources.Conferma_eliminazione, MessageBoxButtons.OKCancel)) == DialogResult.OK)
                                 {
                                     if (this.treeView1.SelectedNode.Tag != null)
                                     {
@@ -1016,7 +1032,7 @@ namespace Configuratore
                                 }
                                 break;
                             case nodeType.EXTDEV:
-                                if (MessageBox.Show(Resources.Eliminare0 + treeView1.SelectedNode.Text + "?", Resources.Conferma_eliminazione, MessageBoxButtons.OKCancel) == DialogResult.OK)
+                                if ((answer = MessageBox.Show(Resources.Eliminare0 + treeView1.SelectedNode.Text + "?", Resources.Conferma_eliminazione, MessageBoxButtons.OKCancel)) == DialogResult.OK)
                                 {
                                     if (this.treeView1.SelectedNode.Tag != null && this.treeView1.SelectedNode.Parent.Tag != null)
                                     {
@@ -1025,7 +1041,7 @@ namespace Configuratore
                                 }
                                 break;
                             case nodeType.EXTTRA:
-                                if (MessageBox.Show(Resources.Eliminare0 + treeView1.SelectedNode.Text + "?", Resources.Conferma_eliminazione, MessageBoxButtons.OKCancel) == DialogResult.OK)
+                                if ((answer = MessageBox.Show(Resources.Eliminare0 + treeView1.SelectedNode.Text + "?", Resources.Conferma_eliminazione, MessageBoxButtons.OKCancel)) == DialogResult.OK)
                                 {
                                     if (this.treeView1.SelectedNode.Tag != null && this.treeView1.SelectedNode.Parent.Tag != null)
                                     {
@@ -1034,7 +1050,7 @@ namespace Configuratore
                                 }
                                 break;
                             case nodeType.EXTVAR:
-                                if (MessageBox.Show(Resources.Eliminare0 + treeView1.SelectedNode.Text + "?", Resources.Conferma_eliminazione, MessageBoxButtons.OKCancel) == DialogResult.OK)
+                                if ((answer = MessageBox.Show(Resources.Eliminare0 + treeView1.SelectedNode.Text + "?", Resources.Conferma_eliminazione, MessageBoxButtons.OKCancel)) == DialogResult.OK)
                                 {
                                     // nTemp receives the number of frames, across all networks,
                                     // that still use the variable name.
@@ -1070,7 +1086,7 @@ namespace Configuratore
                         {
                             this.refresh();
                         }
-                        else
+                        else if (answer == DialogResult.OK)
                         {
                             // The parent is kept before removal and then selected, which reloads
                             // the lists and panel for it. Sibling names keep their old indexes
@@ -1103,6 +1119,7 @@ namespace Configuratore
                 // The input box offers 0 as its default, and SimulateVal.Val turns the typed text
                 // into a number.
                 int comport = (int)SimulateVal.Val(Interaction.InputBox(Resources.Inserire_SOLO_il_numero_della_ + "\r\n", Resources.PORTA_SERIALE, "0", -1, -1));
+                if (comport <= 0) { this.panel1.Visible = false; return; }
                 foreach (CExtDevice.SerialPort s in this.serial)
                 {
                     if (comport == s.pnComPort) { MessageBox.Show(Resources.Porta_già_utilizzata); return; }
@@ -1287,9 +1304,13 @@ namespace Configuratore
                         f.bED = true;
                         f.changetype = true;
                         f.device = this.curDev;
-                        f.Show();
-                        parent.addVar(new CExtDevice.varExt(this.curDev.arrVar, f.vVar.sTag, 0, 0, false, CVariabile.EDSBVar.FV));
-                        this.refresh(parent, treeView1.SelectedNode);
+                        f.ShowDialog();
+                        if (f.vVar != null)
+                        {
+                            parent.addVar(new CExtDevice.varExt(this.curDev.arrVar, f.vVar.sTag, 0, 0, false, CVariabile.EDSBVar.FV));
+                            this.refresh(parent, treeView1.SelectedNode);
+                        }
+                        f.Dispose();
                     } else if (ret == DialogResult.No) {
                         Configuratore.frmVars f = new Configuratore.frmVars();
                         // Only ED variables can be picked: a clone of arrVar is filtered by logic
@@ -1345,6 +1366,7 @@ namespace Configuratore
                             // Shown when the device has no ED variables to pick from.
                             MessageBox.Show(Resources.Non_ci_sono_variabili_ulterior, Resources.Inserimento_variabile, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
+                        f.Dispose();
                     }
                 }
             }
@@ -2077,6 +2099,7 @@ namespace Configuratore
                 {
                     this.showAllsubVars();
                 }
+                f.Dispose();
             }
         }
         /// <summary>
