@@ -213,6 +213,7 @@ namespace Configuratore
             {
                 return;
             }
+            bool listsInUpdate = false;
             try
             {
 
@@ -281,6 +282,7 @@ namespace Configuratore
                 listView1.BeginUpdate();
                 listView2.BeginUpdate();
                 listView3.BeginUpdate();
+                listsInUpdate = true;
                 listView1.Items.Clear();
                 listView2.Items.Clear();
                 listView3.Items.Clear();
@@ -446,6 +448,7 @@ namespace Configuratore
                     topIndexLV2 = 0;
                 }
                 listView3.EndUpdate();
+                listsInUpdate = false;
                 try
                 {
                     if (topIndexLV3 < listView3.Items.Count)
@@ -481,6 +484,15 @@ namespace Configuratore
             }
             catch (Exception ex)
             {
+                if (listsInUpdate)
+                {
+                    listView1.EndUpdate();
+                    listView2.EndUpdate();
+                    listView3.EndUpdate();
+                    listView1.Visible = true;
+                    listView2.Visible = true;
+                    listView3.Visible = true;
+                }
                 Logger.Log(System.Reflection.MethodInfo.GetCurrentMethod(), ex);
             }
             // Sits outside the try, so the wait cursor is also cleared after a logged exception.
