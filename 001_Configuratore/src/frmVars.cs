@@ -102,6 +102,11 @@ namespace Configuratore
 
         private void reload()
         {
+            if (!String.IsNullOrEmpty(textBox1.Text))
+            {
+                try { Regex.Match(String.Empty, textBox1.Text, RegexOptions.IgnoreCase); }
+                catch (ArgumentException) { return; }
+            }
             // The view is hidden and frozen while rows are rebuilt; EndUpdate at the end must pair
             // with this call.
             this.listView1.BeginUpdate();
@@ -420,6 +425,7 @@ namespace Configuratore
             // The steps below run once the edit dialog closes, whether or not a variable was
             // added.
             f.ShowDialog();
+            f.Dispose();
             this.arrVar = this.dev.arrVar.clone();
             // Only ED-type variables are taken from a clone of the device list and placed in an
             // empty clone, so from here on the picker lists only those.
