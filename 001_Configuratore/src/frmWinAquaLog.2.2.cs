@@ -179,10 +179,11 @@ namespace Configuratore
 
 		private void button1_Click(object sender, EventArgs e)
 		{
-            if (cmbTB1.SelectedIndex >= 0 && txtNB1.Text.Trim().Length > 0)
+            byte nb1;
+            if (cmbTB1.SelectedIndex >= 0 && byte.TryParse(txtNB1.Text.Trim(), out nb1) && nb1 <= 0x0f)
             {
                 commandFull item = new commandFull(RtuCommand.SETBATT1);
-                item.val[0] = (byte)((((cmbTB1.SelectedIndex + 1) << 4) & 0xf0) + System.Convert.ToByte(txtNB1.Text.Trim()));
+                item.val[0] = (byte)((((cmbTB1.SelectedIndex + 1) << 4) & 0xf0) + nb1);
                 item.val[1] = 0;
                 item.val[2] = 0;
                 item.val[3] = 0;
@@ -196,10 +197,11 @@ namespace Configuratore
 
         private void button6_Click(object sender, EventArgs e)
 		{
-            if (cmbTB2.SelectedIndex >= 0 && txtNB2.Text.Trim().Length > 0)
+            byte nb2;
+            if (cmbTB2.SelectedIndex >= 0 && byte.TryParse(txtNB2.Text.Trim(), out nb2) && nb2 <= 0x0f)
             {
                 commandFull item = new commandFull(RtuCommand.SETBATT2);
-                item.val[0] = (byte)((((cmbTB2.SelectedIndex + 1) << 4) & 0xf0) + System.Convert.ToByte(txtNB2.Text.Trim()));
+                item.val[0] = (byte)((((cmbTB2.SelectedIndex + 1) << 4) & 0xf0) + nb2);
                 item.val[1] = 0;
                 item.val[2] = 0;
                 item.val[3] = 0;
