@@ -180,18 +180,18 @@ namespace Configuratore
         
         private void button1_Click(object sender, EventArgs e)
         {
-            // Both a battery type and a count are required; otherwise the command is not queued.
-            if (cmbTB1.SelectedIndex >= 0 && txtNB1.Text.Trim().Length > 0)
+            // Both a battery type and a count from 0 to 15 are required; otherwise the command is not queued.
+            byte nb1;
+            if (cmbTB1.SelectedIndex >= 0 && txtNB1.Text.Trim().Length > 0 && byte.TryParse(txtNB1.Text.Trim(), out nb1) && nb1 <= 15)
             {
                 VP_RT.commandFull cmd20 = new VP_RT.commandFull(VP_RT.RtuCommand.SETBATT1);
                 checked
                 {
                     // Because + binds tighter than <<, the type index plus one goes into the high
                     // four bits and the count is added into the low four. For example, index 1
-                    // with count 3 gives (2 << 4) + 3 = 35. In this checked block, a total above
-                    // 255 throws OverflowException, and Convert.ToByte throws on non-numeric or
-                    // out-of-range text.
-                    cmd20.val[0] = (byte)(((cmbTB1.SelectedIndex + 1 << 4) + Convert.ToByte(txtNB1.Text.Trim())));
+                    // with count 3 gives (2 << 4) + 3 = 35. The count has already been checked to
+                    // be a number from 0 to 15, so it stays within the low four bits.
+                    cmd20.val[0] = (byte)(((cmbTB1.SelectedIndex + 1 << 4) + nb1));
                     cmd20.val[1] = (byte)0;
                     cmd20.val[2] = (byte)0;
                     cmd20.val[3] = (byte)0;
@@ -222,7 +222,13 @@ namespace Configuratore
                     }
                     else
                     {
-                        cmd20.val[0] = (byte)(((cmbTB2.SelectedIndex + 1 << 4) + Convert.ToByte(txtNB2.Text.Trim())));
+                        byte nb2;
+                        if (!byte.TryParse(txtNB2.Text.Trim(), out nb2) || nb2 > 15)
+                        {
+                            MessageBox.Show(Configuratore.Properties.Resources.Compilare_i_campi_tipo_e_quant, Configuratore.Properties.Resources.Attenzione, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            return;
+                        }
+                        cmd20.val[0] = (byte)(((cmbTB2.SelectedIndex + 1 << 4) + nb2));
                     }
                     cmd20.val[1] = (byte)0;
                     cmd20.val[2] = (byte)0;
