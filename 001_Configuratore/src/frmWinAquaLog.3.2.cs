@@ -185,6 +185,8 @@ namespace Configuratore
 										{
 											System.Text.Encoding ar = System.Text.Encoding.UTF8;
 											SetText(valSCAN, "\"" + ar.GetString(b, 0, aa) + "\" = " + b[8].ToString());
+											valSCANbis.Invoke((MethodInvoker)delegate
+											{
 											bool newrow = false;
 											foreach (ListViewItem lvi in valSCANbis.Items)
 											{
@@ -200,6 +202,7 @@ namespace Configuratore
 												lvi.SubItems.Add(b[8].ToString());
 												valSCANbis.Items.Add(lvi);
 											}
+											});
 										}
 									}
 								}
@@ -660,7 +663,7 @@ namespace Configuratore
 											{
 												CommLayerFuncs.getEventString(psEvento, sEvento, Program.gblSet.nLanguage);
 											}
-											catch { }
+											catch { continue; }
 											shortEvents(sEvento.ToString());
 										}
 									}
@@ -1060,6 +1063,8 @@ namespace Configuratore
 								if (!Directory.Exists(buffer)) Directory.CreateDirectory(buffer);
 								buffer += "EvLog" + System.DateTime.Now.ToString("yyyy_MM_dd HH_mm_ss") + ".txt";
 								IntPtr psEvento = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(byte)) * EV_BYTES);
+								try
+								{
 								FileInfo fi = new FileInfo(buffer);
 								if (fi.Exists)
 								{
@@ -1074,7 +1079,11 @@ namespace Configuratore
 										File.AppendAllText(buffer, sEvento2.ToString() + "\r\n");
 									}
 								}
-								Marshal.FreeCoTaskMem(psEvento);
+								}
+								finally
+								{
+									Marshal.FreeCoTaskMem(psEvento);
+								}
 								if (MessageBox.Show(Configuratore.Properties.Resources.Lettura_Log_eventi_Aqualog_com +
 									buffer + "\r\n" + Configuratore.Properties.Resources.Visualizzazione + "?", Configuratore.Properties.Resources.RtuConsole, MessageBoxButtons.YesNo,
 									MessageBoxIcon.Information) == DialogResult.Yes)
@@ -1171,7 +1180,7 @@ namespace Configuratore
 				SetText(lblCommand, "");
 				if (m_bMonitor)
 				{
-					while ((DateTime.Now - dt).Seconds < 2)
+					while ((DateTime.Now - dt).TotalSeconds < 2)
 					{
 						System.Threading.Thread.Sleep(10);
 					}
