@@ -477,6 +477,8 @@ namespace Configuratore
                                                         // whose text equals the name. bToAdd is set once any
                                                         // row matches, so a name seen again refreshes its
                                                         // row instead of adding a second one.
+                                                        valSCANbis.Invoke((MethodInvoker)delegate
+                                                        {
                                                         foreach (ListViewItem lvi in valSCANbis.Items)
                                                         {
                                                             if (lvi.Text == enc.GetString(vLv, 0, j))
@@ -494,6 +496,7 @@ namespace Configuratore
                                                             lie.SubItems.Add(vLv[8].ToString());
                                                             valSCANbis.Items.Add(lie);
                                                         }
+                                                        });
                                                     }
                                                 }
                                             }
@@ -1149,12 +1152,12 @@ namespace Configuratore
 
                                                                     // getEventString formats the record for the current
                                                                     // language and device type. Any exception it throws
-                                                                    // is swallowed, and shortEvents is called anyway
-                                                                    // with whatever ev holds.
+                                                                    // is swallowed, and the record is then skipped.
                                                                     CommLayerFuncs.getEventString(my_vLv, out ev, Program.gblSet.nLanguage, gcCurrentUnit.nTipoDevice);
                                                                 }
                                                                 catch
                                                                 {
+                                                                    continue;
                                                                 }
                                                                 shortEvents(ev.ToString());
                                                             }
@@ -1389,8 +1392,6 @@ namespace Configuratore
                                                             SetText(valA5, "n.v.");
                                                         else
                                                         {
-                                                            float.TryParse(valA5.Text, out f);
-                                                            f++;
                                                             SetText(valA5, Convert.ToString(f));
                                                         }
                                                         break;
@@ -1653,7 +1654,7 @@ namespace Configuratore
                                             }
                                         }
                                     }
-                                    if (gcCurrentUnit.isColpoAriete())
+                                    if (gcCurrentUnit.isColpoAriete() && iErr == CommLayerSimple.CommQuality.SUCCESS)
                                     {
                                         // Discrete input 19000, bit 0, sets fastDiscoveryEnabled.
                                         // If the read fails, the previous value stays and drives
@@ -1671,13 +1672,13 @@ namespace Configuratore
                                         // one that switches to the state the unit is not in.
                                         if (fastDiscoveryEnabled)
                                         {
-                                            btnAttiva125hz.Enabled = false;
-                                            btnDisattiva125hz.Enabled = true;
+                                            SetEnable(btnAttiva125hz, false);
+                                            SetEnable(btnDisattiva125hz, true);
                                         }
                                         else
                                         {
-                                            btnAttiva125hz.Enabled = true;
-                                            btnDisattiva125hz.Enabled = false;
+                                            SetEnable(btnAttiva125hz, true);
+                                            SetEnable(btnDisattiva125hz, false);
                                         }
                                     }
                                     if (gcCurrentUnit.nTipoDevice == CManager.Device_Tipo.idCommerciale.PQEVO_THOR)
@@ -1999,6 +2000,8 @@ namespace Configuratore
                                 // of that name is deleted first, since every write below appends.
                                 finalFolder += "EvLog" + DateTime.Now.ToString("yyyy_MM_dd HH_mm_ss") + ".txt";
                                 IntPtr tmpStructPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(byte)) * (8));
+                                try
+                                {
                                 FileInfo finfo = new System.IO.FileInfo(finalFolder);
                                 if (finfo.Exists)
                                     File.Delete(finalFolder);
@@ -2018,7 +2021,11 @@ namespace Configuratore
                                     curString = ev.ToString();
                                     File.AppendAllText(finalFolder, curString + "\r\n");
                                 }
-                                Marshal.FreeCoTaskMem(tmpStructPtr);
+                                }
+                                finally
+                                {
+                                    Marshal.FreeCoTaskMem(tmpStructPtr);
+                                }
                                 // Offers to open the file in Explorer. The modal box holds this
                                 // thread, and with it the whole poll loop, until the operator
                                 // answers.
@@ -2160,10 +2167,10 @@ namespace Configuratore
                 SetText(lblCommand, "");
                 if (m_bMonitor)
                 {
-                    // Polls in 10 ms steps until the Seconds component of the time since tai
-                    // reaches 2. A cycle that spent 0.4 s on commands idles about 1.6 s, and one
-                    // that already took 2.3 s skips the wait.
-                    while ((DateTime.Now - tai).Seconds < 2)
+                    // Polls in 10 ms steps until the total time since tai reaches 2 s. A cycle
+                    // that spent 0.4 s on commands idles about 1.6 s, and one that already took
+                    // 2.3 s skips the wait.
+                    while ((DateTime.Now - tai).TotalSeconds < 2)
                         Thread.Sleep(10);
                 }
             }
