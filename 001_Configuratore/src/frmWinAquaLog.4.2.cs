@@ -177,9 +177,9 @@ namespace Configuratore
                  CManager.DatiStorici.InsertCommentiStorici(ListDatiStorVar, true);
                 ListDatiStorVar.Clear();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "RtuConsole", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         
@@ -352,6 +352,7 @@ namespace Configuratore
             if (toolTip1 != null)
             {
                 toolTip1.Hide(oDG1.Parent);
+                toolTip1.Dispose();
                 toolTip1 = null;
             }
         }
@@ -372,6 +373,7 @@ namespace Configuratore
             if (toolTip2 != null)
             {
                 toolTip2.Hide(oDG2.Parent);
+                toolTip2.Dispose();
                 toolTip2 = null;
             }
         }
@@ -391,6 +393,7 @@ namespace Configuratore
             if (toolTip3 != null)
             {
                 toolTip3.Hide(oDG3.Parent);
+                toolTip3.Dispose();
                 toolTip3 = null;
             }
         }
@@ -410,6 +413,7 @@ namespace Configuratore
             if (toolTip4 != null)
             {
                 toolTip4.Hide(oDG4.Parent);
+                toolTip4.Dispose();
                 toolTip4 = null;
             }
         }
@@ -429,6 +433,7 @@ namespace Configuratore
             if (toolTip5 != null)
             {
                 toolTip5.Hide(oDG5.Parent);
+                toolTip5.Dispose();
                 toolTip5 = null;
             }
         }
@@ -448,6 +453,7 @@ namespace Configuratore
             if (toolTip6 != null)
             {
                 toolTip6.Hide(oDG6.Parent);
+                toolTip6.Dispose();
                 toolTip6 = null;
             }
         }
@@ -455,7 +461,7 @@ namespace Configuratore
         // Button "Cfg cmd"
         private void button8_Click(object sender, EventArgs e)
         {
-            commandFull m_newCmd = new commandFull();
+            commandFull m_newCmd = new commandFull(RtuCommand.NONE);
 
             if (optCmd1.Checked)
             {
@@ -764,6 +770,8 @@ namespace Configuratore
                                     SW.Write(buffile);
                                 }
                                 // END: while (numsam > 0)
+                                if (ret != CommQuality.SUCCESS)
+                                    break;
                             }
                             // END: if (ret == CommQuality.SUCCESS)
                         }
