@@ -38,9 +38,9 @@ namespace Configuratore
                 CManager.DatiStorici.InsertCommentiStorici(ref Program.m_clsDBManager, ListDatiStorVar, true);
                 ListDatiStorVar.Clear();
             }
-            catch
+            catch (Exception ex)
             {
-                ;
+                MessageBox.Show(ex.Message, "RtuConsole", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
         /// <summary>
@@ -454,6 +454,7 @@ namespace Configuratore
             if (toolTip1 != null)
             {
                 toolTip1.Hide(oDG1.Parent);
+                toolTip1.Dispose();
                 toolTip1 = null;
             }
         }
@@ -471,6 +472,7 @@ namespace Configuratore
             if (toolTip2 != null)
             {
                 toolTip2.Hide(oDG2.Parent);
+                toolTip2.Dispose();
                 toolTip2 = null;
             }
         }
@@ -488,6 +490,7 @@ namespace Configuratore
             if (toolTip3 != null)
             {
                 toolTip3.Hide(oDG3.Parent);
+                toolTip3.Dispose();
                 toolTip3 = null;
             }
         }
@@ -505,6 +508,7 @@ namespace Configuratore
             if (toolTip4 != null)
             {
                 toolTip4.Hide(oDG4.Parent);
+                toolTip4.Dispose();
                 toolTip4 = null;
             }
         }
@@ -522,6 +526,7 @@ namespace Configuratore
             if (toolTip5 != null)
             {
                 toolTip5.Hide(oDG5.Parent);
+                toolTip5.Dispose();
                 toolTip5 = null;
             }
         }
@@ -539,6 +544,7 @@ namespace Configuratore
             if (toolTip6 != null)
             {
                 toolTip6.Hide(oDG6.Parent);
+                toolTip6.Dispose();
                 toolTip6 = null;
             }
         }
@@ -1148,6 +1154,8 @@ namespace Configuratore
 
                                     wr.Write(data);
                                 }
+                                if (quality != CommLayerSimple.CommQuality.SUCCESS)
+                                    break;
                             }
                         }
                     }
