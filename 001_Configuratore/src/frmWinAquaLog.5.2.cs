@@ -179,6 +179,8 @@ namespace Configuratore
                             nomefile += "_0";
                         StreamWriter sw = new StreamWriter(nomefile + ".csv");
                         StringBuilder sb = new StringBuilder();
+                        try
+                        {
                         while (Numal > 0)
                         {
                             int writePunt, blockcount;
@@ -206,12 +208,12 @@ namespace Configuratore
                             int i = blockcount;
                             while (i-- > 0)
                             {
-                                long t = (BitConverter.ToInt64(arData, 0x06 + 2 * 10 * i));
+                                long t = (BitConverter.ToInt32(arData, 0x06 + 2 * 10 * i));
                                 if (t > 0)
                                 {
                                     DateTime d = new DateTime(1970, 1, 1);
                                     d = d.AddSeconds(t);
-                                    if (d.IsDaylightSavingTime()) t += 3600;
+                                    if (d.IsDaylightSavingTime()) d = d.AddSeconds(3600);
                                     long addrLog = BitConverter.ToInt64(arData, 2 * 10 * i);
                                     byte state = (arData[0x04 + 2 * 10 * i]);
                                     string vaoo = BitConverter.ToSingle(arData, 0x0A + 2 * 10 * i).ToString("0.000", CultureInfo.InvariantCulture);
@@ -291,6 +293,13 @@ namespace Configuratore
                         sw.Close();
                         if (com != CommLayer.CommQuality.SUCCESS)
                             File.Delete(nomefile + ".csv");
+                        }
+                        catch
+                        {
+                            sw.Close();
+                            File.Delete(nomefile + ".csv");
+                            throw;
+                        }
 
                     }
                     if (com != CommLayer.CommQuality.SUCCESS)
@@ -405,7 +414,7 @@ namespace Configuratore
                                 valid = true;
                                 break;
                             case CVariabile.ECanTypeLog.DI:
-                                buf_i = BitConverter.ToInt32(arData, 2 * Cnt);
+                                buf_i = BitConverter.ToUInt16(arData, 2 * Cnt);
                                 if (buf_i != 32768)
                                 {
                                     TempValStr = (buf_i == 0 ? "0" : "1");
@@ -512,7 +521,7 @@ namespace Configuratore
                             tt.sTag = tt.sTag + "D";
                         else if (cStor.type == CVariabile.EHistType.DPCORR)
                             tt.sTag = tt.sTag + "COR";
-                        tt.dDato = (TempValStr == "NaN" ? 0 : SimulateVal.Val(TempValStr));
+                        tt.dDato = (TempValStr == "NaN" ? 0 : SimulateVal.Val(TempValStr.Replace(sSepDec, ".")));
                         tt.bValid = (TempValStr == "NaN" ? false : valid);
                         ListDatiStorVar.Add(tt);
                         bStartHF = false;
@@ -605,7 +614,9 @@ namespace Configuratore
                 dataSelezionata = frm.dataSelezionata;
                 secafter = frm.secafter;
                 secpre = frm.secbefore;
-                return !frm.abort;
+                bool abort = frm.abort;
+                frm.Dispose();
+                return !abort;
 
             }
         }
@@ -627,7 +638,14 @@ namespace Configuratore
             {
                 if (authComm(txtPwdIP.Text.Trim()))
                 {
-                    startTrends();
+                    if (!startTrends())
+                    {
+                        endComm();
+                        this.Cursor = Cursors.Default;
+                        cModbus.tcpClose();
+                        this.Close();
+                        return;
+                    }
                     lblLetturaStorici.Visible = true;
                     barLetturaStorici.Visible = true;
                     bool ret = readArchives(Program.gblSet.pSeparatoreCSV, Program.gblSet.pSeparatoreDecimale);
@@ -664,10 +682,11 @@ namespace Configuratore
         private void btnPreset_Click(object sender, EventArgs e)
         {
 
-            if (cmbCNT.SelectedIndex >= 0 && txtPreset.Text.Trim().Length > 0)
+            float preset;
+            if (cmbCNT.SelectedIndex >= 0 && float.TryParse(txtPreset.Text.Trim(), out preset))
             {
                 commandFull cmp = new commandFull(RtuCommand.PRESET);
-                cmp.val = BitConverter.GetBytes(Convert.ToSingle(txtPreset.Text.Trim()));
+                cmp.val = BitConverter.GetBytes(preset);
                 lm_Cmd.Add(cmp);
             }
             else
@@ -676,10 +695,11 @@ namespace Configuratore
 
         private void btnPCR_Click(object sender, EventArgs e)
         {
-            if (txtPCR.Text.Trim().Length > 0)
+            uint rate;
+            if (txtPCR.Text.Trim().Length > 0 && uint.TryParse(txtPCR.Text.Trim(), out rate))
             {
                 commandFull cmp = new commandFull(RtuCommand.PCR);
-                cmp.val = BitConverter.GetBytes(Convert.ToUInt32(txtPCR.Text.Trim()));
+                cmp.val = BitConverter.GetBytes(rate);
                 lm_Cmd.Add(cmp);
             }
             else
