@@ -531,6 +531,8 @@ namespace Configuratore
 						// Walks the ring backwards from the write pointer, newest events first,
 						// wrapping from index 0 to the end of the ring. It stops after nSeek rows,
 						// an empty slot, or a failed read.
+						try
+						{
 						while (iNSample > 0) {
 							// For example, with nSeek 64 and pointer 17, the first pass reads
 							// events 5..16 and the pointer becomes 5. The next pass reads events
@@ -711,6 +713,13 @@ namespace Configuratore
 									break;
 								}
 							}
+						}
+						}
+						catch
+						{
+							mySWalarm.Close();
+							File.Delete(fileName + ".csv");
+							throw;
 						}
 						// The whole log is built in memory and written at once; if the last block
 						// read failed, the file is removed and the method returns false.
@@ -909,7 +918,7 @@ namespace Configuratore
 							case CVariabile.ECanTypeLog.DI:
 								// A DI value of 0x8000 marks an invalid sample; any other non-zero
 								// value is written as 1.
-								int intVal = BitConverter.ToInt32(nByteToWrite, 2 * i);
+								int intVal = BitConverter.ToUInt16(nByteToWrite, 2 * i);
 								if (intVal != 0x8000)
 								{
 									if (intVal == 0)
