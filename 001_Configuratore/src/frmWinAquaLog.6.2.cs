@@ -104,7 +104,7 @@ namespace Configuratore
                         int i = (int)SimulateVal.Val(item.Tag.ToString().Substring("lblPres_".Length));
                         enableExclusivereult(item, arraydati, i);
                     }
-                    else if (item.Tag.ToString().IndexOf("txtPres_") == 0)
+                    else if (item.Tag.ToString().IndexOf("txtPres_") == 0 || item.Tag.ToString().IndexOf("cmbPres_") == 0)
                     {
                         int i = (int)SimulateVal.Val(item.Tag.ToString().Substring("txtPres_".Length));
                         enableExclusivereult(item, arraydati, i);

@@ -284,7 +284,7 @@ namespace Configuratore
 
                             default:
                                 // Tags carrying a parameter number: the prefix is cut off (9
-                                // characters for lblDPres_, 8 for lblPres_ and txtPres_), and the
+                                // characters for lblDPres_, 8 for lblPres_, txtPres_ and cmbPres_), and the
                                 // remainder goes through SimulateVal.Val. IndexOf(...) == 0 tests
                                 // that the tag starts with the prefix. Example: lblDPres_1125
                                 // gives 1125, a number enableExclusivereult ties to byte 0 value
@@ -299,7 +299,7 @@ namespace Configuratore
                                     Int32 iTag = (Int32)SimulateVal.Val(control.Tag.ToString().Substring(8));
                                     enableExclusivereult(control, arraydati, iTag);
                                 }
-                                else if ((control.Tag.ToString().IndexOf("txtPres_") == 0))
+                                else if ((control.Tag.ToString().IndexOf("txtPres_") == 0) || (control.Tag.ToString().IndexOf("cmbPres_") == 0))
                                 {
                                     Int32 iTag = (Int32)SimulateVal.Val(control.Tag.ToString().Substring(8));
                                     enableExclusivereult(control, arraydati, iTag);
