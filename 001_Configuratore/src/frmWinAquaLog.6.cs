@@ -151,7 +151,9 @@ namespace Configuratore
 			dataSelezionata = frmCalendario.dataSelezionata;
 			secafter = frmCalendario.secafter;
 			secpre = frmCalendario.secbefore;
-			return !frmCalendario.abort;
+			bool abort = frmCalendario.abort;
+			frmCalendario.Dispose();
+			return !abort;
 		}
 
 		private void btnGrafici_Click(Object sender, EventArgs e)
@@ -183,12 +185,12 @@ namespace Configuratore
 				// read.
 				if (authComm(txtPwdIP.Text.Trim()))
 				{
-					// The return value of startTrends is not checked here; only the fields it sets
+					// The archives are read only if startTrends is not aborted; the fields it sets
 					// are used by the reading that follows.
-					startTrends();
+					bool avvia = startTrends();
 					lblLetturaStorici.Visible = true;
 					barLetturaStorici.Visible = true;
-					bool p = readArchives(Program.gblSet.pSeparatoreCSV, Program.gblSet.pSeparatoreDecimale);
+					bool p = avvia && readArchives(Program.gblSet.pSeparatoreCSV, Program.gblSet.pSeparatoreDecimale);
 					// The device session ends before the result is shown and before any database
 					// insert, so both run with no session open.
 					endComm();
@@ -207,7 +209,7 @@ namespace Configuratore
 						// not they were saved.
 						ListDatiStorVar.Clear();
 					}
-					else
+					else if (avvia)
 					{
 						MessageBox.Show(Configuratore.Properties.Resources.Lettura_archivio_storico_falli, Configuratore.Properties.Resources.Attenzione, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					}
@@ -233,13 +235,14 @@ namespace Configuratore
 		/// </summary>
 		private void btnPreset_Click(Object sender, EventArgs e)
 		{
-			if (cmbCNT.SelectedIndex >= 0 && txtPreset.Text.Trim().Length > 0)
+			float preset;
+			if (cmbCNT.SelectedIndex >= 0 && txtPreset.Text.Trim().Length > 0 && float.TryParse(txtPreset.Text.Trim(), out preset))
 			{
 				VP_RT.commandFull commandFull = new VP_RT.commandFull(VP_RT.RtuCommand.PRESET);
-				// The text is parsed with Convert.ToSingle in the current culture, and a
-				// non-numeric entry throws FormatException. The float is then sent as its 4 bytes
+				// The text is parsed as a float in the current culture, and a non-numeric entry
+				// shows the message below instead. The float is then sent as its 4 bytes
 				// in machine byte order.
-				commandFull.val = BitConverter.GetBytes(Convert.ToSingle(txtPreset.Text.Trim()));
+				commandFull.val = BitConverter.GetBytes(preset);
 				lm_Cmd.Add(commandFull);
 				return;
 			}
@@ -251,12 +254,13 @@ namespace Configuratore
 		/// </summary>
 		private void btnPCR_Click(Object sender, EventArgs e)
 		{
-			if (txtPCR.Text.Trim().Length > 0)
+			uint rate;
+			if (txtPCR.Text.Trim().Length > 0 && uint.TryParse(txtPCR.Text.Trim(), out rate))
 			{
 				VP_RT.commandFull commandFull = new VP_RT.commandFull(VP_RT.RtuCommand.PCR);
 				// The rate must parse as an unsigned 32-bit integer; negative or non-numeric text
-				// throws. It is sent as 4 bytes in machine byte order.
-				commandFull.val = BitConverter.GetBytes(Convert.ToUInt32(txtPCR.Text.Trim()));
+				// shows the message below. It is sent as 4 bytes in machine byte order.
+				commandFull.val = BitConverter.GetBytes(rate);
 				lm_Cmd.Add(commandFull);
 			}
 			else
