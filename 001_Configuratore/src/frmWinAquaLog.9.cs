@@ -62,6 +62,7 @@ public partial class frmWinAquaLog : Form
         if (this.toolTip7 != null)
         {
             this.toolTip7.Hide(oDG7.Parent);
+            this.toolTip7.Dispose();
             // Clearing the field lets the next hover build and show a new tooltip.
             this.toolTip7 = null;
         }
