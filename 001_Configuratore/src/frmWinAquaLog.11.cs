@@ -315,6 +315,14 @@ namespace Configuratore
 
         private void firstLoad_TRvarHW()
         {
+            for (int i = tabPage8.Controls.Count - 1; i >= 0; i--)
+            {
+                Control c = tabPage8.Controls[i];
+                Font f = c.Font;
+                c.Dispose();
+                if (f != tabPage8.Font)
+                    f.Dispose();
+            }
             tabPage8.Controls.Clear();
 
             foreach (CManager.Variabile cVar in gcCompleteArrVar)
