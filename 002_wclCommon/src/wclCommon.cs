@@ -189,6 +189,7 @@ namespace wclCommon
             if (size > 0)
             {
                 IntPtr ptr = AllocHGlobal((int)size);
+                IntPtr infoBuf = IntPtr.Zero;
                 if (ptr != IntPtr.Zero)
                 {
                     try
@@ -200,6 +201,7 @@ namespace wclCommon
                             // the structure is read before the finally block frees ptr.
                             uint infoSize = (uint)Marshal.SizeOf(typeof(wclWinAPI.VS_FIXEDFILEINFO));
                             IntPtr infoPtr = AllocHGlobal((int)infoSize);
+                            infoBuf = infoPtr;
                             if ((infoPtr != IntPtr.Zero) && wclWinAPI.VerQueryValue(ptr, @"\", ref infoPtr, ref infoSize))
                             {
                                 wclWinAPI.VS_FIXEDFILEINFO info = (wclWinAPI.VS_FIXEDFILEINFO)Marshal.PtrToStructure(infoPtr, typeof(wclWinAPI.VS_FIXEDFILEINFO));
@@ -248,6 +250,8 @@ namespace wclCommon
                     finally
                     {
                         Marshal.FreeHGlobal(ptr);
+                        if (infoBuf != IntPtr.Zero)
+                            Marshal.FreeHGlobal(infoBuf);
                     }
                 }
             }
