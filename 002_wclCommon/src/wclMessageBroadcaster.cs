@@ -523,7 +523,8 @@ public class wclMessageBroadcaster : IDisposable
     if (FThread != null)
     {
       wclWinAPI.PostMessage(FWnd, wclWinAPI.WM_CLOSE, IntPtr.Zero, IntPtr.Zero);
-      FThread.Join();
+      if (FThread != Thread.CurrentThread)
+        FThread.Join();
       FThread = null;
     }
 
