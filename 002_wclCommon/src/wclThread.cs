@@ -103,7 +103,10 @@ public class wclThread
 
             case (Int32) WCL_THREAD_INIT:
               if (!OnInitialize())
+              {
                 FThreadInitResult = WCL_E_CANT_INIT_THREAD;
+                wclWinAPI.wclDestroyWindow(FWnd);
+              }
               wclWinAPI.SetEvent(FThreadInitEvent);
               break;
           }
