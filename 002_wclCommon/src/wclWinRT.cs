@@ -174,7 +174,7 @@ namespace wclCommon
             [MethodImpl(MethodImplOptions.PreserveSig)]
             int IndexOf([In, MarshalAs(UnmanagedType.Interface)] IBuffer item, out UInt32 index, out bool found);
             [MethodImpl(MethodImplOptions.PreserveSig)]
-            int GetMany([In] UInt32 startIndex, [In] UInt32 capacity, [In, Out, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.Interface, SizeParamIndex = 0)] ref IBuffer[] items, out UInt32 actual);
+            int GetMany([In] UInt32 startIndex, [In] UInt32 capacity, [In, Out, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.Interface, SizeParamIndex = 1)] ref IBuffer[] items, out UInt32 actual);
         }
 
         [Guid("e5198cc8-2873-55f5-b0a1-84ff9e4aad62")]
@@ -1105,9 +1105,9 @@ namespace wclCommon
             new void IInspectableStub2();
             new void IInspectableStub3();
             [MethodImpl(MethodImplOptions.PreserveSig)]
-            int GetAt([In] UInt32 index, [Out] IntPtr /* HSTRING* */ item);
+            int GetAt([In] UInt32 index, out IntPtr /* HSTRING* */ item);
             [MethodImpl(MethodImplOptions.PreserveSig)]
-            int get_Size([Out] UInt32 size);
+            int get_Size(out UInt32 size);
             [MethodImpl(MethodImplOptions.PreserveSig)]
             int IndexOf([In] IntPtr /* HSTRING* */ item, out UInt32 index, out bool found);
             [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -1382,7 +1382,7 @@ namespace wclCommon
             [MethodImpl(MethodImplOptions.PreserveSig)]
             int get_Completed([MarshalAs(UnmanagedType.Interface)] out IRadioAccessStatusAsyncOperationCompletedHandler handler);
             [MethodImpl(MethodImplOptions.PreserveSig)]
-            int GetResults([MarshalAs(UnmanagedType.Interface)] out RadioAccessStatus results);
+            int GetResults(out RadioAccessStatus results);
         }
 
         [Guid("fc6aa329-b586-5ebb-9e85-3f6b84ebdf18")]
@@ -2025,7 +2025,9 @@ namespace wclCommon
             public UInt64 InboundBitsPerSecond;
             public UInt64 OutboundBitsPerSecondInstability;
             public UInt64 InboundBitsPerSecondInstability;
+            [MarshalAs(UnmanagedType.U1)]
             public bool OutboundBandwidthPeaked;
+            [MarshalAs(UnmanagedType.U1)]
             public bool InboundBandwidthPeaked;
         }
 
