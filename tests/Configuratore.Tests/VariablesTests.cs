@@ -674,5 +674,29 @@ namespace Configuratore.Tests
             Assert.False(ok);
             Assert.Single(shown);
         }
+
+        [Fact]
+        public void URM_file_with_another_protocol_is_imported()
+        {
+            bool ok = false;
+            CManager.Device d = null;
+            System.Threading.Thread t = new System.Threading.Thread(() =>
+            {
+                string root = VariablesEnv.NewDb();
+                d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB_URM, "URM4");
+                string urm = root + "tcp.urm";
+                File.WriteAllText(urm, "[URMX]\nStazione TCP\n\n[PROTOCOL]\nMODBUSTCP\n[URMALIVE]\n5\n[END URM]\n");
+                using (VariablesUi ui = new VariablesUi(System.Windows.Forms.DialogResult.No))
+                    ok = URM.importaURM(ref Program.m_clsDBManager, urm, d, true, false);
+            }) { IsBackground = true };
+            t.SetApartmentState(System.Threading.ApartmentState.STA);
+            t.Start();
+            bool ended = t.Join(TimeSpan.FromSeconds(60));
+            if (!ended)
+                t.Abort();
+            Assert.True(ended, "the import did not end");
+            Assert.True(ok);
+            Assert.NotNull(d.arrVar.retExistVarName("URMALIVE"));
+        }
     }
 }
