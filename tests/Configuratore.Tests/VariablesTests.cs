@@ -698,5 +698,26 @@ namespace Configuratore.Tests
             Assert.True(ok);
             Assert.NotNull(d.arrVar.retExistVarName("URMALIVE"));
         }
+
+        [Fact]
+        public void URM_reimport_keeps_each_pump_in_its_own_group()
+        {
+            CManager.Device d = null;
+            VariablesEnv.Sta(() =>
+            {
+                string root = VariablesEnv.NewDb();
+                d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB_URM, "URM5");
+                string urm = root + "groups.urm";
+                File.WriteAllText(urm, "[URMX]\nDue gruppi\n\n[GRUPPI]\n2\n[GRUPPO]\nA\n[POMPA]\nP1\n[END POMPA]\n[END GRUPPO]\n"
+                    + "[GRUPPO]\nB\n[POMPA]\nP2\n[END POMPA]\n[END GRUPPO]\n[END URM]\n");
+                using (VariablesUi ui = new VariablesUi(System.Windows.Forms.DialogResult.No, System.Windows.Forms.DialogResult.No))
+                {
+                    Assert.True(URM.importaURM(ref Program.m_clsDBManager, urm, d, true, false));
+                    Assert.True(URM.importaURM(ref Program.m_clsDBManager, urm, d, false, true)); // re-import, as the editor does
+                }
+            });
+            Assert.Equal("A_P1", d.blocks.Single(b => b.nome == "Gruppo A").subBlocks.Single().nome);
+            Assert.Equal("B_P2", d.blocks.Single(b => b.nome == "Gruppo B").subBlocks.Single().nome);
+        }
     }
 }
