@@ -386,6 +386,23 @@ namespace Configuratore.Tests
             Assert.Empty(shown);
         }
 
+        [Fact]
+        public void Rtugen_xml_writes_coordinates_with_a_dot_under_a_comma_culture()
+        {
+            string lat = null;
+            VariablesEnv.Ui(() =>
+            {
+                VariablesEnv.NewDb();
+                CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "RTUGEN2");
+                d.pfLat = 45.5;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("it-IT");
+                CManager.xml x = new CManager.xml();
+                x.AddDevice(d, false, false);
+                lat = x.rt.listDevice.Single().param.LATITUDINE;
+            });
+            Assert.Equal("45.5", lat);
+        }
+
         // --- ITG workbook ---------------------------------------------------------------------------
 
         [Fact]
