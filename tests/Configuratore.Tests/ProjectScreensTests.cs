@@ -429,6 +429,35 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void Devices_queued_from_two_databases_with_one_tag_are_imported_under_two_tags()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                string first = ProjectScreensEnv.NewDb("first");
+                Program.gblSet.Dispositivi = -1;
+                ProjectScreensEnv.AddDevice("PUMP", CManager.Device_Tipo.idCommerciale.G_LOG);
+                string second = ProjectScreensEnv.NewDb("second");
+                Program.gblSet.Dispositivi = -1;
+                ProjectScreensEnv.AddDevice("PUMP", CManager.Device_Tipo.idCommerciale.G_LOG);
+                ProjectScreensEnv.NewDb("empty");
+
+                frmImportFromDB f = new frmImportFromDB();
+                f.currentlistDevice = ProjectScreensEnv.Devices();
+                foreach (string source in new[] { first, second })
+                {
+                    ProjectScreensEnv.Set(f, "file", source);
+                    ProjectScreensEnv.Call(f, "PopolaListView", "");
+                    ProjectScreensEnv.Pick(ProjectScreensEnv.Get<ListView>(f, "LBDevice"), i => true);
+                    ui.Then(DialogResult.OK);
+                    ProjectScreensEnv.Call(f, "btnImporta_Click", f, EventArgs.Empty);
+                }
+                ui.Then(DialogResult.OK);
+                ProjectScreensEnv.Call(f, "frmImportFromDB_FormClosing", f, new FormClosingEventArgs(CloseReason.UserClosing, false));
+                Assert.Equal(new[] { "PUMP", "PUMP1" }, ProjectScreensEnv.Devices().Select(p => p.tag).OrderBy(p => p).ToArray());
+            });
+        }
+
+        [Fact]
         public void The_event_log_of_a_device_is_shown()
         {
             ProjectScreensEnv.Sta(ui =>
