@@ -291,6 +291,36 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void IoListMovedVariablesKeepTheirNetworkReferences()
+        {
+            EditorEnv.NewDb();
+            CManager.Device d = EditorEnv.Reopen(EditorEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "RTU_MOVE"));
+            d.arrVar.regenMap(d);
+            CManager.Variabile a = d.arrVar.addnewVarVirtual(CVariabile.ECanTypeLog.BV, "MOVE_A", true, d);
+            CManager.Variabile b = d.arrVar.addnewVarVirtual(CVariabile.ECanTypeLog.BV, "MOVE_B", true, d);
+            var dev = new CExtDevice.CExtDev { pnElableAddr = a.lMBAddr, pnAlarmAddr = b.lMBAddr };
+            var rete = new CExtDevice.CReteExt { peTipoRete = CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TCP };
+            rete.pcolExtDev.Add(dev);
+            d.pcolRetiExt.Add(rete);
+            int oldA = a.lMBAddr;
+            using (var f = new frmLegendaIO())
+            {
+                f.currDev = d;
+                f.Show();
+                foreach (ListViewItem it in EditorEnv.Field<ListView>(f, "listView1").Items)
+                    it.Selected = ((CManager.Variabile)it.Tag).sTag.StartsWith("MOVE_");
+                Assert.Equal(2, EditorEnv.Field<ListView>(f, "listView1").SelectedItems.Count);
+                // The start address the move proposes is confirmed.
+                ui.Dispose();
+                using (new VariablesUi())
+                    EditorEnv.Call(f, "spostaConOffsetToolStripMenuItem_Click", f, EventArgs.Empty);
+            }
+            Assert.NotEqual(oldA, a.lMBAddr);
+            Assert.Equal(a.lMBAddr, dev.pnElableAddr);
+            Assert.Equal(b.lMBAddr, dev.pnAlarmAddr);
+        }
+
+        [Fact]
         public void DisplayGroupBuilt()
         {
             EditorEnv.NewDb();
