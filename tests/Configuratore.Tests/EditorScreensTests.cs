@@ -321,6 +321,24 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void IoListCopyAndDisableOnRowsWithoutStoredVariable()
+        {
+            EditorEnv.NewDb();
+            CManager.Device d = EditorEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "RTU_SYS");
+            using (var f = new frmLegendaIO())
+            {
+                f.currDev = d;
+                f.Show();
+                ListView lv = EditorEnv.Field<ListView>(f, "listView1");
+                EditorEnv.Call(f, "listView1_KeyUp", lv, new KeyEventArgs(Keys.Control | Keys.C));
+                EditorEnv.Field<CheckBox>(f, "chkStandard").Checked = false;
+                ListViewItem sys = lv.Items.Cast<ListViewItem>().First(it => !d.arrVar.Contains((CManager.Variabile)it.Tag));
+                sys.Selected = true;
+                EditorEnv.Call(f, "itemDisabilita_Click", f, EventArgs.Empty);
+            }
+        }
+
+        [Fact]
         public void DisplayGroupBuilt()
         {
             EditorEnv.NewDb();
