@@ -339,6 +339,23 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void VariablePickerSearchTextWithBracket()
+        {
+            EditorEnv.NewDb();
+            CManager.Device d = EditorEnv.NewDevice(CManager.Device_Tipo.idCommerciale.G_LOG, "RTU_PICK");
+            d.arrVar.addnewVarHardwired(CVariabile.ECanTypeLog.AI, "LEVEL_M", true, 0);
+            using (var f = new frmVars())
+            {
+                f.arrVar = d.arrVar.clone();
+                f.Show();
+                TextBox t = EditorEnv.Field<TextBox>(f, "textBox1");
+                t.Text = "Level (m";
+                EditorEnv.Call(f, "textBox1_KeyPress", t, new KeyPressEventArgs('\r'));
+                Assert.True(EditorEnv.Field<ListView>(f, "listView1").Visible);
+            }
+        }
+
+        [Fact]
         public void DisplayGroupBuilt()
         {
             EditorEnv.NewDb();
