@@ -378,6 +378,34 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void AutomaticPageGivesEachVariableItsOwnOrder()
+        {
+            EditorEnv.NewDb();
+            CManager.Device d = EditorEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "RTU_AUTO");
+            using (var p = new frmPWLL(d))
+            {
+                EditorEnv.Load(p, "frmPWLL_Load");
+                p.abilita("Gruppi", 0, true);
+                p.abilita("Pompe", 0, true);
+                p.prj.Pompe[0].IdGruppo = 1;
+                p.salva(true);
+            }
+            using (var f = new frmGruppi())
+            {
+                f.device = d;
+                EditorEnv.Load(f, "frmGruppi_Load");
+                TreeView tv = EditorEnv.Field<TreeView>(f, "treeView1");
+                tv.SelectedNode = tv.Nodes[0];
+                EditorEnv.Call(f, "addGrpDefault", f, EventArgs.Empty);
+            }
+            CManager.Device r = EditorEnv.SaveAndReopen(d);
+            List<CBlocks.cBlock> groups = r.blocks.Single(b => b.nome == "Gen. Var").subBlocks;
+            Assert.NotEmpty(groups);
+            foreach (CBlocks.cBlock g in groups)
+                Assert.Equal(Enumerable.Range(0, g.subVars.Count), g.subVars.Select(v => v.ordine));
+        }
+
+        [Fact]
         public void PumpingVariablesGeneratedTwiceKeepOneBlockPerPump()
         {
             EditorEnv.NewDb();
