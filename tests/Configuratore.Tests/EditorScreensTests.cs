@@ -221,6 +221,26 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void ReadSendUnitIsSentWithoutTheEditsMadeInTheForm()
+        {
+            EditorEnv.NewDb();
+            CManager.Device d = EditorEnv.NewDevice(CManager.Device_Tipo.idCommerciale.G_LOG, "RTU_RS");
+            d.omnia_stateclient = MBroker.STATECLIENT.SENDABLE;
+            CManagerDB.savetoDB(ref Program.m_clsDBManager, ref d);
+            Program.usedName = new List<string>();
+            Program.usedPublicIP = new List<string>();
+            using (var f = new frmRTU { Device = d })
+            {
+                f.Show();
+                EditorEnv.Field<TextBox>(f, "txtDescrizione").Text = "edited";
+                EditorEnv.Load(f, "connessioneRTUToolStripMenuItem_Click");
+                // Device is what frmSendData was given a clone of.
+                Assert.Contains(ui.Others, o => o.StartsWith("frmSendData"));
+                Assert.NotEqual("edited", f.Device.sDescrizione);
+            }
+        }
+
+        [Fact]
         public void SavedAfterLogicLabButton()
         {
             EditorEnv.NewDb();
