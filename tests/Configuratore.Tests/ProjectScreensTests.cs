@@ -313,6 +313,18 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void A_urm_unit_whose_file_dialog_is_cancelled_leaves_no_device()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                ProjectScreensEnv.NewDb("urmcancel");
+                Program.gblSet.Dispositivi = -1;
+                Assert.False(ProjectScreensEnv.AddDevice("URM1", CManager.Device_Tipo.idCommerciale.SB_URM).bSalva);
+                Assert.Empty(ProjectScreensEnv.Devices());
+            });
+        }
+
+        [Fact]
         public void The_modbus_map_of_a_unit_added_from_a_urm_file_lists_its_header_and_variables()
         {
             ProjectScreensEnv.Sta(ui =>
