@@ -612,6 +612,22 @@ namespace Configuratore.Tests
             });
         }
 
+        [Fact]
+        public void SAFE_netlink_plc_address_reopened_and_confirmed_is_kept()
+        {
+            VariablesEnv.Ui(() =>
+            {
+                // as CSAFEDesktop reopens it for a device on the NetLink: its PLC address and port
+                using (frmSafe_first f = new frmSafe_first { tipoRete = CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_S7TCP_SIMPLE, NI50 = true, ipPLC = "172.24.183.240", port = 102 })
+                {
+                    typeof(frmSafe_first).GetMethod("frmSafe_first_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
+                    typeof(frmSafe_first).GetMethod("bt_NL_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
+                    Assert.Equal("172.24.183.240", f.ipPLC);
+                    Assert.Equal(102, f.port);
+                }
+            });
+        }
+
         // --- URM ------------------------------------------------------------------------------------
 
         [Fact]
