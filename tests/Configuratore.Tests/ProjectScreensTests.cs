@@ -668,6 +668,28 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void A_job_confirmed_for_its_unit_is_handled()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                ProjectScreensEnv.NewDb("jobsask");
+                Program.gblSet.Dispositivi = -1;
+                ProjectScreensEnv.AddDevice("FIELD1", CManager.Device_Tipo.idCommerciale.G_LOG);
+                frmJobsList f = new frmJobsList();
+                ProjectScreensEnv.Call(f, "JobsList_Load", f, EventArgs.Empty);
+                ProjectScreensEnv.Get<ListView>(f, "listView1").Items[0].Checked = true;
+                ProjectScreensEnv.Get<RadioButton>(f, "optRECV").Checked = true;
+                // Wake-up SMS: no; one window for all units: no; send the commands for FIELD1: yes.
+                ui.Then(DialogResult.No).Then(DialogResult.No).Then(DialogResult.Yes);
+                ProjectScreensEnv.Call(f, "btnAdd_Click", f, EventArgs.Empty);
+                CSQLGlobalDataReader dr = Program.m_clsDBManager.Query("SELECT STATO FROM SERVER_JOBS", -1);
+                Assert.True(dr.Read());
+                Assert.Equal((int)Server_Job.STATO.NEW, CSQLGlobalDataReader.CReader.Int32(dr, "STATO"));
+                dr.Close();
+            });
+        }
+
+        [Fact]
         public void A_device_is_committed_to_and_downloaded_from_the_omnia_server()
         {
             ProjectScreensEnv.Sta(ui =>
