@@ -777,5 +777,26 @@ namespace Configuratore.Tests
             Assert.Equal(CVariabile.EDDevVar.FLOAT, d.arrVar.retExistVarName("T_FLOAT").psParam.ED.pnEdDatiDEV);
             Assert.Contains(ui.Messages, m => m.Contains("T_BAD"));
         }
+
+        [Fact]
+        public void FrameSheetRowKeepsTheTagOfItsExistingVariable()
+        {
+            EditorEnv.NewDb();
+            CManager.Device d = EditorEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "RTU_IMP");
+            d.arrVar.addnewVarVirtual(CVariabile.EDSBVar.FV, "T_PUMP", d, true, 5000);
+            var sheet = new System.Data.DataTable();
+            foreach (string c in new[] { "HeaderFile", "sTag", "byteoffs", "bitoffs", "sDescrizione", "sUmis" })
+                sheet.Columns.Add(c);
+            sheet.Rows.Add("HeaderFile", "sTag", "byteoffs", "bitoffs", "sDescrizione", "sUmis");
+            sheet.Rows.Add("", "T_PUMP ", "2", "0", "Pump flow", "l/s");
+            var tra = new CExtDevice.CTramaExt();
+            using (var f = new frmTasksComucazione())
+            {
+                f.curDev = d;
+                f.parseFileXls(sheet, ref tra);
+            }
+            Assert.Equal(new[] { "T_PUMP" }, tra.pcolTV.Select(v => v.sVarName));
+            Assert.Equal("Pump flow", d.arrVar.retExistVarName("T_PUMP").sDescrizione);
+        }
     }
 }
