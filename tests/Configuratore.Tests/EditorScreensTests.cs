@@ -728,6 +728,24 @@ namespace Configuratore.Tests
             for (int i = 1; i <= 3; i++)
                 Assert.Equal(CUtility.FileToHexString(files[i - 1]), r.Files[i]);
         }
+
+        [Fact]
+        public void StarBoxEth2DhcpRangeSavedAsStartAndEnd()
+        {
+            EditorEnv.NewDb();
+            CManager.Device d = EditorEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "RTU_SB");
+            d.psIPaddr = "192.168.1.10";
+            using (var f = new frmStarBox { Device = d })
+            {
+                EditorEnv.Load(f, "StarBox_Load");
+                EditorEnv.Field<TextBox>(f, "txtEth2RangeDa").Text = "10";
+                EditorEnv.Field<TextBox>(f, "txtEth2RangeA").Text = "50";
+                EditorEnv.Call(f, "btOKSub_Click", f, EventArgs.Empty);
+            }
+            CManager.Device r = EditorEnv.SaveAndReopen(d);
+            Assert.Equal(10, r.pnRangeLDhcpEth2);
+            Assert.Equal(50, r.pnRangeHDhcpEth2);
+        }
             [Fact]
         public void FramesCreatedFromTagSheet()
         {
