@@ -181,7 +181,8 @@ namespace Configuratore
         {
             if (sensPol != null)
             {
-                OpenFileDialog ofd = new OpenFileDialog();
+                using (OpenFileDialog ofd = new OpenFileDialog())
+                {
 
                 ofd.Title = Resources.Seleziona_file_di_polinomio_pe + sensPol.descrizione;
                 ofd.Filter = Resources.File_di_testo + " (*.txt)|*.txt";
@@ -214,6 +215,7 @@ namespace Configuratore
                 else
                 {
                     return DialogResult.Cancel;
+                }
                 }
             }
 
