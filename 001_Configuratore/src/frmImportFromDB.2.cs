@@ -202,18 +202,15 @@ namespace Configuratore
             {
                 ss = item.tag;
                 ii = item.nIdRtuAddr;
-                // On each pass, "1" is appended to the tag while it is in Program.usedName and in
+                // On each pass, "1" is appended to the tag while it is in Program.usedName or in
                 // currentlistDevice, and the RTU address goes up by 1 while it is taken. For
                 // example, tag P1 and address 5, both taken, become P11 and 6, then P111 if P11 is
                 // also taken.
                 do
                 {
-                    if (Program.usedName.Contains(item.tag))
+                    if (Program.usedName.Contains(item.tag) || currentlistDevice.Exists(p => p.tag == item.tag))
                     {
-                        if (currentlistDevice.Exists(p => p.tag == item.tag))
-                        {
-                            item.tag += "1";
-                        }
+                        item.tag += "1";
                     }
                     if (item.isSBLike() || item.isAqlLike())
                     {
@@ -223,7 +220,7 @@ namespace Configuratore
                         }
                     }
                 }
-                while (Program.usedName.Contains(item.tag) && currentlistDevice.Exists(p => p.tag == item.tag) || (item.isSBLike() || item.isAqlLike()) && currentlistDevice.Exists(p => p.nIdRtuAddr == item.nIdRtuAddr));
+                while (Program.usedName.Contains(item.tag) || currentlistDevice.Exists(p => p.tag == item.tag) || (item.isSBLike() || item.isAqlLike()) && currentlistDevice.Exists(p => p.nIdRtuAddr == item.nIdRtuAddr));
 
                 // Only devices that changed are listed in the report, each shown as old tag
                 // (address) changed to new tag (address).
