@@ -3718,7 +3718,7 @@ namespace Configuratore
                                         {
                                             if ((long)icell.getval() == oldMbAddr)
                                             {
-                                                icell.setval((object)newMbAddr);
+                                                icell.setval(newMbAddr);
                                             }
                                         }
                                     }
@@ -3740,7 +3740,7 @@ namespace Configuratore
                                             {
                                                 if ((long)icell.getval() == oldMbAddr)
                                                 {
-                                                    icell.setval((object)newMbAddr);
+                                                    icell.setval(newMbAddr);
                                                 }
                                             }
                                         }
@@ -3758,7 +3758,7 @@ namespace Configuratore
                                                     {
                                                         if ((long)icell.getval() == oldMbAddr)
                                                         {
-                                                            icell.setval((object)newMbAddr);
+                                                            icell.setval(newMbAddr);
                                                         }
                                                     }
                                                 }
