@@ -309,7 +309,7 @@ namespace Configuratore
                 m_strConnPUBB += "Max Database Size=2048;";
 
                 //rainbow
-                m_clsDBManager = new CSQLGlobal((CSQLGlobal.TypeDB)(bICompactEditionSqlCE ? CSQLGlobal.TypeDB.SqlCe : CSQLGlobal.TypeDB.SqlClient), m_strConnPUBB);
+                m_clsDBManager = new CSQLGlobal(bICompactEditionSqlCE ? CSQLGlobal.TypeDB.SqlCe : CSQLGlobal.TypeDB.SqlClient, m_strConnPUBB);
                 m_SuperVisor = new CSQLGlobal(CSQLGlobal.TypeDB.SqlClient, Properties.Settings.Default.ConnStringSupervisor);
                 m_SuperVisorTMP = new CSQLGlobal(CSQLGlobal.TypeDB.SqlClient, Properties.Settings.Default.ConnStringSupervisorTMP);
 
@@ -809,7 +809,7 @@ private static void CleanupCompareTempDbFiles()
             m_strConnPUBB += "Max Database Size=2048;";
 
             //rainbow
-            m_clsDBManager = new CSQLGlobal((CSQLGlobal.TypeDB)(pbICompactEditionSqlCE ? CSQLGlobal.TypeDB.SqlCe : CSQLGlobal.TypeDB.SqlClient), m_strConnPUBB);
+            m_clsDBManager = new CSQLGlobal(pbICompactEditionSqlCE ? CSQLGlobal.TypeDB.SqlCe : CSQLGlobal.TypeDB.SqlClient, m_strConnPUBB);
         }
 
         /// <summary>
