@@ -1299,7 +1299,7 @@ namespace Configuratore
                         // inputs, warnings and alarms), DO, AO and param. Sub-blocks are matched
                         // by their label names, and a group element is opened only when a matching
                         // sub-block exists.
-                        for (int i = 0; i < (int)5; i++)
+                        for (int i = 0; i < 5; i++)
                         {
                             VARTYPE vt = VARTYPE.INPUT_ANALOGICO;
                             switch (i)
