@@ -221,8 +221,7 @@ namespace Configuratore
             /// </summary>
             public static int numProtocol()
             {
-                int num = 15;
-                return num;
+                return 15;
             }
 
             /// <summary>
