@@ -707,8 +707,7 @@ namespace Configuratore
 			/// <returns>Stringa convertita</returns>
 			public static string Long(Int64 vlNumber)
 			{
-				string retVal = vlNumber.ToString();
-				return retVal;
+				return vlNumber.ToString();
 			}
 
 			/// <summary>
