@@ -154,7 +154,7 @@ namespace Configuratore
                                 // before panel1 is made visible. The same value is handed on to
                                 // groups created under such a block, and treeView1_KeyDown refuses
                                 // to delete it.
-                                if (block != null && block.tipo == 20)
+                                if (block != null && block.tipo == CBlocks.cBlock.LABEL)
                                     return;
 
                                 // pulsante - Aggiungi gruppo -
@@ -250,7 +250,7 @@ namespace Configuratore
                             // This lookup repeats the one above for BLOCCO nodes and resolves a
                             // VARIABILI node through its parent block node; tipo 20 again ends the
                             // handler before panel1 is shown.
-                            if (block != null && block.tipo == 20)
+                            if (block != null && block.tipo == CBlocks.cBlock.LABEL)
                                 return;
 
                             // pulsante - Aggiungi Variabili
@@ -398,8 +398,8 @@ namespace Configuratore
                         newgrp.tipo = (int)CBlocks.cBlock.tipoPage.TAB1;
                     else if (block.tipo >= (int)CBlocks.cBlock.tipoPage.TAB1 && block.tipo <= (int)CBlocks.cBlock.tipoPage.TAB3)
                         newgrp.tipo = (int)CBlocks.cBlock.tipoPage.TABLE;
-                    else if (block.tipo == 20)
-                        newgrp.tipo = 20;
+                    else if (block.tipo == CBlocks.cBlock.LABEL)
+                        newgrp.tipo = CBlocks.cBlock.LABEL;
                     foreach (CManager.Variabile var in vars)
                     {
                         newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, newgrp.subVars.Count));
@@ -419,8 +419,8 @@ namespace Configuratore
                         newgrp.tipo = (int)CBlocks.cBlock.tipoPage.TAB1;
                     else if (block.tipo >= (int)CBlocks.cBlock.tipoPage.TAB1 && block.tipo <= (int)CBlocks.cBlock.tipoPage.TAB3)
                         newgrp.tipo = (int)CBlocks.cBlock.tipoPage.TABLE;
-                    else if (block.tipo == 20)
-                        newgrp.tipo = 20;
+                    else if (block.tipo == CBlocks.cBlock.LABEL)
+                        newgrp.tipo = CBlocks.cBlock.LABEL;
                     foreach (CManager.Variabile var in vars)
                     {
                         newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, newgrp.subVars.Count));
@@ -438,8 +438,8 @@ namespace Configuratore
                         newgrp.tipo = (int)CBlocks.cBlock.tipoPage.TAB1;
                     else if (block.tipo >= (int)CBlocks.cBlock.tipoPage.TAB1 && block.tipo <= (int)CBlocks.cBlock.tipoPage.TAB3)
                         newgrp.tipo = (int)CBlocks.cBlock.tipoPage.TABLE;
-                    else if (block.tipo == 20)
-                        newgrp.tipo = 20;
+                    else if (block.tipo == CBlocks.cBlock.LABEL)
+                        newgrp.tipo = CBlocks.cBlock.LABEL;
                     foreach (CManager.Variabile var in vars)
                     {
                         newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, newgrp.subVars.Count));
@@ -459,8 +459,8 @@ namespace Configuratore
                         newgrp.tipo = (int)CBlocks.cBlock.tipoPage.TAB1;
                     else if (block.tipo >= (int)CBlocks.cBlock.tipoPage.TAB1 && block.tipo <= (int)CBlocks.cBlock.tipoPage.TAB3)
                         newgrp.tipo = (int)CBlocks.cBlock.tipoPage.TABLE;
-                    else if (block.tipo == 20)
-                        newgrp.tipo = 20;
+                    else if (block.tipo == CBlocks.cBlock.LABEL)
+                        newgrp.tipo = CBlocks.cBlock.LABEL;
                     foreach (CManager.Variabile var in vars)
                     {
                         newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, newgrp.subVars.Count));
@@ -481,8 +481,8 @@ namespace Configuratore
                         newgrp.tipo = (int)CBlocks.cBlock.tipoPage.TAB1;
                     else if (block.tipo >= (int)CBlocks.cBlock.tipoPage.TAB1 && block.tipo <= (int)CBlocks.cBlock.tipoPage.TAB3)
                         newgrp.tipo = (int)CBlocks.cBlock.tipoPage.TABLE;
-                    else if (block.tipo == 20)
-                        newgrp.tipo = 20;
+                    else if (block.tipo == CBlocks.cBlock.LABEL)
+                        newgrp.tipo = CBlocks.cBlock.LABEL;
                     foreach (CManager.Variabile var in vars)
                     {
                         newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, newgrp.subVars.Count));
@@ -518,8 +518,8 @@ namespace Configuratore
                         newgrp.tipo = (int)CBlocks.cBlock.tipoPage.TAB1;
                     else if (block.tipo >= (int)CBlocks.cBlock.tipoPage.TAB1 && block.tipo <= (int)CBlocks.cBlock.tipoPage.TAB3)
                         newgrp.tipo = (int)CBlocks.cBlock.tipoPage.TABLE;
-                    else if (block.tipo == 20)
-                        newgrp.tipo = 20;
+                    else if (block.tipo == CBlocks.cBlock.LABEL)
+                        newgrp.tipo = CBlocks.cBlock.LABEL;
                     foreach (CManager.Variabile var in vars)
                     {
                         newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, newgrp.subVars.Count));
@@ -538,8 +538,8 @@ namespace Configuratore
                         newgrp.tipo = (int)CBlocks.cBlock.tipoPage.TAB1;
                     else if (block.tipo >= (int)CBlocks.cBlock.tipoPage.TAB1 && block.tipo <= (int)CBlocks.cBlock.tipoPage.TAB3)
                         newgrp.tipo = (int)CBlocks.cBlock.tipoPage.TABLE;
-                    else if (block.tipo == 20)
-                        newgrp.tipo = 20;
+                    else if (block.tipo == CBlocks.cBlock.LABEL)
+                        newgrp.tipo = CBlocks.cBlock.LABEL;
                     foreach (CManager.Variabile var in vars)
                     {
                         newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, newgrp.subVars.Count));
@@ -558,8 +558,8 @@ namespace Configuratore
                         newgrp.tipo = (int)CBlocks.cBlock.tipoPage.TAB1;
                     else if (block.tipo >= (int)CBlocks.cBlock.tipoPage.TAB1 && block.tipo <= (int)CBlocks.cBlock.tipoPage.TAB3)
                         newgrp.tipo = (int)CBlocks.cBlock.tipoPage.TABLE;
-                    else if (block.tipo == 20)
-                        newgrp.tipo = 20;
+                    else if (block.tipo == CBlocks.cBlock.LABEL)
+                        newgrp.tipo = CBlocks.cBlock.LABEL;
                     foreach (CManager.Variabile var in vars)
                     {
                         newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, newgrp.subVars.Count));
@@ -579,8 +579,8 @@ namespace Configuratore
                         newgrp.tipo = (int)CBlocks.cBlock.tipoPage.TAB1;
                     else if (block.tipo >= (int)CBlocks.cBlock.tipoPage.TAB1 && block.tipo <= (int)CBlocks.cBlock.tipoPage.TAB3)
                         newgrp.tipo = (int)CBlocks.cBlock.tipoPage.TABLE;
-                    else if (block.tipo == 20)
-                        newgrp.tipo = 20;
+                    else if (block.tipo == CBlocks.cBlock.LABEL)
+                        newgrp.tipo = CBlocks.cBlock.LABEL;
                     foreach (CManager.Variabile var in vars)
                     {
                         newgrp.subVars.Add(new CBlocks.varBlock(var.sTag, newgrp.subVars.Count));
@@ -819,8 +819,8 @@ namespace Configuratore
                             newblock.tipo = (int)CBlocks.cBlock.tipoPage.TAB1;
                         else if (block.tipo >= (int)CBlocks.cBlock.tipoPage.TAB1 && block.tipo <= (int)CBlocks.cBlock.tipoPage.TAB3)
                             newblock.tipo = (int)CBlocks.cBlock.tipoPage.TABLE;
-                        else if (block.tipo == 20)
-                            newblock.tipo = 20;
+                        else if (block.tipo == CBlocks.cBlock.LABEL)
+                            newblock.tipo = CBlocks.cBlock.LABEL;
 
                         // Adding then sorting can move the new group, so the refresh that follows
                         // renames every sibling node from its new position.
@@ -1360,7 +1360,7 @@ namespace Configuratore
                                 if (block != null && delBlock != null)
                                 {
                                     // se è di sistema annullo operazione
-                                    if (delBlock.tipo == 20)
+                                    if (delBlock.tipo == CBlocks.cBlock.LABEL)
                                         return;
 
                                     // richiesta di conferma eliminazione
@@ -1385,7 +1385,7 @@ namespace Configuratore
                                 if (delBlock != null)
                                 {
                                     // se è di sistema annullo operazione
-                                    if (delBlock.tipo == 20)
+                                    if (delBlock.tipo == CBlocks.cBlock.LABEL)
                                         return;
 
                                     // richiesta di conferma eliminazione
