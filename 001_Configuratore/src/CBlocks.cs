@@ -316,7 +316,7 @@ namespace Configuratore
 
                 // For tipo 11 or 12 the looked-up name gets a suffix. Example: psvarName "T",
                 // blank startingPadder and startSpecial 1 check "T1" and then "T1_W".
-                if ((tipo == 11) || (tipo == 12))
+                if ((tipo == (int)tipoPage.TABLECol) || (tipo == (int)tipoPage.TABLERow))
                 {
                     foreach (varBlock var in subVars)
                     {
