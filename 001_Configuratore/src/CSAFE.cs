@@ -1646,14 +1646,14 @@ namespace Configuratore
                     // underscored form, that have incomplete descriptions, but only blocks already
                     // added before this point, since later ones do not exist yet.
                     blk.nome = "button";
-                    blk.tipo = 20;
+                    blk.tipo = cBlock.LABEL;
                     foreach (XmlNode xnButton in xnBlock.ChildNodes)
                     {
                         cBlock buttonblk = new cBlock("", 0);
                         buttonblk.ordine = blk.subBlocks.Count;
                         blk.subBlocks.Add(buttonblk);
                         buttonblk.nome = xnButton.Name;
-                        buttonblk.tipo = 20;
+                        buttonblk.tipo = cBlock.LABEL;
                         buttonblk.descrizioneL1 = XMLUtil.innerText(xnButton.SelectSingleNode("desc1"));
                         buttonblk.descrizioneL2 = XMLUtil.innerText(xnButton.SelectSingleNode("desc2"));
                         replaceblockDesc(dev.blocks, buttonblk.nome, buttonblk.descrizioneL1, buttonblk.descrizioneL2);

@@ -1878,7 +1878,7 @@ namespace Configuratore
                                 if (block == null)
                                 {
                                     block = new CBlocks.cBlock("button", 0);
-                                    block.tipo = 20;
+                                    block.tipo = CBlocks.cBlock.LABEL;
                                     block.ordine = 99;
                                     dev.blocks.Add(block);
                                 }
@@ -1890,7 +1890,7 @@ namespace Configuratore
                                 {
                                     block2 = new CBlocks.cBlock(r.ItemArray[0].ToString().Trim(), 0);
                                     block.subBlocks.Add(block2);
-                                    block2.tipo = 20;
+                                    block2.tipo = CBlocks.cBlock.LABEL;
                                     block2.descrizioneL1 = r.ItemArray[2 + idLanguage].ToString().Trim();
                                     block2.descrizioneL2 = r.ItemArray[2 + idLanguage2].ToString().Trim();
 
