@@ -301,12 +301,12 @@ namespace Configuratore
 
                             //Se ne raccattiamo uno allora adesso la nostra variabile andrÓ messa come un AI . Mettiamolo Forzatamente 
                             //Non va messsa in Analog le FV,NON SarÓ ne un caso buono ne messa come entitÓ Analog 
-                            isSysVarAttrUnmappDeriv = 1;//forzo a trattarla come un AI fisico
+                            isSysVarAttrUnmappDeriv = (int)Enums.WhoIs.FisicoSys;//forzo a trattarla come un AI fisico
                             varTypeLogicTouse = TypeLogic.AI;
                         }
                         else if (isSysVarAttrUnmappDeriv == (int)Enums.WhoIs.cntD) //Se hanno scoperto che Ŕ unCNT o ATTRCNT
                         {
-                            isSysVarAttrUnmappDeriv = 1;
+                            isSysVarAttrUnmappDeriv = (int)Enums.WhoIs.FisicoSys;
                             varTypeLogicTouse = TypeLogic.CNT;
                         }
 
