@@ -3,7 +3,7 @@
  * declared: file slots, NAT and static routes, LoRa and NB-IoT radio settings, MQTT certificates,
  * SMTP server, serial coding of the communication port, weir (stramazzo) table, expansion and
  * regulator settings, and the enums that index them. Types and sizes follow their use: the VIS
- * parameter pages (PRITAZO.7/.8) read and write the numeric ones as int, double or string, copyDev
+ * parameter pages (PRITAZO.DeviceParamGet/.DeviceParamSet) read and write the numeric ones as int, double or string, copyDev
  * copies each of them, and the database helpers store them by index or by name.
  */
 using System;
