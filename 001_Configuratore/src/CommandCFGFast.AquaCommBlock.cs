@@ -101,7 +101,7 @@ namespace Configuratore {
         }
 
         public static bool FillDataBlockAquaComm(ref byte[] vDati, ref int retLen, CManager.Device gcCurrentUnit) {
-            bool webFillDataBlockAquaComm = false;
+            bool result = false;
             byte vH = 0, vL = 0, vLL = 0, vLH = 0;
             int wI = 0, wJ = 0, wK = 0, wL = 0;
             string wS = null;
@@ -405,17 +405,17 @@ namespace Configuratore {
                     wL++;
                 }
                 retLen = ((wI + 1) / 2);
-                webFillDataBlockAquaComm = true;
+                result = true;
             }
             catch (Exception ex) {
                 Logger.Log(System.Reflection.MethodBase.GetCurrentMethod(), ex);
-                webFillDataBlockAquaComm = false;
+                result = false;
             }
-            return webFillDataBlockAquaComm;
+            return result;
         }
 
         public static bool AnalizzaDataBlockAquaCOMM(byte[] arraydati, ref CManager.Device gcCurrentUnit) {
-            bool webAnalizzaDataBlockAquaCOMM = false;
+            bool result = false;
             int wI, wJ, n, wK, wEndDest;
             string wS;
             int wNProp;
@@ -642,13 +642,13 @@ namespace Configuratore {
                     }
                     wJ++;
                 }
-                webAnalizzaDataBlockAquaCOMM = true;
+                result = true;
             }
             catch (Exception ex) {
                 Logger.Log(System.Reflection.MethodBase.GetCurrentMethod(), ex);
-                webAnalizzaDataBlockAquaCOMM = false;
+                result = false;
             }
-            return webAnalizzaDataBlockAquaCOMM;
+            return result;
         }
     }
 }
