@@ -116,7 +116,7 @@ namespace Configuratore
 		
 		public static bool FillDataBlockComm(ref Byte[] vDati, ref int retLen, CManager.Device gcCurrentUnit)
 		{
-			bool fillDataBlockComm = false;
+			bool result = false;
 			try
 			{
 				int index, indexProtAppl;
@@ -134,8 +134,8 @@ namespace Configuratore
 				string name;
 				string[] vIP;
 				
-				fillDataBlockComm = false;
-				if (gcCurrentUnit == null) return fillDataBlockComm;
+				result = false;
+				if (gcCurrentUnit == null) return result;
 				
 				vDati = new Byte[8388608];
 				//Comm per unità corrente
@@ -571,14 +571,14 @@ namespace Configuratore
 				
 				Array.Resize(ref vDati, System.Convert.ToInt32(fLen + 10));
 				
-				fillDataBlockComm = true;
+				result = true;
 			}
 			catch (Exception ex)
 			{
 				Logger.Log(System.Reflection.MethodInfo.GetCurrentMethod(), ex);
-				return fillDataBlockComm;
+				return result;
 			}
-			return fillDataBlockComm;
+			return result;
 		}
 	}
 }
