@@ -15,12 +15,10 @@ namespace Configuratore
         {
             VisPar[] visparread = getParamVIS(ref d, vals);
             int res = -1;
-            int ind = -1;
             for (int i = 0; i < visPar.Count(); i++)
             {
                 try
                 {
-                    ind = i;
                     if (vals.Contains(i))
                     {
                         if (visparread[i] != null)
@@ -42,7 +40,7 @@ namespace Configuratore
                 }
                 catch (Exception ex)
                 {
-                    Logger.Log(MethodBase.GetCurrentMethod(), "error inde = " + ind.ToString() + " " + ex);
+                    Logger.Log(MethodBase.GetCurrentMethod(), "error inde = " + i.ToString() + " " + ex);
                 }
             }
         }
@@ -50,13 +48,11 @@ namespace Configuratore
         {
             VisPar[] visparread = getParamVIS(ref d, min, max);
             int res = -1;
-            int ind = -1;
             int i;
             for (i = 0; i < visPar.Count(); i++)
             {
                 try
                 {
-                    ind = i;
                     if (i >= min && i <= max)
                     {
                         if (visparread[i] != null)
@@ -80,7 +76,7 @@ namespace Configuratore
                 }
                 catch (Exception ex)
                 {
-                    Logger.Log(MethodBase.GetCurrentMethod(), "error inde = " + ind.ToString() + " " + ex);
+                    Logger.Log(MethodBase.GetCurrentMethod(), "error inde = " + i.ToString() + " " + ex);
                 }
             }
         }
