@@ -34,20 +34,17 @@ namespace Configuratore
             string msgerr = "Error:";
             bool showMbox = false;
             appList = c.psIPAddrCentro.Split(new char[] { '|' }, StringSplitOptions.None);
-            CProtocolloApplicativo.Area area = new CProtocolloApplicativo.Area();
             if (getNumParamVIS(ref c, c.AreaEnabled) != appList.Length)
             {
                 appList = CProtocolloApplicativo.formatpsIPAddrCentro_Update(c.peDescrittore, appList, c.psIPAddrCentro);
             }
             for (int i = 0; i < visPar.Count(); i++)
             {
-                int nx = i;
                 if (visParOld[i] != null)
                 {
                     if (visPar[i] == null) { visPar[i] = visParOld[i]; }
                     bool isModbus = false;
                     bool isUnchangedModbus = false;
-                    bool canContinue = true;
                     if (c.peDescrittore == EDescrittoreProtocolloApplicativo.DPA_MODBUS_FAST_RTU
                         || c.peDescrittore == EDescrittoreProtocolloApplicativo.DPA_MODBUS_RTU
                         || c.peDescrittore == EDescrittoreProtocolloApplicativo.DPA_MODBUS_FAST_TCP
@@ -162,7 +159,7 @@ namespace Configuratore
                             default:
                                 break;
                         }
-                        if (visPar[nx].reqUpdateOnChange && canContinue)
+                        if (visPar[i].reqUpdateOnChange)
                         {
                             c.psIPAddrCentro = "";
                             for (int j = 0; j < visPar.Count(); j++)
