@@ -341,11 +341,11 @@ namespace Configuratore
                 int plBase = 0;
                 int plTmp = 0;
                 String dest = null;
-                byte radice = 0;
-                byte lsb = 0;
-                byte msb = 0;
-                byte blsb=0, ablsb=0, amsb2=0;
-                byte alsb=0, alsb2=0;
+                byte byteHH = 0;
+                byte byteH = 0;
+                byte byteL = 0;
+                byte byteLL=0, byteHHHH=0, byteHHH=0;
+                byte byteLLL=0, byteLLLL=0;
 
                 if (gcCurrentUnit.isSBLike())
                 {
@@ -359,10 +359,10 @@ namespace Configuratore
                 }
                 pvDati = new byte[(plCntVar * step) * 2 + 4];
 
-                UnsingIntTo2Bytes(plCntVar, out lsb, out msb);
+                UnsingIntTo2Bytes(plCntVar, out byteH, out byteL);
 
-                pvDati[0] = msb;
-                pvDati[1] = lsb;
+                pvDati[0] = byteL;
+                pvDati[1] = byteH;
 
                 i = 1;
                 foreach (CManager.Variabile var in gcCurrentUnit.arrVar.Where(p => p.genType == EGenType.VAR ||
@@ -371,18 +371,18 @@ namespace Configuratore
                 {
                     plBase = 2 * i - 1;
 
-                    UnsingIntTo2Bytes(step - 1, out lsb, out msb);
-                    pvDati[plBase + 1] = msb;
-                    pvDati[plBase + 2] = lsb;
+                    UnsingIntTo2Bytes(step - 1, out byteH, out byteL);
+                    pvDati[plBase + 1] = byteL;
+                    pvDati[plBase + 2] = byteH;
 
                     pvDati[plBase + 3] = (byte)var.varTypeFisic;
                     pvDati[plBase + 4] = (byte)var.varTypeLogic;
 
-                    LongTo4Bytes(var.CalcolaLogicAddrEsteso(), out radice, out lsb, out msb, out blsb);
-                    pvDati[plBase + 5] = blsb;
-                    pvDati[plBase + 6] = msb;
-                    pvDati[plBase + 7] = lsb;
-                    pvDati[plBase + 8] = radice;
+                    LongTo4Bytes(var.CalcolaLogicAddrEsteso(), out byteHH, out byteH, out byteL, out byteLL);
+                    pvDati[plBase + 5] = byteLL;
+                    pvDati[plBase + 6] = byteL;
+                    pvDati[plBase + 7] = byteH;
+                    pvDati[plBase + 8] = byteHH;
 
                     dest = var.sTag.Trim(' ');
                     for (j = 9; j <= 40; j++)
@@ -429,16 +429,16 @@ namespace Configuratore
 
                     plTmp = plTmp + var.psParamAlm.ALMPRIORITY * 8;
 
-                    UnsingIntTo2Bytes(plTmp, out lsb, out msb);
-                    pvDati[plBase + 49] = msb;
-                    pvDati[plBase + 50] = lsb;
+                    UnsingIntTo2Bytes(plTmp, out byteH, out byteL);
+                    pvDati[plBase + 49] = byteL;
+                    pvDati[plBase + 50] = byteH;
 
-                    LongTo4Bytes(var.lMBAddr , out radice, out lsb, out msb, out blsb);
+                    LongTo4Bytes(var.lMBAddr , out byteHH, out byteH, out byteL, out byteLL);
 
-                    pvDati[plBase + 51] = blsb;
-                    pvDati[plBase + 52] = msb;
-                    pvDati[plBase + 53] = lsb;
-                    pvDati[plBase + 54] = radice;
+                    pvDati[plBase + 51] = byteLL;
+                    pvDati[plBase + 52] = byteL;
+                    pvDati[plBase + 53] = byteH;
+                    pvDati[plBase + 54] = byteHH;
 
                     for (j = 55; j <= 70; j++)
                     {
@@ -454,92 +454,92 @@ namespace Configuratore
                     }
                     else if (var.varTypeFisic == ECanTypeFis.INTERNAL)
                     {
-                        UnsingIntTo2Bytes(var.getMorsetto() , out lsb, out msb);
-                        pvDati[plBase + 55] = msb;
-                        pvDati[plBase + 56] = lsb;
+                        UnsingIntTo2Bytes(var.getMorsetto() , out byteH, out byteL);
+                        pvDati[plBase + 55] = byteL;
+                        pvDati[plBase + 56] = byteH;
                     }
 
 
                     if (var.varTypeLogic == ECanTypeLog.ED)
                     {
-                        UnsingIntTo2Bytes((int)var.psParam.ED.pnEdDatiStarbox , out lsb,out msb);
-                        pvDati[plBase + 55] = msb;
-                        pvDati[plBase + 56] = lsb;
+                        UnsingIntTo2Bytes((int)var.psParam.ED.pnEdDatiStarbox , out byteH,out byteL);
+                        pvDati[plBase + 55] = byteL;
+                        pvDati[plBase + 56] = byteH;
 
-                        UnsingIntTo2Bytes((int)var.psParam.ED.pnEdDatiDEV , out lsb,out msb);
-                        pvDati[plBase + 57] = msb;
-                        pvDati[plBase + 58] = lsb;
+                        UnsingIntTo2Bytes((int)var.psParam.ED.pnEdDatiDEV , out byteH,out byteL);
+                        pvDati[plBase + 57] = byteL;
+                        pvDati[plBase + 58] = byteH;
 
-                        SingleTo4Bytes((float)var.psParam.ED.pfEdFScala , out radice,out lsb,out msb, out blsb);
-                        pvDati[plBase + 59] = blsb;
-                        pvDati[plBase + 60] = msb;
-                        pvDati[plBase + 61] = lsb;
-                        pvDati[plBase + 62] = radice;
+                        SingleTo4Bytes((float)var.psParam.ED.pfEdFScala , out byteHH,out byteH,out byteL, out byteLL);
+                        pvDati[plBase + 59] = byteLL;
+                        pvDati[plBase + 60] = byteL;
+                        pvDati[plBase + 61] = byteH;
+                        pvDati[plBase + 62] = byteHH;
 
-                        SingleTo4Bytes((float)var.psParam.ED.pfEdFBase , out radice,out lsb,out msb, out blsb);
-                        pvDati[plBase + 63] = blsb;
-                        pvDati[plBase + 64] = msb;
-                        pvDati[plBase + 65] = lsb;
-                        pvDati[plBase + 66] = radice;
+                        SingleTo4Bytes((float)var.psParam.ED.pfEdFBase , out byteHH,out byteH,out byteL, out byteLL);
+                        pvDati[plBase + 63] = byteLL;
+                        pvDati[plBase + 64] = byteL;
+                        pvDati[plBase + 65] = byteH;
+                        pvDati[plBase + 66] = byteHH;
                     }
                     else if (var.varTypeLogic == ECanTypeLog.LV)
                     {
-                        SingleTo4Bytes((float)var.psParam.LV.pfLVFScala , out radice,out lsb,out msb, out blsb);
+                        SingleTo4Bytes((float)var.psParam.LV.pfLVFScala , out byteHH,out byteH,out byteL, out byteLL);
 
-                        pvDati[plBase + 59] = blsb;
-                        pvDati[plBase + 60] = msb;
-                        pvDati[plBase + 61] = lsb;
-                        pvDati[plBase + 62] = radice;
+                        pvDati[plBase + 59] = byteLL;
+                        pvDati[plBase + 60] = byteL;
+                        pvDati[plBase + 61] = byteH;
+                        pvDati[plBase + 62] = byteHH;
                     }
                     else if (var.varTypeLogic == ECanTypeLog.AI || var.varTypeLogic == ECanTypeLog.AO)
                     {
-                        UnsingIntTo2Bytes((int)var.psParam.ANL.tipo , out lsb,out msb);
-                        pvDati[plBase + 57] = msb;
-                        pvDati[plBase + 58] = lsb;
+                        UnsingIntTo2Bytes((int)var.psParam.ANL.tipo , out byteH,out byteL);
+                        pvDati[plBase + 57] = byteL;
+                        pvDati[plBase + 58] = byteH;
 
-                        SingleTo4Bytes((float)var.psParam.ANL.dFondoScala_min , out radice,out lsb,out msb, out blsb);
-                        pvDati[plBase + 59] = blsb;
-                        pvDati[plBase + 60] = msb;
-                        pvDati[plBase + 61] = lsb;
-                        pvDati[plBase + 62] = radice;
+                        SingleTo4Bytes((float)var.psParam.ANL.dFondoScala_min , out byteHH,out byteH,out byteL, out byteLL);
+                        pvDati[plBase + 59] = byteLL;
+                        pvDati[plBase + 60] = byteL;
+                        pvDati[plBase + 61] = byteH;
+                        pvDati[plBase + 62] = byteHH;
 
-                        SingleTo4Bytes((float)var.psParam.ANL.dFondoScala_max , out radice,out lsb,out msb, out blsb);
-                        pvDati[plBase + 63] = blsb;
-                        pvDati[plBase + 64] = msb;
-                        pvDati[plBase + 65] = lsb;
-                        pvDati[plBase + 66] = radice;
+                        SingleTo4Bytes((float)var.psParam.ANL.dFondoScala_max , out byteHH,out byteH,out byteL, out byteLL);
+                        pvDati[plBase + 63] = byteLL;
+                        pvDati[plBase + 64] = byteL;
+                        pvDati[plBase + 65] = byteH;
+                        pvDati[plBase + 66] = byteHH;
 
-                        UnsingIntTo2Bytes(var.psParam.ANL.plPuntiInf , out lsb,out msb);
-                        pvDati[plBase + 67] = msb;
-                        pvDati[plBase + 68] = lsb;
+                        UnsingIntTo2Bytes(var.psParam.ANL.plPuntiInf , out byteH,out byteL);
+                        pvDati[plBase + 67] = byteL;
+                        pvDati[plBase + 68] = byteH;
 
-                        UnsingIntTo2Bytes(var.psParam.ANL.plPuntiSup , out lsb,out msb);
-                        pvDati[plBase + 69] = msb;
-                        pvDati[plBase + 70] = lsb;
+                        UnsingIntTo2Bytes(var.psParam.ANL.plPuntiSup , out byteH,out byteL);
+                        pvDati[plBase + 69] = byteL;
+                        pvDati[plBase + 70] = byteH;
                     }
                     else if (var.varTypeLogic == ECanTypeLog.CNT)
                     {
-                        UnsingIntTo2Bytes(var.psParam.CNT.prescaler , out lsb,out msb);
-                        pvDati[plBase + 57] = msb;
-                        pvDati[plBase + 58] = lsb;
+                        UnsingIntTo2Bytes(var.psParam.CNT.prescaler , out byteH,out byteL);
+                        pvDati[plBase + 57] = byteL;
+                        pvDati[plBase + 58] = byteH;
 
-                        UnsingIntTo2Bytes((int)(var.psParam.CNT.tipo) * 256 + (int)(var.psParam.CNT.IntervalloFinestra), out lsb,out msb);
-                        pvDati[plBase + 59] = msb;
-                        pvDati[plBase + 60] = lsb;
+                        UnsingIntTo2Bytes((int)(var.psParam.CNT.tipo) * 256 + (int)(var.psParam.CNT.IntervalloFinestra), out byteH,out byteL);
+                        pvDati[plBase + 59] = byteL;
+                        pvDati[plBase + 60] = byteH;
 
-                        SingleTo4Bytes((float)var.psParam.CNT.dPeso_Inpulso , out radice,out lsb,out msb, out blsb);
-                        pvDati[plBase + 61] = blsb;
-                        pvDati[plBase + 62] = msb;
-                        pvDati[plBase + 63] = lsb;
-                        pvDati[plBase + 64] = radice;
+                        SingleTo4Bytes((float)var.psParam.CNT.dPeso_Inpulso , out byteHH,out byteH,out byteL, out byteLL);
+                        pvDati[plBase + 61] = byteLL;
+                        pvDati[plBase + 62] = byteL;
+                        pvDati[plBase + 63] = byteH;
+                        pvDati[plBase + 64] = byteHH;
 
-                        UnsingIntTo2Bytes(var.psParam.CNT.bandierina + (var.psParam.CNT.bBandierina ?128:0)  , out lsb,out msb);
-                        pvDati[plBase + 65] = msb;
-                        pvDati[plBase + 66] = lsb;
+                        UnsingIntTo2Bytes(var.psParam.CNT.bandierina + (var.psParam.CNT.bBandierina ?128:0)  , out byteH,out byteL);
+                        pvDati[plBase + 65] = byteL;
+                        pvDati[plBase + 66] = byteH;
 
-                        UnsingIntTo2Bytes((int)var.psParam.CNT.filtroAntiRimbalzo , out lsb,out msb);
-                        pvDati[plBase + 67] = msb;
-                        pvDati[plBase + 68] = lsb;
+                        UnsingIntTo2Bytes((int)var.psParam.CNT.filtroAntiRimbalzo , out byteH,out byteL);
+                        pvDati[plBase + 67] = byteL;
+                        pvDati[plBase + 68] = byteH;
 
                     }
                     else if (var.varTypeLogic == ECanTypeLog.DO)
@@ -547,49 +547,49 @@ namespace Configuratore
 
                         if(gcCurrentUnit.isAqlLike())
                         {
-                            UnsingIntTo2Bytes((int)var.psParam.DO_ACQ.peTipoDO , out lsb,out msb);
-                            pvDati[plBase + 57] = msb;
-                            pvDati[plBase + 58] = lsb;
+                            UnsingIntTo2Bytes((int)var.psParam.DO_ACQ.peTipoDO , out byteH,out byteL);
+                            pvDati[plBase + 57] = byteL;
+                            pvDati[plBase + 58] = byteH;
 
-                            UnsingIntTo2Bytes(var.psParam.DO_ACQ.piIndiceMorsettoContatore , out lsb,out msb);
-                            pvDati[plBase + 59] = msb;
-                            pvDati[plBase + 60] = lsb;
+                            UnsingIntTo2Bytes(var.psParam.DO_ACQ.piIndiceMorsettoContatore , out byteH,out byteL);
+                            pvDati[plBase + 59] = byteL;
+                            pvDati[plBase + 60] = byteH;
 
-                            doubleTo8Bytes(var.psParam.DO_ACQ.pdFattoreRipetizione , out ablsb, out amsb2, out radice, out lsb, out msb, out blsb, out alsb, out alsb2);
-                            pvDati[plBase + 61] = alsb2;
-                            pvDati[plBase + 62] = alsb;
-                            pvDati[plBase + 63] = blsb;
-                            pvDati[plBase + 64] = msb;
-                            pvDati[plBase + 65] = lsb;
-                            pvDati[plBase + 66] = radice;
-                            pvDati[plBase + 67] = amsb2;
-                            pvDati[plBase + 68] = ablsb;
+                            doubleTo8Bytes(var.psParam.DO_ACQ.pdFattoreRipetizione , out byteHHHH, out byteHHH, out byteHH, out byteH, out byteL, out byteLL, out byteLLL, out byteLLLL);
+                            pvDati[plBase + 61] = byteLLLL;
+                            pvDati[plBase + 62] = byteLLL;
+                            pvDati[plBase + 63] = byteLL;
+                            pvDati[plBase + 64] = byteL;
+                            pvDati[plBase + 65] = byteH;
+                            pvDati[plBase + 66] = byteHH;
+                            pvDati[plBase + 67] = byteHHH;
+                            pvDati[plBase + 68] = byteHHHH;
 
                         }
                         else
                         {
-                            UnsingIntTo2Bytes((int)var.psParam.DO.peTipoDO , out lsb,out msb);
-                            pvDati[plBase + 59] = msb;
-                            pvDati[plBase + 60] = lsb;
-                            UnsingIntTo2Bytes(var.psParam.DO.plDurataImpulsoDO , out lsb,out msb);
-                            pvDati[plBase + 61] = msb;
-                            pvDati[plBase + 62] = lsb;
+                            UnsingIntTo2Bytes((int)var.psParam.DO.peTipoDO , out byteH,out byteL);
+                            pvDati[plBase + 59] = byteL;
+                            pvDati[plBase + 60] = byteH;
+                            UnsingIntTo2Bytes(var.psParam.DO.plDurataImpulsoDO , out byteH,out byteL);
+                            pvDati[plBase + 61] = byteL;
+                            pvDati[plBase + 62] = byteH;
                         }
                     }
 
                     if (gcCurrentUnit.isSBLike())
                     {
-                        SingleTo4Bytes((float)var.rDeltaV , out radice,out lsb,out msb, out blsb);
-                        pvDati[plBase + 71] = blsb;
-                        pvDati[plBase + 72] = msb;
-                        pvDati[plBase + 73] = lsb;
-                        pvDati[plBase + 74] = radice;
+                        SingleTo4Bytes((float)var.rDeltaV , out byteHH,out byteH,out byteL, out byteLL);
+                        pvDati[plBase + 71] = byteLL;
+                        pvDati[plBase + 72] = byteL;
+                        pvDati[plBase + 73] = byteH;
+                        pvDati[plBase + 74] = byteHH;
 
-                        LongTo4Bytes((long)var.rDeltaT , out radice,out lsb,out msb, out blsb);
-                        pvDati[plBase + 75] = blsb;
-                        pvDati[plBase + 76] = msb;
-                        pvDati[plBase + 77] = lsb;
-                        pvDati[plBase + 78] = radice;
+                        LongTo4Bytes((long)var.rDeltaT , out byteHH,out byteH,out byteL, out byteLL);
+                        pvDati[plBase + 75] = byteLL;
+                        pvDati[plBase + 76] = byteL;
+                        pvDati[plBase + 77] = byteH;
+                        pvDati[plBase + 78] = byteHH;
                     }
 
                     i = i + step;
