@@ -448,12 +448,12 @@ namespace Configuratore
         /// </summary>
         static public void AnalizzaparamAcquaBit(byte[] arraydati, ref CManager.Device currrentUnit)
         {
-            currrentUnit.PCfunzione = (CManager.Device.E_PCFUNZIONE)0;
+            currrentUnit.PCfunzione = CManager.Device.E_PCFUNZIONE.Manuale;
 
-            if ((arraydati[0] & (char)1) != 0) { currrentUnit.PCfunzione = (CManager.Device.E_PCFUNZIONE)0; return; }
-            if ((arraydati[0] & (char)2) != 0) { currrentUnit.PCfunzione = (CManager.Device.E_PCFUNZIONE)1; return; }
-            if ((arraydati[0] & (char)4) != 0) { currrentUnit.PCfunzione = (CManager.Device.E_PCFUNZIONE)2; return; }
-            if ((arraydati[0] & (char)8) != 0) { currrentUnit.PCfunzione = (CManager.Device.E_PCFUNZIONE)3; return; }
+            if ((arraydati[0] & (char)1) != 0) { currrentUnit.PCfunzione = CManager.Device.E_PCFUNZIONE.Manuale; return; }
+            if ((arraydati[0] & (char)2) != 0) { currrentUnit.PCfunzione = CManager.Device.E_PCFUNZIONE.SP_fisso; return; }
+            if ((arraydati[0] & (char)4) != 0) { currrentUnit.PCfunzione = CManager.Device.E_PCFUNZIONE.SP_fasce_orarie; return; }
+            if ((arraydati[0] & (char)8) != 0) { currrentUnit.PCfunzione = CManager.Device.E_PCFUNZIONE.Flow_Modulation; return; }
         }
     }
 }
