@@ -450,10 +450,10 @@ namespace Configuratore
         {
             currrentUnit.PCfunzione = CManager.Device.E_PCFUNZIONE.Manuale;
 
-            if ((arraydati[0] & (char)1) != 0) { currrentUnit.PCfunzione = CManager.Device.E_PCFUNZIONE.Manuale; return; }
-            if ((arraydati[0] & (char)2) != 0) { currrentUnit.PCfunzione = CManager.Device.E_PCFUNZIONE.SP_fisso; return; }
-            if ((arraydati[0] & (char)4) != 0) { currrentUnit.PCfunzione = CManager.Device.E_PCFUNZIONE.SP_fasce_orarie; return; }
-            if ((arraydati[0] & (char)8) != 0) { currrentUnit.PCfunzione = CManager.Device.E_PCFUNZIONE.Flow_Modulation; return; }
+            if ((arraydati[0] & 1) != 0) { currrentUnit.PCfunzione = CManager.Device.E_PCFUNZIONE.Manuale; return; }
+            if ((arraydati[0] & 2) != 0) { currrentUnit.PCfunzione = CManager.Device.E_PCFUNZIONE.SP_fisso; return; }
+            if ((arraydati[0] & 4) != 0) { currrentUnit.PCfunzione = CManager.Device.E_PCFUNZIONE.SP_fasce_orarie; return; }
+            if ((arraydati[0] & 8) != 0) { currrentUnit.PCfunzione = CManager.Device.E_PCFUNZIONE.Flow_Modulation; return; }
         }
     }
 }
