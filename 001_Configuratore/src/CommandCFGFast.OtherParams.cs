@@ -446,14 +446,14 @@ namespace Configuratore
         /// <summary>
         /// Lettura parametri acqua da blocco OTHERparam 
         /// </summary>
-        static public void AnalizzaparamAcquaBit(byte[] arraydati, ref CManager.Device currrentUnit)
+        static public void AnalizzaparamAcquaBit(byte[] arraydati, ref CManager.Device currentUnit)
         {
-            currrentUnit.PCfunzione = CManager.Device.E_PCFUNZIONE.Manuale;
+            currentUnit.PCfunzione = CManager.Device.E_PCFUNZIONE.Manuale;
 
-            if ((arraydati[0] & 1) != 0) { currrentUnit.PCfunzione = CManager.Device.E_PCFUNZIONE.Manuale; return; }
-            if ((arraydati[0] & 2) != 0) { currrentUnit.PCfunzione = CManager.Device.E_PCFUNZIONE.SP_fisso; return; }
-            if ((arraydati[0] & 4) != 0) { currrentUnit.PCfunzione = CManager.Device.E_PCFUNZIONE.SP_fasce_orarie; return; }
-            if ((arraydati[0] & 8) != 0) { currrentUnit.PCfunzione = CManager.Device.E_PCFUNZIONE.Flow_Modulation; return; }
+            if ((arraydati[0] & 1) != 0) { currentUnit.PCfunzione = CManager.Device.E_PCFUNZIONE.Manuale; return; }
+            if ((arraydati[0] & 2) != 0) { currentUnit.PCfunzione = CManager.Device.E_PCFUNZIONE.SP_fisso; return; }
+            if ((arraydati[0] & 4) != 0) { currentUnit.PCfunzione = CManager.Device.E_PCFUNZIONE.SP_fasce_orarie; return; }
+            if ((arraydati[0] & 8) != 0) { currentUnit.PCfunzione = CManager.Device.E_PCFUNZIONE.Flow_Modulation; return; }
         }
     }
 }
