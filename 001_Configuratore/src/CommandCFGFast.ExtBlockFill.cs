@@ -16,7 +16,6 @@ namespace Configuratore
                 long lenAll = 0, i = 0, k1;
                 byte b1 = 0, b2 = 0, b3 = 0, b4 = 0;
                 int m = 0;
-                CManager.Variabile varx;
                 int serialMulti = 0;
                 long num_var;
                 string s0 = null, s = null;
@@ -813,9 +812,8 @@ namespace Configuratore
                                             psvar = 0;
                                             num_var = 0;
                                             dec = 0;
-                                            foreach (CManager.Variabile varx_loopVariable in gcCurrentUnit.arrVar)
+                                            foreach (CManager.Variabile varx in gcCurrentUnit.arrVar)
                                             {
-                                                varx = varx_loopVariable;
                                                 psvar += 1;
                                                 if (s.Trim(' ') == varx.sTag.Trim(' '))
                                                 {
@@ -1084,9 +1082,8 @@ namespace Configuratore
                                         psvar = 0;
                                         num_var = 0;
 
-                                        foreach (CManager.Variabile varx_loopVariable in gcCurrentUnit.arrVar)
+                                        foreach (CManager.Variabile varx in gcCurrentUnit.arrVar)
                                         {
-                                            varx = varx_loopVariable;
                                             psvar += 1;
                                             if (s.Trim(' ') == varx.sTag.Trim(' '))
                                             {
@@ -1213,9 +1210,8 @@ namespace Configuratore
                                     psvar = 0;
                                     num_var = 0;
 
-                                    foreach (CManager.Variabile varx_loopVariable in gcCurrentUnit.arrVar)
+                                    foreach (CManager.Variabile varx in gcCurrentUnit.arrVar)
                                     {
-                                        varx = varx_loopVariable;
                                         psvar += 1;
                                         if (s.Trim(' ') == varx.sTag.Trim(' '))
                                         {
@@ -1308,9 +1304,8 @@ namespace Configuratore
                             s = extDevx.psOther.Substring(m - 1, extDevx.psOther.IndexOf("|", m - 1) + 1 - m);
                             m = extDevx.psOther.IndexOf("|", m - 1) + 1 + 1;
                             psvar = 0;
-                            foreach (CManager.Variabile varx_loopVariable in gcCurrentUnit.arrVar)
+                            foreach (CManager.Variabile varx in gcCurrentUnit.arrVar)
                             {
-                                varx = varx_loopVariable;
                                 if (varx.varTypeLogic == CVariabile.ECanTypeLog.ED && varx.bStorici())
                                 {
                                     if (s.Trim(' ') == varx.sTag.Trim(' '))
@@ -1398,9 +1393,8 @@ namespace Configuratore
                                     psvar = 0;
                                     num_var = 0;
 
-                                    foreach (CManager.Variabile varx_loopVariable in gcCurrentUnit.arrVar)
+                                    foreach (CManager.Variabile varx in gcCurrentUnit.arrVar)
                                     {
-                                        varx = varx_loopVariable;
                                         psvar += 1;
                                         if (s.Trim(' ') == varx.sTag.Trim(' '))
                                         {
@@ -1502,9 +1496,8 @@ namespace Configuratore
                                     psvar = 0;
                                     num_var = 0;
 
-                                    foreach (CManager.Variabile varx_loopVariable in gcCurrentUnit.arrVar)
+                                    foreach (CManager.Variabile varx in gcCurrentUnit.arrVar)
                                     {
-                                        varx = varx_loopVariable;
                                         psvar += 1;
                                         if (s.Trim(' ') == varx.sTag.Trim(' '))
                                         {
