@@ -191,7 +191,7 @@ namespace Configuratore
 
             if (vlValueInt >= -32768 && vlValueInt <= 32767)
             {
-                functionReturnValue = Convert.ToInt32(vlValueInt);
+                functionReturnValue = vlValueInt;
             }
 
             return functionReturnValue;
@@ -318,7 +318,7 @@ namespace Configuratore
 
         public static void LongTo4Bytes(int vlLongVal, out byte rbytByteHH, out byte rbytByteH, out byte rbytByteL, out byte rbytByteLL)
         {
-            int vlIntVal = Convert.ToInt32(vlLongVal);
+            int vlIntVal = vlLongVal;
 
             // 0x01020304 gives 1, 2, 3, 4. For negatives, >> on int keeps the sign, but the byte
             // cast keeps only the low bits, so -1 gives four bytes of 255.
