@@ -318,14 +318,12 @@ namespace Configuratore
 
         public static void LongTo4Bytes(int vlLongVal, out byte rbytByteHH, out byte rbytByteH, out byte rbytByteL, out byte rbytByteLL)
         {
-            int vlIntVal = vlLongVal;
-
             // 0x01020304 gives 1, 2, 3, 4. For negatives, >> on int keeps the sign, but the byte
             // cast keeps only the low bits, so -1 gives four bytes of 255.
-            rbytByteHH = (byte)(vlIntVal >> 24);
-            rbytByteH = (byte)(vlIntVal >> 16);
-            rbytByteL = (byte)(vlIntVal >> 8);
-            rbytByteLL = (byte)(vlIntVal);
+            rbytByteHH = (byte)(vlLongVal >> 24);
+            rbytByteH = (byte)(vlLongVal >> 16);
+            rbytByteL = (byte)(vlLongVal >> 8);
+            rbytByteLL = (byte)(vlLongVal);
         }
         public static void LongTo4Bytes(long vlLongVal, out byte rbytByteHH, out byte rbytByteH, out byte rbytByteL, out byte rbytByteLL)
         {
