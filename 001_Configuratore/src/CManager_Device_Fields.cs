@@ -94,7 +94,7 @@ namespace Configuratore
 
             /// <summary>
             /// Modbus address (Variabile.nAddr) of the variables drawn on the live chart, as the
-            /// live console reads them: AI channels 0-6 and 18-24 (frmWinAquaLog.3 publishes
+            /// live console reads them: AI channels 0-6 and 18-24 (frmWinAquaLog.PollLoop publishes
             /// channel i under AI address i), totals from 9160 published as CNT 970 + 2 x position,
             /// monitored flows as FV 6032 + 2 x position.
             /// </summary>
