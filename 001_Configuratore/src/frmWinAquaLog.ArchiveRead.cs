@@ -477,11 +477,11 @@ namespace Configuratore
 				// also caps how many rows are written.
 				if (DeviceMainInfo.isAqlLike(gcCurrentUnit.hwv))
 				{
-					nSeek = Convert.ToInt32(64);
+					nSeek = 64;
 				}
 				else
 				{
-					nSeek = Convert.ToInt32(6553);
+					nSeek = 6553;
 				}
 
 				// Selector 255 (low byte 255, high byte 0) switches the register window to the
@@ -544,12 +544,12 @@ namespace Configuratore
 								nStartPt = nOldPuntatoreRead;
 							} else if (nStartPt > 0) {
 								nOldPuntatoreRead = 0;
-								nSamp2Write2File = (int)nStartPt;
+								nSamp2Write2File = nStartPt;
 								nStartPt = nSeek;
 							} else {
 								if (nSeek < iByteSamp) {
 									nOldPuntatoreRead = 0;
-									nSamp2Write2File = (int)nSeek;
+									nSamp2Write2File = nSeek;
 								}
 								else {
 									nOldPuntatoreRead = nSeek - iByteSamp;
@@ -576,7 +576,7 @@ namespace Configuratore
 								// everything older is treated as empty and the whole walk ends.
 								if (unixTimestamp > 0)
 								{
-									dtTimeStamp = new DateTime(1970, 1, 1).AddSeconds((double)unixTimestamp);
+									dtTimeStamp = new DateTime(1970, 1, 1).AddSeconds(unixTimestamp);
 									// When the unit shows summer time (bVisOraLegale) and the time
 									// falls in daylight saving under the local time zone's rules,
 									// one hour is added.
@@ -838,7 +838,7 @@ namespace Configuratore
 
 					if (SampsNotRead * sampleLength > 124)
 					{
-						val2read = Convert.ToInt32(124);
+						val2read = 124;
 					}
 					else
 					{
@@ -861,11 +861,11 @@ namespace Configuratore
 						// bytes available = 2
 						// byte to read for first pass or
 						// all data to read for second   = 2
-						val2read = Convert.ToInt32(ArchLength * sampleLength - bytes2Read);
+						val2read = ArchLength * sampleLength - bytes2Read;
 					}
 					else
 					{
-						val2read = Convert.ToInt32(124);
+						val2read = 124;
 					}
 				}
 				

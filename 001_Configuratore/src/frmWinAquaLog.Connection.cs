@@ -151,7 +151,7 @@ namespace Configuratore
                 // 256-byte buffer stays zero.
                 byte[] vQuant = new byte[256];
                 vQuant[0] = 255;
-                vQuant[1] = (byte)0;
+                vQuant[1] = 0;
                 cModbus.modbusWriteSingleCO(255, 63489, vQuant);
             }
         }
@@ -192,9 +192,9 @@ namespace Configuratore
                     // with count 3 gives (2 << 4) + 3 = 35. The count has already been checked to
                     // be a number from 0 to 15, so it stays within the low four bits.
                     cmd20.val[0] = (byte)(((cmbTB1.SelectedIndex + 1 << 4) + nb1));
-                    cmd20.val[1] = (byte)0;
-                    cmd20.val[2] = (byte)0;
-                    cmd20.val[3] = (byte)0;
+                    cmd20.val[1] = 0;
+                    cmd20.val[2] = 0;
+                    cmd20.val[3] = 0;
                 }
 
                 // The command is only queued in lm_Cmd. lm_Cmd is replaced with a fresh empty list
@@ -230,9 +230,9 @@ namespace Configuratore
                         }
                         cmd20.val[0] = (byte)(((cmbTB2.SelectedIndex + 1 << 4) + nb2));
                     }
-                    cmd20.val[1] = (byte)0;
-                    cmd20.val[2] = (byte)0;
-                    cmd20.val[3] = (byte)0;
+                    cmd20.val[1] = 0;
+                    cmd20.val[2] = 0;
+                    cmd20.val[3] = 0;
                 }
 
                 lm_Cmd.Add(cmd20);

@@ -244,22 +244,22 @@ namespace Configuratore
                                                 switch (i)
                                                 {
                                                     case 0:
-                                                        SetText(lc0, Convert.ToString(_val));
+                                                        SetText(lc0, _val);
                                                         break;
                                                     case 1:
-                                                        SetText(lc1, Convert.ToString(_val));
+                                                        SetText(lc1, _val);
                                                         break;
                                                     case 2:
-                                                        SetText(lc2, Convert.ToString(_val));
+                                                        SetText(lc2, _val);
                                                         break;
                                                     case 3:
-                                                        SetText(lc3, Convert.ToString(_val));
+                                                        SetText(lc3, _val);
                                                         break;
                                                     case 4:
-                                                        SetText(lc4, Convert.ToString(_val));
+                                                        SetText(lc4, _val);
                                                         break;
                                                     case 5:
-                                                        SetText(lc5, Convert.ToString(_val));
+                                                        SetText(lc5, _val);
                                                         break;
                                                     default:
                                                         break;
@@ -275,7 +275,7 @@ namespace Configuratore
                                             if (iErr == CommLayerSimple.CommQuality.SUCCESS)
                                             {
                                                 StringBuilder sb = new StringBuilder(128);
-                                                nStatoModem = (int)vLv[0];
+                                                nStatoModem = vLv[0];
                                                 try
                                                 {
                                                     CommLayerFuncs.getModemString(nStatoModem, out sb, Program.gblSet.nLanguage);
@@ -398,7 +398,7 @@ namespace Configuratore
                                                 if (iErr == CommLayerSimple.CommQuality.SUCCESS)
                                                 {
                                                     StringBuilder sb = new StringBuilder(128);
-                                                    nStatoModem = (int)BitConverter.ToInt16(vLv, 0);
+                                                    nStatoModem = BitConverter.ToInt16(vLv, 0);
                                                     try
                                                     {
                                                         CommLayerFuncs.getModemString(nStatoModem, out sb, Program.gblSet.nLanguage);
@@ -1902,9 +1902,9 @@ namespace Configuratore
                         // a single coil with cmd.val.
                         case VP_RT.RtuCommand.SETPARAMGEN:
                                 if (cmd.area == CMappatore.AREA.HR)
-                                    iErr = cModbus.modbusWriteHR((byte)255, cmd.mbReg, (cmd.len < 1) ? 2 : cmd.len, cmd.val);
+                                    iErr = cModbus.modbusWriteHR(255, cmd.mbReg, (cmd.len < 1) ? 2 : cmd.len, cmd.val);
                                 else
-                                    iErr = cModbus.modbusWriteSingleCO((byte)255, cmd.mbReg, cmd.val);
+                                    iErr = cModbus.modbusWriteSingleCO(255, cmd.mbReg, cmd.val);
                                 // A failed write only warns here, but its iErr still ends
                                 // monitoring after the switch.
                                 if (iErr != CommLayerSimple.CommQuality.SUCCESS)
@@ -1918,7 +1918,7 @@ namespace Configuratore
                         case VP_RT.RtuCommand.COIL:
                             vLv[0] = cmd.m_CmdVal;
                             vLv[1] = 0;
-                            iErr = cModbus.modbusWriteSingleCO((byte)255, cmd.m_CmdCoil, vLv);
+                            iErr = cModbus.modbusWriteSingleCO(255, cmd.m_CmdCoil, vLv);
                             // Coil 2399 is handled apart: a TIMEOUT is reported as a reset in
                             // progress, and an EXCEPTION as insufficient privileges. Both still
                             // leave iErr non-SUCCESS, so monitoring ends after the switch.

@@ -667,7 +667,7 @@ namespace Configuratore
 				VP_RT.commandFull cx = new VP_RT.commandFull ( VP_RT.RtuCommand.SETPARAMGEN ) ;
 				// Each id in range 0 spans two Modbus registers. Example: the id three above
 				// PARAMstartRange[0] maps to PARAMstartMB[0]+6.
-				cx.mbReg=PARAMstartMB[0]+(( int ) id - PARAMstartRange[0])*2;
+				cx.mbReg=PARAMstartMB[0]+( id - PARAMstartRange[0])*2;
 				cx.len=2 ;
 				// The id picks the encoding: 1144 as a two-byte integer in one register, 1115-1117
 				// as a single byte, the listed integer ids as four bytes over two registers, and
@@ -929,7 +929,7 @@ namespace Configuratore
 					cm.val[61]= ( byte )( int.Parse( txtInbReqPort.Text ) / 256 );
 					cm.val[62]= ( byte )( int.Parse( txtInbReqPort.Text ) % 256 );
 				}
-				cm.val[64]= ( byte ) byte.Parse( txtInbReqRetry.Text );
+				cm.val[64]= byte.Parse( txtInbReqRetry.Text );
 
 
 				lm_Cmd.Add ( cm );

@@ -1060,11 +1060,11 @@ namespace Configuratore
                             // truncates to seconds. Example: 149 samples at 0.02 s give 2980 ms
                             // and thus 2 s. Both windows are at least 1 s, which also keeps the
                             // divisor below from being zero.
-                            int iLastEvPreMin = (int)((double)((Int64)tmp_time * tSample * 1000.0) + 0.5) / 1000;
+                            int iLastEvPreMin = (int)(tmp_time * tSample * 1000.0 + 0.5) / 1000;
                             if (iLastEvPreMin < 1)
                                 iLastEvPreMin = 1;
 
-                            int iLastEvPstMin = (int)((double)((Int64)tmp_ctrl * tSample * 1000.0) + 0.5) / 1000;
+                            int iLastEvPstMin = (int)(tmp_ctrl * tSample * 1000.0 + 0.5) / 1000;
                             if (iLastEvPstMin < 1)
                                 iLastEvPstMin = 1;
 
