@@ -833,8 +833,7 @@ namespace Configuratore
 				// registers to read; with SampsNotRead 80 the read is capped at 124 registers.
 				if (writePunt >= SampsNotRead)
 				{
-					int itmp = (writePunt - SampsNotRead) * sampleLength;
-					bytes2Read = itmp;
+					bytes2Read = (writePunt - SampsNotRead) * sampleLength;
 
 					if (SampsNotRead * sampleLength > 124)
 					{

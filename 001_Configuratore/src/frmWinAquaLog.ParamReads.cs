@@ -724,9 +724,8 @@ namespace Configuratore
 					num2 += 4;
 					listViewItem.SubItems.Add(CommandCFG.SingleFrom4Bytes(arraydati[num2 + 3], arraydati[num2 + 2], arraydati[num2 + 1], arraydati[num2]).ToString());
 					num2 += 4;
-					ListViewItem.ListViewSubItemCollection subItems = listViewItem.SubItems;
 					num3 = CommandCFG.LongFrom4Bytes(arraydati[num2 + 3], arraydati[num2 + 2], arraydati[num2 + 1], arraydati[num2]);
-					subItems.Add(num3.ToString());
+					listViewItem.SubItems.Add(num3.ToString());
 					lvQdeltaP.Items.Add(listViewItem);
 					num++;
 				}
@@ -855,8 +854,7 @@ namespace Configuratore
 						}
 					}
 				}
-				Control.ControlCollection controls = panelFromIndex.Controls;
-				foreach (Control control4 in controls)
+				foreach (Control control4 in panelFromIndex.Controls)
 				{
 					if (control4.Tag == null)
 					{

@@ -605,8 +605,7 @@ namespace Configuratore
 
 			// 1221 also lies outside range 0 but gets an edit control; when it is sent,
 			// setFromId's id==1221 case looks for its input on this panel.
-			VisPar[] vpar=PRITAZO.getParamVIS(ref gcCurrentUnit, 1221, 1221);
-			VisPar vpx = vpar[1221];
+			VisPar vpx = PRITAZO.getParamVIS(ref gcCurrentUnit, 1221, 1221)[1221];
 			VP_RT.addStandard(vpx, 1221, index, indexcol, indexcmd, pnlRegolatorePressione, 40); 
 			VP_RT.addEditable(vpx, 1221, index, indexbtn, indexbtnV, this.pnlRegolatorePressione, new EventHandler(btn_Click)); 
 		}
