@@ -125,13 +125,11 @@ namespace Configuratore
         }
         private void tckBefore_Scroll (System.Object sender, System.EventArgs e)  {
             // Shows the slider's current value, negative for this slider, as the tooltip text.
-            ToolTip tPos = this.tipPos;
-            tPos.SetToolTip(this.tckBefore, this.tckBefore.Value.ToString());
+            this.tipPos.SetToolTip(this.tckBefore, this.tckBefore.Value.ToString());
         }
         private void tckAfter_Scroll(System.Object sender, System.EventArgs e)
         {
-            ToolTip tPos = this.tipPos;
-            tPos.SetToolTip(this.tckAfter, this.tckAfter.Value.ToString());
+            this.tipPos.SetToolTip(this.tckAfter, this.tckAfter.Value.ToString());
         }
         private void button2_Click(System.Object sender, System.EventArgs e)
         {

@@ -228,11 +228,9 @@ namespace Configuratore
             // Compares the incoming values with the current ones by trimmed string and applies
             // only the slots that differ. Slots that are null in the current array are skipped.
             // The incoming array may have at most 51 entries.
-            int i = -1;
             VisPar[] mpar = getParamVIS();
             for (int pos = 0; pos < visPar.Count(); pos++)
             {
-                i = pos;
                 // A change is detected by comparing string forms, so a DateTime is compared only
                 // as precisely as its ToString output.
                 if ((mpar[pos] != null) && (mpar[pos].getval().ToString().Trim() != visPar[pos].getval().ToString().Trim()))
@@ -274,7 +272,7 @@ namespace Configuratore
                     // Stops after the first changed slot whose parameter is flagged for update on
                     // change. Any later changes in the same pass are not applied, and the caller
                     // rebuilds the panel from the new state.
-                    if (visPar[i].reqUpdateOnChange)
+                    if (visPar[pos].reqUpdateOnChange)
                         break;
                 }
 
