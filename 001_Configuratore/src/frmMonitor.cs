@@ -306,8 +306,8 @@ namespace Configuratore
             this.save = false;
             // Log_Start and Log_End are seconds from origin; for example, 86400 gives 2 Jan 2000
             // 00:00.
-            this.campStart = this.origin.AddSeconds((double)this.device.tLogparam.TData.Log_Start);
-            this.campEnd = this.origin.AddSeconds((double)this.device.tLogparam.TData.Log_End);
+            this.campStart = this.origin.AddSeconds(this.device.tLogparam.TData.Log_Start);
+            this.campEnd = this.origin.AddSeconds(this.device.tLogparam.TData.Log_End);
             this.Text = this.TextForm;
 
             VisPar.showParPanel(getParamVIS(), this.pnlctrl, device, new EventHandler(this.parChanged), false, 1, 25, btnW, false, true, null, null);
