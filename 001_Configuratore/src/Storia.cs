@@ -105,7 +105,7 @@ namespace Configuratore
         {
             for (int i = 0; i < dataGridView1.Columns.Count; i++)
             {
-                DataGridViewColumn col = e.ColumnIndex == i ? dataGridView1.Columns[i] : dataGridView1.Columns[i];
+                DataGridViewColumn col = dataGridView1.Columns[i];
 
                 if (e.ColumnIndex == i)
                 {

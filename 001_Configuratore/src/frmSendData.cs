@@ -1238,7 +1238,7 @@ namespace Configuratore
                 rdBEth2.Checked = false;
                 m_bOpen = false;
             }
-            txtCOM.Enabled = (rdb.Checked ? true : false);
+            txtCOM.Enabled = rdb.Checked;
         }
 
         /// <summary>

@@ -1078,7 +1078,7 @@ namespace Configuratore
 						// NaN samples are stored as 0 and invalid; other values go through
 						// SimulateVal.Val on the already formatted string.
 						dati.dDato = strVal == "NaN" ? 0 : SimulateVal.Val(strVal);
-						dati.bValid = (strVal == "NaN") ? false : (bValid ? true : false);
+						dati.bValid = (strVal == "NaN") ? false : bValid;
 						
 						ListDatiStorVar.Add(dati);
 						bStartHF = false;
