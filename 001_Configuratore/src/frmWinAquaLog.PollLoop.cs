@@ -1116,16 +1116,16 @@ namespace Configuratore
                                                         // An 8-byte unmanaged scratch block used for each
                                                         // record. It is freed after the loop whether or not
                                                         // the read succeeded.
-                                                        IntPtr tmpStructPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(byte)) * 8);
+                                                        IntPtr tmpStructPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(byte)) * EVT_SIZE);
                                                         StringBuilder ev = new StringBuilder(1024);          //eventi
                                                         // Every record spans four 16-bit registers, so
                                                         // record n starts at EVT_ADDR + n*4. 31 records are
                                                         // 124 registers, which is 248 bytes and fits the
                                                         // 256-byte buffer.
-                                                        iErr = cModbus.modbusReadIR(255, EVT_ADDR + (((iAddress * 8) / 2)), (RecordToRead * 8) / 2, vLv);
+                                                        iErr = cModbus.modbusReadIR(255, EVT_ADDR + (((iAddress * EVT_SIZE) / 2)), (RecordToRead * EVT_SIZE) / 2, vLv);
                                                         if (iErr == CommLayerSimple.CommQuality.SUCCESS)
                                                         {
-                                                            Array.Copy(vLv, 0, vLv2, 0, RecordToRead * 8);
+                                                            Array.Copy(vLv, 0, vLv2, 0, RecordToRead * EVT_SIZE);
                                                             // Walks from record 30 down to record 0 and hands
                                                             // each one that is present to shortEvents in that
                                                             // order.
@@ -1133,17 +1133,17 @@ namespace Configuratore
                                                             {
                                                                 // A zero in byte 4 means the slot holds no event,
                                                                 // and the slot is skipped.
-                                                                if (vLv2[i * 8 + 4] == 0)
+                                                                if (vLv2[i * EVT_SIZE + 4] == 0)
                                                                     continue;
 
                                                                 // The record is copied out to unmanaged memory and
                                                                 // back into its own 8-byte array, so the patch below
                                                                 // never touches vLv2.
-                                                                Marshal.Copy(vLv2, i * 8, tmpStructPtr, 8);
+                                                                Marshal.Copy(vLv2, i * EVT_SIZE, tmpStructPtr, EVT_SIZE);
                                                                 try
                                                                 {
-                                                                    byte[] my_vLv = new byte[8];
-                                                                    Marshal.Copy(tmpStructPtr, my_vLv, 0, 8);
+                                                                    byte[] my_vLv = new byte[EVT_SIZE];
+                                                                    Marshal.Copy(tmpStructPtr, my_vLv, 0, EVT_SIZE);
                                                                     // On PQEVO_THOR only, a record whose byte 4 is 64
                                                                     // gets byte 7 forced to 1 before it is turned into
                                                                     // text.
@@ -1977,12 +1977,12 @@ namespace Configuratore
                                 // Record n starts at register EVT_ADDR + n*4. For example, the
                                 // third chunk starts at add = 60, which is EVT_ADDR + 240. The
                                 // first failed chunk stops the loop and keeps its error.
-                                iErr = cModbus.modbusReadIR(255, EVT_ADDR + (add * 8 / 2), (i * 8) / 2, vLv);
+                                iErr = cModbus.modbusReadIR(255, EVT_ADDR + (add * EVT_SIZE / 2), (i * EVT_SIZE) / 2, vLv);
                                 if (iErr != CommLayerSimple.CommQuality.SUCCESS)
                                     break;
                                 // Each chunk lands at the byte offset of its first record, so
                                 // vLvEvents keeps every record at the index it has on the device.
-                                Array.Copy(vLv, 0, vLvEvents, add * 8, i * 8);
+                                Array.Copy(vLv, 0, vLvEvents, add * EVT_SIZE, i * EVT_SIZE);
                                 add += i;
                                 count -= i;
                             }
@@ -1999,7 +1999,7 @@ namespace Configuratore
                                 // The name carries the time down to the second. An existing file
                                 // of that name is deleted first, since every write below appends.
                                 finalFolder += "EvLog" + DateTime.Now.ToString("yyyy_MM_dd HH_mm_ss") + ".txt";
-                                IntPtr tmpStructPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(byte)) * (8));
+                                IntPtr tmpStructPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(byte)) * (EVT_SIZE));
                                 try
                                 {
                                 FileInfo finfo = new System.IO.FileInfo(finalFolder);
@@ -2012,11 +2012,11 @@ namespace Configuratore
                                 // through the unmanaged block before it is formatted.
                                 for (add = 0; add < 128; add++)
                                 {
-                                    if (vLvEvents[add * 8 + 4] == 0)
+                                    if (vLvEvents[add * EVT_SIZE + 4] == 0)
                                         continue;
-                                    Marshal.Copy(vLvEvents, add * 8, tmpStructPtr, 8);
-                                    byte[] vLv3 = new byte[8];
-                                    Marshal.Copy(tmpStructPtr, vLv3, 0, 8);
+                                    Marshal.Copy(vLvEvents, add * EVT_SIZE, tmpStructPtr, EVT_SIZE);
+                                    byte[] vLv3 = new byte[EVT_SIZE];
+                                    Marshal.Copy(tmpStructPtr, vLv3, 0, EVT_SIZE);
                                     CommLayerFuncs.getEventString(vLv3, out ev, Program.gblSet.nLanguage, gcCurrentUnit.nTipoDevice);
                                     curString = ev.ToString();
                                     File.AppendAllText(finalFolder, curString + "\r\n");
