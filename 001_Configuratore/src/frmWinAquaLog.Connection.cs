@@ -152,7 +152,7 @@ namespace Configuratore
                 byte[] vQuant = new byte[256];
                 vQuant[0] = 255;
                 vQuant[1] = 0;
-                cModbus.modbusWriteSingleCO(255, 63489, vQuant);
+                cModbus.modbusWriteSingleCO(255, AddrSM.STARBOXCFG_CLOSE_CONN_COIL, vQuant);
             }
         }
 
@@ -164,7 +164,7 @@ namespace Configuratore
             // 65007. A password longer than 256 UTF-8 bytes makes CopyTo throw.
             byte[] arrByte = new byte[256];
             encoding.GetBytes(strpwd).CopyTo(arrByte, 0);
-            CommLayerSimple.CommQuality resQ = cModbus.modbusWriteHR(255, 65007, 8, arrByte);
+            CommLayerSimple.CommQuality resQ = cModbus.modbusWriteHR(255, AddrSM.STARBOXCFG_PSW_FIRST_ACC, 8, arrByte);
             // The warning here appears only for a protocol EXCEPTION reply. Any other non-SUCCESS
             // result returns false silently, and btnMonitor_Click then shows its own link-failure
             // message.
@@ -306,7 +306,7 @@ namespace Configuratore
                             // The out parameter replaces vTmp. Only the first 14 bytes are
                             // examined, and zero bytes are skipped, so padding does not end up in
                             // the version string. Each remaining byte maps directly to a char.
-                            CommLayerSimple.CommQuality resQ = cModbus.readIR(65008, 14, out vTmp, 255);
+                            CommLayerSimple.CommQuality resQ = cModbus.readIR(AddrSM.REG_COMM_VERSION, 14, out vTmp, 255);
                             if (resQ == CommLayerSimple.CommQuality.SUCCESS)
                             {
                                 string ver = "";
@@ -329,7 +329,7 @@ namespace Configuratore
                             // This is the same register 65007 that authComm writes the password
                             // to. BitConverter.ToUInt16 combines the first two buffer bytes in the
                             // machine's byte order; on little-endian Windows, bytes 05 00 give 5.
-                            resQ = cModbus.modbusReadHR(255, 65007, 1, vTmp);
+                            resQ = cModbus.modbusReadHR(255, AddrSM.STARBOXCFG_PSW_RTU_ADDR, 1, vTmp);
                             if (resQ == CommLayerSimple.CommQuality.SUCCESS)
                             {
                                 valAddr.Text = Convert.ToString(BitConverter.ToUInt16(vTmp, 0));
@@ -337,7 +337,7 @@ namespace Configuratore
                             // This read reuses vTmp and overwrites resQ. The serial-number section
                             // below therefore runs only if this name read succeeded, regardless of
                             // the address read result.
-                            resQ = cModbus.modbusReadHR(255, 65200, 10, vTmp);
+                            resQ = cModbus.modbusReadHR(255, AddrSM.AQL_RTU_NAME, 10, vTmp);
                             if (resQ == CommLayerSimple.CommQuality.SUCCESS)
                             {
                                 Encoding encoding = Encoding.UTF8;
@@ -385,7 +385,7 @@ namespace Configuratore
 
                                 Encoding encoding = Encoding.UTF8;
                                 vTmp = new byte[256];
-                                resQ = cModbus.modbusReadHR(255, 65010, 5, vTmp);
+                                resQ = cModbus.modbusReadHR(255, AddrSM.AQL_SERIALNR_ADDR, 5, vTmp);
                                 if (resQ == CommLayerSimple.CommQuality.SUCCESS)
                                 {
                                     valSN.Text = encoding.GetString(vTmp, 0, 10);

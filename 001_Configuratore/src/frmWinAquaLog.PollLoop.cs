@@ -2093,7 +2093,7 @@ namespace Configuratore
                                 vLv[7] = 0;
                                 // Writes four holding registers, which carry the eight bytes
                                 // above. A failure ends monitoring after the switch.
-                                iErr = cModbus.modbusWriteHR(255, 65001, 4, vLv);
+                                iErr = cModbus.modbusWriteHR(255, AddrSM.REG_WRITE_TIME, 4, vLv);
                                 if (iErr == CommLayerSimple.CommQuality.SUCCESS)
                                     System.Windows.Forms.MessageBox.Show(Resources.Comando_inviato_ad_Aqualog, "RtuConsole", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 else
