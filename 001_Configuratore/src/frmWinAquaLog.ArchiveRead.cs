@@ -195,7 +195,7 @@ namespace Configuratore
 									// HF archives are selected by their own code derived from the
 									// variable's Modbus address; every other history uses the
 									// number the mapper holds for it.
-									k = 65528 + oVar.lMBAddr;
+									k = CMappatore.numeroStoricoHFStart + oVar.lMBAddr;
 								}
 								else
 								{

@@ -427,7 +427,7 @@ namespace Configuratore
             if (gcCompleteArrVar != null)
                 foreach (CManager.Variabile cV in gcCompleteArrVar)
                 {
-                    if (cV.isFisic() || (cV.varTypeLogic == CVariabile.ECanTypeLog.FV && cV.lMBAddr >= 6032 && cV.lMBAddr < 6063))
+                    if (cV.isFisic() || (cV.varTypeLogic == CVariabile.ECanTypeLog.FV && cV.lMBAddr >= CMappatore.CNTtoADOT_FVstart && cV.lMBAddr < CMappatore.CNTtoADOT_FVend))
                         setlblValFormat(cV);
                 }
         }

@@ -196,7 +196,7 @@ namespace Configuratore
                                         // 16-bit value from the first two bytes and shown as plain
                                         // text. A failure leaves iErr set, so the next block is
                                         // skipped.
-                                        iErr = cModbus.modbusReadHR(255, 9998, 2, vLv);              //csq
+                                        iErr = cModbus.modbusReadHR(255, CMappatore.MB_SIGGSM, 2, vLv);              //csq
                                         if (iErr == CommLayerSimple.CommQuality.SUCCESS)
                                             SetText(valCSQ, Convert.ToString(BitConverter.ToInt16(vLv, 0)));
                                         else
@@ -1252,7 +1252,7 @@ namespace Configuratore
                                         // Reads two registers per channel from 4000. For example,
                                         // 25 channels are 50 registers, which is 100 bytes, and
                                         // the 32 gateway channels are 128 bytes.
-                                        iErr = cModbus.modbusReadHR(255, 4000, iCanali * 2, vLv);   //primi 7 valori
+                                        iErr = cModbus.modbusReadHR(255, CMappatore.AItoFVstart, iCanali * 2, vLv);   //primi 7 valori
                                         if (iErr == CommLayerSimple.CommQuality.SUCCESS)
                                         {
                                             for (i = 0; i < iCanali; i++)
@@ -1477,7 +1477,7 @@ namespace Configuratore
                                             // and 972, and four come from 6132 and are published
                                             // as 974 to 980. These fallback values are not
                                             // charted.
-                                            iErr = cModbus.modbusReadHR(255, 6128, 4, vLv);  //primi 6 totali (ex volumi)
+                                            iErr = cModbus.modbusReadHR(255, CMappatore.CNTtoWS_FVstart, 4, vLv);  //primi 6 totali (ex volumi)
                                             if (iErr == CommLayerSimple.CommQuality.SUCCESS)
                                             {
                                                 for (i = 0; i < 2; i++)
@@ -1573,7 +1573,7 @@ namespace Configuratore
                                         {
                                             iCountLv = 10;
                                         }
-                                        iErr = cModbus.modbusReadHR(255, 6032, iCountLv * 2, vLv);  //FV2 contatore e portata
+                                        iErr = cModbus.modbusReadHR(255, CMappatore.CNTtoADOT_FVstart, iCountLv * 2, vLv);  //FV2 contatore e portata
                                         if (iErr == CommLayerSimple.CommQuality.SUCCESS)
                                         {
                                             for (i = 0; i < iCountLv; i++)
@@ -1586,7 +1586,7 @@ namespace Configuratore
                                                 // Each value is published under FV with its own
                                                 // register address. For example, position 1 is
                                                 // published as 6034.
-                                                SetTextValueDynHW(tabPage8, float.IsNaN(f) ? ("n.v.") : (f.ToString("F5")), CVariabile.ECanTypeLog.FV, 6032 + i * 2);
+                                                SetTextValueDynHW(tabPage8, float.IsNaN(f) ? ("n.v.") : (f.ToString("F5")), CVariabile.ECanTypeLog.FV, CMappatore.CNTtoADOT_FVstart + i * 2);
                                                 switch (i)
                                                 {
                                                     case 0:
@@ -2105,7 +2105,7 @@ namespace Configuratore
                         case VP_RT.RtuCommand.PRESET:
                                 // The target register is picked by the counter selected in cmbCNT,
                                 // two registers per counter. For example, index 3 writes 1906.
-                                iErr = cModbus.modbusWriteHR(255, 1900 + 2 * cmbCNT.SelectedIndex, 2, cmd.val);
+                                iErr = cModbus.modbusWriteHR(255, CMappatore.CNTtoFvPresetStart + 2 * cmbCNT.SelectedIndex, 2, cmd.val);
                                 if (iErr == CommLayerSimple.CommQuality.SUCCESS)
                                     System.Windows.Forms.MessageBox.Show(Resources.Comando_inviato_ad_Aqualog, Resources.RtuConsole, MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 else
