@@ -101,7 +101,7 @@ namespace Configuratore
 		/// </summary>
 		private bool readArchives(string sSepCol, string sSepDec)
 		{
-			byte[] nByteToWrite = new byte[256];
+			byte[] buf = new byte[256];
 
 			try
 			{
@@ -203,9 +203,9 @@ namespace Configuratore
 								}
 								// The selector goes into the register as two little-endian bytes,
 								// low byte first; for example, 300 becomes 44 and 1.
-								nByteToWrite[0] = (byte)(k % 256);
-								nByteToWrite[1] = (byte)(k / 256);
-								enLastCommQuality = cModbus.modbusWriteSingleHR(255, 65405, nByteToWrite);
+								buf[0] = (byte)(k % 256);
+								buf[1] = (byte)(k / 256);
+								enLastCommQuality = cModbus.modbusWriteSingleHR(255, 65405, buf);
 								if (enLastCommQuality == CommLayerSimple.CommQuality.SUCCESS)
 								{
 									if (oPSHist.type != CVariabile.EHistType.HF) {
@@ -268,17 +268,17 @@ namespace Configuratore
 							// Extra channels are chosen with low bytes 155 to 158 and the same
 							// high byte 116. Their results are not checked for abort, because the
 							// selector write further down overwrites enLastCommQuality.
-							nByteToWrite[0] = 155;
-							nByteToWrite[1] = 116;
-							enLastCommQuality = cModbus.modbusWriteSingleHR(255, 65405, nByteToWrite);
+							buf[0] = 155;
+							buf[1] = 116;
+							enLastCommQuality = cModbus.modbusWriteSingleHR(255, 65405, buf);
 							if (enLastCommQuality == CommLayerSimple.CommQuality.SUCCESS)
 							{
 								enLastCommQuality = readNotHFarchive("Set Point_PID", CVariabile.ECanTypeLog.FV, oVar.psParam.ANL, oPSHist, sSepCol, sSepDec, oVar.sUmis);
 							}
 
-							nByteToWrite[0] = 156;
-							nByteToWrite[1] = 116;
-							enLastCommQuality = cModbus.modbusWriteSingleHR(255, 65405, nByteToWrite);
+							buf[0] = 156;
+							buf[1] = 116;
+							enLastCommQuality = cModbus.modbusWriteSingleHR(255, 65405, buf);
 							if (enLastCommQuality == CommLayerSimple.CommQuality.SUCCESS)
 							{
 								// varType is set on the clone before each later read so the stored
@@ -291,9 +291,9 @@ namespace Configuratore
 							if (gcCurrentUnit.Version_Has_SelfLearning_Regolatore() || gcCurrentUnit.PCfunzione == Device.E_PCFUNZIONE.CL_SMS)
 							{
 
-								nByteToWrite[0] = 157;
-								nByteToWrite[1] = 116;
-								enLastCommQuality = cModbus.modbusWriteSingleHR(255, 65405, nByteToWrite);
+								buf[0] = 157;
+								buf[1] = 116;
+								enLastCommQuality = cModbus.modbusWriteSingleHR(255, 65405, buf);
 								if (enLastCommQuality == CommLayerSimple.CommQuality.SUCCESS)
 								{
 									oPSHist.varType = CVariabile.EHistVarTypeSBOX.FLOAT;
@@ -305,13 +305,13 @@ namespace Configuratore
 							if (gcCurrentUnit.Version_Has_SelfLearning_Regolatore())
 							{
 
-								nByteToWrite[0] = 158;
-								nByteToWrite[1] = 116;
+								buf[0] = 158;
+								buf[1] = 116;
 								// A failure on this last read, thrown or reported, is ignored: the
 								// quality is forced back to SUCCESS.
 								try
 								{
-									enLastCommQuality = cModbus.modbusWriteSingleHR(255, 65405, nByteToWrite);
+									enLastCommQuality = cModbus.modbusWriteSingleHR(255, 65405, buf);
 									if (enLastCommQuality == CommLayerSimple.CommQuality.SUCCESS)
 									{
 										oPSHist.varType = CVariabile.EHistVarTypeSBOX.FLOAT;
@@ -342,9 +342,9 @@ namespace Configuratore
 						if (oPSHist.type != CVariabile.EHistType.HF)
 						{
 
-							nByteToWrite[0] = 155;
-							nByteToWrite[1] = 116;
-							enLastCommQuality = cModbus.modbusWriteSingleHR(255, 65405, nByteToWrite);
+							buf[0] = 155;
+							buf[1] = 116;
+							enLastCommQuality = cModbus.modbusWriteSingleHR(255, 65405, buf);
 							if (enLastCommQuality == CommLayerSimple.CommQuality.SUCCESS)
 							{
 								enLastCommQuality = readNotHFarchive("Set Point_PCR", CVariabile.ECanTypeLog.FV, oVar.psParam.ANL, oPSHist, sSepCol, sSepDec, oVar.sUmis);
@@ -376,9 +376,9 @@ namespace Configuratore
 						if (oPSHist.type != CVariabile.EHistType.HF)
 						{
 
-							nByteToWrite[0] = 155;
-							nByteToWrite[1] = 116;
-							enLastCommQuality = cModbus.modbusWriteSingleHR(255, 65405, nByteToWrite);
+							buf[0] = 155;
+							buf[1] = 116;
+							enLastCommQuality = cModbus.modbusWriteSingleHR(255, 65405, buf);
 							if (enLastCommQuality == CommLayerSimple.CommQuality.SUCCESS)
 							{
 								oPSHist.varType = CVariabile.EHistVarTypeSBOX.LNG;
@@ -411,9 +411,9 @@ namespace Configuratore
 						if (oPSHist.type != CVariabile.EHistType.HF)
 						{
 
-							nByteToWrite[0] = 156;
-							nByteToWrite[1] = 116;
-							enLastCommQuality = cModbus.modbusWriteSingleHR(255, 65405, nByteToWrite);
+							buf[0] = 156;
+							buf[1] = 116;
+							enLastCommQuality = cModbus.modbusWriteSingleHR(255, 65405, buf);
 							if (enLastCommQuality == CommLayerSimple.CommQuality.SUCCESS)
 							{
 								oPSHist.varType = CVariabile.EHistVarTypeSBOX.LNG;
@@ -439,17 +439,17 @@ namespace Configuratore
 							oPSHist = oVar.psHist.FirstOrDefault(q => q.type == CVariabile.EHistType.DELTA_CORRETTO && q.enabled).clone();
 							if (oPSHist.type != CVariabile.EHistType.HF)
 							{
-								nByteToWrite[0] = 155;
-								nByteToWrite[1] = 116;
-								enLastCommQuality = cModbus.modbusWriteSingleHR(255, 65405, nByteToWrite);
+								buf[0] = 155;
+								buf[1] = 116;
+								enLastCommQuality = cModbus.modbusWriteSingleHR(255, 65405, buf);
 								if (enLastCommQuality == CommLayerSimple.CommQuality.SUCCESS)
 								{
 									oPSHist.varType = CVariabile.EHistVarTypeSBOX.LNG;
 									enLastCommQuality = readNotHFarchive("C Factor", CVariabile.ECanTypeLog.LV, oVar.psParam.ANL, oPSHist, sSepCol, sSepDec, "");
 								}
-								nByteToWrite[0] = 156;
-								nByteToWrite[1] = 116;
-								enLastCommQuality = cModbus.modbusWriteSingleHR(255, 65405, nByteToWrite);
+								buf[0] = 156;
+								buf[1] = 116;
+								enLastCommQuality = cModbus.modbusWriteSingleHR(255, 65405, buf);
 								if (enLastCommQuality == CommLayerSimple.CommQuality.SUCCESS)
 								{
 									oPSHist.varType = CVariabile.EHistVarTypeSBOX.LNG;
@@ -486,9 +486,9 @@ namespace Configuratore
 
 				// Selector 255 (low byte 255, high byte 0) switches the register window to the
 				// alarm log. An EXCEPTION reply skips the alarm download and still returns true.
-				nByteToWrite[0] = 255;
-				nByteToWrite[1] = 0;
-				enLastCommQuality = cModbus.modbusWriteSingleHR(255, 65405, nByteToWrite);
+				buf[0] = 255;
+				buf[1] = 0;
+				enLastCommQuality = cModbus.modbusWriteSingleHR(255, 65405, buf);
 				if (enLastCommQuality != CommLayerSimple.CommQuality.SUCCESS && enLastCommQuality != CommLayerSimple.CommQuality.EXCEPTION)
 				{
 					return false;
@@ -497,10 +497,10 @@ namespace Configuratore
 				{
 					// The header is 6 registers at address 0; its first 4 bytes give the ring's
 					// write pointer as an event index.
-					enLastCommQuality = cModbus.modbusReadHR(255, 0, 6, nByteToWrite);
+					enLastCommQuality = cModbus.modbusReadHR(255, 0, 6, buf);
 					if (enLastCommQuality == CommLayerSimple.CommQuality.SUCCESS)
 					{
-						int nStartPt = BitConverter.ToInt32(nByteToWrite, 0);
+						int nStartPt = BitConverter.ToInt32(buf, 0);
 
 						int iNSample = nSeek;
 						int nSamp2Write2File;
@@ -559,7 +559,7 @@ namespace Configuratore
 							}
 
 							// Event i starts at register 6 + 10*i, after the 6-register header.
-							enLastCommQuality = cModbus.modbusReadHR(255, 6 + nHFDevPunt * nOldPuntatoreRead, nHFDevPunt * nSamp2Write2File, nByteToWrite);
+							enLastCommQuality = cModbus.modbusReadHR(255, 6 + nHFDevPunt * nOldPuntatoreRead, nHFDevPunt * nSamp2Write2File, buf);
 							if (enLastCommQuality != CommLayerSimple.CommQuality.SUCCESS)
 							{
 								break;
@@ -571,7 +571,7 @@ namespace Configuratore
 							{
 								// Event layout within its 20 bytes: logic address at 0, event code
 								// at 4, Unix seconds at 6, and value at 10.
-								long unixTimestamp = BitConverter.ToInt32(nByteToWrite, 6 + 2 * nHFDevPunt * k);
+								long unixTimestamp = BitConverter.ToInt32(buf, 6 + 2 * nHFDevPunt * k);
 								// A zero or negative timestamp marks a never-written slot;
 								// everything older is treated as empty and the whole walk ends.
 								if (unixTimestamp > 0)
@@ -584,13 +584,13 @@ namespace Configuratore
 										dtTimeStamp = dtTimeStamp.AddHours(1);
 									}
 									
-									long lLogicAddr = BitConverter.ToInt32(nByteToWrite, 2 * nHFDevPunt * k);
+									long lLogicAddr = BitConverter.ToInt32(buf, 2 * nHFDevPunt * k);
 
 									// The logic address encodes the variable type, which selects
 									// the area, and the Modbus address in its low 16 bits.
 									Variabile oVar = gcCurrentUnit.arrVar.retExistVar_deprec(CMappatore.LogicTypetoArea(CVariabile.GetLogTypeFromLogicAddr(lLogicAddr), CVariabile.EDSBVar.BV), (int)(lLogicAddr % 65536));
 
-									byte nEvent = nByteToWrite[2 * nHFDevPunt * k + 4];
+									byte nEvent = buf[2 * nHFDevPunt * k + 4];
 
 									string strVal;
 									// Only LV values of AW generic-expansion terminals are
@@ -599,8 +599,8 @@ namespace Configuratore
 									// gives.
 									if (gcCurrentUnit.isAW_LOG() && gcCurrentUnit.has_AWLog_Exp(Device.AW_BITMASK.GENERIC) && gcCurrentUnit.Version_AWHasNewGenericExp() && oVar != null && oVar.getMorsetto() > 13 && AWCustomExp.GetTypeLogFromGenericExpVar(oVar.AWCustomExpVars.FormatoDato) == CVariabile.ECanTypeLog.LV)
 									{
-										if (BitConverter.ToUInt32(nByteToWrite, 10 + 2 * nHFDevPunt * k) != 0x80000000) {
-											int iVal = BitConverter.ToInt32(nByteToWrite, 10 + 2 * nHFDevPunt * k);
+										if (BitConverter.ToUInt32(buf, 10 + 2 * nHFDevPunt * k) != 0x80000000) {
+											int iVal = BitConverter.ToInt32(buf, 10 + 2 * nHFDevPunt * k);
 											strVal = iVal.ToString();
 										}
 										else {
@@ -608,7 +608,7 @@ namespace Configuratore
 										}
 									}
 									else {
-										strVal = BitConverter.ToSingle(nByteToWrite, 10 + 2 * nHFDevPunt * k).ToString("0.000", CultureInfo.InvariantCulture);
+										strVal = BitConverter.ToSingle(buf, 10 + 2 * nHFDevPunt * k).ToString("0.000", CultureInfo.InvariantCulture);
 									}
 									
 									// Addresses not found among the unit's variables are looked up
@@ -739,9 +739,9 @@ namespace Configuratore
 
 
 				// Selector 0 restores the normal register window before the method returns true.
-				nByteToWrite[0] = 0;
-				nByteToWrite[1] = 0;
-				cModbus.modbusWriteSingleHR(255, 65405, nByteToWrite);
+				buf[0] = 0;
+				buf[1] = 0;
+				cModbus.modbusWriteSingleHR(255, 65405, buf);
 				return true;
 			}
 			catch (Exception exc)
@@ -749,9 +749,9 @@ namespace Configuratore
 				// Resets the selector here too, so an exception mid-download does not leave the
 				// unit in archive mode.
 				Logger.Log(MethodBase.GetCurrentMethod(), exc);
-				nByteToWrite[0] = 0;
-				nByteToWrite[1] = 0;
-				cModbus.modbusWriteSingleHR(255, 65405, nByteToWrite);
+				buf[0] = 0;
+				buf[1] = 0;
+				cModbus.modbusWriteSingleHR(255, 65405, buf);
 				return false;
 			}
 		}
@@ -772,7 +772,7 @@ namespace Configuratore
 			int sampleLength;
 			int val2read;
 			
-			byte[] nByteToWrite = new byte[256];
+			byte[] buf = new byte[256];
 			sCsvBuff = "";
 			CommLayerSimple.CommQuality enLastCommQuality;
 			DateTime dtTimeStamp;
@@ -885,11 +885,11 @@ namespace Configuratore
 				// does not fit 16 bits.
 				if (ArchLength * sampleLength < 65530)
 				{
-					enLastCommQuality = cModbus.modbusReadHR(255, 6 + bytes2Read, val2read, nByteToWrite);
+					enLastCommQuality = cModbus.modbusReadHR(255, 6 + bytes2Read, val2read, buf);
 				}
 				else
 				{
-					enLastCommQuality = cModbus.modbusReadEXTHR(255, (ulong)(6 + bytes2Read), val2read, out nByteToWrite);
+					enLastCommQuality = cModbus.modbusReadEXTHR(255, (ulong)(6 + bytes2Read), val2read, out buf);
 				}
 				if (enLastCommQuality == CommLayerSimple.CommQuality.SUCCESS)
 				{
@@ -917,7 +917,7 @@ namespace Configuratore
 							case CVariabile.ECanTypeLog.DI:
 								// A DI value of 0x8000 marks an invalid sample; any other non-zero
 								// value is written as 1.
-								int intVal = BitConverter.ToUInt16(nByteToWrite, 2 * i);
+								int intVal = BitConverter.ToUInt16(buf, 2 * i);
 								if (intVal != 0x8000)
 								{
 									if (intVal == 0)
@@ -936,7 +936,7 @@ namespace Configuratore
 								}
 								break;
 							case CVariabile.ECanTypeLog.AI:
-								intVal = BitConverter.ToUInt16(nByteToWrite, 2 * i);
+								intVal = BitConverter.ToUInt16(buf, 2 * i);
 								// Linear scaling from raw points to engineering units. For
 								// example, points 0..4000 mapped to 0..10 with a raw value of 1000
 								// give 2.500.
@@ -952,9 +952,9 @@ namespace Configuratore
 									double dVal;
 									// An all-ones 8-byte pattern marks a missing sample in
 									// double-valued histories.
-									if (BitConverter.ToUInt64(nByteToWrite, 8 * i) != 0xFFFFFFFFFFFFFFFF)
+									if (BitConverter.ToUInt64(buf, 8 * i) != 0xFFFFFFFFFFFFFFFF)
 									{
-										dVal = BitConverter.ToDouble(nByteToWrite, 8 * i);
+										dVal = BitConverter.ToDouble(buf, 8 * i);
 										strVal = dVal.ToString("0.000", CultureInfo.InvariantCulture).Replace(".", sSepDec);
 										bValid = true;
 									}
@@ -964,10 +964,10 @@ namespace Configuratore
 									}
 								} else if (cantype == CVariabile.ECanTypeLog.FV)
 								{
-									intVal = BitConverter.ToInt32(nByteToWrite, 4 * i);
+									intVal = BitConverter.ToInt32(buf, 4 * i);
 									if (intVal != 4294967295)
 									{
-										val = BitConverter.ToSingle(nByteToWrite, 4 * i);
+										val = BitConverter.ToSingle(buf, 4 * i);
 										strVal = val.ToString("0.000", CultureInfo.InvariantCulture).Replace(".", sSepDec);
 										bValid = true;
 									}
@@ -979,8 +979,8 @@ namespace Configuratore
 								}
 								else {
 									// Long samples use 0x80000000 as the missing-value marker.
-									intVal = BitConverter.ToInt32(nByteToWrite, 4 * i);
-									if (BitConverter.ToUInt32(nByteToWrite, 4 * i) != 0x80000000) {
+									intVal = BitConverter.ToInt32(buf, 4 * i);
+									if (BitConverter.ToUInt32(buf, 4 * i) != 0x80000000) {
 										strVal = intVal.ToString();
 										bValid = true;
 									}
