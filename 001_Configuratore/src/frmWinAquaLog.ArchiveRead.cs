@@ -34,18 +34,18 @@ namespace Configuratore
         /// </summary>
         private CVariabile.ECanTypeLog defStorCanType(CVariabile.ECanTypeLog cCan_varTypeLogic, CVariabile.PSHist cStor, CVariabile.EDSBVar edtype = CVariabile.EDSBVar.FV)
 		{
-			CVariabile.ECanTypeLog tmpfunRet2 = default(CVariabile.ECanTypeLog);
+			CVariabile.ECanTypeLog decodeType = default(CVariabile.ECanTypeLog);
 			switch (cCan_varTypeLogic)
 			{
 				case CVariabile.ECanTypeLog.CNT:
 				{
 					if (cStor.type == CVariabile.EHistType.DELTA_PESATO)
 					{
-						tmpfunRet2 = CVariabile.ECanTypeLog.FV;
+						decodeType = CVariabile.ECanTypeLog.FV;
 					}
 					else
 					{
-						tmpfunRet2 = cCan_varTypeLogic;
+						decodeType = cCan_varTypeLogic;
 					}
 					break;
 				}
@@ -53,7 +53,7 @@ namespace Configuratore
 				case CVariabile.ECanTypeLog.LV:
 				case CVariabile.ECanTypeLog.DI:
 				{
-					tmpfunRet2 = cCan_varTypeLogic;
+					decodeType = cCan_varTypeLogic;
 					break;
 				}
 				case CVariabile.ECanTypeLog.AI:
@@ -62,11 +62,11 @@ namespace Configuratore
 					// scales itself; every other AI history is decoded as a stored float.
 					if (cStor.type == CVariabile.EHistType.HF && DeviceMainInfo.isAqlLike(gcCurrentUnit.hwv))
 					{
-						tmpfunRet2 = CVariabile.ECanTypeLog.AI;
+						decodeType = CVariabile.ECanTypeLog.AI;
 					}
 					else
 					{
-						tmpfunRet2 = CVariabile.ECanTypeLog.FV;
+						decodeType = CVariabile.ECanTypeLog.FV;
 					}
 					break;
 				}
@@ -76,21 +76,21 @@ namespace Configuratore
 					// (FV) or long (LV), and the default parameter value gives FV.
 					if (edtype == CVariabile.EDSBVar.FV)
 					{
-						tmpfunRet2 = CVariabile.ECanTypeLog.FV;
+						decodeType = CVariabile.ECanTypeLog.FV;
 					}
 					else
 					{
-						tmpfunRet2 = CVariabile.ECanTypeLog.LV;
+						decodeType = CVariabile.ECanTypeLog.LV;
 					}
 					break;
 				}
 				default:
 				{
-					tmpfunRet2 = cCan_varTypeLogic;
+					decodeType = cCan_varTypeLogic;
 					break;
 				}
 			}
-			return tmpfunRet2;
+			return decodeType;
 		}
 
 		
