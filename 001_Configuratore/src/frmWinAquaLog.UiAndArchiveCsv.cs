@@ -1223,7 +1223,7 @@ namespace Configuratore
                         iTakenSamples = cStor.getnumSample();
 
                     unix -= iTakenSamples * f;
-                    long unixFigura = 0;
+                    long unixMS = 0;
                     string path = folderCsv;
 
                     if (!Directory.Exists(path))
@@ -1278,8 +1278,8 @@ namespace Configuratore
                     while (iTakenSamples > 0)
                     {
                         // The store interval f in seconds is passed as the sample period, and
-                        // unixFigura starts at 0 milliseconds.
-                        quality = readSamples(sTag, varTypeLogic, ANL, value, cStor, cStor.getnumSample(), f, ref iTakenSamples, ref unix, ref unixFigura, 
+                        // unixMS starts at 0 milliseconds.
+                        quality = readSamples(sTag, varTypeLogic, ANL, value, cStor, cStor.getnumSample(), f, ref iTakenSamples, ref unix, ref unixMS, 
                             sSepCol, sSepDec, out data, ref firstRec, umis, edtype);
                         if (quality != CommLayerSimple.CommQuality.SUCCESS)
                             break;
