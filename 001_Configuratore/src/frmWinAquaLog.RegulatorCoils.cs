@@ -450,8 +450,8 @@ namespace Configuratore
         {
             exclusiveCoil(1024);
 
-            Button btnMan = (Button)sender;
-            btnMan.Visible = false;
+            Button clicked = (Button)sender;
+            clicked.Visible = false;
         }
 
         /// <summary>
@@ -468,8 +468,8 @@ namespace Configuratore
             cmd.len = 1;
             lm_Cmd.Add(cmd);
 
-            Button btnMan = (Button)sender;
-            btnMan.Visible = false;
+            Button clicked = (Button)sender;
+            clicked.Visible = false;
 
         }
 
@@ -483,8 +483,8 @@ namespace Configuratore
             cmd.len = 1;
             lm_Cmd.Add(cmd);
 
-            Button btnMan = (Button)sender;
-            btnMan.Visible = false;
+            Button clicked = (Button)sender;
+            clicked.Visible = false;
 
         }
 
@@ -494,20 +494,20 @@ namespace Configuratore
         private void setpointForzato_Click(object sender, EventArgs e)
         {
             exclusiveCoil(1025);
-            Button btnMan = (Button)sender;
-            btnMan.Visible = false;
+            Button clicked = (Button)sender;
+            clicked.Visible = false;
         }
         private void fasciaAttivo_Click(object sender, EventArgs e)
         {
             exclusiveCoil(1026);
-            Button btnMan = (Button)sender;
-            btnMan.Visible = false;
+            Button clicked = (Button)sender;
+            clicked.Visible = false;
         }
         private void flowAttivo_Click(object sender, EventArgs e)
         {
             exclusiveCoil(1027);
-            Button btnMan1 = (Button)sender;
-            btnMan1.Visible = false;
+            Button clicked = (Button)sender;
+            clicked.Visible = false;
         }
 
         /// <summary>
@@ -517,29 +517,29 @@ namespace Configuratore
         private void SelfLearning_Click(object sender, EventArgs e)
         {
             exclusiveCoil(1028);
-            Button telefono = (Button)sender;
-            telefono.Visible = false;
+            Button clicked = (Button)sender;
+            clicked.Visible = false;
         }
 
         private void CL_SMS_Click(object sender, EventArgs e)
         {
             exclusiveCoil(1029);
-            Button telefono = (Button)sender;
-            telefono.Visible = false;
+            Button clicked = (Button)sender;
+            clicked.Visible = false;
         }
 
         private void CL_RADIO_Click(object sender, EventArgs e)
         {
             exclusiveCoil(1030);
-            Button telefono = (Button)sender;
-            telefono.Visible = false;
+            Button clicked = (Button)sender;
+            clicked.Visible = false;
         }
 
         private void RTCP_Click(object sender, EventArgs e)
         {
             exclusiveCoil(1031);
-            Button telefono = (Button)sender;
-            telefono.Visible = false;
+            Button clicked = (Button)sender;
+            clicked.Visible = false;
         }
 
         /// <summary>
@@ -549,8 +549,8 @@ namespace Configuratore
         private void SP4_20_Click(object sender, EventArgs e)
         {
             exclusiveCoil(1037);
-            Button telefono = (Button)sender;
-            telefono.Visible = false;
+            Button clicked = (Button)sender;
+            clicked.Visible = false;
         }
 
         /// <summary>
@@ -567,8 +567,8 @@ namespace Configuratore
             cmd.len = 1;
             lm_Cmd.Add(cmd);
 
-            Button telefono = (Button)sender;
-            telefono.Visible = false;
+            Button clicked = (Button)sender;
+            clicked.Visible = false;
         }
         private void RemoteHistDisattivo_Click(object sender, EventArgs e)
         {
@@ -579,8 +579,8 @@ namespace Configuratore
             cmd.len = 1;
             lm_Cmd.Add(cmd);
 
-            Button telefono = (Button)sender;
-            telefono.Visible = false;
+            Button clicked = (Button)sender;
+            clicked.Visible = false;
         }
 
         private void StimaPAttivo_Click(object sender, EventArgs e)
@@ -592,8 +592,8 @@ namespace Configuratore
             cmd.len = 1;
             lm_Cmd.Add(cmd);
 
-            Button telefono = (Button)sender;
-            telefono.Visible = false;
+            Button clicked = (Button)sender;
+            clicked.Visible = false;
         }
         private void StimaPDisattivo_Click(object sender, EventArgs e)
         {
@@ -604,8 +604,8 @@ namespace Configuratore
             cmd.len = 1;
             lm_Cmd.Add(cmd);
 
-            Button telefono = (Button)sender;
-            telefono.Visible = false;
+            Button clicked = (Button)sender;
+            clicked.Visible = false;
         }
         #endregion pannelli regolatore
         #endregion
