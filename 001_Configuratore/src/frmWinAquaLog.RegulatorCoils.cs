@@ -342,8 +342,8 @@ namespace Configuratore
             {
                 // arraydati is converted to text using the parameter's paramMB entry and the XB
                 // swap setting. A null result leaves the labels as they were.
-                String e = VP_RT.fillString_arrayDati_VP(mapVar[id_VP].paramMB, 0, arraydati, VP_RT.MBSwap.XB, "");
-                if (e != null)
+                String text = VP_RT.fillString_arrayDati_VP(mapVar[id_VP].paramMB, 0, arraydati, VP_RT.MBSwap.XB, "");
+                if (text != null)
                     foreach (Control control in pnl.Controls)
                     {
                         if (control.Tag != null)
@@ -351,7 +351,7 @@ namespace Configuratore
                             // Only exact tag matches are written, so lblDPres_ and txtPres_
                             // controls with the same number are not updated here.
                             if (control.Tag.ToString() == "lblPres_" + id_VP.ToString())
-                                control.Text = e;
+                                control.Text = text;
                         }
                     }
             }
