@@ -334,12 +334,12 @@ namespace Configuratore
 		/// </summary>
 		private void addSingleVar(int id_VP, int pan = 0)
 		{
-			VisPar[] array = PRITAZO.getParamVIS(ref gcCurrentUnit, id_VP, id_VP);
-			if (array.Length > id_VP && array[id_VP].hasParamMB())
+			VisPar[] param = PRITAZO.getParamVIS(ref gcCurrentUnit, id_VP, id_VP);
+			if (param.Length > id_VP && param[id_VP].hasParamMB())
 			{
 				VP_RT.commandFull commandFull = new VP_RT.commandFull(VP_RT.RtuCommand.READPARGEN);
-				commandFull.mbReg = array[id_VP].paramMB.address;
-				commandFull.len = array[id_VP].paramMB.lenByte / 2;
+				commandFull.mbReg = param[id_VP].paramMB.address;
+				commandFull.len = param[id_VP].paramMB.lenByte / 2;
 				commandFull.iPan = pan;
 				commandFull.id_VP = id_VP;
 				commandFull.parse = new VP_RT.parseFuction(parseSingleVarRead);
@@ -384,11 +384,11 @@ namespace Configuratore
 				Invoke(func, arraydati);
 				return;
 			}
-			int num = 0;
+			int offset = 0;
 			VisPar[] param = PRITAZO.getParamVIS(ref gcCurrentUnit, PARAMstartRange[0], PARAMstopRange[0]);
 			// The array is indexed directly by parameter id, so it is sized stopRange+1 and
 			// entries below startRange stay null.
-			string[] array = new string[PARAMstopRange[0] + 1];
+			string[] texts = new string[PARAMstopRange[0] + 1];
 			for (int i = PARAMstartRange[0]; i <= PARAMstopRange[0]; i++)
 			{
 				// Each slot's four bytes are passed to the CommandCFG helpers in reverse order.
@@ -407,29 +407,29 @@ namespace Configuratore
 					case 1145:
 					case 1146:
 					case 1147:
-						array[i] = CommandCFG.LongFrom4Bytes(arraydati[num + 3], arraydati[num + 2], arraydati[num + 1], arraydati[num]).ToString();
+						texts[i] = CommandCFG.LongFrom4Bytes(arraydati[offset + 3], arraydati[offset + 2], arraydati[offset + 1], arraydati[offset]).ToString();
 						break;
 					case 1144:
-						array[i] = CommandCFG.Bytes2ToUnsingInt(arraydati[num + 1], arraydati[num]).ToString();
+						texts[i] = CommandCFG.Bytes2ToUnsingInt(arraydati[offset + 1], arraydati[offset]).ToString();
 						break;
 					case 1119:
-						array[i] = param[i].getDescFromValComboBitmask(CommandCFG.LongFrom4Bytes(arraydati[num + 3], arraydati[num + 2], arraydati[num + 1], arraydati[num]));
+						texts[i] = param[i].getDescFromValComboBitmask(CommandCFG.LongFrom4Bytes(arraydati[offset + 3], arraydati[offset + 2], arraydati[offset + 1], arraydati[offset]));
 						break;
 					case 1115:
 					case 1116:
 					case 1117:
-						array[i] = param[i].getDescFromValCombo(CommandCFG.LongFrom4Bytes(arraydati[num + 3], arraydati[num + 2], arraydati[num + 1], arraydati[num]));
+						texts[i] = param[i].getDescFromValCombo(CommandCFG.LongFrom4Bytes(arraydati[offset + 3], arraydati[offset + 2], arraydati[offset + 1], arraydati[offset]));
 						break;
 					case 1219:
-						array[i] = CommandCFG.LongFrom4Bytes(arraydati[num + 3], arraydati[num + 2], arraydati[num + 1], arraydati[num]).ToString();
+						texts[i] = CommandCFG.LongFrom4Bytes(arraydati[offset + 3], arraydati[offset + 2], arraydati[offset + 1], arraydati[offset]).ToString();
 						break;
 					default:
-						array[i] = CommandCFG.SingleFrom4Bytes(arraydati[num + 3], arraydati[num + 2], arraydati[num + 1], arraydati[num]).ToString();
+						texts[i] = CommandCFG.SingleFrom4Bytes(arraydati[offset + 3], arraydati[offset + 2], arraydati[offset + 1], arraydati[offset]).ToString();
 						break;
 				}
 				// The offset always moves by 4, including for 1144, which reads only 2 of its
 				// bytes.
-				num += 4;
+				offset += 4;
 			}
 			foreach (Control control in pnlRegolatorePressione.Controls)
 			{
@@ -443,19 +443,19 @@ namespace Configuratore
 				// leave the label unchanged.
 				if (text.IndexOf("lblPres_") == 0)
 				{
-					int num2 = (int)SimulateVal.Val(text.Substring(8));
-					if (num2 < array.Length && array[num2] != null)
+					int paramId = (int)SimulateVal.Val(text.Substring(8));
+					if (paramId < texts.Length && texts[paramId] != null)
 					{
-						control.Text = array[num2];
+						control.Text = texts[paramId];
 					}
 				}
 				else if (text.IndexOf("fromOS_") == 0)
 				{
-					int num2 = (int)SimulateVal.Val(text.Substring(7));
-					num = (num2 - PARAMstartRange[0]) * 4;
-					int num3 = CommandCFG.LongFrom4Bytes(arraydati[num + 3], arraydati[num + 2], arraydati[num + 1], arraydati[num]);
+					int paramId = (int)SimulateVal.Val(text.Substring(7));
+					offset = (paramId - PARAMstartRange[0]) * 4;
+					int selector = CommandCFG.LongFrom4Bytes(arraydati[offset + 3], arraydati[offset + 2], arraydati[offset + 1], arraydati[offset]);
 					// A selector of 0 blanks the label and skips the unit suffix.
-					if (num3 == 0)
+					if (selector == 0)
 					{
 						control.Text = "";
 						continue;
@@ -465,43 +465,43 @@ namespace Configuratore
 					// gets displayed.
 					if (gcCurrentUnit.nTipoDevice == CManager.Device_Tipo.idCommerciale.AQUALOG_AW)
 					{
-						if (num3 == 1)
+						if (selector == 1)
 						{
 							text = valP1.Text;
 						}
-						else if (num3 == 2)
+						else if (selector == 2)
 						{
 							text = valP2.Text;
 						}
-						else if (num3 == 3)
+						else if (selector == 3)
 						{
 							text = valP3.Text;
 						}
-						else if (num3 == 6)
+						else if (selector == 6)
 						{
 							text = valA3.Text;
 						}
-						else if (num3 == 7)
+						else if (selector == 7)
 						{
 							text = valPT.Text;
 						}
-						else if (num3 == 8)
+						else if (selector == 8)
 						{
 							text = valA4.Text;
 						}
-						else if (num3 == 9)
+						else if (selector == 9)
 						{
 							text = valA5.Text;
 						}
-						else if (num3 == 14)
+						else if (selector == 14)
 						{
 							text = valQ1.Text;
 						}
-						else if (num3 == 15)
+						else if (selector == 15)
 						{
 							text = valQ2.Text;
 						}
-						else if (num3 == 16)
+						else if (selector == 16)
 						{
 							// The live value comes from the tabPage8 control whose tagged variable
 							// has address 6036 and logic type FV. Tags that are not a Variabile
@@ -525,7 +525,7 @@ namespace Configuratore
 								}
 							}
 						}
-						else if (num3 == 17)
+						else if (selector == 17)
 						{
 							// Same search as for selector 16, but for the variable at address
 							// 6038.
@@ -551,88 +551,88 @@ namespace Configuratore
 					}
 					else if (gcCurrentUnit.nTipoDevice == CManager.Device_Tipo.idCommerciale.PQEVO || gcCurrentUnit.nTipoDevice == CManager.Device_Tipo.idCommerciale.PQEVO_THOR)
 					{
-						if (num3 == 1)
+						if (selector == 1)
 						{
 							text = valP1.Text;
 						}
-						else if (num3 == 2)
+						else if (selector == 2)
 						{
 							text = valP2.Text;
 						}
-						else if (num3 == 3)
+						else if (selector == 3)
 						{
 							text = valP3.Text;
 						}
-						else if (num3 == 4)
+						else if (selector == 4)
 						{
 							text = valA1.Text;
 						}
-						else if (num3 == 5)
+						else if (selector == 5)
 						{
 							text = valQ1.Text;
 						}
-						else if (num3 == 6)
+						else if (selector == 6)
 						{
 							text = valQ2.Text;
 						}
 					}
 					else if (gcCurrentUnit.nTipoDevice == CManager.Device_Tipo.idCommerciale.AQUALOG_T_CNT || gcCurrentUnit.hwv == CManager.DeviceMainInfo.HWV.GLOGPlus)
 					{
-						if (num3 == 1)
+						if (selector == 1)
 						{
 							text = valP1.Text;
 						}
-						else if (num3 == 2)
+						else if (selector == 2)
 						{
 							text = valP2.Text;
 						}
-						else if (num3 == 3)
+						else if (selector == 3)
 						{
 							text = valP3.Text;
 						}
-						else if (num3 == 6)
+						else if (selector == 6)
 						{
 							text = valA3.Text;
 						}
-						else if (num3 == 7)
+						else if (selector == 7)
 						{
 							text = valPT.Text;
 						}
-						else if (num3 == 8)
+						else if (selector == 8)
 						{
 							text = valQ1.Text;
 						}
-						else if (num3 == 9)
+						else if (selector == 9)
 						{
 							text = valQ2.Text;
 						}
 					}
-					else if (num3 == 1)
+					else if (selector == 1)
 					{
 						text = valP1.Text;
 					}
-					else if (num3 == 2)
+					else if (selector == 2)
 					{
 						text = valP2.Text;
 					}
-					else if (num3 == 3)
+					else if (selector == 3)
 					{
 						text = valQ1.Text;
 					}
-					else if (num3 == 4)
+					else if (selector == 4)
 					{
 						text = valQ2.Text;
 					}
 					// The unit suffix is chosen by the parameter id, not by the selector value.
-					if (num2 == 1115)
+					if (paramId == 1115)
 					{
 						text += gcCurrentUnit.getUmisPMonteParen();
 					}
-					else if (num2 == 1116)
+					else if (paramId == 1116)
 					{
 						text += gcCurrentUnit.getUmisPValleParen();
 					}
-					else if (num2 == 1117)
+					else if (paramId == 1117)
 					{
 						text += gcCurrentUnit.getUmisPortataParen();
 					}
@@ -713,21 +713,21 @@ namespace Configuratore
 			if (indexPan == 3)
 			{
 				lvQdeltaP.Items.Clear();
-				int num = 0;
-				while (num < PARAMstopRange[indexPan] / 3)
+				int row = 0;
+				while (row < PARAMstopRange[indexPan] / 3)
 				{
-					int num2 = num * 12;
+					int offset = row * 12;
 					ListViewItem listViewItem = new ListViewItem();
-					int num3 = num + 1;
-					listViewItem.Text = num3.ToString();
-					listViewItem.SubItems.Add(CommandCFG.SingleFrom4Bytes(arraydati[num2 + 3], arraydati[num2 + 2], arraydati[num2 + 1], arraydati[num2]).ToString());
-					num2 += 4;
-					listViewItem.SubItems.Add(CommandCFG.SingleFrom4Bytes(arraydati[num2 + 3], arraydati[num2 + 2], arraydati[num2 + 1], arraydati[num2]).ToString());
-					num2 += 4;
-					num3 = CommandCFG.LongFrom4Bytes(arraydati[num2 + 3], arraydati[num2 + 2], arraydati[num2 + 1], arraydati[num2]);
-					listViewItem.SubItems.Add(num3.ToString());
+					int number = row + 1;
+					listViewItem.Text = number.ToString();
+					listViewItem.SubItems.Add(CommandCFG.SingleFrom4Bytes(arraydati[offset + 3], arraydati[offset + 2], arraydati[offset + 1], arraydati[offset]).ToString());
+					offset += 4;
+					listViewItem.SubItems.Add(CommandCFG.SingleFrom4Bytes(arraydati[offset + 3], arraydati[offset + 2], arraydati[offset + 1], arraydati[offset]).ToString());
+					offset += 4;
+					number = CommandCFG.LongFrom4Bytes(arraydati[offset + 3], arraydati[offset + 2], arraydati[offset + 1], arraydati[offset]);
+					listViewItem.SubItems.Add(number.ToString());
 					lvQdeltaP.Items.Add(listViewItem);
-					num++;
+					row++;
 				}
 				return;
 			}
@@ -735,38 +735,38 @@ namespace Configuratore
 			// byte offset of twice their register distance from PARAMstartMB[7].
 			if (indexPan == 7)
 			{
-				int num4 = 0;
+				int offset = 0;
 				VisPar[] param = PRITAZO.getParamVIS(ref gcCurrentUnit, PARAMstartRange[indexPan], PARAMstopRange[indexPan]);
 				for (int i = PARAMstartRange[indexPan]; i <= PARAMstopRange[indexPan]; i++)
 				{
 					if (param[i] != null && param[i].tipoDato == VisPar.TipoDato.SETPOINT && param[i].hasParamMB())
 					{
-						num4 = (param[i].paramMBSP.SPVal.address - PARAMstartMB[indexPan]) * 2;
-						string text = VP_RT.fillString_arrayDati_VP(param[i].paramMBSP.SPVal, num4, arraydati, VP_RT.MBSwap.XB, "");
-						num4 = (param[i].paramMBSP.Hour.address - PARAMstartMB[indexPan]) * 2;
-						string text2 = VP_RT.fillString_arrayDati_VP(param[i].paramMBSP.Hour, num4, arraydati, VP_RT.MBSwap.XB, "");
-						num4 = (param[i].paramMBSP.Minute.address - PARAMstartMB[indexPan]) * 2;
-						string text3 = VP_RT.fillString_arrayDati_VP(param[i].paramMBSP.Minute, num4, arraydati, VP_RT.MBSwap.XB, "");
+						offset = (param[i].paramMBSP.SPVal.address - PARAMstartMB[indexPan]) * 2;
+						string valueText = VP_RT.fillString_arrayDati_VP(param[i].paramMBSP.SPVal, offset, arraydati, VP_RT.MBSwap.XB, "");
+						offset = (param[i].paramMBSP.Hour.address - PARAMstartMB[indexPan]) * 2;
+						string hour = VP_RT.fillString_arrayDati_VP(param[i].paramMBSP.Hour, offset, arraydati, VP_RT.MBSwap.XB, "");
+						offset = (param[i].paramMBSP.Minute.address - PARAMstartMB[indexPan]) * 2;
+						string minute = VP_RT.fillString_arrayDati_VP(param[i].paramMBSP.Minute, offset, arraydati, VP_RT.MBSwap.XB, "");
 						foreach (Control control in panelFromIndex.Controls)
 						{
 							if (control.Tag == null)
 							{
 								continue;
 							}
-							string text4 = control.Tag.ToString();
-							if (text4 == "lblPres_" + i.ToString())
+							string tag = control.Tag.ToString();
+							if (tag == "lblPres_" + i.ToString())
 							{
-								control.Text = text;
+								control.Text = valueText;
 							}
-							else if (text4 == "lblHPres_" + i.ToString())
+							else if (tag == "lblHPres_" + i.ToString())
 							{
 								// A one-digit minute is zero-padded, so hour 7 and minute 5 show
 								// as 7:05.
-								if (text3.Length == 1)
+								if (minute.Length == 1)
 								{
-									text3 = "0" + text3;
+									minute = "0" + minute;
 								}
-								control.Text = text2 + ":" + text3;
+								control.Text = hour + ":" + minute;
 							}
 						}
 					}
@@ -778,30 +778,30 @@ namespace Configuratore
 				{
 					if (param[i] != null && param[i].tipoDato == VisPar.TipoDato.SETPOINT && param[i].hasParamMB())
 					{
-						num4 = (param[i].paramMBSP.SPVal.address - PARAMstartMB[indexPan]) * 2;
-						string text = VP_RT.fillString_arrayDati_VP(param[i].paramMBSP.SPVal, num4, arraydati, VP_RT.MBSwap.XB, "");
-						num4 = (param[i].paramMBSP.Hour.address - PARAMstartMB[indexPan]) * 2;
-						string text2 = VP_RT.fillString_arrayDati_VP(param[i].paramMBSP.Hour, num4, arraydati, VP_RT.MBSwap.XB, "");
-						num4 = (param[i].paramMBSP.Minute.address - PARAMstartMB[indexPan]) * 2;
-						string text3 = VP_RT.fillString_arrayDati_VP(param[i].paramMBSP.Minute, num4, arraydati, VP_RT.MBSwap.XB, "");
+						offset = (param[i].paramMBSP.SPVal.address - PARAMstartMB[indexPan]) * 2;
+						string valueText = VP_RT.fillString_arrayDati_VP(param[i].paramMBSP.SPVal, offset, arraydati, VP_RT.MBSwap.XB, "");
+						offset = (param[i].paramMBSP.Hour.address - PARAMstartMB[indexPan]) * 2;
+						string hour = VP_RT.fillString_arrayDati_VP(param[i].paramMBSP.Hour, offset, arraydati, VP_RT.MBSwap.XB, "");
+						offset = (param[i].paramMBSP.Minute.address - PARAMstartMB[indexPan]) * 2;
+						string minute = VP_RT.fillString_arrayDati_VP(param[i].paramMBSP.Minute, offset, arraydati, VP_RT.MBSwap.XB, "");
 						foreach (Control control2 in panelFromIndex.Controls)
 						{
 							if (control2.Tag == null)
 							{
 								continue;
 							}
-							string text4 = control2.Tag.ToString();
-							if (text4 == "lblPres_" + i.ToString())
+							string tag = control2.Tag.ToString();
+							if (tag == "lblPres_" + i.ToString())
 							{
-								control2.Text = text;
+								control2.Text = valueText;
 							}
-							else if (text4 == "lblHPres_" + i.ToString())
+							else if (tag == "lblHPres_" + i.ToString())
 							{
-								if (text3.Length == 1)
+								if (minute.Length == 1)
 								{
-									text3 = "0" + text3;
+									minute = "0" + minute;
 								}
-								control2.Text = text2 + ":" + text3;
+								control2.Text = hour + ":" + minute;
 							}
 						}
 					}
@@ -815,13 +815,13 @@ namespace Configuratore
 					}
 					// For ids 1218 and 1219 the offset is measured from the fixed register 17302
 					// instead of PARAMstartMB[7].
-					num4 = (param[i].paramMB.address - 17302) * 2;
-					string text = VP_RT.fillString_arrayDati_VP(param[i].paramMB, num4, arraydati, VP_RT.MBSwap.XB, "");
+					offset = (param[i].paramMB.address - 17302) * 2;
+					string valueText = VP_RT.fillString_arrayDati_VP(param[i].paramMB, offset, arraydati, VP_RT.MBSwap.XB, "");
 					foreach (Control control3 in panelFromIndex.Controls)
 					{
 						if (control3.Tag != null && control3.Tag.ToString() == "lblPres_" + i.ToString())
 						{
-							control3.Text = text;
+							control3.Text = valueText;
 						}
 					}
 				}
@@ -830,27 +830,27 @@ namespace Configuratore
 			{
 				// Every other panel decodes each mapped parameter at offset (address -
 				// PARAMstartMB) * 2, so an address 10 registers past the start is read at byte 20.
-				int num5 = 0;
+				int offset = 0;
 				VisPar[] param = PRITAZO.getParamVIS(ref gcCurrentUnit, PARAMstartRange[indexPan], PARAMstopRange[indexPan]);
-				string[] array = new string[PARAMstopRange[indexPan] + 1];
+				string[] texts = new string[PARAMstopRange[indexPan] + 1];
 				for (int i = PARAMstartRange[indexPan]; i <= PARAMstopRange[indexPan]; i++)
 				{
 					if (param[i] != null && param[i].hasParamMB())
 					{
-						num5 = (param[i].paramMB.address - PARAMstartMB[indexPan]) * 2;
+						offset = (param[i].paramMB.address - PARAMstartMB[indexPan]) * 2;
 						// An offset outside the block shows a message and leaves that id null, so
 						// its label keeps its previous text.
-						if (num5 < 0)
+						if (offset < 0)
 						{
-							MessageBox.Show("Not implemented: nOffB " + num5 + " " + i + " " + PARAMstartMB[indexPan] + " " + param[i].paramMB.address);
+							MessageBox.Show("Not implemented: nOffB " + offset + " " + i + " " + PARAMstartMB[indexPan] + " " + param[i].paramMB.address);
 						}
-						else if (num5 >= PARAMLenMBByte[indexPan])
+						else if (offset >= PARAMLenMBByte[indexPan])
 						{
-							MessageBox.Show("Not implemented: nOffB " + num5 + " " + i + " " + PARAMLenMBByte[indexPan] + " " + param[i].paramMB.address);
+							MessageBox.Show("Not implemented: nOffB " + offset + " " + i + " " + PARAMLenMBByte[indexPan] + " " + param[i].paramMB.address);
 						}
 						else
 						{
-							array[i] = VP_RT.fillString_arrayDati_VP(param[i].paramMB, num5, arraydati, VP_RT.MBSwap.XB, "");
+							texts[i] = VP_RT.fillString_arrayDati_VP(param[i].paramMB, offset, arraydati, VP_RT.MBSwap.XB, "");
 						}
 					}
 				}
@@ -860,15 +860,15 @@ namespace Configuratore
 					{
 						continue;
 					}
-					string text5 = control4.Tag.ToString();
+					string tag = control4.Tag.ToString();
 					// Only labels tagged lblPres_<id> are updated, and only when the id was
 					// decoded.
-					if (text5.IndexOf("lblPres_") == 0)
+					if (tag.IndexOf("lblPres_") == 0)
 					{
-						int num6 = (int)SimulateVal.Val(text5.Substring(8));
-						if (array[num6] != null)
+						int paramId = (int)SimulateVal.Val(tag.Substring(8));
+						if (texts[paramId] != null)
 						{
-							control4.Text = array[num6];
+							control4.Text = texts[paramId];
 						}
 					}
 				}
