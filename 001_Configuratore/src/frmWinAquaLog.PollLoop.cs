@@ -673,23 +673,23 @@ namespace Configuratore
                                                     break;
                                                 }
                                             }
-                                            // Despite its name, this is the number of discrete
+                                            // This is the number of discrete
                                             // inputs passed to the input read, one bit per input.
                                             // The default is 6, the mapper decides for GLOGPlus
                                             // and the PQ family, GLOG_SLIM uses 2, and TL_GATEWAY
                                             // uses 64.
-                                            int iByteToTake = 6;                                //ingressi digitali
+                                            int nInputs = 6;                                //ingressi digitali
                                             if (gcCurrentUnit.hwv == CManager.DeviceMainInfo.HWV.GLOGPlus || gcCurrentUnit.hwv == CManager.DeviceMainInfo.HWV.PQ || gcCurrentUnit.hwv == CManager.DeviceMainInfo.HWV.PQPLUS || gcCurrentUnit.hwv == CManager.DeviceMainInfo.HWV.PQEVO)
                                             {
-                                                iByteToTake = CMappatore.GetNumMorsettiFromDevice(gcCurrentUnit.nTipoDevice, CVariabile.ECanTypeLog.DI, gcCurrentUnit.expBitMask);
+                                                nInputs = CMappatore.GetNumMorsettiFromDevice(gcCurrentUnit.nTipoDevice, CVariabile.ECanTypeLog.DI, gcCurrentUnit.expBitMask);
                                             }
                                             else if (gcCurrentUnit.hwv == CManager.DeviceMainInfo.HWV.GLOG_SLIM)
                                             {
-                                                iByteToTake = 2;
+                                                nInputs = 2;
                                             }
                                             else if (gcCurrentUnit.hwv == CManager.DeviceMainInfo.HWV.TL_GATEWAY)
                                             {
-                                                iByteToTake = 64;
+                                                nInputs = 64;
                                             }
                                             // Only a clean SUCCESS goes on. If an EXCEPTION came
                                             // through the status or diagnostic reads, the input,
@@ -701,7 +701,7 @@ namespace Configuratore
                                                 {
                                                     // The input bits come back packed LSB-first. Input i
                                                     // is bit (i % 8) of byte (i / 8).
-                                                    iErr = cModbus.modbusReadIS(255, 0, iByteToTake, vLv);      //DIGITAL 
+                                                    iErr = cModbus.modbusReadIS(255, 0, nInputs, vLv);      //DIGITAL 
                                                     if (iErr == CommLayerSimple.CommQuality.SUCCESS)
                                                     {
                                                         // All hardware except AQL uses direct bit order.
@@ -710,7 +710,7 @@ namespace Configuratore
                                                         // index.
                                                         if (gcCurrentUnit.hwv != CManager.DeviceMainInfo.HWV.AQL)
                                                         {
-                                                            for (i = 0; i < iByteToTake; i++)
+                                                            for (i = 0; i < nInputs; i++)
                                                             {
                                                                 bool onOrOff = false;
                                                                 switch (i)
@@ -908,20 +908,20 @@ namespace Configuratore
                                                 }
                                                 // Number of output coils to read: 2 by default, 32
                                                 // on TL_GATEWAY and 4 on AW_LOG.
-                                                int iByteToTake2 = 2;
+                                                int nOutputs = 2;
                                                 if (gcCurrentUnit.hwv == CManager.DeviceMainInfo.HWV.TL_GATEWAY)
                                                 {
-                                                    iByteToTake2 = 32;
+                                                    nOutputs = 32;
                                                 }
                                                 else if (gcCurrentUnit.isAW_LOG())
                                                 {
-                                                    iByteToTake2 = 4;
+                                                    nOutputs = 4;
                                                 }
                                                 if (iErr == CommLayerSimple.CommQuality.SUCCESS)
                                                 {
                                                     if (m_bMonitor)
                                                     {
-                                                        iErr = cModbus.modbusReadCO(255, 0, iByteToTake2, vLv); //Output Digital   
+                                                        iErr = cModbus.modbusReadCO(255, 0, nOutputs, vLv); //Output Digital   
                                                         if (iErr == CommLayerSimple.CommQuality.SUCCESS)
                                                         {
                                                             // m_DO holds the first eight outputs. Bits 0 to 3
@@ -929,7 +929,7 @@ namespace Configuratore
                                                             // of the set and reset buttons, each caption
                                                             // offering the opposite of the current state.
                                                             m_DO = vLv[0];
-                                                            for (i = 0; i < iByteToTake2; i++)
+                                                            for (i = 0; i < nOutputs; i++)
                                                             {
                                                                 bool bCurOn = false;
                                                                 switch (i)
@@ -1788,18 +1788,18 @@ namespace Configuratore
                                             // and shown again with the same rules as in MONITOR: 2
                                             // coils by default, 32 on TL_GATEWAY and 4 on AW_LOG,
                                             // with the THOR captions for outputs 1 and 2.
-                                            int iByteToTake = 2;
+                                            int nOutputs = 2;
                                             if (gcCurrentUnit.hwv == CManager.DeviceMainInfo.HWV.TL_GATEWAY)
                                             {
-                                                iByteToTake = 32;
+                                                nOutputs = 32;
                                             }
                                             else if (gcCurrentUnit.isAW_LOG()) 
-                                                iByteToTake = 4;
-                                            iErr = cModbus.modbusReadCO(255, 0, iByteToTake, vLv);  //Map Model
+                                                nOutputs = 4;
+                                            iErr = cModbus.modbusReadCO(255, 0, nOutputs, vLv);  //Map Model
                                             if (iErr == CommLayerSimple.CommQuality.SUCCESS)
                                             {
                                                 m_DO = vLv[0];
-                                                for (i = 0; i < iByteToTake; i++)
+                                                for (i = 0; i < nOutputs; i++)
                                                 {
                                                     bool bCurOn = false;
                                                     switch (i)
