@@ -2277,7 +2277,7 @@ namespace Configuratore
         {
             if (chkPoly.Checked)
             {
-                bool bAllisEmpty = false;
+                bool bAnyToCalibrate = false;
                 SensorePol.InitSensorePol(out sensoriPol, gcCurrentUnit.arrVar);
                 if (sensoriPol != null)
                 {
@@ -2297,10 +2297,10 @@ namespace Configuratore
                         } while (dialogRs != DialogResult.OK);
                         if (sensoriPol[i] != null)
                             if (sensoriPol[i].calibra)
-                                bAllisEmpty = true;
+                                bAnyToCalibrate = true;
                     }
                 }
-                if (!bAllisEmpty)
+                if (!bAnyToCalibrate)
                 {
                     chkPoly.Checked = false;
                     sensoriPol = null;
