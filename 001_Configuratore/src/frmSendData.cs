@@ -2778,11 +2778,11 @@ namespace Configuratore
         /// </summary>
         private void btInviaFirmware_Click(object sender, EventArgs e)
         {
-            byte[] cert = null;
+            byte[] firmware = null;
             string fileNameFW;
             bool servInvio = true;
-            LoadFirmware(ref cert, out fileNameFW);
-            if (cert != null)
+            LoadFirmware(ref firmware, out fileNameFW);
+            if (firmware != null)
             {
                 string btName = null;
                 object btTag = null;
@@ -2802,7 +2802,7 @@ namespace Configuratore
                     }
                 }
                 if(servInvio)
-                    writeCfg(btName, btTag, firmwareFile: cert);
+                    writeCfg(btName, btTag, firmwareFile: firmware);
             }
 
             if (!string.IsNullOrEmpty(fileNameFW))
