@@ -830,14 +830,14 @@ namespace Configuratore
         {
             // Repeated events at the same position return at once, so the hit test and the tooltip
             // run only when the cursor has actually moved.
-            Point prev = e.Location;
-            if (prevPosition.HasValue && prev == prevPosition.Value)
+            Point pos = e.Location;
+            if (prevPosition.HasValue && pos == prevPosition.Value)
                 return;
             // The previous tooltip is cleared before the new hit test, so a value does not stay on
             // screen once the cursor leaves its point.
             tooltip[25].RemoveAll();
-            prevPosition = prev;
-            var results = chart1.HitTest(prev.X, prev.Y, false,
+            prevPosition = pos;
+            var results = chart1.HitTest(pos.X, pos.Y, false,
                                             ChartElementType.DataPoint);
             foreach (var result in results)
             {
@@ -853,13 +853,13 @@ namespace Configuratore
                         var pointYPixel = result.ChartArea.AxisY.ValueToPixelPosition(prop.YValues[0]);
 
                         // check if the cursor is really close to the point (2 pixels around the point)
-                        if (Math.Abs(prev.X - pointXPixel) < 3 &&
-                            Math.Abs(prev.Y - pointYPixel) < 3)
+                        if (Math.Abs(pos.X - pointXPixel) < 3 &&
+                            Math.Abs(pos.Y - pointYPixel) < 3)
                         {
                             // The value is rounded to 3 decimals, so 1.23456 is shown as 1.235,
                             // and the tooltip appears 15 pixels above the cursor.
                             tooltip[25].Show(Math.Round( prop.YValues[0],3).ToString(), this.chart1,
-                                            prev.X, prev.Y - 15);
+                                            pos.X, pos.Y - 15);
                         }
                     }
                 }
