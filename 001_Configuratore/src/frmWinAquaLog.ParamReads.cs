@@ -190,12 +190,12 @@ namespace Configuratore
 					bool avvia = startTrends();
 					lblLetturaStorici.Visible = true;
 					barLetturaStorici.Visible = true;
-					bool p = avvia && readArchives(Program.gblSet.pSeparatoreCSV, Program.gblSet.pSeparatoreDecimale);
+					bool readOk = avvia && readArchives(Program.gblSet.pSeparatoreCSV, Program.gblSet.pSeparatoreDecimale);
 					// The device session ends before the result is shown and before any database
 					// insert, so both run with no session open.
 					endComm();
 					Cursor = Cursors.Default;
-					if (p)
+					if (readOk)
 					{
 						Process.Start("explorer.exe", folderCsv.TrimEnd('\\'));
 						// Data goes into the database only if the user confirms. Values are
