@@ -354,7 +354,7 @@ namespace Configuratore
                                 // Bit 1 of Flags_AWLog decides which set of named controls in the
                                 // regulator panel are disabled. Only controls whose Name is in the
                                 // chosen list are affected.
-                                if ((gcCurrentUnit.Flags_AWLog & 2) != 0)
+                                if ((gcCurrentUnit.Flags_AWLog & (int)CManager.Device.AW_BITMASK.POWER_SPIN_LIMIT) != 0)
                                 {
                                     tmpControlli = new List<string>() { "lblPresMan101", "lblPresMan100", "lblPresMan000" };
                                 }

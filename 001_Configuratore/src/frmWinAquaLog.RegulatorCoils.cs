@@ -384,7 +384,7 @@ namespace Configuratore
                 // Flags_AWLog. Example: with Flags_AWLog 2 and byte 0 equal to 0, the field stays
                 // enabled.
                 if (iTag == 1112)
-                    item.Enabled = ((gcCurrentUnit.Flags_AWLog & 2) != 0) || ((arraydati[0] & 1) != 0); // = bitAttPresScambioMPresMin = Bit0
+                    item.Enabled = ((gcCurrentUnit.Flags_AWLog & (int)CManager.Device.AW_BITMASK.POWER_SPIN_LIMIT) != 0) || ((arraydati[0] & 1) != 0); // = bitAttPresScambioMPresMin = Bit0
                 // 1380 follows byte 1 value 2, the same flag that lblStimaP displays.
                 if (iTag == 1380)
                     item.Enabled = ((arraydati[1] & 2) != 0);

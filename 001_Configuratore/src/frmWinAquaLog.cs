@@ -45,7 +45,7 @@ namespace Configuratore
             grpCallCfg.Location = new Point(194, 172);
             // Bit value 2 of Flags_AWLog gives the power-spin flag: a value of 6 gives 6 & 2 = 2,
             // so true; a value of 5 gives 5 & 2 = 0, so false.
-            gcCurrentUnit.tmp_isPowerSpin = (gcCurrentUnit.Flags_AWLog & 2) != 0;
+            gcCurrentUnit.tmp_isPowerSpin = (gcCurrentUnit.Flags_AWLog & (int)CManager.Device.AW_BITMASK.POWER_SPIN_LIMIT) != 0;
             firstloadRegolatore();
             // Each panel is built from one slot of PARAMstartRange/PARAMstopRange, with the
             // visibility list for that same range and btn_Click as the shared button handler. Slot
