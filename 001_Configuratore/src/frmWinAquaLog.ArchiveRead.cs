@@ -468,8 +468,8 @@ namespace Configuratore
 
 				// Each alarm event takes 10 registers (20 bytes), and events are fetched 12 at a
 				// time. That is 120 registers, or 240 bytes, which fits the 256-byte buffer.
-				int nHFDevPunt = 10;
-				int iByteSamp = 12;
+				int regsPerEvent = 10;
+				int eventsPerRead = 12;
 
 				int nSeek;
 
@@ -538,28 +538,28 @@ namespace Configuratore
 							// events 5..16 and the pointer becomes 5. The next pass reads events
 							// 0..4 and wraps the pointer to 64. After that, passes read 52..63 and
 							// so on.
-							if (nStartPt >= iByteSamp) {
-								nOldPuntatoreRead = nStartPt - iByteSamp;
-								nSamp2Write2File = iByteSamp;
+							if (nStartPt >= eventsPerRead) {
+								nOldPuntatoreRead = nStartPt - eventsPerRead;
+								nSamp2Write2File = eventsPerRead;
 								nStartPt = nOldPuntatoreRead;
 							} else if (nStartPt > 0) {
 								nOldPuntatoreRead = 0;
 								nSamp2Write2File = nStartPt;
 								nStartPt = nSeek;
 							} else {
-								if (nSeek < iByteSamp) {
+								if (nSeek < eventsPerRead) {
 									nOldPuntatoreRead = 0;
 									nSamp2Write2File = nSeek;
 								}
 								else {
-									nOldPuntatoreRead = nSeek - iByteSamp;
-									nSamp2Write2File = iByteSamp;
+									nOldPuntatoreRead = nSeek - eventsPerRead;
+									nSamp2Write2File = eventsPerRead;
 								}
 								nStartPt = nOldPuntatoreRead;
 							}
 
 							// Event i starts at register 6 + 10*i, after the 6-register header.
-							enLastCommQuality = cModbus.modbusReadHR(255, 6 + nHFDevPunt * nOldPuntatoreRead, nHFDevPunt * nSamp2Write2File, buf);
+							enLastCommQuality = cModbus.modbusReadHR(255, 6 + regsPerEvent * nOldPuntatoreRead, regsPerEvent * nSamp2Write2File, buf);
 							if (enLastCommQuality != CommLayerSimple.CommQuality.SUCCESS)
 							{
 								break;
@@ -571,7 +571,7 @@ namespace Configuratore
 							{
 								// Event layout within its 20 bytes: logic address at 0, event code
 								// at 4, Unix seconds at 6, and value at 10.
-								long unixTimestamp = BitConverter.ToInt32(buf, 6 + 2 * nHFDevPunt * k);
+								long unixTimestamp = BitConverter.ToInt32(buf, 6 + 2 * regsPerEvent * k);
 								// A zero or negative timestamp marks a never-written slot;
 								// everything older is treated as empty and the whole walk ends.
 								if (unixTimestamp > 0)
@@ -584,13 +584,13 @@ namespace Configuratore
 										dtTimeStamp = dtTimeStamp.AddHours(1);
 									}
 									
-									long lLogicAddr = BitConverter.ToInt32(buf, 2 * nHFDevPunt * k);
+									long lLogicAddr = BitConverter.ToInt32(buf, 2 * regsPerEvent * k);
 
 									// The logic address encodes the variable type, which selects
 									// the area, and the Modbus address in its low 16 bits.
 									Variabile oVar = gcCurrentUnit.arrVar.retExistVar_deprec(CMappatore.LogicTypetoArea(CVariabile.GetLogTypeFromLogicAddr(lLogicAddr), CVariabile.EDSBVar.BV), (int)(lLogicAddr % 65536));
 
-									byte nEvent = buf[2 * nHFDevPunt * k + 4];
+									byte nEvent = buf[2 * regsPerEvent * k + 4];
 
 									string strVal;
 									// Only LV values of AW generic-expansion terminals are
@@ -599,8 +599,8 @@ namespace Configuratore
 									// gives.
 									if (gcCurrentUnit.isAW_LOG() && gcCurrentUnit.has_AWLog_Exp(Device.AW_BITMASK.GENERIC) && gcCurrentUnit.Version_AWHasNewGenericExp() && oVar != null && oVar.getMorsetto() > 13 && AWCustomExp.GetTypeLogFromGenericExpVar(oVar.AWCustomExpVars.FormatoDato) == CVariabile.ECanTypeLog.LV)
 									{
-										if (BitConverter.ToUInt32(buf, 10 + 2 * nHFDevPunt * k) != 0x80000000) {
-											int iVal = BitConverter.ToInt32(buf, 10 + 2 * nHFDevPunt * k);
+										if (BitConverter.ToUInt32(buf, 10 + 2 * regsPerEvent * k) != 0x80000000) {
+											int iVal = BitConverter.ToInt32(buf, 10 + 2 * regsPerEvent * k);
 											strVal = iVal.ToString();
 										}
 										else {
@@ -608,7 +608,7 @@ namespace Configuratore
 										}
 									}
 									else {
-										strVal = BitConverter.ToSingle(buf, 10 + 2 * nHFDevPunt * k).ToString("0.000", CultureInfo.InvariantCulture);
+										strVal = BitConverter.ToSingle(buf, 10 + 2 * regsPerEvent * k).ToString("0.000", CultureInfo.InvariantCulture);
 									}
 									
 									// Addresses not found among the unit's variables are looked up
