@@ -767,7 +767,7 @@ namespace Configuratore
 		private CommLayerSimple.CommQuality readSamples(string sTag, CVariabile.ECanTypeLog varTypeLogic, CVariabile.psParamAnalog ANL, int writePunt, CVariabile.PSHist cStor, int ArchLength, double ArchSampleTime, ref int SampsNotRead, ref long Timestamp, ref long OffsetMillis, string sepCol, string sSepDec, out string sCsvBuff, ref bool bStartHF, string umis, CVariabile.EDSBVar edtype = CVariabile.EDSBVar.FV)
 		{
 			// A value is 2-byte long
-			int bytes2Read = 0;
+			int regOffset = 0;
 			//Samples are 1, 2 or 4 long
 			int sampleLength;
 			int val2read;
@@ -833,7 +833,7 @@ namespace Configuratore
 				// registers to read; with SampsNotRead 80 the read is capped at 124 registers.
 				if (writePunt >= SampsNotRead)
 				{
-					bytes2Read = (writePunt - SampsNotRead) * sampleLength;
+					regOffset = (writePunt - SampsNotRead) * sampleLength;
 
 					if (SampsNotRead * sampleLength > 124)
 					{
@@ -850,17 +850,17 @@ namespace Configuratore
 					// older part and stops at the end. For example, ArchLength 1000, writePunt 10,
 					// SampsNotRead 30 and width 2 give offset 1960 and 40 registers. That leaves
 					// 10 samples, which the next call reads from offset 0.
-					bytes2Read = ((writePunt - SampsNotRead) + ArchLength) * sampleLength;
+					regOffset = ((writePunt - SampsNotRead) + ArchLength) * sampleLength;
 
-					if (bytes2Read + 124 > ArchLength * sampleLength)
+					if (regOffset + 124 > ArchLength * sampleLength)
 					{
 						// e.g.
 						// ArchiveLength * sampleLength = 18
-						// bytes2Read = 16
+						// regOffset = 16
 						// bytes available = 2
 						// byte to read for first pass or
 						// all data to read for second   = 2
-						val2read = ArchLength * sampleLength - bytes2Read;
+						val2read = ArchLength * sampleLength - regOffset;
 					}
 					else
 					{
@@ -875,9 +875,9 @@ namespace Configuratore
 				{
 					//se manca meno di 1k dalla fine
 					int limitPointer = cStor.plPagesize * sampleLength;
-					if (bytes2Read % limitPointer + val2read > limitPointer)
+					if (regOffset % limitPointer + val2read > limitPointer)
 					{
-						val2read = limitPointer - bytes2Read % limitPointer;
+						val2read = limitPointer - regOffset % limitPointer;
 					}
 				}
 
@@ -885,11 +885,11 @@ namespace Configuratore
 				// does not fit 16 bits.
 				if (ArchLength * sampleLength < 65530)
 				{
-					enLastCommQuality = cModbus.modbusReadHR(255, 6 + bytes2Read, val2read, buf);
+					enLastCommQuality = cModbus.modbusReadHR(255, 6 + regOffset, val2read, buf);
 				}
 				else
 				{
-					enLastCommQuality = cModbus.modbusReadEXTHR(255, (ulong)(6 + bytes2Read), val2read, out buf);
+					enLastCommQuality = cModbus.modbusReadEXTHR(255, (ulong)(6 + regOffset), val2read, out buf);
 				}
 				if (enLastCommQuality == CommLayerSimple.CommQuality.SUCCESS)
 				{
