@@ -259,7 +259,7 @@ namespace Configuratore
             public List<int> listaMorsettiCNTNonConfigurati = new List<int>();
 
             /// <summary>
-            /// Guards the swap of pcolRetiExt when the external networks are read (CManager.10).
+            /// Guards the swap of pcolRetiExt when the external networks are read (CManager.BlocksNetworksComm.cs).
             /// </summary>
             private readonly object _retiExtSync = new object();
 
