@@ -369,7 +369,7 @@ namespace Configuratore
                             sql = string.Empty;
                             sql += "INSERT INTO ED_RETI (ID_DEVICE,IndRete,Tipo,ParamCfg,Nome,Altro) values (";
                             sql += CSQLGlobalDataReader.CWriter.Int32(this.nID) + ",";
-                            sql += CSQLGlobalDataReader.CWriter.Int32((int)indRete) + ",";
+                            sql += CSQLGlobalDataReader.CWriter.Int32(indRete) + ",";
                             sql += CSQLGlobalDataReader.CWriter.Int32((int)rete.peTipoRete) + ",";
                             // An empty parameter string is stored as "0". DefStrParams is
                             // evaluated twice, once for the test and once for the value.
@@ -387,15 +387,15 @@ namespace Configuratore
                                 sql = string.Empty;
                                 sql += "INSERT INTO ED_DEV (ID_DEVICE,IndRete,IndDev,Addr,AlmAddr,EnableAddr,IP, Port,GenInt,Altro,Descrizione) values (";
                                 sql += CSQLGlobalDataReader.CWriter.Int32(this.nID) + ",";
-                                sql += CSQLGlobalDataReader.CWriter.Int32((int)indRete) + ",";
-                                sql += CSQLGlobalDataReader.CWriter.Int32((int)indDevice) + ",";
+                                sql += CSQLGlobalDataReader.CWriter.Int32(indRete) + ",";
+                                sql += CSQLGlobalDataReader.CWriter.Int32(indDevice) + ",";
                                 sql += CSQLGlobalDataReader.CWriter.Int32((int)extDev.pnModbusAddr) + ",";
                                 sql += CSQLGlobalDataReader.CWriter.Int32((int)extDev.pnAlarmAddr) + ",";
-                                sql += CSQLGlobalDataReader.CWriter.Int32((int)extDev.pnElableAddr) + ",";
+                                sql += CSQLGlobalDataReader.CWriter.Int32(extDev.pnElableAddr) + ",";
                                 sql += CSQLGlobalDataReader.CWriter.String(ref m_clsDBManager, extDev.psIPDev) + ",";
                                 sql += CSQLGlobalDataReader.CWriter.Int32((int)extDev.plPortDev) + ",";
                                 // GenInt is always written as 0.
-                                sql += CSQLGlobalDataReader.CWriter.Int32((int)0) + ",";/*Non utilizzato*/
+                                sql += CSQLGlobalDataReader.CWriter.Int32(0) + ",";/*Non utilizzato*/
                                 sql += CSQLGlobalDataReader.CWriter.String(ref m_clsDBManager, extDev.psOther) + ",";
                                 sql += CSQLGlobalDataReader.CWriter.String(ref m_clsDBManager, extDev.descr);
                                 sql += " ) ";
@@ -409,16 +409,16 @@ namespace Configuratore
                                     sql = string.Empty;
                                     sql += "INSERT INTO ED_TRAME (ID_DEVICE,IndRete,IndDev,IndTrama,TipoTrama,NumTv,Funzione,FirstRegAddr,NumDati,TimeFreq,Timeout,Other) values (";
                                     sql += CSQLGlobalDataReader.CWriter.Int32(this.nID) + ",";
-                                    sql += CSQLGlobalDataReader.CWriter.Int32((int)indRete) + ",";
-                                    sql += CSQLGlobalDataReader.CWriter.Int32((int)indDevice) + ",";
-                                    sql += CSQLGlobalDataReader.CWriter.Int32((int)indTrama) + ",";
+                                    sql += CSQLGlobalDataReader.CWriter.Int32(indRete) + ",";
+                                    sql += CSQLGlobalDataReader.CWriter.Int32(indDevice) + ",";
+                                    sql += CSQLGlobalDataReader.CWriter.Int32(indTrama) + ",";
                                     sql += CSQLGlobalDataReader.CWriter.Int32((int)trama.peTipoTrama) + ",";
                                     sql += CSQLGlobalDataReader.CWriter.Int32((int)trama.plNumTV) + ",";
-                                    sql += CSQLGlobalDataReader.CWriter.Int32((int)trama.peFunzione) + ",";
+                                    sql += CSQLGlobalDataReader.CWriter.Int32(trama.peFunzione) + ",";
                                     sql += CSQLGlobalDataReader.CWriter.Int32((int)trama.plFirstReg) + ",";
                                     sql += CSQLGlobalDataReader.CWriter.Int32((int)trama.pnNumDati) + ",";
                                     sql += CSQLGlobalDataReader.CWriter.Int32((int)trama.plTimeFreq) + ",";
-                                    sql += CSQLGlobalDataReader.CWriter.Int32((int)trama.plTimeout) + ",";
+                                    sql += CSQLGlobalDataReader.CWriter.Int32(trama.plTimeout) + ",";
                                     sql += CSQLGlobalDataReader.CWriter.String(ref m_clsDBManager, trama.psOther);
                                     sql += " ) ";
                                     m_clsDBManager.ExecuteNonQuery(sql);
@@ -436,13 +436,13 @@ namespace Configuratore
                                             sql = string.Empty;
                                             sql += "INSERT INTO ED_VAR (ID_DEVICE,IndRete,IndDev,IndTrama, IndVar,Tag,OffByte,OffBit) values (";
                                             sql += CSQLGlobalDataReader.CWriter.Int32(this.nID) + ",";
-                                            sql += CSQLGlobalDataReader.CWriter.Int32((int)indRete) + ",";
-                                            sql += CSQLGlobalDataReader.CWriter.Int32((int)indDevice) + ",";
-                                            sql += CSQLGlobalDataReader.CWriter.Int32((int)indTrama) + ",";
-                                            sql += CSQLGlobalDataReader.CWriter.Int32((int)indVar) + ",";
+                                            sql += CSQLGlobalDataReader.CWriter.Int32(indRete) + ",";
+                                            sql += CSQLGlobalDataReader.CWriter.Int32(indDevice) + ",";
+                                            sql += CSQLGlobalDataReader.CWriter.Int32(indTrama) + ",";
+                                            sql += CSQLGlobalDataReader.CWriter.Int32(indVar) + ",";
                                             sql += CSQLGlobalDataReader.CWriter.String(ref m_clsDBManager, item.sVarName) + ",";
-                                            sql += CSQLGlobalDataReader.CWriter.Int32((int)item.byteoffs) + ",";
-                                            sql += CSQLGlobalDataReader.CWriter.Int32((int)item.bitoffs);
+                                            sql += CSQLGlobalDataReader.CWriter.Int32(item.byteoffs) + ",";
+                                            sql += CSQLGlobalDataReader.CWriter.Int32(item.bitoffs);
                                             sql += " ) ";
                                             m_clsDBManager.ExecuteNonQuery(sql);
                                             }
@@ -682,7 +682,7 @@ namespace Configuratore
                             sql = string.Empty;
                             sql += "INSERT INTO COMM (ID_DEVICE,IndComm,LivelloFisico,CfgLivFis,StrCfgModem,Nome) values (";
                             sql += CSQLGlobalDataReader.CWriter.Int32(this.nID) + ",";
-                            sql += CSQLGlobalDataReader.CWriter.Int32((int)indComm) + ",";
+                            sql += CSQLGlobalDataReader.CWriter.Int32(indComm) + ",";
                             sql += CSQLGlobalDataReader.CWriter.Int32((int)comm.peTipoTask) + ",";
                             sql += CSQLGlobalDataReader.CWriter.String(ref m_clsDBManager, comm.DefStrParams()) + ",";
                             // Called with no argument, psBulkCfgStr returns the modem string.
@@ -702,8 +702,8 @@ namespace Configuratore
                                 sql = string.Empty;
                                 sql += "INSERT INTO COMM_PROT (ID_DEVICE,IndComm,IndProt,TipoProt,CfgProt) values (";
                                 sql += CSQLGlobalDataReader.CWriter.Int32(this.nID) + ",";
-                                sql += CSQLGlobalDataReader.CWriter.Int32((int)indComm) + ",";
-                                sql += CSQLGlobalDataReader.CWriter.Int32((int)indProt) + ",";
+                                sql += CSQLGlobalDataReader.CWriter.Int32(indComm) + ",";
+                                sql += CSQLGlobalDataReader.CWriter.Int32(indProt) + ",";
                                 sql += CSQLGlobalDataReader.CWriter.Int32((int)protApl.peDescrittore) + ",";
                                 sql += CSQLGlobalDataReader.CWriter.String(ref m_clsDBManager, protApl.GetCfgStr());
                                 sql += " ) ";
@@ -825,8 +825,8 @@ namespace Configuratore
                 int nSlash = (CCan.sDescStato0 ?? "").Length + 1;
                 if (nSlash > 0)
                 {
-                    cVarx.psLabel0 = sDescr.Substring(0, Convert.ToInt32(nSlash - 1));
-                    cVarx.psLabel1 = sDescr.Substring((int)Convert.ToInt32(nSlash));
+                    cVarx.psLabel0 = sDescr.Substring(0, nSlash - 1);
+                    cVarx.psLabel1 = sDescr.Substring(nSlash);
                 }
                 else
                 {
