@@ -34,30 +34,30 @@ namespace Configuratore
                 //Insert Ladder
                 if (CManager.singleFilePresentOnDB(ref m_clsDBManager, dev.nID, CManager.FileId.LADDER))
                     CManager.singleFileDeleteOnDB(ref m_clsDBManager, dev.nID, CManager.FileId.LADDER);
-                if (!string.IsNullOrWhiteSpace(dev.Files[8]))
-                    CManager.FileInsertOnDBHex(ref Program.m_clsDBManager, dev.nID, 8, dev.Files[8]);
+                if (!string.IsNullOrWhiteSpace(dev.Files[(int)CManager.FileId.LADDER]))
+                    CManager.FileInsertOnDBHex(ref Program.m_clsDBManager, dev.nID, (int)CManager.FileId.LADDER, dev.Files[(int)CManager.FileId.LADDER]);
 
                 //logicLab
                 if (CManager.singleFilePresentOnDB(ref m_clsDBManager, dev.nID, CManager.FileId.LOGICLAB))
                     CManager.singleFileDeleteOnDB(ref m_clsDBManager, dev.nID, CManager.FileId.LOGICLAB);
-                if ((dev.Files.Length > 11) && !string.IsNullOrWhiteSpace(dev.Files[11]))
-                    CManager.FileInsertOnDBHex(ref Program.m_clsDBManager, dev.nID, 11, dev.Files[11]);
+                if ((dev.Files.Length > (int)CManager.FileId.LOGICLAB) && !string.IsNullOrWhiteSpace(dev.Files[(int)CManager.FileId.LOGICLAB]))
+                    CManager.FileInsertOnDBHex(ref Program.m_clsDBManager, dev.nID, (int)CManager.FileId.LOGICLAB, dev.Files[(int)CManager.FileId.LOGICLAB]);
 
                 //parametri pid
                 if (CManager.singleFilePresentOnDB(ref m_clsDBManager, dev.nID, CManager.FileId.PARAMPID))
                     CManager.singleFileDeleteOnDB(ref m_clsDBManager, dev.nID, CManager.FileId.PARAMPID);//cancella in ogni caso, anche se do, perchè magari il device non ha più le funzionita pid ma prima le aveva
                 if ((dev.ParamPID != null) && dev.ParamPID.Length > 0)
-                    CManager.FileInsertOnDB(ref Program.m_clsDBManager, dev.nID, 10, dev.ParamPID);
+                    CManager.FileInsertOnDB(ref Program.m_clsDBManager, dev.nID, (int)CManager.FileId.PARAMPID, dev.ParamPID);
 
                 if (CManager.singleFilePresentOnDB(ref m_clsDBManager, dev.nID, CManager.FileId.LLPUMPINGWATER))
                     CManager.singleFileDeleteOnDB(ref m_clsDBManager, dev.nID, CManager.FileId.LLPUMPINGWATER);
-                if ((dev.Files.Length > 12) && !string.IsNullOrWhiteSpace(dev.Files[12]))
-                    CManager.FileInsertOnDBHex(ref Program.m_clsDBManager, dev.nID, 12, dev.Files[12]);
+                if ((dev.Files.Length > (int)CManager.FileId.LLPUMPINGWATER) && !string.IsNullOrWhiteSpace(dev.Files[(int)CManager.FileId.LLPUMPINGWATER]))
+                    CManager.FileInsertOnDBHex(ref Program.m_clsDBManager, dev.nID, (int)CManager.FileId.LLPUMPINGWATER, dev.Files[(int)CManager.FileId.LLPUMPINGWATER]);
 
                 if (CManager.singleFilePresentOnDB(ref m_clsDBManager, dev.nID, CManager.FileId.OTHER))
                     CManager.singleFileDeleteOnDB(ref m_clsDBManager, dev.nID, CManager.FileId.OTHER);
-                if ((dev.Files.Length > 13) && !string.IsNullOrWhiteSpace(dev.Files[13]))
-                    CManager.FileInsertOnDBHex(ref Program.m_clsDBManager, dev.nID, 13, dev.Files[13]);
+                if ((dev.Files.Length > (int)CManager.FileId.OTHER) && !string.IsNullOrWhiteSpace(dev.Files[(int)CManager.FileId.OTHER]))
+                    CManager.FileInsertOnDBHex(ref Program.m_clsDBManager, dev.nID, (int)CManager.FileId.OTHER, dev.Files[(int)CManager.FileId.OTHER]);
 
                 //attachments
                 if (dev.attachmentsList != null && dev.attachmentsList.Count > 0)
@@ -87,7 +87,7 @@ namespace Configuratore
                 DateTime now = DateTime.UtcNow;
                 dev.dtSaveOnDB = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, now.Second);
                 CManager.singleFileDeleteOnDB(ref m_clsDBManager, dev.nID, CManager.FileId.JZ);
-                CManager.FileInsertOnDBHex(ref Program.m_clsDBManager, dev.nID, 14,
+                CManager.FileInsertOnDBHex(ref Program.m_clsDBManager, dev.nID, (int)CManager.FileId.JZ,
                     MBroker.EncriptZipString2(JsonConvert.SerializeObject(dev)));
             }
             catch (Exception ex)
