@@ -517,7 +517,7 @@ namespace Configuratore
                 {
                     try
                     {
-                        string hex = CManager.FileReadOnDBHex(ref m_clsDBManager, this.nID, 14);
+                        string hex = CManager.FileReadOnDBHex(ref m_clsDBManager, this.nID, (int)FileId.JZ);
                         if (!string.IsNullOrWhiteSpace(hex))
                         {
                             Device dev = Newtonsoft.Json.JsonConvert.DeserializeObject(MBroker.DecriptDeZipString2(hex), typeof(Device)) as Device;
@@ -579,17 +579,17 @@ namespace Configuratore
                     // here.
                     for (int i = 1; i <= 7; i++)
                         Files[i] = CManager.FileReadOnDBHex(ref m_clsDBManager, this.nID, i);
-                    Task<string> tfFile8 = Task.Factory.StartNew(() => Files[8] = CManager.FileReadOnDBHex(ref m_clsDBManager, this.nID, 8));
+                    Task<string> tfFile8 = Task.Factory.StartNew(() => Files[(int)FileId.LADDER] = CManager.FileReadOnDBHex(ref m_clsDBManager, this.nID, (int)FileId.LADDER));
 
                     Task<string> tfFile11; 
                     // Only LogicLab devices read slot 11; any other device gets an empty string,
                     // so Files[11] is always set once the wait below returns.
                     if(this.isLogicLab())
-                        tfFile11 = Task.Factory.StartNew(() => Files[11] = CManager.FileReadOnDBHex(ref m_clsDBManager, this.nID, 11));
+                        tfFile11 = Task.Factory.StartNew(() => Files[(int)FileId.LOGICLAB] = CManager.FileReadOnDBHex(ref m_clsDBManager, this.nID, (int)FileId.LOGICLAB));
                     else
-                        tfFile11 = Task.Factory.StartNew(() => Files[11] = "");
-                    Task<string> tfFile12 = Task.Factory.StartNew(() => Files[12] = CManager.FileReadOnDBHex(ref m_clsDBManager, this.nID, 12));
-                    Task<byte[]> tPID = Task.Factory.StartNew(() => ParamPID = CManager.FileReadOnDB(ref m_clsDBManager, this.nID, 10));
+                        tfFile11 = Task.Factory.StartNew(() => Files[(int)FileId.LOGICLAB] = "");
+                    Task<string> tfFile12 = Task.Factory.StartNew(() => Files[(int)FileId.LLPUMPINGWATER] = CManager.FileReadOnDBHex(ref m_clsDBManager, this.nID, (int)FileId.LLPUMPINGWATER));
+                    Task<byte[]> tPID = Task.Factory.StartNew(() => ParamPID = CManager.FileReadOnDB(ref m_clsDBManager, this.nID, (int)FileId.PARAMPID));
                     var tJz = Task.Factory.StartNew(() => 
                     {
                         // The variables of the JZ device are sorted, and each one's position in
@@ -610,7 +610,7 @@ namespace Configuratore
                     // the wait on the tasks started above.
                     try
                     {
-                        Files[13] = CManager.FileReadOnDBHex(ref m_clsDBManager, this.nID, 13);
+                        Files[(int)FileId.OTHER] = CManager.FileReadOnDBHex(ref m_clsDBManager, this.nID, (int)FileId.OTHER);
                     }
                     catch (OutOfMemoryException)
                     {

@@ -586,9 +586,9 @@ namespace Configuratore
                 // whole string is upper-cased before splitting, so the kept part is upper case
                 // too.
                 string[] arf = new string[2] { "", "" };
-                if (!string.IsNullOrWhiteSpace(gcCurrentUnit.Files[13]))
+                if (!string.IsNullOrWhiteSpace(gcCurrentUnit.Files[(int)FileId.OTHER]))
                 {
-                    arf = gcCurrentUnit.Files[13].ToUpper().Split(new string[] { SPLITTER_HEX_OTHER }, StringSplitOptions.None);
+                    arf = gcCurrentUnit.Files[(int)FileId.OTHER].ToUpper().Split(new string[] { SPLITTER_HEX_OTHER }, StringSplitOptions.None);
                 }
                 else
                 {
@@ -606,7 +606,7 @@ namespace Configuratore
 
                 // The JSON part is always rebuilt from fileContent, so the attachment always holds
                 // the last imported profile.
-                gcCurrentUnit.Files[13] = arf[0] + SPLITTER_HEX_OTHER + CUtility.FileContentToHexString(fileContent);
+                gcCurrentUnit.Files[(int)FileId.OTHER] = arf[0] + SPLITTER_HEX_OTHER + CUtility.FileContentToHexString(fileContent);
 
             }
         }

@@ -177,7 +177,7 @@ namespace Configuratore
                 // source's slot 11 is kept. Files must have at least 12 entries here, or an
                 // IndexOutOfRangeException is raised.
                 if(checkCloneLogicLab && !isLogicLab) {
-                    devDest.Files[11] = "";
+                    devDest.Files[(int)FileId.LOGICLAB] = "";
                 }
                 // This is assigned by reference, not copied, so both devices hold the same List
                 // instance afterwards, and adding or removing an attachment on one shows on the
