@@ -740,8 +740,8 @@ namespace Configuratore
             strsql += " LEFT outer JOIN device_param_int as s8 ON s8.id_device = DEVICE.id_device  and s8.id_param = 916 ";
             strsql += " LEFT outer JOIN device_param_int as s9 ON s9.id_device = DEVICE.id_device  and s9.id_param = 917 ";
             strsql += " LEFT outer JOIN DEVICE_FILE as dfVPN ON dfVPN.ID_DEVICE = DEVICE.id_device  and dfVPN.id_file = 1 ";
-            strsql += " LEFT outer JOIN DEVICE_FILE as dfLadder ON dfLadder.ID_DEVICE = DEVICE.id_device  and dfLadder.id_file = " + 8.ToString();
-            strsql += " LEFT outer JOIN DEVICE_FILE as dfLogicLab ON dfLogicLab.ID_DEVICE = DEVICE.id_device  and dfLogicLab.id_file = " + 11.ToString();
+            strsql += " LEFT outer JOIN DEVICE_FILE as dfLadder ON dfLadder.ID_DEVICE = DEVICE.id_device  and dfLadder.id_file = " + ((int)FileId.LADDER).ToString();
+            strsql += " LEFT outer JOIN DEVICE_FILE as dfLogicLab ON dfLogicLab.ID_DEVICE = DEVICE.id_device  and dfLogicLab.id_file = " + ((int)FileId.LOGICLAB).ToString();
 
             // hasLadder and hasVPN are exclusive because both use the alias df, and hasLadder wins
             // when both are set.
@@ -749,7 +749,7 @@ namespace Configuratore
             {
                 strsql += " inner join ";
                 strsql += "DEVICE_FILE as df ";
-                strsql += "on df.ID_DEVICE= DEVICE.id_device and df.id_file = " + 8.ToString();
+                strsql += "on df.ID_DEVICE= DEVICE.id_device and df.id_file = " + ((int)FileId.LADDER).ToString();
             }
             else if (hasVPN && !omniasrv)
             {
@@ -761,7 +761,7 @@ namespace Configuratore
             {
                 strsql += " inner join ";
                 strsql += "DEVICE_FILE as dfOther ";
-                strsql += "on dfOther.ID_DEVICE= DEVICE.id_device and dfOther.id_file = " + 13.ToString();
+                strsql += "on dfOther.ID_DEVICE= DEVICE.id_device and dfOther.id_file = " + ((int)FileId.OTHER).ToString();
             }
 
             // Every unit with at least one row in ATTACHMENTS passes this filter, whatever the
