@@ -632,8 +632,8 @@ namespace Configuratore
             // The member name is built from the name returned for dev.SP1: its last character is
             // dropped and n is appended. If that name is SP1, n = 7 gives SP7 and n = 10 gives
             // SP10. This expects Device members that follow that pattern for 1 to 10.
-            string RfGnSPMb = CUtility.GetMemberName(() => dev.SP1);
-            reg.memberNameDevice = RfGnSPMb.Remove(RfGnSPMb.Length - 1) + nIndex.ToString();
+            string sp1MemberName = CUtility.GetMemberName(() => dev.SP1);
+            reg.memberNameDevice = sp1MemberName.Remove(sp1MemberName.Length - 1) + nIndex.ToString();
             lstRegisters.Add(reg);
 
             reg = new RtuGenCan();
@@ -651,8 +651,8 @@ namespace Configuratore
             reg.plMBAddr = 17042 + (nIndex * 4);
             // Same trimming as for the setpoint: the name for dev.Q1 minus its last character,
             // plus n. So n = 4 gives Q4 when the base name is Q1.
-            string RfGnQMb = CUtility.GetMemberName(() => dev.Q1);
-            reg.memberNameDevice = RfGnQMb.Remove(RfGnQMb.Length - 1) + nIndex.ToString();
+            string q1MemberName = CUtility.GetMemberName(() => dev.Q1);
+            reg.memberNameDevice = q1MemberName.Remove(q1MemberName.Length - 1) + nIndex.ToString();
             lstRegisters.Add(reg);
           }
 
