@@ -574,12 +574,12 @@ m_clsDBManager.ExecuteNonQuery(sSQL);
 
 public static void ReadDestinatariFromRecord(CSQLGlobalDataReader rdr, ref string[] clsDeviceAlmDest)
 {
-    int stpf_ID_DEST = (int)CSQLGlobalDataReader.CReader.Int32(rdr, "ID_DEST");
+    int idDest = (int)CSQLGlobalDataReader.CReader.Int32(rdr, "ID_DEST");
     // IDs outside 0-24 are ignored instead of indexing past the 25 slots; the array passed in must
     // have at least 25 elements.
-    if (stpf_ID_DEST >= 0 && stpf_ID_DEST < 25)
+    if (idDest >= 0 && idDest < 25)
     {
-        clsDeviceAlmDest[stpf_ID_DEST] = CSQLGlobalDataReader.CReader.String(rdr, "Destinatario");
+        clsDeviceAlmDest[idDest] = CSQLGlobalDataReader.CReader.String(rdr, "Destinatario");
     }
 }
         public static int UnitaMisuraAllinea(ref CSQLGlobal m_clsDBManager, string desc)
