@@ -94,9 +94,9 @@ namespace Configuratore
                     // Example: with blocks of tipo 3 and 5 and isURM_Like() false, absentVars
                     // stays empty, so the star sweeps find nothing and no overflow pages are
                     // built.
-                    if (blocks.Exists(block => block.tipo == 3))
+                    if (blocks.Exists(block => block.tipo == CBlocks.cBlock.DISPLAY))
                     {
-                        if (!blocks.Exists(block => block.tipo == 1 || block.tipo == 2))
+                        if (!blocks.Exists(block => block.tipo == CBlocks.cBlock.WEBDISPLAY || block.tipo == CBlocks.cBlock.WEB))
                         {
                             isLightOrURM = true;
 
@@ -128,10 +128,10 @@ namespace Configuratore
 
                             // isLightOrURM is only true when no block of tipo 1 or 2 exists, so in
                             // that mode only tipo 3 blocks get past this filter.
-                            if ((isLightOrURM && block.tipo != 1 && block.tipo != 2 && block.tipo != 3)) continue;
+                            if ((isLightOrURM && block.tipo != CBlocks.cBlock.WEBDISPLAY && block.tipo != CBlocks.cBlock.WEB && block.tipo != CBlocks.cBlock.DISPLAY)) continue;
 
                             // Blocks of tipo 20 never produce pages and do not advance cnt.
-                            if (block.tipo == 20) continue;
+                            if (block.tipo == CBlocks.cBlock.LABEL) continue;
 
                             // A new trio per block. Pages left from the previous block have
                             // already been added to pWebMenu or dropped.
