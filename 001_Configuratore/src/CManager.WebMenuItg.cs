@@ -199,8 +199,7 @@ namespace Configuratore
                 np.psDesc2 = psDesc2;
                 foreach (CTable lab in pcolTabelle)
                 {
-                    CTable t = new CTable();
-                    t = lab.clone();
+                    CTable t = lab.clone();
                     np.pcolTabelle.Add(t);
                 }
                 return np;
@@ -454,8 +453,7 @@ namespace Configuratore
 
                 foreach (CVars lab in pcolVar)
                 {
-                    CVars v = new CVars();
-                    v = lab.clone();
+                    CVars v = lab.clone();
                     t.pcolVar.Add(v);
                 }
                 return t;
@@ -522,7 +520,6 @@ namespace Configuratore
 				// same variables as independent objects.
 				foreach (CVars lab in pcolVar)
 				{
-					v = new CVars();
 					v = lab.clone();
 					t.pcolVar.Add(v);
 				}
