@@ -243,17 +243,17 @@ namespace Configuratore
             /// </summary>
             public void pNumberSubPageName(string name, long value)
             {
-                if (name == (String)"realtime") realtime = value;
-                else if (name == (String)"sinottico") sinottico = value;
-                else if (name == (String)"trend") trend = value;
-                else if (name == (String)"alarm") alarm = value;
-                else if (name == (String)"config") config = value;
-                else if (name == (String)"parametri") parametri = value;
-                else if (name == (String)"webcam") webcam = value;
-                else if (name == (String)"realtrend") realtrend = value;
-                else if (name == (String)"parpid") parpid = value;
-                else if (name == (String)"realpid") realpid = value;
-                else if (name == (String)"versioni") versioni = value;
+                if (name == "realtime") realtime = value;
+                else if (name == "sinottico") sinottico = value;
+                else if (name == "trend") trend = value;
+                else if (name == "alarm") alarm = value;
+                else if (name == "config") config = value;
+                else if (name == "parametri") parametri = value;
+                else if (name == "webcam") webcam = value;
+                else if (name == "realtrend") realtrend = value;
+                else if (name == "parpid") parpid = value;
+                else if (name == "realpid") realpid = value;
+                else if (name == "versioni") versioni = value;
             }
 
             /// <summary>
@@ -263,16 +263,16 @@ namespace Configuratore
             /// </summary>
             public long pNumberSubPageName(string name)
             {
-                if (name == (String)"realtime") return realtime;
-                else if (name == (String)"sinottico") return sinottico;
-                else if (name == (String)"trend") return trend;
-                else if (name == (String)"alarm") return alarm;
-                else if (name == (String)"config") return config;
-                else if (name == (String)"parametri") return parametri;
-                else if (name == (String)"webcam") return webcam;
-                else if (name == (String)"realtrend") return realtrend;
-                else if (name == (String)"parpid") return parpid;
-                else if (name == (String)"realpid") return realpid;
+                if (name == "realtime") return realtime;
+                else if (name == "sinottico") return sinottico;
+                else if (name == "trend") return trend;
+                else if (name == "alarm") return alarm;
+                else if (name == "config") return config;
+                else if (name == "parametri") return parametri;
+                else if (name == "webcam") return webcam;
+                else if (name == "realtrend") return realtrend;
+                else if (name == "parpid") return parpid;
+                else if (name == "realpid") return realpid;
                 else return versioni;
             }
 
@@ -335,29 +335,29 @@ namespace Configuratore
                 if (ind == 0)
                 {
                     if (subPage == -1) return "realtime";
-                    else return (String)"realtime" + subPage;
+                    else return "realtime" + subPage;
                 }
 
-                else if (ind == 1) return (String)"sinottico";
+                else if (ind == 1) return "sinottico";
                 else if (ind == 2)
                 {
-                    if (subPage == -1 || subPage == 0) return (String)"trend";
-                    else return (String)"meteo";
+                    if (subPage == -1 || subPage == 0) return "trend";
+                    else return "meteo";
                 }
 
-                else if (ind == 3) return (String)"alarm";
-                else if (ind == 4) return (String)"config";
+                else if (ind == 3) return "alarm";
+                else if (ind == 4) return "config";
                 else if (ind == 5)
                 {
-                    if (subPage == -1) return (String)"parametri";
-                    return (String)"parametri" + subPage;
+                    if (subPage == -1) return "parametri";
+                    return "parametri" + subPage;
                 }
 
-                else if (ind == 6) return (String)"webcam";
-                else if (ind == 7) return (String)"realtrend";
-                else if (ind == 8) return (String)"parpid";
-                else if (ind == 9) return (String)"realpid";
-                else return (String)"versioni";
+                else if (ind == 6) return "webcam";
+                else if (ind == 7) return "realtrend";
+                else if (ind == 8) return "parpid";
+                else if (ind == 9) return "realpid";
+                else return "versioni";
             }
 
             /// <summary>
@@ -371,33 +371,33 @@ namespace Configuratore
             {
                 if (ind == 0)
                 {
-                    if (subPage == -1) return (String)"realtime0.php";
-                    else return (String)"realtime" + subPage + (String)".php";
+                    if (subPage == -1) return "realtime0.php";
+                    else return "realtime" + subPage + ".php";
                 }
 
-                else if (ind == 1) return (String)"sinottico";
+                else if (ind == 1) return "sinottico";
                 else if (ind == 2)
                 {
                     // Here -1 and 0 give different results (trend and trend.php), whereas
                     // pPageNameIndex returns trend for both.
-                    if (subPage == -1) return (String)"trend";
-                    if (subPage == 0) return (String)"trend.php";
-                    else return (String)"meteo.php";
+                    if (subPage == -1) return "trend";
+                    if (subPage == 0) return "trend.php";
+                    else return "meteo.php";
                 }
 
-                else if (ind == 3) return (String)"alarm";
-                else if (ind == 4) return (String)"config";
+                else if (ind == 3) return "alarm";
+                else if (ind == 4) return "config";
                 else if (ind == 5)
                 {
-                    if (subPage == -1) return (String)"parametri";
-                    return (String)"parametri" + subPage;
+                    if (subPage == -1) return "parametri";
+                    return "parametri" + subPage;
                 }
 
-                else if (ind == 6) return (String)"webcam";
-                else if (ind == 7) return (String)"realtrend";
-                else if (ind == 8) return (String)"parpid";
-                else if (ind == 9) return (String)"realpid";
-                else return (String)"versioni";
+                else if (ind == 6) return "webcam";
+                else if (ind == 7) return "realtrend";
+                else if (ind == 8) return "parpid";
+                else if (ind == 9) return "realpid";
+                else return "versioni";
             }
         }
 
@@ -492,7 +492,7 @@ namespace Configuratore
                     // name.
                     if (!CUtility.incrementNumberInAString(psNome, ref buffer))
                     {
-                        t.psNome = (String)"C_" + psNome;                   
+                        t.psNome = "C_" + psNome;                   
                     }
                     else
 					{
