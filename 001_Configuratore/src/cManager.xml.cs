@@ -314,14 +314,14 @@ namespace Configuratore
                                 v1c.DODurataImpulso = v.psParam.DO.plDurataImpulsoDO.ToString();
                                 // Array index to field: 0 feeds ALTISSIMA, 1 ALTA, 2 BASSA and 3
                                 // BASSISSIMA. The enable flags below use the same indexes.
-                                v1c.ALM_SOGLIA_BASSA = v.psParamAlm.FLOAT.pfSogliaAlm[2].ToString();
-                                v1c.ALM_SOGLIA_ALTA = v.psParamAlm.FLOAT.pfSogliaAlm[1].ToString();
-                                v1c.ALM_SOGLIA_BASSISSIMA = v.psParamAlm.FLOAT.pfSogliaAlm[3].ToString();
-                                v1c.ALM_SOGLIA_ALTISSIMA = v.psParamAlm.FLOAT.pfSogliaAlm[0].ToString();
-                                v1c.ALM_SOGLIA_BASSA_ABILITATA = v.psParamAlm.FLOAT.pbAbilAlm[2].ToString();
-                                v1c.ALM_SOGLIA_ALTA_ABILITATA = v.psParamAlm.FLOAT.pbAbilAlm[1].ToString();
-                                v1c.ALM_SOGLIA_BASSISSIMA_ABILITATA = v.psParamAlm.FLOAT.pbAbilAlm[3].ToString();
-                                v1c.ALM_SOGLIA_ALTISSIMA_ABILITATA = v.psParamAlm.FLOAT.pbAbilAlm[0].ToString();
+                                v1c.ALM_SOGLIA_BASSA = v.psParamAlm.FLOAT.pfSogliaAlm[(int)CVariabile.ESoglieAllarmeAna.BassaSoglia].ToString();
+                                v1c.ALM_SOGLIA_ALTA = v.psParamAlm.FLOAT.pfSogliaAlm[(int)CVariabile.ESoglieAllarmeAna.AltaSoglia].ToString();
+                                v1c.ALM_SOGLIA_BASSISSIMA = v.psParamAlm.FLOAT.pfSogliaAlm[(int)CVariabile.ESoglieAllarmeAna.BassissimaSoglia].ToString();
+                                v1c.ALM_SOGLIA_ALTISSIMA = v.psParamAlm.FLOAT.pfSogliaAlm[(int)CVariabile.ESoglieAllarmeAna.AltissimaSoglia].ToString();
+                                v1c.ALM_SOGLIA_BASSA_ABILITATA = v.psParamAlm.FLOAT.pbAbilAlm[(int)CVariabile.ESoglieAllarmeAna.BassaSoglia].ToString();
+                                v1c.ALM_SOGLIA_ALTA_ABILITATA = v.psParamAlm.FLOAT.pbAbilAlm[(int)CVariabile.ESoglieAllarmeAna.AltaSoglia].ToString();
+                                v1c.ALM_SOGLIA_BASSISSIMA_ABILITATA = v.psParamAlm.FLOAT.pbAbilAlm[(int)CVariabile.ESoglieAllarmeAna.BassissimaSoglia].ToString();
+                                v1c.ALM_SOGLIA_ALTISSIMA_ABILITATA = v.psParamAlm.FLOAT.pbAbilAlm[(int)CVariabile.ESoglieAllarmeAna.AltissimaSoglia].ToString();
                                 v1c.ALM_AZIONE_A = v.psParamAlm.maskGrAzAlmA.ToString();
                                 v1c.ALM_AZIONE_R = v.psParamAlm.maskGrAzAlmR.ToString();
                                 v1c.ALM_DIGITALE_DISABILITATO = v.psParamAlm.bDisabilita.ToString();
@@ -582,7 +582,7 @@ namespace Configuratore
                                 v1c.DESC_VARIABILE = e.psComment;
                                 v1c.SIGLA_VARIABILE = e.psName;
                                 v1c.MODBUS_ADDRESS = e.plMBAddr.ToString();
-                                v1c.TypeFisic = 2.ToString();
+                                v1c.TypeFisic = ((int)CVariabile.ECanTypeFis.VIRTUALE).ToString();
                                 v1c.ON_WEB = true.ToString();
                                 v1c.WRITE_ON_WEB = e.pbWriteOnWeb.ToString();
                                 v1c.STORICI = e.pbStorico.ToString();
@@ -681,7 +681,7 @@ namespace Configuratore
 
                     foreach (CBlocks.cBlock v in dev.blocks)
                     {
-                        if ((v.nome.ToUpper() == "BUTTON" && v.tipo == 20))
+                        if ((v.nome.ToUpper() == "BUTTON" && v.tipo == CBlocks.cBlock.LABEL))
                         {
                             // Block and sub-block names are upper-cased before comparison, so
                             // their case does not matter.
