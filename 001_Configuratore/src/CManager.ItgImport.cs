@@ -425,15 +425,15 @@ namespace Configuratore
 
                                         // Alarm slots are ordered HH, H, L, LL at indexes 0 to 3,
                                         // for both the thresholds and their enable flags.
-                                        gcCurrentUnit.arrVar[i].psParamAlm.FLOAT.pfSogliaAlm[0] = analog.Thresholds.High.HH.value;
-                                        gcCurrentUnit.arrVar[i].psParamAlm.FLOAT.pfSogliaAlm[1] = analog.Thresholds.High.H.value;
-                                        gcCurrentUnit.arrVar[i].psParamAlm.FLOAT.pfSogliaAlm[2] = analog.Thresholds.Low.L.value;
-                                        gcCurrentUnit.arrVar[i].psParamAlm.FLOAT.pfSogliaAlm[3] = analog.Thresholds.Low.LL.value;
+                                        gcCurrentUnit.arrVar[i].psParamAlm.FLOAT.pfSogliaAlm[(int)CVariabile.ESoglieAllarmeAna.AltissimaSoglia] = analog.Thresholds.High.HH.value;
+                                        gcCurrentUnit.arrVar[i].psParamAlm.FLOAT.pfSogliaAlm[(int)CVariabile.ESoglieAllarmeAna.AltaSoglia] = analog.Thresholds.High.H.value;
+                                        gcCurrentUnit.arrVar[i].psParamAlm.FLOAT.pfSogliaAlm[(int)CVariabile.ESoglieAllarmeAna.BassaSoglia] = analog.Thresholds.Low.L.value;
+                                        gcCurrentUnit.arrVar[i].psParamAlm.FLOAT.pfSogliaAlm[(int)CVariabile.ESoglieAllarmeAna.BassissimaSoglia] = analog.Thresholds.Low.LL.value;
 
-                                        gcCurrentUnit.arrVar[i].psParamAlm.FLOAT.pbAbilAlm[0] = analog.Thresholds.High.HH.enabled;
-                                        gcCurrentUnit.arrVar[i].psParamAlm.FLOAT.pbAbilAlm[1] = analog.Thresholds.High.H.enabled;
-                                        gcCurrentUnit.arrVar[i].psParamAlm.FLOAT.pbAbilAlm[2] = analog.Thresholds.Low.L.enabled;
-                                        gcCurrentUnit.arrVar[i].psParamAlm.FLOAT.pbAbilAlm[3] = analog.Thresholds.Low.LL.enabled;
+                                        gcCurrentUnit.arrVar[i].psParamAlm.FLOAT.pbAbilAlm[(int)CVariabile.ESoglieAllarmeAna.AltissimaSoglia] = analog.Thresholds.High.HH.enabled;
+                                        gcCurrentUnit.arrVar[i].psParamAlm.FLOAT.pbAbilAlm[(int)CVariabile.ESoglieAllarmeAna.AltaSoglia] = analog.Thresholds.High.H.enabled;
+                                        gcCurrentUnit.arrVar[i].psParamAlm.FLOAT.pbAbilAlm[(int)CVariabile.ESoglieAllarmeAna.BassaSoglia] = analog.Thresholds.Low.L.enabled;
+                                        gcCurrentUnit.arrVar[i].psParamAlm.FLOAT.pbAbilAlm[(int)CVariabile.ESoglieAllarmeAna.BassissimaSoglia] = analog.Thresholds.Low.LL.enabled;
 
 
                                         // The variable's alarms are disabled exactly when
