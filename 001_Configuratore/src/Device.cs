@@ -49,7 +49,7 @@ namespace Configuratore
             {
                 // Checked first and returns early; this branch and the next both OR exp in, so
                 // their order does not change the result.
-                if ((this.expBitMask & 512) == 512 &&
+                if ((this.expBitMask & (int)AW_BITMASK.ULTRASONIC) == (int)AW_BITMASK.ULTRASONIC &&
                     exp == AW_BITMASK.PORTATA_STRAMAZZO)
                 {
                     this.expBitMask |= (int)exp;
@@ -57,9 +57,9 @@ namespace Configuratore
                     return;
                 }
 
-                if (((this.expBitMask & 512) == 512 &&
+                if (((this.expBitMask & (int)AW_BITMASK.ULTRASONIC) == (int)AW_BITMASK.ULTRASONIC &&
                         exp == AW_BITMASK.GENERIC) ||
-                    ((this.expBitMask & 8192) == 8192 &&
+                    ((this.expBitMask & (int)AW_BITMASK.GENERIC) == (int)AW_BITMASK.GENERIC &&
                         exp == AW_BITMASK.ULTRASONIC))
                 {
                     this.expBitMask |= (int)exp;
@@ -161,7 +161,7 @@ namespace Configuratore
                     // The zero assignment is overwritten by the next line, so the net effect is
                     // the plain assignment of 128 | exp.
                     this.expBitMask = 0;
-                    this.expBitMask = 128 | (int)exp;
+                    this.expBitMask = (int)TL_Config_Main.T_POWER | (int)exp;
                 }
                 else
                 {
