@@ -986,7 +986,7 @@ namespace Configuratore
                 string sQuery = string.Empty;
                 // Any groups already in memory are dropped before reading.
                 this.azioniAlm = null;
-                string scax;
+                string sDestinatari;
                 List<string> sDest = new List<string>();
                 sQuery = "SELECT ID_DEVICE";
                 sQuery += " ,ID_ALM";
@@ -1025,12 +1025,12 @@ namespace Configuratore
                         this.azioniAlm[azioniAlm.Count - 1].attesa_retry = (int)CSQLGlobalDataReader.CReader.Int32(reader, "ATTESA_RETRY");
                         this.azioniAlm[azioniAlm.Count - 1].durata = (int)CSQLGlobalDataReader.CReader.Int32(reader, "DURATA");
                         this.azioniAlm[azioniAlm.Count - 1].descrizione = CSQLGlobalDataReader.CReader.String(reader, "DESCRIZIONE");
-                        scax = CSQLGlobalDataReader.CReader.String(reader, "DESTINATARI");
+                        sDestinatari = CSQLGlobalDataReader.CReader.String(reader, "DESTINATARI");
                         // Only a value containing '|' is split into destinations, with empty
                         // pieces dropped. A value with no '|' gives an empty destination array.
-                        if (scax.IndexOf('|') >= 0)
+                        if (sDestinatari.IndexOf('|') >= 0)
                         {
-                            foreach (string sdest in scax.Split('|'))
+                            foreach (string sdest in sDestinatari.Split('|'))
                             {
                                 if (!string.IsNullOrEmpty(sdest))
                                 {
