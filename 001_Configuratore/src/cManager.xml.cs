@@ -372,7 +372,7 @@ namespace Configuratore
                                 {
                                     if (v.varTypeLogic == CVariabile.ECanTypeLog.AI)
                                     {
-                                        flags += (((int)(v.n_AW_AttesaAI_50ms)) & 0xFF) << 8;
+                                        flags += (v.n_AW_AttesaAI_50ms & 0xFF) << 8;
                                     }
                                 }
 
