@@ -736,7 +736,7 @@ namespace Configuratore
             /// hasSubVarsReadWrite(arrVar, true) check passes; because &amp;&amp; short-circuits,
             /// the sub-variable check runs only for those three types.
             /// </summary>
-            private bool bfn(CBlocks.cBlock p)
+            private bool isPageBlockWithVars(CBlocks.cBlock p)
             {
                 return (p.tipo == (int)CBlocks.B_TYPE.T1_DRVCOIL || p.tipo == (int)CBlocks.B_TYPE.T1_LIC || p.tipo == (int)CBlocks.B_TYPE.T1_LRDY)
                     && p.hasSubVarsReadWrite(arrVar,true);
