@@ -1013,7 +1013,7 @@ namespace Configuratore
                     }
                     // Rows with TIPO -1 are skipped. Such rows still cause the list to be created
                     // above.
-                    if ((int)CSQLGlobalDataReader.CReader.Int32(reader, "TIPO") != -1)
+                    if ((int)CSQLGlobalDataReader.CReader.Int32(reader, "TIPO") != (int)Azioni_Allarme.Tipo.NONE)
                     {
                         this.azioniAlm.Add(new Azioni_Allarme(this.arrVar));
                         sDest = new List<string>();
