@@ -575,7 +575,7 @@ namespace Configuratore
                 // position 10 with wpossize 116 sits at left 234, top 163.
                 lbl.Top = 61 + (position / NMAXXRIGA) * ALTEZZARIGA;
                 lbl.Width = WIDTHSIGNAL;
-                lbl.Left = 2 + (position % NMAXXRIGA) * wpossize;
+                lbl.Left = XMARGIN + (position % NMAXXRIGA) * wpossize;
                 lbl.Height = 40;
             }
             lbl.Text = desc;
