@@ -52,7 +52,7 @@ namespace Configuratore
                 // slot where the next expansion block starts. All are reused by every pass and set
                 // again before each use.
                 int numChannels, numControllerChannels, j, lblPos = 0;
-                bool visible;
+                bool disabled;
 
                 // Needed because every pass only adds controls; without clearing, a second call
                 // would stack new controls on top of the old ones.
@@ -65,7 +65,7 @@ namespace Configuratore
                     // The flag handed to the create methods is the negation of isMorsettoEnabled.
                     // The two false flags are the digital-input combination; analog inputs pass
                     // true,false, digital outputs false,true and analog outputs true,true.
-                    visible = !CMappatore.isMorsettoEnabled(Device.nTipoDevice, j + 1, false, false);
+                    disabled = !CMappatore.isMorsettoEnabled(Device.nTipoDevice, j + 1, false, false);
                     // Colour and description are both looked up by the 1-based terminal number.
                     // getMorsettoDescr also receives the generic Morsetto0 text as its last
                     // argument. Only this base DI loop uses model colours and descriptions; the
@@ -79,10 +79,10 @@ namespace Configuratore
                     // gives 80. These overloads receive only the channel index j, with no colour
                     // or slot position.
                     panelDI.Controls.Add(createLiS(j, (panelDI.Width - 2) / 8, "lisDI"));
-                    panelDI.Controls.Add(createPib(true, j, (panelDI.Width - 2) / 8, "configDI", c, -1, visible));
-                    panelDI.Controls.Add(createPib(false, j, (panelDI.Width - 2) / 8, "strumDI", c, -1, visible));
-                    panelDI.Controls.Add(createLbl(j, (panelDI.Width - 2) / 8, "lblDI", adc, false, c, -1, visible));
-                    panelDI.Controls.Add(createLbl(j, (panelDI.Width - 2) / 8, "lblLink", adc, true, c, -1, visible));
+                    panelDI.Controls.Add(createPib(true, j, (panelDI.Width - 2) / 8, "configDI", c, -1, disabled));
+                    panelDI.Controls.Add(createPib(false, j, (panelDI.Width - 2) / 8, "strumDI", c, -1, disabled));
+                    panelDI.Controls.Add(createLbl(j, (panelDI.Width - 2) / 8, "lblDI", adc, false, c, -1, disabled));
+                    panelDI.Controls.Add(createLbl(j, (panelDI.Width - 2) / 8, "lblLink", adc, true, c, -1, disabled));
                 }
 
                 // Check bitmask expansions
@@ -116,13 +116,13 @@ namespace Configuratore
                                 {
                                     // For expansion channels, the enabled state is looked up with
                                     // the whole expansion mask and 0 as extra arguments; the
-                                    // negated result is again passed on as the visibility flag.
-                                    visible = !CMappatore.isMorsettoEnabled(Device.nTipoDevice, i + 1, false, false, Device.expBitMask, 0);
+                                    // negated result is again passed on as the disabled flag.
+                                    disabled = !CMappatore.isMorsettoEnabled(Device.nTipoDevice, i + 1, false, false, Device.expBitMask, 0);
                                     panelDI.Controls.Add(createLiS(i, (panelDI.Width - 2) / 8, "lisDI", CManager.Device.color_gLog_Exp(e), i - numChannels + lblPos));
-                                    panelDI.Controls.Add(createPib(true, i, (panelDI.Width - 2) / 8, "configDI", CManager.Device.color_gLog_Exp(e), i - numChannels + lblPos, visible));
-                                    panelDI.Controls.Add(createPib(false, i, (panelDI.Width - 2) / 8, "strumDI", CManager.Device.color_gLog_Exp(e), i - numChannels + lblPos, visible));
-                                    panelDI.Controls.Add(createLbl(i, (panelDI.Width - 2) / 8, "lblDI", Configuratore.Properties.Resources.Morsetto0 + (i + 1).ToString(), false, CManager.Device.color_gLog_Exp(e), i - numChannels + lblPos, visible));
-                                    panelDI.Controls.Add(createLbl(i, (panelDI.Width - 2) / 8, "lblLink", Configuratore.Properties.Resources.Morsetto0 + (i + 1).ToString(), true, CManager.Device.color_gLog_Exp(e), i - numChannels + lblPos, visible));
+                                    panelDI.Controls.Add(createPib(true, i, (panelDI.Width - 2) / 8, "configDI", CManager.Device.color_gLog_Exp(e), i - numChannels + lblPos, disabled));
+                                    panelDI.Controls.Add(createPib(false, i, (panelDI.Width - 2) / 8, "strumDI", CManager.Device.color_gLog_Exp(e), i - numChannels + lblPos, disabled));
+                                    panelDI.Controls.Add(createLbl(i, (panelDI.Width - 2) / 8, "lblDI", Configuratore.Properties.Resources.Morsetto0 + (i + 1).ToString(), false, CManager.Device.color_gLog_Exp(e), i - numChannels + lblPos, disabled));
+                                    panelDI.Controls.Add(createLbl(i, (panelDI.Width - 2) / 8, "lblLink", Configuratore.Properties.Resources.Morsetto0 + (i + 1).ToString(), true, CManager.Device.color_gLog_Exp(e), i - numChannels + lblPos, disabled));
                                 }
 
                                 // Moves lblPos past the block and up to the next multiple of
@@ -300,10 +300,10 @@ namespace Configuratore
                 {
                     // Unlike the other base loops, enablement here also takes Device.expBitMask
                     // and Device.Flags_AWLog; the negated result is passed on as before.
-                    visible = !CMappatore.isMorsettoEnabled(Device.nTipoDevice, i + 1, true, false, Device.expBitMask, Device.Flags_AWLog);
+                    disabled = !CMappatore.isMorsettoEnabled(Device.nTipoDevice, i + 1, true, false, Device.expBitMask, Device.Flags_AWLog);
                     panelAI.Controls.Add(createLiS(i, (panelAI.Width - 2) / 8, "lisAI"));
-                    panelAI.Controls.Add(createPib(true, i, (panelAI.Width - 2) / 8, "configAI", visible));
-                    panelAI.Controls.Add(createPib(false, i, (panelAI.Width - 2) / 8, "strumAI", visible));
+                    panelAI.Controls.Add(createPib(true, i, (panelAI.Width - 2) / 8, "configAI", disabled));
+                    panelAI.Controls.Add(createPib(false, i, (panelAI.Width - 2) / 8, "strumAI", disabled));
                     // The integer list returned for this terminal drives the AqlLike label choice
                     // below; it is fetched for every model but used only there.
                     List<int> lstInt = CMappatore.getListIntECanTypeMorsettoAI(Device.nTipoDevice, i + 1, false);
@@ -356,7 +356,7 @@ namespace Configuratore
                     }
                     // The false argument selects the regular label; no lblLink label is created in
                     // any analog-input branch.
-                    panelAI.Controls.Add(createLbl(i, (panelAI.Width - 2) / 8, "lblAI", txt, false, visible));
+                    panelAI.Controls.Add(createLbl(i, (panelAI.Width - 2) / 8, "lblAI", txt, false, disabled));
                 }
 
                 // For the gLog-family models, every expansion analog-input control is created with
@@ -451,14 +451,14 @@ namespace Configuratore
                                     // Enablement is looked up per expansion using the 1-based
                                     // terminal number inside the block, (i + 1) - numChannels,
                                     // which is 1 for the block's first channel.
-                                    visible = !CMappatore.isMorsettoEnabled(CVariabile.ECanTypeLog.AI, e, (i + 1) - numChannels);
+                                    disabled = !CMappatore.isMorsettoEnabled(CVariabile.ECanTypeLog.AI, e, (i + 1) - numChannels);
                                     panelAI.Controls.Add(createLiS(i, (panelAI.Width - 2) / 8, "lisAI", CManager.Device.color_AWLog_Exp(e), i - numChannels + lblPos));
-                                    panelAI.Controls.Add(createPib(true, i, (panelAI.Width - 2) / 8, "configAI", CManager.Device.color_AWLog_Exp(e), i - numChannels + lblPos, visible));
-                                    panelAI.Controls.Add(createPib(false, i, (panelAI.Width - 2) / 8, "strumAI", CManager.Device.color_AWLog_Exp(e), i - numChannels + lblPos, visible));
+                                    panelAI.Controls.Add(createPib(true, i, (panelAI.Width - 2) / 8, "configAI", CManager.Device.color_AWLog_Exp(e), i - numChannels + lblPos, disabled));
+                                    panelAI.Controls.Add(createPib(false, i, (panelAI.Width - 2) / 8, "strumAI", CManager.Device.color_AWLog_Exp(e), i - numChannels + lblPos, disabled));
                                     // The label text comes from labeblEmpty_Morsetto for the same
                                     // block-relative number rather than from the generic Morsetto0
                                     // text.
-                                    panelAI.Controls.Add(createLbl(i, (panelAI.Width - 2) / 8, "lblAI", CMappatore.labeblEmpty_Morsetto(CVariabile.ECanTypeLog.AI, e, (i + 1) - numChannels), false, CManager.Device.color_AWLog_Exp(e), i - numChannels + lblPos, visible));
+                                    panelAI.Controls.Add(createLbl(i, (panelAI.Width - 2) / 8, "lblAI", CMappatore.labeblEmpty_Morsetto(CVariabile.ECanTypeLog.AI, e, (i + 1) - numChannels), false, CManager.Device.color_AWLog_Exp(e), i - numChannels + lblPos, disabled));
                                 }
 
                                 if ((lblPos + numControllerChannels) % 8 == 0)
@@ -494,10 +494,10 @@ namespace Configuratore
                                 {
                                     // Same block-relative enablement lookup as for AW_LOG, here
                                     // keyed by the AQL expansion member.
-                                    visible = !CMappatore.isMorsettoEnabled(CVariabile.ECanTypeLog.AI, e, (i + 1) - numChannels);
+                                    disabled = !CMappatore.isMorsettoEnabled(CVariabile.ECanTypeLog.AI, e, (i + 1) - numChannels);
                                     panelAI.Controls.Add(createLiS(i, (panelAI.Width - 2) / 8, "lisAI", CManager.Device.color_gLog_Exp(e), i - numChannels + lblPos));
-                                    panelAI.Controls.Add(createPib(true, i, (panelAI.Width - 2) / 8, "configAI", CManager.Device.color_gLog_Exp(e), i - numChannels + lblPos, visible));
-                                    panelAI.Controls.Add(createPib(false, i, (panelAI.Width - 2) / 8, "strumAI", CManager.Device.color_gLog_Exp(e), i - numChannels + lblPos, visible));
+                                    panelAI.Controls.Add(createPib(true, i, (panelAI.Width - 2) / 8, "configAI", CManager.Device.color_gLog_Exp(e), i - numChannels + lblPos, disabled));
+                                    panelAI.Controls.Add(createPib(false, i, (panelAI.Width - 2) / 8, "strumAI", CManager.Device.color_gLog_Exp(e), i - numChannels + lblPos, disabled));
                                     panelAI.Controls.Add(createLbl(i, (panelAI.Width - 2) / 8, "lblAI", CMappatore.labeblEmpty_Morsetto(CVariabile.ECanTypeLog.AI, e, (i + 1) - numChannels), false, CManager.Device.color_gLog_Exp(e), i - numChannels + lblPos, false));
                                 }
                                 if ((lblPos + numControllerChannels) % 8 == 0)
@@ -542,10 +542,10 @@ namespace Configuratore
                                 {
                                     // Every PQ expansion channel is drawn with the flag false,
                                     // with no enablement lookup.
-                                    visible = false;
+                                    disabled = false;
                                     panelAI.Controls.Add(createLiS(i, (panelAI.Width - 2) / 8, "lisAI", CManager.Device.color_gLog_Exp(e), i - numChannels + lblPos));
-                                    panelAI.Controls.Add(createPib(true, i, (panelAI.Width - 2) / 8, "configAI", CManager.Device.color_gLog_Exp(e), i - numChannels + lblPos, visible));
-                                    panelAI.Controls.Add(createPib(false, i, (panelAI.Width - 2) / 8, "strumAI", CManager.Device.color_gLog_Exp(e), i - numChannels + lblPos, visible));
+                                    panelAI.Controls.Add(createPib(true, i, (panelAI.Width - 2) / 8, "configAI", CManager.Device.color_gLog_Exp(e), i - numChannels + lblPos, disabled));
+                                    panelAI.Controls.Add(createPib(false, i, (panelAI.Width - 2) / 8, "strumAI", CManager.Device.color_gLog_Exp(e), i - numChannels + lblPos, disabled));
                                     panelAI.Controls.Add(createLbl(i, (panelAI.Width - 2) / 8, "lblAI", CMappatore.labeblEmpty_Morsetto(CVariabile.ECanTypeLog.AI, e, (i + 1) - numChannels), false, CManager.Device.color_gLog_Exp(e), i - numChannels + lblPos, false));
                                 }
                                 if ((lblPos + numControllerChannels) % 8 == 0)
@@ -631,14 +631,14 @@ namespace Configuratore
                 {
                     // The flags false,true give the digital-output combination, with no expansion
                     // mask.
-                    visible = !CMappatore.isMorsettoEnabled(Device.nTipoDevice, i + 1, false, true);
+                    disabled = !CMappatore.isMorsettoEnabled(Device.nTipoDevice, i + 1, false, true);
                     // The configDO Pib is added before the LiS, unlike in the input passes, which
                     // changes the order of controls within panelDO.Controls.
-                    panelDO.Controls.Add(createPib(true, i, (panelDO.Width - 2) / 8, "configDO", visible));
+                    panelDO.Controls.Add(createPib(true, i, (panelDO.Width - 2) / 8, "configDO", disabled));
                     panelDO.Controls.Add(createLiS(i, (panelDO.Width - 2) / 8, "lisDO"));
-                    panelDO.Controls.Add(createPib(false, i, (panelDO.Width - 2) / 8, "strumDO", visible));
+                    panelDO.Controls.Add(createPib(false, i, (panelDO.Width - 2) / 8, "strumDO", disabled));
                     // The label uses the generic Morsetto0 text with the 1-based terminal number.
-                    panelDO.Controls.Add(createLbl(i, (panelDO.Width - 2) / 8, "lblDO", Configuratore.Properties.Resources.Morsetto0 + (i + 1).ToString(), false, visible));
+                    panelDO.Controls.Add(createLbl(i, (panelDO.Width - 2) / 8, "lblDO", Configuratore.Properties.Resources.Morsetto0 + (i + 1).ToString(), false, disabled));
                 }
 
                 // Check bitmask expansions
@@ -782,11 +782,11 @@ namespace Configuratore
                 for (int i = 0; i < numChannels; i++)
                 {
                     // The flags true,true give the analog-output combination.
-                    visible = !CMappatore.isMorsettoEnabled(Device.nTipoDevice, i + 1, true, true);
-                    panelAO.Controls.Add(createPib(true, i, (panelAO.Width - 2) / 8, "configAO", visible));
+                    disabled = !CMappatore.isMorsettoEnabled(Device.nTipoDevice, i + 1, true, true);
+                    panelAO.Controls.Add(createPib(true, i, (panelAO.Width - 2) / 8, "configAO", disabled));
                     panelAO.Controls.Add(createLiS(i, (panelAO.Width - 2) / 8, "lisAO"));
-                    panelAO.Controls.Add(createPib(false, i, (panelAO.Width - 2) / 8, "strumAO", visible));
-                    panelAO.Controls.Add(createLbl(i, (panelAO.Width - 2) / 8, "lblAO", Configuratore.Properties.Resources.Morsetto0 + (i + 1).ToString(), false, visible));
+                    panelAO.Controls.Add(createPib(false, i, (panelAO.Width - 2) / 8, "strumAO", disabled));
+                    panelAO.Controls.Add(createLbl(i, (panelAO.Width - 2) / 8, "lblAO", Configuratore.Properties.Resources.Morsetto0 + (i + 1).ToString(), false, disabled));
                 }
 
                 // Check bitmask expansions
