@@ -430,7 +430,7 @@ namespace Configuratore
                             // exists at its lMBAddr + 8. For example, an AI at address 2 is
                             // disabled if an IS variable sits at 10.
                             if (Device.hwv == DeviceMainInfo.HWV.SB3 &&
-                                    Device.arrVar.retExistVar_deprec(CMappatore.AREA.IS, (int)(Device.arrVar[indVar].lMBAddr + 8)) != null)
+                                    Device.arrVar.retExistVar_deprec(CMappatore.AREA.IS, Device.arrVar[indVar].lMBAddr + 8) != null)
                             {
                                 configAI.Image = Resources.Disabled;
                                 disable = true;
@@ -446,7 +446,7 @@ namespace Configuratore
                             }
                             else
                             {
-                                strumAI.Image = (Image)Device.arrVar[indVar].img;
+                                strumAI.Image = Device.arrVar[indVar].img;
                             }
                             // Shows the tag, with the description on a second line only when it is
                             // non-empty; a null sDescrizione throws here and is logged by the
@@ -503,7 +503,7 @@ namespace Configuratore
                             }
                             else
                             {
-                                strumAO.Image = (Image)Device.arrVar[indVar].img;
+                                strumAO.Image = Device.arrVar[indVar].img;
                             }
                             lblAO.Text = Device.arrVar[indVar].sTag + ((Device.arrVar[indVar].sDescrizione.Length > 0) ? "\r\n" + Device.arrVar[indVar].sDescrizione : "");
                         }
@@ -535,7 +535,7 @@ namespace Configuratore
                             }
                             else
                             {
-                                strumDI.Image = (Image)Device.arrVar[indVar].img;
+                                strumDI.Image = Device.arrVar[indVar].img;
                             }
                             // lblDI gets its text only on SB-like devices and only when
                             // srcVar_varTypeLogic is not CNT; otherwise it keeps whatever text it
@@ -605,7 +605,7 @@ namespace Configuratore
                             }
                             else
                             {
-                                strumDO.Image = (Image)Device.arrVar[indVar].img;
+                                strumDO.Image = Device.arrVar[indVar].img;
                             }
                             lblDO.Text = Device.arrVar[indVar].sTag + ((Device.arrVar[indVar].sDescrizione.Length > 0) ? "\r\n" + Device.arrVar[indVar].sDescrizione : "");
                         }
