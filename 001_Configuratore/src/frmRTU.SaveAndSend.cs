@@ -324,7 +324,7 @@ namespace Configuratore
                 else if (sRetSend == "READPARAM")
                 {
                     // btItg reads the ITG payload back into the dialog's unit.
-                    Device.Files[13] = f.gcCurrentUnit.Files[13];
+                    Device.Files[(int)CManager.FileId.OTHER] = f.gcCurrentUnit.Files[(int)CManager.FileId.OTHER];
                     if (sb != null && sb.Length > 0)
                     {
                         new frmText() { strText = sb.ToString() }.ShowDialog();
