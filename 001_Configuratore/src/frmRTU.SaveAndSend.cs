@@ -33,10 +33,10 @@ namespace Configuratore
         {
             try
             {
-                int temp = (int)SimulateVal.Val(txtRTUAddress.Text);
+                int rtuAddress = (int)SimulateVal.Val(txtRTUAddress.Text);
                 // The accepted range is 1 to 65534, so 0, negative values and 65535 or more are
                 // refused.
-                if (temp <= 0 || temp > 65534)
+                if (rtuAddress <= 0 || rtuAddress > 65534)
                 {
                     MessageBox.Show(Properties.Resources.ModBus_Address_non_può_avere_v, Properties.Resources.Attenzione, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
@@ -46,12 +46,12 @@ namespace Configuratore
                 // save. For example, 512 gives 512 % 256 = 0 and 767 gives 767 % 256 = 255. The
                 // message is skipped when the address equals the one already stored, so it appears
                 // only when the address changes.
-                if (temp % 256 == 0 && Device.nIdRtuAddr != temp)
+                if (rtuAddress % 256 == 0 && Device.nIdRtuAddr != rtuAddress)
                 {
                     MessageBox.Show("UI Modbus: 0", Properties.Resources.Attenzione, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
-                if (temp % 256 == 255 && Device.nIdRtuAddr != temp)
+                if (rtuAddress % 256 == 255 && Device.nIdRtuAddr != rtuAddress)
                 {
                     MessageBox.Show("UI Modbus: 255", Properties.Resources.Attenzione, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
@@ -76,7 +76,7 @@ namespace Configuratore
                 }
 
                 // From here on the fields are written unconditionally. The address is parsed from
-                // the text box again instead of reusing temp.
+                // the text box again instead of reusing rtuAddress.
                 Device.psNumTelefono = txtSIM.Text;
                 Device.password1 = txtPwdLiv1.Text;
                 Device.password2 = txtPwdLiv2.Text;
@@ -530,7 +530,7 @@ namespace Configuratore
                 String sNoVar = "";
                 foreach (Variabile v in Device.arrVar)
                 {
-                    int nSame_alarm = 0;
+                    int nExtVarMatches = 0;
                     if (v.varTypeLogic == CVariabile.ECanTypeLog.ED)
                     {
                         foreach (CExtDevice.CReteExt r in this.Device.pcolRetiExt)
@@ -543,18 +543,18 @@ namespace Configuratore
                                     {
                                         if (ext.psvarName == v.sTag)
                                         {
-                                            nSame_alarm++;
+                                            nExtVarMatches++;
                                         }
                                     }
                                 }
                             }
                         }
 
-                        if (nSame_alarm > 1)
+                        if (nExtVarMatches > 1)
                         {
                             sMultiVar += "\r\n- " + v.sTag;
                         }
-                        else if (nSame_alarm == 0)
+                        else if (nExtVarMatches == 0)
                         {
                             sNoVar += "\r\n- " + v.sTag;
                         }
