@@ -1027,10 +1027,10 @@ namespace Configuratore
 
         private void btWeb_Click(object sender, EventArgs e)
         {
-            var text = LocalPublic(out var flag);
-            if (!string.IsNullOrEmpty(text))
+            var host = LocalPublic(out var bPublic);
+            if (!string.IsNullOrEmpty(host))
             {
-                CUtilityDesktop.openUrl("http://" + text + (flag ? ":" + Device.pnPublicHTTP : ""));
+                CUtilityDesktop.openUrl("http://" + host + (bPublic ? ":" + Device.pnPublicHTTP : ""));
             }
         }
 
@@ -1041,18 +1041,18 @@ namespace Configuratore
         /// </summary>
         private void btwinscp_Click(object sender, EventArgs e)
         {
-            var text = LocalPublic(out var flag);
-            if (!string.IsNullOrEmpty(text))
+            var host = LocalPublic(out var bPublic);
+            if (!string.IsNullOrEmpty(host))
             {
                 var processStartInfo = new ProcessStartInfo();
                 processStartInfo.FileName = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Utility\\putty\\winscp.exe";
                 if (!Program.gblSet.cyberSecurity)
                 {
-                    processStartInfo.Arguments = " sftp://root@" + text + ":" + (flag ? Device.pnPublicSSH.ToString() : "22");
+                    processStartInfo.Arguments = " sftp://root@" + host + ":" + (bPublic ? Device.pnPublicSSH.ToString() : "22");
                 }
                 else
                 {
-                    processStartInfo.Arguments = " sftp://" + text + ":" + (flag ? Device.pnPublicSSH.ToString() : "22");
+                    processStartInfo.Arguments = " sftp://" + host + ":" + (bPublic ? Device.pnPublicSSH.ToString() : "22");
                 }
 
                 Process.Start(processStartInfo);
@@ -1065,18 +1065,18 @@ namespace Configuratore
         /// </summary>
         private void btPutty_Click(object sender, EventArgs e)
         {
-            var text = LocalPublic(out var flag);
-            if (!string.IsNullOrEmpty(text))
+            var host = LocalPublic(out var bPublic);
+            if (!string.IsNullOrEmpty(host))
             {
                 var processStartInfo = new ProcessStartInfo();
                 processStartInfo.FileName = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Utility\\putty\\putty.exe";
                 if (!Program.gblSet.cyberSecurity)
                 {
-                    processStartInfo.Arguments = " root@" + text + " -P " + (flag ? Device.pnPublicSSH.ToString() : "22");
+                    processStartInfo.Arguments = " root@" + host + " -P " + (bPublic ? Device.pnPublicSSH.ToString() : "22");
                 }
                 else
                 {
-                    processStartInfo.Arguments = " " + text + " -P " + (flag ? Device.pnPublicSSH.ToString() : "22");
+                    processStartInfo.Arguments = " " + host + " -P " + (bPublic ? Device.pnPublicSSH.ToString() : "22");
                 }
 
                 Process.Start(processStartInfo);
