@@ -94,7 +94,7 @@ namespace Configuratore
                         {
                             // Rebuilds the slot from the project folder under the device tag; the
                             // last argument is false only when the editor is still running.
-                            this.Device.Files[11] = CUtilityDesktop.ZipFolderToHexLogicLab(CUtilityDesktop.getPathLogicLab(this.Device, false), CUtilityDesktop.getRootLogicLab(), this.Device.tag, !openedLL);
+                            this.Device.Files[(int)CManager.FileId.LOGICLAB] = CUtilityDesktop.ZipFolderToHexLogicLab(CUtilityDesktop.getPathLogicLab(this.Device, false), CUtilityDesktop.getRootLogicLab(), this.Device.tag, !openedLL);
                             // Only the no-editor path (rr still OK) marks the project closed and
                             // asks for a save; after a Yes the state stays 2, because the editor
                             // is still open.
@@ -110,7 +110,7 @@ namespace Configuratore
                             {
                                 // Example: the slot holds earlier hex, so the state becomes 1
                                 // (stored project); a blank slot gives 0.
-                                if (!String.IsNullOrWhiteSpace(this.Device.Files[11])) //CL HEX RICEVUTO
+                                if (!String.IsNullOrWhiteSpace(this.Device.Files[(int)CManager.FileId.LOGICLAB])) //CL HEX RICEVUTO
                                 { logicLabProject_None_Close_Open = 1; }
                                 else
                                 { logicLabProject_None_Close_Open = 0; }
@@ -160,7 +160,7 @@ namespace Configuratore
                     {
                         // The length check guards devices whose Files array has no slot 11; such a
                         // device is treated like an empty slot, giving state 0.
-                        if (this.Device.Files.Length > 11 && !String.IsNullOrWhiteSpace(this.Device.Files[11]))
+                        if (this.Device.Files.Length > (int)CManager.FileId.LOGICLAB && !String.IsNullOrWhiteSpace(this.Device.Files[(int)CManager.FileId.LOGICLAB]))
                         { logicLabProject_None_Close_Open = 1; }
                         else
                         {
@@ -198,7 +198,7 @@ namespace Configuratore
                 if (!closeLogicLab())
                 { return; }
                 CManager.singleFileDeleteOnDB(ref Program.m_clsDBManager, this.Device.nID, CManager.FileId.LOGICLAB);
-                this.Device.Files[11] = "";
+                this.Device.Files[(int)CManager.FileId.LOGICLAB] = "";
                 updateStateLogicLabIcon(true);
             }
             requireSave = true;
@@ -207,7 +207,7 @@ namespace Configuratore
         {
             // The overwrite question is only asked when the slot already holds a project; the
             // import itself is done by the shared helper with its flag set to false.
-            if (String.IsNullOrWhiteSpace(this.Device.Files[11]) || MessageBox.Show("Progetto LogicLab già presente.\r\n" + Configuratore.Properties.Resources.Continuare_comunque, "Import LogicLab project", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.OK)
+            if (String.IsNullOrWhiteSpace(this.Device.Files[(int)CManager.FileId.LOGICLAB]) || MessageBox.Show("Progetto LogicLab già presente.\r\n" + Configuratore.Properties.Resources.Continuare_comunque, "Import LogicLab project", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.OK)
             {
                 CUtilityDesktop.selectFile_importaLogicLabOnHex(ref Program.m_clsDBManager, this.Device, false);
             }
@@ -232,7 +232,7 @@ namespace Configuratore
                 // already exists as a folder; Cancel aborts.
                 if (Directory.Exists(folderBrowserDialog.SelectedPath + "//" + CUtilityDesktop.getEndPathLogicLab(this.Device))) if (MessageBox.Show("Sovrascrivere la cartella " + folderBrowserDialog.SelectedPath + "//" + CUtilityDesktop.getEndPathLogicLab(this.Device) + " ?", Configuratore.Properties.Resources.Conferma, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
                     { return; }
-                CUtilityDesktop.ZipHexToFolderLogicLab(folderBrowserDialog.SelectedPath + "//" + CUtilityDesktop.getEndPathLogicLab(this.Device), this.Device.Files[11], CUtilityDesktop.getRootLogicLab(), this.Device.tag);
+                CUtilityDesktop.ZipHexToFolderLogicLab(folderBrowserDialog.SelectedPath + "//" + CUtilityDesktop.getEndPathLogicLab(this.Device), this.Device.Files[(int)CManager.FileId.LOGICLAB], CUtilityDesktop.getRootLogicLab(), this.Device.tag);
             }
             catch (Exception er)
             {
@@ -303,7 +303,7 @@ namespace Configuratore
                 CManager.ITG.RootObject rootObject;
                 String hexOut = null;
                 String jsonOut = string.Empty;
-                if (!String.IsNullOrWhiteSpace(this.Device.Files[13]))
+                if (!String.IsNullOrWhiteSpace(this.Device.Files[(int)CManager.FileId.OTHER]))
                 {
                     if (MessageBox.Show("Sovrascrivere?", "ITG Files", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.OK)
                     { return; }
@@ -313,7 +313,7 @@ namespace Configuratore
                     // Slot layout shared by every ITG handler: part 0 is the spreadsheet and part
                     // 1 the JSON text, both hex. Example: spreadsheet hex AB12 and JSON hex CD34
                     // are stored as AB12 + separator + CD34.
-                    this.Device.Files[13] = hexOut + "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" + CUtility.FileContentToHexString(jsonOut);
+                    this.Device.Files[(int)CManager.FileId.OTHER] = hexOut + "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" + CUtility.FileContentToHexString(jsonOut);
                     if (MessageBox.Show("Rigenerare config da file json", "Import ITG project", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         // Rebuilds the device settings from the JSON text;
@@ -339,11 +339,11 @@ namespace Configuratore
             try
             {
                 string[] hj;
-                if (!String.IsNullOrWhiteSpace(this.Device.Files[13]))
+                if (!String.IsNullOrWhiteSpace(this.Device.Files[(int)CManager.FileId.OTHER]))
                 {
                     // Upper-casing makes the split match the upper-case separator whatever the
                     // case of the stored hex; part 0 is then the spreadsheet and part 1 the JSON.
-                    hj = this.Device.Files[13].ToUpper().Split(new string[] { "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" }, StringSplitOptions.None);
+                    hj = this.Device.Files[(int)CManager.FileId.OTHER].ToUpper().Split(new string[] { "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" }, StringSplitOptions.None);
                     FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
                     folderBrowserDialog.RootFolder = System.Environment.SpecialFolder.Desktop;
                     folderBrowserDialog.ShowNewFolderButton = true;
@@ -389,7 +389,7 @@ namespace Configuratore
 
             try
             {
-                if (String.IsNullOrWhiteSpace(this.Device.Files[13]) || MessageBox.Show("File ITG già presente.\r\n" + Configuratore.Properties.Resources.Continuare_comunque, "Import ITG project", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.OK)
+                if (String.IsNullOrWhiteSpace(this.Device.Files[(int)CManager.FileId.OTHER]) || MessageBox.Show("File ITG già presente.\r\n" + Configuratore.Properties.Resources.Continuare_comunque, "Import ITG project", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.OK)
                 {
                     List<CManager.Device> lstDev = CManager.GetListaDevice(ref Program.m_clsDBManager, false, false, false, true, false).FindAll(p => CManager.DeviceMainInfo.isSBLike(p.hwv) && p.nID != this.Device.nID);
                     frmMiniListRtu frmSelRTU = new frmMiniListRtu();
@@ -405,11 +405,11 @@ namespace Configuratore
                         {
                             // The slot is replaced before the rebuild question, so declining the
                             // rebuild still keeps the copied files.
-                            this.Device.Files[13] = CManager.FileReadOnDBHex(ref Program.m_clsDBManager, frmSelRTU.retdev.nID, 13);
+                            this.Device.Files[(int)CManager.FileId.OTHER] = CManager.FileReadOnDBHex(ref Program.m_clsDBManager, frmSelRTU.retdev.nID, (int)CManager.FileId.OTHER);
 
                             if (MessageBox.Show("Rigenerare config da file json", "Import ITG project", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
-                                string[] hj = this.Device.Files[13].ToUpper().Split(new string[] { "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" }, StringSplitOptions.None);
+                                string[] hj = this.Device.Files[(int)CManager.FileId.OTHER].ToUpper().Split(new string[] { "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" }, StringSplitOptions.None);
                                 CManager.setConfigFrom_json_ITG(CUtility.FileContentFromHexString(hj[1]), ref this.Device, true, true);
                                 refreshFormDeviceValuesItg();
                                 MessageBox.Show(Configuratore.Properties.Resources.Operazione_terminata_correttam, Configuratore.Properties.Resources.OK, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -433,7 +433,7 @@ namespace Configuratore
             if (MessageBox.Show(Configuratore.Properties.Resources.Eliminare0.Trim() + "?", "ITG project", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.OK)
             {
                 CManager.singleFileDeleteOnDB(ref Program.m_clsDBManager, this.Device.nID, CManager.FileId.OTHER);
-                this.Device.Files[13] = "";
+                this.Device.Files[(int)CManager.FileId.OTHER] = "";
                 MessageBox.Show(Configuratore.Properties.Resources.Operazione_terminata_correttam, Configuratore.Properties.Resources.OK, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
@@ -449,13 +449,13 @@ namespace Configuratore
                 // Sized to two so hj[0] can be read even when the slot is empty and no split
                 // happens.
                 string[] hj = new string[2];
-                if (!String.IsNullOrWhiteSpace(this.Device.Files[13]))
+                if (!String.IsNullOrWhiteSpace(this.Device.Files[(int)CManager.FileId.OTHER]))
                 {
                     // The overwrite question comes before the file dialog; cancelling the dialog
                     // afterwards leaves strFile empty and the slot unchanged.
                     if (MessageBox.Show("Sovrascrivere?", "ITG Files", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.OK)
                     { return; }
-                    hj = this.Device.Files[13].ToUpper().Split(new string[] { "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" }, StringSplitOptions.None);
+                    hj = this.Device.Files[(int)CManager.FileId.OTHER].ToUpper().Split(new string[] { "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" }, StringSplitOptions.None);
                 }
                 else { hj[0] = ""; }
 
@@ -472,12 +472,12 @@ namespace Configuratore
                 }
                 if (!String.IsNullOrEmpty(strFile))
                 {
-                    this.Device.Files[13] = hj[0] + "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" + CUtility.FileContentToHexString(File.ReadAllText(strFile));
+                    this.Device.Files[(int)CManager.FileId.OTHER] = hj[0] + "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" + CUtility.FileContentToHexString(File.ReadAllText(strFile));
                     if (MessageBox.Show("Rigenerare config da file json", "Import ITG project", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         // The JSON half is split back out of the stored slot, so the rebuild uses
                         // exactly what was stored.
-                        CManager.setConfigFrom_json_ITG(CUtility.FileContentFromHexString(this.Device.Files[13].ToUpper().Split(new string[] { "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" }, StringSplitOptions.None)[1]), ref this.Device, true, true);
+                        CManager.setConfigFrom_json_ITG(CUtility.FileContentFromHexString(this.Device.Files[(int)CManager.FileId.OTHER].ToUpper().Split(new string[] { "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" }, StringSplitOptions.None)[1]), ref this.Device, true, true);
                         refreshFormDeviceValuesItg();
                         MessageBox.Show(Configuratore.Properties.Resources.Operazione_terminata_correttam, Configuratore.Properties.Resources.OK, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -497,7 +497,7 @@ namespace Configuratore
         private void mergeJsonToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string[] hj = new string[2];
-            if (String.IsNullOrWhiteSpace(this.Device.Files[13]))
+            if (String.IsNullOrWhiteSpace(this.Device.Files[(int)CManager.FileId.OTHER]))
             {
                 MessageBox.Show(Configuratore.Properties.Resources.Non_inizializzato, "ITG Files", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -514,7 +514,7 @@ namespace Configuratore
             {
                 strFile = dialog.FileName;
             }
-            hj = this.Device.Files[13].ToUpper().Split(new string[] { "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" }, StringSplitOptions.None);
+            hj = this.Device.Files[(int)CManager.FileId.OTHER].ToUpper().Split(new string[] { "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" }, StringSplitOptions.None);
             if (!Directory.Exists(Program.path + "tmp_Merge\\")) { Directory.CreateDirectory(Program.path + "tmp_Merge\\"); }
             // The name carries a 14-digit UTC timestamp (yyyyMMddHHmmss), so calls made in
             // different seconds do not collide.
@@ -552,9 +552,9 @@ namespace Configuratore
             try
             {
                 string[] hj;
-                if (!String.IsNullOrWhiteSpace(this.Device.Files[13]))
+                if (!String.IsNullOrWhiteSpace(this.Device.Files[(int)CManager.FileId.OTHER]))
                 {
-                    hj = this.Device.Files[13].ToUpper().Split(new string[] { "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" }, StringSplitOptions.None);
+                    hj = this.Device.Files[(int)CManager.FileId.OTHER].ToUpper().Split(new string[] { "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" }, StringSplitOptions.None);
                     if (!Directory.Exists(Program.path + "tmp_Merge\\")) { Directory.CreateDirectory(Program.path + "tmp_Merge\\"); }
                     String file = Program.path + "tmp_Merge\\" + this.Device.tag + "_ITG_" + DateTime.UtcNow.ToString("yyyyMMddHHmmss") + ".xlsx";
                     CUtility.FileFromHexString(hj[0], file);
@@ -577,7 +577,7 @@ namespace Configuratore
                     // The temporary path is passed, so the edited copy is the one read back.
                     if (CITG_Desktop.readXls(ref this.Device, out rootObject, out hexOut, out jsonOut, file))
                     {
-                        this.Device.Files[13] = hexOut + "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" + CUtility.FileContentToHexString(jsonOut);
+                        this.Device.Files[(int)CManager.FileId.OTHER] = hexOut + "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" + CUtility.FileContentToHexString(jsonOut);
                         if (MessageBox.Show("Rigenerare config da file json", "Import ITG project", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
                             CManager.setConfigFrom_json_ITG(jsonOut, ref this.Device, true, true);
@@ -656,9 +656,9 @@ namespace Configuratore
             try
             {
                 string[] hj;
-                if (!String.IsNullOrWhiteSpace(this.Device.Files[13]))
+                if (!String.IsNullOrWhiteSpace(this.Device.Files[(int)CManager.FileId.OTHER]))
                 {
-                    hj = this.Device.Files[13].ToUpper().Split(new string[] { "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" }, StringSplitOptions.None);
+                    hj = this.Device.Files[(int)CManager.FileId.OTHER].ToUpper().Split(new string[] { "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" }, StringSplitOptions.None);
                     if (!Directory.Exists(Program.path + "tmp_Merge\\")) { Directory.CreateDirectory(Program.path + "tmp_Merge\\"); }
                     String file = Program.path + "tmp_Merge\\" + this.Device.tag + "_ITG_" + DateTime.UtcNow.ToString("yyyyMMddHHmmss") + ".xlsx";
                     CUtility.FileFromHexString(hj[0], file);
@@ -676,7 +676,7 @@ namespace Configuratore
                     String jsonOut = string.Empty;
                     if (CITG_Desktop.readXls(ref this.Device, out rootObject, out hexOut, out jsonOut, file))
                     {
-                        this.Device.Files[13] = hexOut + "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" + CUtility.FileContentToHexString(jsonOut);
+                        this.Device.Files[(int)CManager.FileId.OTHER] = hexOut + "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" + CUtility.FileContentToHexString(jsonOut);
                         if (MessageBox.Show("Rigenerare config da file json", "Import ITG project", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
                             CManager.setConfigFrom_json_ITG(jsonOut, ref this.Device, true, true);
