@@ -313,7 +313,7 @@ namespace Configuratore
                     // Slot layout shared by every ITG handler: part 0 is the spreadsheet and part
                     // 1 the JSON text, both hex. Example: spreadsheet hex AB12 and JSON hex CD34
                     // are stored as AB12 + separator + CD34.
-                    this.Device.Files[(int)CManager.FileId.OTHER] = hexOut + "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" + CUtility.FileContentToHexString(jsonOut);
+                    this.Device.Files[(int)CManager.FileId.OTHER] = hexOut + CManager.SPLITTER_HEX_OTHER + CUtility.FileContentToHexString(jsonOut);
                     if (MessageBox.Show("Rigenerare config da file json", "Import ITG project", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         // Rebuilds the device settings from the JSON text;
@@ -343,7 +343,7 @@ namespace Configuratore
                 {
                     // Upper-casing makes the split match the upper-case separator whatever the
                     // case of the stored hex; part 0 is then the spreadsheet and part 1 the JSON.
-                    hj = this.Device.Files[(int)CManager.FileId.OTHER].ToUpper().Split(new string[] { "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" }, StringSplitOptions.None);
+                    hj = this.Device.Files[(int)CManager.FileId.OTHER].ToUpper().Split(new string[] { CManager.SPLITTER_HEX_OTHER }, StringSplitOptions.None);
                     FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
                     folderBrowserDialog.RootFolder = System.Environment.SpecialFolder.Desktop;
                     folderBrowserDialog.ShowNewFolderButton = true;
@@ -409,7 +409,7 @@ namespace Configuratore
 
                             if (MessageBox.Show("Rigenerare config da file json", "Import ITG project", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
-                                string[] hj = this.Device.Files[(int)CManager.FileId.OTHER].ToUpper().Split(new string[] { "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" }, StringSplitOptions.None);
+                                string[] hj = this.Device.Files[(int)CManager.FileId.OTHER].ToUpper().Split(new string[] { CManager.SPLITTER_HEX_OTHER }, StringSplitOptions.None);
                                 CManager.setConfigFrom_json_ITG(CUtility.FileContentFromHexString(hj[1]), ref this.Device, true, true);
                                 refreshFormDeviceValuesItg();
                                 MessageBox.Show(Configuratore.Properties.Resources.Operazione_terminata_correttam, Configuratore.Properties.Resources.OK, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -455,7 +455,7 @@ namespace Configuratore
                     // afterwards leaves strFile empty and the slot unchanged.
                     if (MessageBox.Show("Sovrascrivere?", "ITG Files", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.OK)
                     { return; }
-                    hj = this.Device.Files[(int)CManager.FileId.OTHER].ToUpper().Split(new string[] { "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" }, StringSplitOptions.None);
+                    hj = this.Device.Files[(int)CManager.FileId.OTHER].ToUpper().Split(new string[] { CManager.SPLITTER_HEX_OTHER }, StringSplitOptions.None);
                 }
                 else { hj[0] = ""; }
 
@@ -472,12 +472,12 @@ namespace Configuratore
                 }
                 if (!String.IsNullOrEmpty(strFile))
                 {
-                    this.Device.Files[(int)CManager.FileId.OTHER] = hj[0] + "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" + CUtility.FileContentToHexString(File.ReadAllText(strFile));
+                    this.Device.Files[(int)CManager.FileId.OTHER] = hj[0] + CManager.SPLITTER_HEX_OTHER + CUtility.FileContentToHexString(File.ReadAllText(strFile));
                     if (MessageBox.Show("Rigenerare config da file json", "Import ITG project", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         // The JSON half is split back out of the stored slot, so the rebuild uses
                         // exactly what was stored.
-                        CManager.setConfigFrom_json_ITG(CUtility.FileContentFromHexString(this.Device.Files[(int)CManager.FileId.OTHER].ToUpper().Split(new string[] { "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" }, StringSplitOptions.None)[1]), ref this.Device, true, true);
+                        CManager.setConfigFrom_json_ITG(CUtility.FileContentFromHexString(this.Device.Files[(int)CManager.FileId.OTHER].ToUpper().Split(new string[] { CManager.SPLITTER_HEX_OTHER }, StringSplitOptions.None)[1]), ref this.Device, true, true);
                         refreshFormDeviceValuesItg();
                         MessageBox.Show(Configuratore.Properties.Resources.Operazione_terminata_correttam, Configuratore.Properties.Resources.OK, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -514,7 +514,7 @@ namespace Configuratore
             {
                 strFile = dialog.FileName;
             }
-            hj = this.Device.Files[(int)CManager.FileId.OTHER].ToUpper().Split(new string[] { "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" }, StringSplitOptions.None);
+            hj = this.Device.Files[(int)CManager.FileId.OTHER].ToUpper().Split(new string[] { CManager.SPLITTER_HEX_OTHER }, StringSplitOptions.None);
             if (!Directory.Exists(Program.path + "tmp_Merge\\")) { Directory.CreateDirectory(Program.path + "tmp_Merge\\"); }
             // The name carries a 14-digit UTC timestamp (yyyyMMddHHmmss), so calls made in
             // different seconds do not collide.
@@ -554,7 +554,7 @@ namespace Configuratore
                 string[] hj;
                 if (!String.IsNullOrWhiteSpace(this.Device.Files[(int)CManager.FileId.OTHER]))
                 {
-                    hj = this.Device.Files[(int)CManager.FileId.OTHER].ToUpper().Split(new string[] { "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" }, StringSplitOptions.None);
+                    hj = this.Device.Files[(int)CManager.FileId.OTHER].ToUpper().Split(new string[] { CManager.SPLITTER_HEX_OTHER }, StringSplitOptions.None);
                     if (!Directory.Exists(Program.path + "tmp_Merge\\")) { Directory.CreateDirectory(Program.path + "tmp_Merge\\"); }
                     String file = Program.path + "tmp_Merge\\" + this.Device.tag + "_ITG_" + DateTime.UtcNow.ToString("yyyyMMddHHmmss") + ".xlsx";
                     CUtility.FileFromHexString(hj[0], file);
@@ -577,7 +577,7 @@ namespace Configuratore
                     // The temporary path is passed, so the edited copy is the one read back.
                     if (CITG_Desktop.readXls(ref this.Device, out rootObject, out hexOut, out jsonOut, file))
                     {
-                        this.Device.Files[(int)CManager.FileId.OTHER] = hexOut + "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" + CUtility.FileContentToHexString(jsonOut);
+                        this.Device.Files[(int)CManager.FileId.OTHER] = hexOut + CManager.SPLITTER_HEX_OTHER + CUtility.FileContentToHexString(jsonOut);
                         if (MessageBox.Show("Rigenerare config da file json", "Import ITG project", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
                             CManager.setConfigFrom_json_ITG(jsonOut, ref this.Device, true, true);
@@ -658,7 +658,7 @@ namespace Configuratore
                 string[] hj;
                 if (!String.IsNullOrWhiteSpace(this.Device.Files[(int)CManager.FileId.OTHER]))
                 {
-                    hj = this.Device.Files[(int)CManager.FileId.OTHER].ToUpper().Split(new string[] { "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" }, StringSplitOptions.None);
+                    hj = this.Device.Files[(int)CManager.FileId.OTHER].ToUpper().Split(new string[] { CManager.SPLITTER_HEX_OTHER }, StringSplitOptions.None);
                     if (!Directory.Exists(Program.path + "tmp_Merge\\")) { Directory.CreateDirectory(Program.path + "tmp_Merge\\"); }
                     String file = Program.path + "tmp_Merge\\" + this.Device.tag + "_ITG_" + DateTime.UtcNow.ToString("yyyyMMddHHmmss") + ".xlsx";
                     CUtility.FileFromHexString(hj[0], file);
@@ -676,7 +676,7 @@ namespace Configuratore
                     String jsonOut = string.Empty;
                     if (CITG_Desktop.readXls(ref this.Device, out rootObject, out hexOut, out jsonOut, file))
                     {
-                        this.Device.Files[(int)CManager.FileId.OTHER] = hexOut + "00FEFF00FEFFFEFE53504C4954535452494E47FEFFFFFFFEFE00FEFE00" + CUtility.FileContentToHexString(jsonOut);
+                        this.Device.Files[(int)CManager.FileId.OTHER] = hexOut + CManager.SPLITTER_HEX_OTHER + CUtility.FileContentToHexString(jsonOut);
                         if (MessageBox.Show("Rigenerare config da file json", "Import ITG project", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
                             CManager.setConfigFrom_json_ITG(jsonOut, ref this.Device, true, true);
