@@ -66,16 +66,16 @@ namespace Configuratore
                 {
                     // Stays OK when no editor process is found, so the project is packed and the
                     // state drops to 1.
-                    DialogResult rr = DialogResult.OK;
+                    DialogResult answer = DialogResult.OK;
                     var p = CUtilityDesktop.LogicLab.GetLogicLabInstance(filePWLL);
                     if (p != null)
                     {
                         // Starts as Cancel so the requireclos branch, which only shows an error,
                         // ends in the final else and returns false.
-                        rr = DialogResult.Cancel;
+                        answer = DialogResult.Cancel;
                         if (!requireclos)
                         {
-                            rr = MessageBox.Show("LogicLab è aperto.\r\n" + filePWLL + "\r\nImportare comunque?", "Axel Logic Lab", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
+                            answer = MessageBox.Show("LogicLab è aperto.\r\n" + filePWLL + "\r\nImportare comunque?", "Axel Logic Lab", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
                             openedLL = true;
                         }
                         else
@@ -83,11 +83,11 @@ namespace Configuratore
                             MessageBox.Show(Configuratore.Properties.Resources.Errore + ": " + Configuratore.Properties.Resources.Chiudere_l_applicazione.Trim() + " Logic Lab", Configuratore.Properties.Resources.Errore, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
-                    if (rr != DialogResult.Cancel)
+                    if (answer != DialogResult.Cancel)
                     {
                         // No means go on without packing: the stored hex and the state are left as
                         // they are.
-                        if (rr == DialogResult.No)
+                        if (answer == DialogResult.No)
                         { return true; }
 
                         if (File.Exists(filePWLL))
@@ -95,10 +95,10 @@ namespace Configuratore
                             // Rebuilds the slot from the project folder under the device tag; the
                             // last argument is false only when the editor is still running.
                             this.Device.Files[(int)CManager.FileId.LOGICLAB] = CUtilityDesktop.ZipFolderToHexLogicLab(CUtilityDesktop.getPathLogicLab(this.Device, false), CUtilityDesktop.getRootLogicLab(), this.Device.tag, !openedLL);
-                            // Only the no-editor path (rr still OK) marks the project closed and
+                            // Only the no-editor path (answer still OK) marks the project closed and
                             // asks for a save; after a Yes the state stays 2, because the editor
                             // is still open.
-                            if (rr == DialogResult.OK)
+                            if (answer == DialogResult.OK)
                             { logicLabProject_None_Close_Open = 1; requireSave = true; }
                             return true;
                         }
@@ -349,22 +349,22 @@ namespace Configuratore
                     folderBrowserDialog.ShowNewFolderButton = true;
                     folderBrowserDialog.SelectedPath = Program.path;
                     folderBrowserDialog.Description = "Outputh Path";
-                    string outputpathhh = "";
+                    string outputPath = "";
                     if (folderBrowserDialog.ShowDialog() != DialogResult.OK)
                     { return; }
-                    outputpathhh = folderBrowserDialog.SelectedPath + "\\";
+                    outputPath = folderBrowserDialog.SelectedPath + "\\";
                     String fileOut = this.Device.tag + "_ITG";
                     // Picks a name that does not exist yet by appending underscores. Example: when
                     // TAG_ITG.json exists, the name tried next is TAG_ITG_.json, then
                     // TAG_ITG__.json.
-                    while (File.Exists(outputpathhh + fileOut + ".json")) { fileOut = fileOut + "_"; }
-                    File.WriteAllText(outputpathhh + fileOut + ".json", CUtility.FileContentFromHexString(hj[1]));
+                    while (File.Exists(outputPath + fileOut + ".json")) { fileOut = fileOut + "_"; }
+                    File.WriteAllText(outputPath + fileOut + ".json", CUtility.FileContentFromHexString(hj[1]));
 
                     // The base name is reset so the spreadsheet gets its own free name, chosen
                     // apart from the JSON one.
                     fileOut = this.Device.tag + "_ITG";
-                    while (File.Exists(outputpathhh + fileOut + ".xlsx")) { fileOut = fileOut + "_"; }
-                    CUtility.FileFromHexString(hj[0], outputpathhh + fileOut + ".xlsx");
+                    while (File.Exists(outputPath + fileOut + ".xlsx")) { fileOut = fileOut + "_"; }
+                    CUtility.FileFromHexString(hj[0], outputPath + fileOut + ".xlsx");
                     MessageBox.Show(Configuratore.Properties.Resources.Operazione_terminata_correttam, Configuratore.Properties.Resources.OK, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
@@ -518,14 +518,14 @@ namespace Configuratore
             if (!Directory.Exists(Program.path + "tmp_Merge\\")) { Directory.CreateDirectory(Program.path + "tmp_Merge\\"); }
             // The name carries a 14-digit UTC timestamp (yyyyMMddHHmmss), so calls made in
             // different seconds do not collide.
-            string fileOligin = Program.path + "tmp_Merge\\" + this.Device.tag + "_ITG_" + DateTime.UtcNow.ToString("yyyyMMddHHmmss") + ".json";
+            string fileOrigin = Program.path + "tmp_Merge\\" + this.Device.tag + "_ITG_" + DateTime.UtcNow.ToString("yyyyMMddHHmmss") + ".json";
 
-            File.WriteAllText(fileOligin, CUtility.FileContentFromHexString(hj[1]));
+            File.WriteAllText(fileOrigin, CUtility.FileContentFromHexString(hj[1]));
             // A selected .json is compared directly. Any other choice goes through readXls, with a
             // null path as in importaItg, and the JSON it produces is compared instead.
             if (strFile.EndsWith(".json"))
             {
-                CUtility.WinMerge(CUtility.getWinMergeExePath(), fileOligin, strFile, "RainbowSaved", "Selected");
+                CUtility.WinMerge(CUtility.getWinMergeExePath(), fileOrigin, strFile, "RainbowSaved", "Selected");
             }
             else
             {
@@ -536,7 +536,7 @@ namespace Configuratore
                 {
                     String fileModified = Program.path + "tmp_Merge\\" + this.Device.tag + "_ITG2_" + DateTime.UtcNow.ToString("yyyyMMddHHmmss") + ".json";
                     File.WriteAllText(fileModified, jsonOut);
-                    CUtility.WinMerge(CUtility.getWinMergeExePath(), fileOligin, fileModified, "RainbowSaved", "Selected");
+                    CUtility.WinMerge(CUtility.getWinMergeExePath(), fileOrigin, fileModified, "RainbowSaved", "Selected");
 
                 }
             }
