@@ -35,7 +35,7 @@ namespace Configuratore
                     // nothing is written and no message is shown.
                     if (Device.sensoriCalib != null)
                     {
-                        bool alert = true;
+                        bool allWritten = true;
                         for (int i = 0; i < Device.sensoriCalib.Length; i++)
                         {
                             if (Device.sensoriCalib[i].IOExist)
@@ -46,15 +46,15 @@ namespace Configuratore
                                 if (!GenerateCalibFile(filePath + '/' + Device.sensoriCalib[i].descrizione + ".txt", Device.sensoriCalib[i]))
                                 {
                                     // The first failed write stops the loop, and files already
-                                    // written stay in the folder. Clearing alert suppresses the
+                                    // written stay in the folder. Clearing allWritten suppresses the
                                     // success message.
                                     MessageBox.Show("Si è verificato un errore nella scrittura dei file di calibrazione", "Generazione file interrotta", MessageBoxButtons.OK);
-                                    alert = false;
+                                    allWritten = false;
                                     break;
                                 }
                             }
                         }
-                        if (alert)
+                        if (allWritten)
                             MessageBox.Show("I file di calibrazione sono stati generati", "Generazione file", MessageBoxButtons.OK);
                     }
                 }
