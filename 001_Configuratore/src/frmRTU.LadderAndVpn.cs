@@ -498,7 +498,7 @@ namespace Configuratore
         /// </summary>
         private void importaFileClpToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrWhiteSpace(Device.Files[8]) || (!string.IsNullOrWhiteSpace(Device.Files[8]) && MessageBox.Show("File ladder già presente.\r\n" + Resources.Continuare_comunque, "Import ladder project", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK))
+            if (string.IsNullOrWhiteSpace(Device.Files[(int)CManager.FileId.LADDER]) || (!string.IsNullOrWhiteSpace(Device.Files[(int)CManager.FileId.LADDER]) && MessageBox.Show("File ladder già presente.\r\n" + Resources.Continuare_comunque, "Import ladder project", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK))
             {
                 CUtilityDesktop.selectFile_importaLadderOnHex(ref Program.m_clsDBManager, Device, false);
             }
@@ -535,7 +535,7 @@ namespace Configuratore
 
                 // The hex string is decoded back into the file bytes. Any error is shown as a
                 // generic message and logged.
-                CUtility.FileFromHexString(Device.Files[8], fd.SelectedPath + "\\" + Device.tag + ".clp");
+                CUtility.FileFromHexString(Device.Files[(int)CManager.FileId.LADDER], fd.SelectedPath + "\\" + Device.tag + ".clp");
 
             }
             catch (Exception ex)
@@ -551,7 +551,7 @@ namespace Configuratore
         /// </summary>
         private void importaClpDaRTUToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrWhiteSpace(Device.Files[8]) || (!string.IsNullOrWhiteSpace(Device.Files[8]) && MessageBox.Show("File ladder già presente.\r\n" + Resources.Continuare_comunque, "Import ladder project", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK))
+            if (string.IsNullOrWhiteSpace(Device.Files[(int)CManager.FileId.LADDER]) || (!string.IsNullOrWhiteSpace(Device.Files[(int)CManager.FileId.LADDER]) && MessageBox.Show("File ladder già presente.\r\n" + Resources.Continuare_comunque, "Import ladder project", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK))
             {
                 List<Device> listDevice = CManager.GetListaDevice(ref Program.m_clsDBManager,
                         false, true, false, false, false).FindAll(p => DeviceMainInfo.isSBLike(p.hwv) && !(p.nID == Device.nID));
@@ -565,7 +565,7 @@ namespace Configuratore
                     {
                         // Only the in-memory slot changes here. The database is written when the
                         // form is saved, which is why requireSave is set below.
-                        Device.Files[8] = CManager.FileReadOnDBHex(ref Program.m_clsDBManager, f.retdev.nID, (int)CManager.FileId.LADDER);
+                        Device.Files[(int)CManager.FileId.LADDER] = CManager.FileReadOnDBHex(ref Program.m_clsDBManager, f.retdev.nID, (int)CManager.FileId.LADDER);
                         MessageBox.Show(Resources.Operazione_terminata_correttam, Resources.OK, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     }
@@ -743,7 +743,7 @@ namespace Configuratore
                 if (!closeLadder(true))
                 { return; }
                 CManager.singleFileDeleteOnDB(ref Program.m_clsDBManager, Device.nID, CManager.FileId.LADDER);
-                Device.Files[8] = "";
+                Device.Files[(int)CManager.FileId.LADDER] = "";
                 updateStateladderIcon(true);
             }
             requireSave = true;
