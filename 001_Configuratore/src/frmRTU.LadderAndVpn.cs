@@ -642,10 +642,10 @@ namespace Configuratore
                         // slots are skipped.
                         for (int i = 1; i <= 7; i++)
                         {
-                            string k = CManager.FileReadOnDBHex(ref Program.m_clsDBManager, f.retdev.nID, (int)i);
+                            string k = CManager.FileReadOnDBHex(ref Program.m_clsDBManager, f.retdev.nID, i);
                             if (k.Length > 0)
                             {
-                                CManager.FileInsertOnDBHex(ref Program.m_clsDBManager, Device.nID, (int)i, k);
+                                CManager.FileInsertOnDBHex(ref Program.m_clsDBManager, Device.nID, i, k);
                             }
                         }
                         if (c != null)
