@@ -620,17 +620,17 @@ namespace Configuratore
                 {
                     try
                     {
-                        CManager.Device c = null;
+                        CManager.Device srcDevice = null;
                         // The source unit's network parameters are stored as an encrypted,
                         // compressed JSON Device. If reading or decoding fails, the error is
-                        // logged, c stays null, and only the files are copied. A variable's image
+                        // logged, srcDevice stays null, and only the files are copied. A variable's image
                         // is held there only by its type name and is skipped.
                         try
                         {
-                            string dd = CManager.FileReadOnDBHex(ref Program.m_clsDBManager, f.retdev.nID, (int)(FileId.PARAM_RETE));
-                            if (!string.IsNullOrWhiteSpace(dd))
+                            string paramReteHex = CManager.FileReadOnDBHex(ref Program.m_clsDBManager, f.retdev.nID, (int)(FileId.PARAM_RETE));
+                            if (!string.IsNullOrWhiteSpace(paramReteHex))
                             {
-                                c = (CManager.Device)JsonConvert.DeserializeObject(MBroker.DecriptDeZipString2(dd), typeof(CManager.Device), new JsonSerializerSettings { Error = (o, a) => a.ErrorContext.Handled = "img".Equals(a.ErrorContext.Member) });
+                                srcDevice = (CManager.Device)JsonConvert.DeserializeObject(MBroker.DecriptDeZipString2(paramReteHex), typeof(CManager.Device), new JsonSerializerSettings { Error = (o, a) => a.ErrorContext.Handled = "img".Equals(a.ErrorContext.Member) });
                             }
                         }
                         catch (Exception EX) { Logger.Log(MethodBase.GetCurrentMethod(), EX); }
@@ -642,13 +642,13 @@ namespace Configuratore
                         // slots are skipped.
                         for (int i = 1; i <= 7; i++)
                         {
-                            string k = CManager.FileReadOnDBHex(ref Program.m_clsDBManager, f.retdev.nID, i);
-                            if (k.Length > 0)
+                            string fileHex = CManager.FileReadOnDBHex(ref Program.m_clsDBManager, f.retdev.nID, i);
+                            if (fileHex.Length > 0)
                             {
-                                CManager.FileInsertOnDBHex(ref Program.m_clsDBManager, Device.nID, i, k);
+                                CManager.FileInsertOnDBHex(ref Program.m_clsDBManager, Device.nID, i, fileHex);
                             }
                         }
-                        if (c != null)
+                        if (srcDevice != null)
                         {
                             int n = 17;
                             string[] v = new string[] { "99" };
@@ -671,51 +671,51 @@ namespace Configuratore
                                         // a.b.c.5 with 99 entered becomes a.b.c.99. If building
                                         // the address throws, the source address is copied
                                         // unchanged.
-                                        Device.psVPNIP = string.Join(".", CUtility.SubArray(c.psVPNIP.Split('.'), 0, 3)) + "." + ip.ToString();
+                                        Device.psVPNIP = string.Join(".", CUtility.SubArray(srcDevice.psVPNIP.Split('.'), 0, 3)) + "." + ip.ToString();
                                     }
                                     catch (Exception E)
                                     {
-                                        Device.psVPNIP = c.psVPNIP;
+                                        Device.psVPNIP = srcDevice.psVPNIP;
                                     }
-                                    Device.pbPublic = c.pbPublic;
+                                    Device.pbPublic = srcDevice.pbPublic;
                                     // The public address is set to the new VPN address, not the
                                     // source's public address. All other public, gateway, DNS, VPN
                                     // server, slave and keep-alive settings are copied as they
                                     // are.
                                     Device.psPublic = Device.psVPNIP;
-                                    Device.pnPublicSSH = c.pnPublicSSH;
-                                    Device.pnPublicMODBUS = c.pnPublicMODBUS;
-                                    Device.pnPublicHTTP = c.pnPublicHTTP;
-                                    Device.pbDGW = c.pbDGW;
-                                    Device.psDGW = c.psDGW;
-                                    Device.pbSMask = c.pbSMask;
-                                    Device.psSMask = c.psSMask;
-                                    Device.pbDNS1 = c.pbDNS1;
-                                    Device.pbDNS2 = c.pbDNS2;
-                                    Device.psDNS1 = c.psDNS1;
-                                    Device.psDNS2 = c.psDNS2;
+                                    Device.pnPublicSSH = srcDevice.pnPublicSSH;
+                                    Device.pnPublicMODBUS = srcDevice.pnPublicMODBUS;
+                                    Device.pnPublicHTTP = srcDevice.pnPublicHTTP;
+                                    Device.pbDGW = srcDevice.pbDGW;
+                                    Device.psDGW = srcDevice.psDGW;
+                                    Device.pbSMask = srcDevice.pbSMask;
+                                    Device.psSMask = srcDevice.psSMask;
+                                    Device.pbDNS1 = srcDevice.pbDNS1;
+                                    Device.pbDNS2 = srcDevice.pbDNS2;
+                                    Device.psDNS1 = srcDevice.psDNS1;
+                                    Device.psDNS2 = srcDevice.psDNS2;
 
-                                    Device.pbVPN = c.pbVPN;
-                                    Device.pbVPNServer = c.pbVPNServer;
-                                    Device.psVPNServer = c.psVPNServer;
-                                    Device.pnVPN = c.pnVPN;
-                                    Device.pnVPNKeepAlive = c.pnVPNKeepAlive;
-                                    Device.pbVPNcerDup = c.pbVPNcerDup;
-                                    Device.pbVPNServerSlave1 = c.pbVPNServerSlave1;
-                                    Device.psVPNIpServerSlave1 = c.psVPNIpServerSlave1;
-                                    Device.pnVPNPortSlave1 = c.pnVPNPortSlave1;
-                                    Device.pbVPNServerSlave2 = c.pbVPNServerSlave2;
-                                    Device.psVPNIpServerSlave2 = c.psVPNIpServerSlave2;
-                                    Device.pnVPNPortSlave2 = c.pnVPNPortSlave2;
+                                    Device.pbVPN = srcDevice.pbVPN;
+                                    Device.pbVPNServer = srcDevice.pbVPNServer;
+                                    Device.psVPNServer = srcDevice.psVPNServer;
+                                    Device.pnVPN = srcDevice.pnVPN;
+                                    Device.pnVPNKeepAlive = srcDevice.pnVPNKeepAlive;
+                                    Device.pbVPNcerDup = srcDevice.pbVPNcerDup;
+                                    Device.pbVPNServerSlave1 = srcDevice.pbVPNServerSlave1;
+                                    Device.psVPNIpServerSlave1 = srcDevice.psVPNIpServerSlave1;
+                                    Device.pnVPNPortSlave1 = srcDevice.pnVPNPortSlave1;
+                                    Device.pbVPNServerSlave2 = srcDevice.pbVPNServerSlave2;
+                                    Device.psVPNIpServerSlave2 = srcDevice.psVPNIpServerSlave2;
+                                    Device.pnVPNPortSlave2 = srcDevice.pnVPNPortSlave2;
 
-                                    Device.pbAlive = c.pbAlive;
-                                    Device.psAlive = c.psAlive;
-                                    Device.psAlive2 = c.psAlive2;
-                                    Device.pnAlive = c.pnAlive;
-                                    Device.pnAliveDO = c.pnAliveDO;
-                                    Device.pnAliveDONC = c.pnAliveDONC;
-                                    Device.pbAlivedDns = c.pbAlivedDns;
-                                    Device.pbAlivedDns = c.pbAlivedDns;
+                                    Device.pbAlive = srcDevice.pbAlive;
+                                    Device.psAlive = srcDevice.psAlive;
+                                    Device.psAlive2 = srcDevice.psAlive2;
+                                    Device.pnAlive = srcDevice.pnAlive;
+                                    Device.pnAliveDO = srcDevice.pnAliveDO;
+                                    Device.pnAliveDONC = srcDevice.pnAliveDONC;
+                                    Device.pbAlivedDns = srcDevice.pbAlivedDns;
+                                    Device.pbAlivedDns = srcDevice.pbAlivedDns;
                                 }
                             }
                         }
@@ -791,12 +791,12 @@ namespace Configuratore
                     return;
 
                 outPut = fd.SelectedPath + "\\";
-                string ppp = "ITG";
-                while (File.Exists(outPut + ppp + ".json"))
+                string fileName = "ITG";
+                while (File.Exists(outPut + fileName + ".json"))
                 {
-                    ppp += "_";
+                    fileName += "_";
                 }
-                File.WriteAllText(outPut + ppp + ".json", sjson);
+                File.WriteAllText(outPut + fileName + ".json", sjson);
             }
         }
 
