@@ -606,7 +606,7 @@ namespace Configuratore
                             // panel was shown.
                             bool isBitOffsetType =
                                 ((CExtDevice.CReteExt)nodetosave.Parent.Parent.Parent.Tag).isModbusLike() &&
-                                ((((CExtDevice.CTramaExt)nodetosave.Parent.Tag).peTipoTrama & 8L) != 0L);
+                                ((((CExtDevice.CTramaExt)nodetosave.Parent.Tag).peTipoTrama & (long)CExtDevice.CTramaExt.TipoTrama.BIT) != 0L);
                             bool isOmronType =
                                 ((CExtDevice.CReteExt)nodetosave.Parent.Parent.Parent.Tag).peTipoRete ==
                                 CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_DEDIMPFC2;
@@ -940,7 +940,7 @@ namespace Configuratore
                                 bool isBitOffsetType =
                                     ((CExtDevice.CReteExt)this.treeView1.SelectedNode.Parent.Parent.Tag)
                                     .isModbusLike() &&
-                                    ((((CExtDevice.CTramaExt)this.treeView1.SelectedNode.Tag).peTipoTrama & 8L) !=
+                                    ((((CExtDevice.CTramaExt)this.treeView1.SelectedNode.Tag).peTipoTrama & (long)CExtDevice.CTramaExt.TipoTrama.BIT) !=
                                      0L);
                                 int lvindex = -1;
                                 for (int k = 0;
@@ -1003,7 +1003,7 @@ namespace Configuratore
                             (CExtDevice.varExt)this.treeView1.SelectedNode.Nodes[i].Tag;
                         bool isBitOffsetType2 =
                             ((CExtDevice.CReteExt)this.treeView1.SelectedNode.Parent.Parent.Tag).isModbusLike() &&
-                            ((((CExtDevice.CTramaExt)this.treeView1.SelectedNode.Tag).peTipoTrama & 8L) != 0L);
+                            ((((CExtDevice.CTramaExt)this.treeView1.SelectedNode.Tag).peTipoTrama & (long)CExtDevice.CTramaExt.TipoTrama.BIT) != 0L);
                         bool isOmronType =
                             ((CExtDevice.CReteExt)this.treeView1.SelectedNode.Parent.Parent.Tag).peTipoRete ==
                             CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_DEDIMPFC2;

@@ -415,7 +415,7 @@ namespace Configuratore
                                         // to decide whether to ask only for bit offsets.
                                         if (!((CTramaExt.ModBus) cTra.peFunzione).ToString().Contains("_HR"))
                                             if (!((CTramaExt.ModBus) cTra.peFunzione).ToString().Contains("_IR"))
-                                                cTra.peTipoTrama = cTra.peTipoTrama + 8;
+                                                cTra.peTipoTrama = cTra.peTipoTrama + (long)CExtDevice.CTramaExt.TipoTrama.BIT;
 
                                     }
 
@@ -779,7 +779,7 @@ namespace Configuratore
                                     // With bit 0x08 of the frame type clear, four values are asked
                                     // for, with defaults 0, 2, 0, 0. With the bit set, only two
                                     // bit prompts are shown, with defaults 0 and 1.
-                                    if ((Itemtra.peTipoTrama & 0x08) == 0x00)
+                                    if ((Itemtra.peTipoTrama & (long)CExtDevice.CTramaExt.TipoTrama.BIT) == 0x00)
                                     {
                                         bOk = InputBox.Show(
                                             ref nInput, Properties.Resources.Importazione, new[]

@@ -364,7 +364,7 @@ namespace Configuratore
                     // The panel is told whether the network is Modbus-like with bit value 8 set in
                     // the frame type, and whether the network type is TRE_EXT_DEDIMPFC2. The same
                     // flag selects which offsets showAllsubVars writes into the variable rows.
-                    bool isModbusTramaEnabled = ((CReteExt)treeView1.SelectedNode.Parent.Parent.Parent.Tag).isModbusLike() && (((CTramaExt)treeView1.SelectedNode.Parent.Tag).peTipoTrama & 8) != 0;
+                    bool isModbusTramaEnabled = ((CReteExt)treeView1.SelectedNode.Parent.Parent.Parent.Tag).isModbusLike() && (((CTramaExt)treeView1.SelectedNode.Parent.Tag).peTipoTrama & (long)CExtDevice.CTramaExt.TipoTrama.BIT) != 0;
                     bool is2bytes = ((CReteExt)treeView1.SelectedNode.Parent.Parent.Parent.Tag).peTipoRete == CReteExt.ETipoReteExt.TRE_EXT_DEDIMPFC2;
                     var par = (varExt)treeView1.SelectedNode.Tag;
                     VisPar.showParPanel(PRITAZO.getParamVIS(ref par, isModbusTramaEnabled, ref curDev.arrVar,is2bytes), pnlctrl, curDev, null, false, 1, parH, btnW);
@@ -780,7 +780,7 @@ namespace Configuratore
                 }
                 // For a Modbus-like network with bit value 8 set in the frame type, the two offset
                 // columns show "0" and byteoffs; otherwise they show byteoffs and bitoffs.
-                if (rete.isModbusLike() && ((trama.peTipoTrama & 8) != 0))
+                if (rete.isModbusLike() && ((trama.peTipoTrama & (long)CExtDevice.CTramaExt.TipoTrama.BIT) != 0))
                 {
                     itm.SubItems.Add("0");
                     itm.SubItems.Add(var.byteoffs.ToString());
