@@ -99,7 +99,7 @@ namespace Configuratore
             this.btOKSub.Left = this.pnlctrl.Width / 2 - this.btOKSub.Width / 2;
             // Lays out the fields inside the parameter panel with the same arguments that the
             // showParPanel calls in Conferma and listView3_SelectedIndexChanged pass.
-            VisPar.resizeParPanel(this.pnlctrl, false, 1, 0x19, 250);
+            VisPar.resizeParPanel(this.pnlctrl, false, 1, parH, btnW);
         }
 
         /// <summary>
@@ -592,7 +592,7 @@ namespace Configuratore
                             PRITAZO.getParamVIS(ref _trExt,
                                 CExtDevice.getReteFormDev(this.curDev.pcolRetiExt,
                                     (CExtDevice.CExtDev)nodetosave.Parent.Tag).peTipoRete), this.pnlctrl, this.curDev,
-                            null, false, 1, 0x19, 250, false, true, null, null);
+                            null, false, 1, parH, btnW, false, true, null, null);
                     }
                     else if (slt == nodeType.EXTVAR)
                     {
@@ -648,7 +648,7 @@ namespace Configuratore
                                 PRITAZO.getParamVIS(ref _prAppl, ref this.curDev),
                                 this.pnlctrl, this.curDev,
                                 new EventHandler(this.parChanged0), false, 1,
-                                0x19, 250, false, true, null, _prAppl);
+                                parH, btnW, false, true, null, _prAppl);
 
                             // DPA_IEC60870_104 protocols offer to copy their settings onto the
                             // device variables. psIPAddrCentro is split on '|'; if the field count
@@ -1009,7 +1009,7 @@ namespace Configuratore
                             CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_DEDIMPFC2;
                         VisPar.showParPanel(
                             PRITAZO.getParamVIS(ref _varExt, isBitOffsetType2, ref this.curDev.arrVar, isOmronType),
-                            this.pnlctrl, this.curDev, null, false, 1, 0x19, 250, false, true, null, null);
+                            this.pnlctrl, this.curDev, null, false, 1, parH, btnW, false, true, null, null);
                         this.splitContainer2.Panel2.Visible = true;
                         this.tipoNodo = nodeType.EXTVAR;
 
