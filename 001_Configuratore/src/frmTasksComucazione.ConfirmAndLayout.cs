@@ -532,7 +532,7 @@ namespace Configuratore
                 {
                     if (slt == nodeType.EXTRETE)
                     {
-                        if ((CExtDevice.CReteExt)nodetosave.Tag != null)
+                        if (nodetosave.Tag != null)
                         {
                             CExtDevice.CReteExt _ext = (CExtDevice.CReteExt)nodetosave.Tag;
                             PRITAZO.setParamVIS(ref _ext,
@@ -548,7 +548,7 @@ namespace Configuratore
                     }
                     else if (slt == nodeType.EXTDEV)
                     {
-                        if ((CExtDevice.CExtDev)nodetosave.Tag != null)
+                        if (nodetosave.Tag != null)
                         {
                             CExtDevice.CExtDev _dev = (CExtDevice.CExtDev)nodetosave.Tag;
                             // Device parameters depend on the parent network's type and on the
@@ -570,7 +570,7 @@ namespace Configuratore
                         CExtDevice.CTramaExt _trExt =
                             (CExtDevice.CTramaExt)nodetosave.Tag;
 
-                        if ((CExtDevice.CTramaExt)nodetosave.Tag != null)
+                        if (nodetosave.Tag != null)
                         {
                             _trExt =
                                 (CExtDevice.CTramaExt)nodetosave.Tag;
@@ -596,7 +596,7 @@ namespace Configuratore
                     }
                     else if (slt == nodeType.EXTVAR)
                     {
-                        if ((CExtDevice.varExt)nodetosave.Tag != null)
+                        if (nodetosave.Tag != null)
                         {
                             CExtDevice.varExt _varExt = (CExtDevice.varExt)nodetosave.Tag;
                             // A variable's offsets are bit offsets when its network is Modbus-like
@@ -620,7 +620,7 @@ namespace Configuratore
                     }
                     else if (slt == nodeType.COMRETE)
                     {
-                        if ((CComunicazione)nodetosave.Tag != null)
+                        if (nodetosave.Tag != null)
                         {
                             CComunicazione _com = (CComunicazione)nodetosave.Tag;
                             PRITAZO.setParamVIS(ref _com,
@@ -632,7 +632,7 @@ namespace Configuratore
                     }
                     else if (slt == nodeType.COMTASK)
                     {
-                        if ((CComunicazione.CProtocolloApplicativo)nodetosave.Tag != null)
+                        if (nodetosave.Tag != null)
                         {
                             CComunicazione.CProtocolloApplicativo _prAppl =
                                 (CComunicazione.CProtocolloApplicativo)nodetosave.Tag;
@@ -659,8 +659,7 @@ namespace Configuratore
                                 CComunicazione.CProtocolloApplicativo.EDescrittoreProtocolloApplicativo
                                     .DPA_IEC60870_104)
                             {
-                                string[] arr = new string[20];
-                                arr = _prAppl.psIPAddrCentro.Split(new char[] { '|' });
+                                string[] arr = _prAppl.psIPAddrCentro.Split(new char[] { '|' });
                                 if (PRITAZO.getNumParamVIS(ref _prAppl, _prAppl.AreaEnabled) != arr.Count())
                                 {
                                     arr = CComunicazione.CProtocolloApplicativo
