@@ -1043,9 +1043,9 @@ namespace Configuratore
                     else if ((this.treeView1.SelectedNode.Level > 4) && !this.skip)
                     {
                         String orig_varname = ((CExtDevice.varExt)this.treeView1.SelectedNode.Tag).psvarName;
-                        int orib_byteoff = ((CExtDevice.varExt)this.treeView1.SelectedNode.Tag).byteoffs;
-                        int orib_bitoff = ((CExtDevice.varExt)this.treeView1.SelectedNode.Tag).bitoffs;
-                        this.selectedVar = new CExtDevice.varExt(orig_varname, orib_byteoff, orib_bitoff);
+                        int orig_byteoff = ((CExtDevice.varExt)this.treeView1.SelectedNode.Tag).byteoffs;
+                        int orig_bitoff = ((CExtDevice.varExt)this.treeView1.SelectedNode.Tag).bitoffs;
+                        this.selectedVar = new CExtDevice.varExt(orig_varname, orig_byteoff, orig_bitoff);
                         this.lastselectNode = this.treeView1.SelectedNode.Parent;
                         this.treeView1.SelectedNode.Parent.Collapse();
                     }
