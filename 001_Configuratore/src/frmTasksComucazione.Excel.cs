@@ -489,7 +489,7 @@ namespace Configuratore
                         {
                             // Cells whose tag is not a CExtDev field, or whose conversion fails,
                             // are left at the new device's defaults.
-                            var value = SetMemberValue(tDev, tags[i], item);
+                            SetMemberValue(tDev, tags[i], item);
                             i++;
                         }
 
@@ -555,7 +555,7 @@ namespace Configuratore
                                     varTemp.psParam.ED = (CVariabile.psParamED) valED;
                                 else
                                 {
-                                    var retvarExt = SetMemberValue(varExt, tags[i], item);
+                                    SetMemberValue(varExt, tags[i], item);
                                 }
                             }
                             i++;
@@ -686,13 +686,13 @@ namespace Configuratore
                 }
                 // The field type is compared by full name. Strings get the cleaned text, and
                 // numeric types get SimulateVal.Val cast down to the field type.
-                if (fld.FieldType.FullName.ToString() == typeof(string).FullName.ToString())
+                if (fld.FieldType.FullName == typeof(string).FullName)
                     fld.SetValue(src, value1);
-                else if (fld.FieldType.FullName.ToString() == typeof(double).FullName.ToString())
+                else if (fld.FieldType.FullName == typeof(double).FullName)
                     fld.SetValue(src, SimulateVal.Val(value1));
-                else if (fld.FieldType.FullName.ToString() == typeof(float).FullName.ToString())
+                else if (fld.FieldType.FullName == typeof(float).FullName)
                     fld.SetValue(src, (float)(SimulateVal.Val(value1)));
-                else if (fld.FieldType.FullName.ToString() == typeof(bool).FullName.ToString())
+                else if (fld.FieldType.FullName == typeof(bool).FullName)
                 {
                     // Counts as true: any text containing "1", "TRUE" or "VERO", or exactly V, T,
                     // Y or S in any case. So "10" and "vero" give true, while "0", "no" and empty
@@ -703,13 +703,13 @@ namespace Configuratore
                     else
                         fld.SetValue(src, false);
                 }
-                else if (fld.FieldType.FullName.ToString() == typeof(int).FullName.ToString())
+                else if (fld.FieldType.FullName == typeof(int).FullName)
                     fld.SetValue(src, (int)SimulateVal.Val(value1));
-                else if (fld.FieldType.FullName.ToString() == typeof(byte).FullName.ToString())
+                else if (fld.FieldType.FullName == typeof(byte).FullName)
                     fld.SetValue(src, (byte)(SimulateVal.Val(value1)));
-                else if (fld.FieldType.FullName.ToString() == typeof(Int64).FullName.ToString())
+                else if (fld.FieldType.FullName == typeof(Int64).FullName)
                     fld.SetValue(src, (Int64)(SimulateVal.Val(value1)));
-                else if (fld.FieldType.FullName.ToString() == typeof(Int16).FullName.ToString())
+                else if (fld.FieldType.FullName == typeof(Int16).FullName)
                     fld.SetValue(src, (Int16)(SimulateVal.Val(value1)));
                 else if (fld.Name.ToUpper() == CUtility.GetMemberName(() => new  Variabile() .psParam.ED .pnEdDatiStarbox ).ToUpper())
                     fld.SetValue(src, Enum.Parse(new   Variabile() .psParam.ED .pnEdDatiStarbox .GetType (), value1, true));
