@@ -290,11 +290,11 @@ namespace Configuratore
                 // variables of that frame. The header is ignored.
                 if (cTra != null)
                 {
-                    bool red;
+                    bool readError;
                     int nSheets;
                     string sheetName;
-                    var rows0 = CUtilityDesktop.GetFileStream(filePathToOpen,  0, out red, out sheetName,out nSheets);
-                    if (red)
+                    var rows0 = CUtilityDesktop.GetFileStream(filePathToOpen,  0, out readError, out sheetName,out nSheets);
+                    if (readError)
                     {
 
                         return false;
@@ -303,12 +303,12 @@ namespace Configuratore
                 }
                 else
                 {
-                    bool red;
+                    bool readError;
                     int nSheets;
                     string sheetName;
-                    var rows0 = CUtilityDesktop.GetFileStream(filePathToOpen, 0, out red, out sheetName, out nSheets);
+                    var rows0 = CUtilityDesktop.GetFileStream(filePathToOpen, 0, out readError, out sheetName, out nSheets);
 
-                    if (red)
+                    if (readError)
                     {
 
                         return false;
@@ -319,8 +319,8 @@ namespace Configuratore
                     {
                         if (i != 0)
                         {
-                            rows0 = CUtilityDesktop.GetFileStream(filePathToOpen, i, out red, out sheetName, out nSheets);
-                            if (red)
+                            rows0 = CUtilityDesktop.GetFileStream(filePathToOpen, i, out readError, out sheetName, out nSheets);
+                            if (readError)
                             {
                                 break;
                             }
@@ -808,17 +808,17 @@ namespace Configuratore
                                         // The i-th selected variable gets idxs[0] + i·idxs[1] and
                                         // idxs[2] + i·idxs[3]. With the defaults 0, 2, 0, 0 the
                                         // third variable gets 4 and 0.
-                                        int ivarType = (int)(SimulateVal.Val(idxs[0]));
-                                        int jvarType = (int)(SimulateVal.Val(idxs[2]));
-                                        int iStepVar = (int)(SimulateVal.Val(idxs[1]));
-                                        int jStepVar = (int)(SimulateVal.Val(idxs[3]));
+                                        int offsByteStart = (int)(SimulateVal.Val(idxs[0]));
+                                        int offsBitStart = (int)(SimulateVal.Val(idxs[2]));
+                                        int offsByteStep = (int)(SimulateVal.Val(idxs[1]));
+                                        int offsBitStep = (int)(SimulateVal.Val(idxs[3]));
                                         var i = 0;
                                         foreach (var item in frm.retString)
                                         {
                                             if (!string.IsNullOrEmpty(item))
                                             {
                                                 
-                                                Itemtra.pcolTV.Add(new CExtDevice.varExt(curDev.arrVar , item, curDev, ivarType + i * iStepVar, jvarType + i * jStepVar));
+                                                Itemtra.pcolTV.Add(new CExtDevice.varExt(curDev.arrVar , item, curDev, offsByteStart + i * offsByteStep, offsBitStart + i * offsBitStep));
                                             }
                                             // The counter advances even for empty selections, so
                                             // each variable's offset still follows its position in
@@ -925,16 +925,16 @@ namespace Configuratore
                     return;
                 filePathToOpen = FileDialog.FileName;
             }
-            bool red;
+            bool readError;
             int nSheets;
             string sheetName;
             DataTable rows = null;
-            var sheet = CUtilityDesktop.GetFileStream(filePathToOpen, 0, out red, out sheetName, out nSheets);
-            for (int i = 0; i < nSheets && !red; i++)
+            var sheet = CUtilityDesktop.GetFileStream(filePathToOpen, 0, out readError, out sheetName, out nSheets);
+            for (int i = 0; i < nSheets && !readError; i++)
             {
                 if (i != 0)
-                    sheet = CUtilityDesktop.GetFileStream(filePathToOpen, i, out red, out sheetName, out nSheets);
-                if (!red && sheetName == "Variabili")
+                    sheet = CUtilityDesktop.GetFileStream(filePathToOpen, i, out readError, out sheetName, out nSheets);
+                if (!readError && sheetName == "Variabili")
                 {
                     rows = sheet;
                     break;
