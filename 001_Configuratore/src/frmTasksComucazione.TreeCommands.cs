@@ -268,9 +268,8 @@ namespace Configuratore
         {
             try
             {
-                double a = SimulateVal.Val(Microsoft.VisualBasic.Interaction.InputBox(
+                int nComPort = (int)SimulateVal.Val(Microsoft.VisualBasic.Interaction.InputBox(
                 Properties.Resources.Inserire_SOLO_il_numero_della_ + "\r\n", Properties.Resources.PORTA_SERIALE, "0", -1, -1));
-                int nComPort = (int)a;
                 if (nComPort > 0)
                 {
                     // Rejects a port that is already in the serial list. The early return leaves
