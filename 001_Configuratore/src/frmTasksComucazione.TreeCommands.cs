@@ -201,10 +201,10 @@ namespace Configuratore
                                     nTemp = 0;
                                     // The variable name is saved before the link is removed, so
                                     // the usage check below can still look it up.
-                                    string var = "";
+                                    string varName = "";
                                     if (treeView1.SelectedNode.Tag != null && treeView1.SelectedNode.Parent.Tag != null)
                                     {
-                                        var = ((CExtDevice.varExt)treeView1.SelectedNode.Tag).sVarName;
+                                        varName = ((CExtDevice.varExt)treeView1.SelectedNode.Tag).sVarName;
                                         ((CExtDevice.CTramaExt)treeView1.SelectedNode.Parent.Tag).pcolTV.Remove((CExtDevice.varExt)treeView1.SelectedNode.Tag);
                                     }
                                     // checkVarisEDused counts the uses of the name across every
@@ -212,12 +212,12 @@ namespace Configuratore
                                     // to delete the variable from curDev.arrVar as well. Answering
                                     // Cancel keeps the variable, but the frame link is already
                                     // gone.
-                                    nTemp = PRITAZO.checkVarisEDused(var, curDev.pcolRetiExt, true);
+                                    nTemp = PRITAZO.checkVarisEDused(varName, curDev.pcolRetiExt, true);
                                     if (nTemp < 1)
                                     {
                                         if (MessageBox.Show(Properties.Resources.La_variabile_collegata_non_è_p, Properties.Resources.Conferma_eliminazione, MessageBoxButtons.OKCancel) == DialogResult.OK)
                                         {
-                                            curDev.arrVar.Remove(var);
+                                            curDev.arrVar.Remove(varName);
                                         }
                                     }
                                 }
@@ -242,12 +242,12 @@ namespace Configuratore
                             // Item nodes always have a parent here, because only the port-type
                             // nodes sit directly under the root. The parent is kept so it can
                             // become the selection after the child is removed.
-                            TreeNode tempNode = treeView1.SelectedNode.Parent;
-                            tempNode.Nodes.Remove(treeView1.SelectedNode);
+                            TreeNode parentNode = treeView1.SelectedNode.Parent;
+                            parentNode.Nodes.Remove(treeView1.SelectedNode);
                             // Hiding the detail pane stops it from still showing the object that
                             // was just removed.
                             splitContainer2.Panel2.Visible = false;
-                            treeView1.SelectedNode = tempNode;
+                            treeView1.SelectedNode = parentNode;
                         }
                     }
                 }
@@ -434,8 +434,8 @@ namespace Configuratore
                 {
                     CExtDevice.CExtDev newDev = new CExtDevice.CExtDev();
                     newDev.descr = Properties.Resources.Device;
-                    CExtDevice.CReteExt eth = (CExtDevice.CReteExt)treeView1.SelectedNode.Tag;
-                    if (eth.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TCP)
+                    CExtDevice.CReteExt rete = (CExtDevice.CReteExt)treeView1.SelectedNode.Tag;
+                    if (rete.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_MB_TCP)
                     {
                         // Modbus TCP devices start on the standard Modbus TCP port 502 with unit
                         // address 1.
@@ -443,7 +443,7 @@ namespace Configuratore
                         newDev.pnModbusAddr = 1;
                         newDev.psOther = "||1|";
                     }
-                    else if (eth.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_SPINWHEEL)
+                    else if (rete.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_SPINWHEEL)
                     {
                         // For spinwheel networks the user may generate default IO variables. This
                         // happens before the device is added, whatever the answer.
@@ -454,8 +454,8 @@ namespace Configuratore
                     }
                     // The device must be added before the DEDIMPFC2 branch below, because
                     // add_ExtTRAMA picks the network's last device as the owner of the new frame.
-                    eth.pcolExtDev.Add(newDev);
-                    if (eth.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_DEDIMPFC2)
+                    rete.pcolExtDev.Add(newDev);
+                    if (rete.peTipoRete == CExtDevice.CReteExt.ETipoReteExt.TRE_EXT_DEDIMPFC2)
                     {
                         newDev.psOther = "|0|1|0|0|";
                         // DEDIMPFC2 devices get one frame straight away. add_ExtTRAMA is called
@@ -464,7 +464,7 @@ namespace Configuratore
                     }
                     // The network node is refreshed so the new device, and any frame created
                     // above, appear under it.
-                    refresh(eth, treeView1.SelectedNode);
+                    refresh(rete, treeView1.SelectedNode);
                 }
                 panel1.Visible = false;
             }
@@ -549,10 +549,10 @@ namespace Configuratore
                 if (treeView1.SelectedNode != null)
                 {
                     CExtDevice.CExtDev dev = (CExtDevice.CExtDev)treeView1.SelectedNode.Tag;
-                    CExtDevice.CReteExt eth = (CExtDevice.CReteExt)treeView1.SelectedNode.Parent.Tag;
+                    CExtDevice.CReteExt rete = (CExtDevice.CReteExt)treeView1.SelectedNode.Parent.Tag;
                     newDev = dev.clone(curDev.arrVar, false, curDev);
-                    eth.pcolExtDev.Add(newDev);
-                    refresh(eth, treeView1.SelectedNode.Parent);
+                    rete.pcolExtDev.Add(newDev);
+                    refresh(rete, treeView1.SelectedNode.Parent);
                 }
                 panel1.Visible = false;
             }
