@@ -113,7 +113,7 @@ namespace Configuratore
 						if (frmTmp.importRemote != null)
 						{
 							TreeNode origin = (TreeNode) frmTmp.importRemote;
-							 nodeType v = getNodeType(((TreeNode) origin).Name);
+							 nodeType v = getNodeType(origin.Name);
 							bool createVars = false;
 							// The question is asked only for external networks, devices, frames
 							// and variables, because tasks and communication networks go through
@@ -131,7 +131,7 @@ namespace Configuratore
 							{
 								case nodeType.EXTRETE:
 									{
-										CExtDevice.CReteExt r = (CExtDevice.CReteExt) ((TreeNode) origin).Tag;
+										CExtDevice.CReteExt r = (CExtDevice.CReteExt) origin.Tag;
 										if (r.isTipoSerial())
 										{
 											// A serial network takes its COM number from the
@@ -156,7 +156,7 @@ namespace Configuratore
 										// Tag: a network for a device, a device for a frame, and a
 										// frame for a variable.
 										CExtDevice.CReteExt r1 = (CExtDevice.CReteExt) ((TreeNode) ((Button) sender).Tag).Tag;
-										CExtDevice.CExtDev dev = (CExtDevice.CExtDev) ((TreeNode) origin).Tag;
+										CExtDevice.CExtDev dev = (CExtDevice.CExtDev) origin.Tag;
 										if (createVars)
 										{
 											createVar(selDev, ref dev);
@@ -168,7 +168,7 @@ namespace Configuratore
 								case nodeType.EXTTRA:
 									{
 										CExtDevice.CExtDev dev = (CExtDevice.CExtDev) ((TreeNode) ((Button) sender).Tag).Tag;
-										CExtDevice.CTramaExt tra = (CExtDevice.CTramaExt) ((TreeNode) origin).Tag;
+										CExtDevice.CTramaExt tra = (CExtDevice.CTramaExt) origin.Tag;
 										if (createVars)
 										{
 											createVar(selDev, ref tra);
@@ -180,7 +180,7 @@ namespace Configuratore
 								case nodeType.EXTVAR:
 									{
 										CExtDevice.CTramaExt tra = (CExtDevice.CTramaExt) ((TreeNode) ((Button) sender).Tag).Tag;
-										CExtDevice.varExt var = (CExtDevice.varExt) ((TreeNode) origin).Tag;
+										CExtDevice.varExt var = (CExtDevice.varExt) origin.Tag;
 										if (createVars)
 										{
 											createVar(selDev, ref var);
@@ -192,7 +192,7 @@ namespace Configuratore
 
 								case nodeType.COMRETE:
 									{
-										CComunicazione r = (CComunicazione) ((TreeNode) origin).Tag;
+										CComunicazione r = (CComunicazione) origin.Tag;
 										if (r.isTipoSerial())
 										{
 											r.serial.pnComPort = findComNumberfromStr(((TreeNode) ((Button) sender).Tag).Name);
@@ -206,7 +206,7 @@ namespace Configuratore
 										// A task is appended to the protocol list of the
 										// communication network held by the target node's Tag.
 										CComunicazione r1 = (CComunicazione) ((TreeNode) ((Button) sender).Tag).Tag;
-										CComunicazione.CProtocolloApplicativo dev = (CComunicazione.CProtocolloApplicativo) ((TreeNode) origin).Tag;
+										CComunicazione.CProtocolloApplicativo dev = (CComunicazione.CProtocolloApplicativo) origin.Tag;
 										r1.mvarpcProtAppl.Add(dev);
 										break;
 									}
@@ -258,7 +258,7 @@ namespace Configuratore
 			v = srcDev.arrVar.FirstOrDefault(p => p.area() == CMappatore.AREA.CO && p.lMBAddr == tmpAddr);
 			if (v != null)
 			{
-				v1 = (CManager.Variabile) curDev.arrVar.addFromOther(v, srcDev);
+				v1 = curDev.arrVar.addFromOther(v, srcDev);
 				if (v1 != null)
 				{
 					r.pnElableAddr = v1.lMBAddr;
@@ -269,7 +269,7 @@ namespace Configuratore
 			v = srcDev.arrVar.FirstOrDefault(p => p.area() == CMappatore.AREA.CO && p.lMBAddr == tmpAddr);
 			if (v != null)
 			{
-				v1 = (CManager.Variabile) curDev.arrVar.addFromOther(v, srcDev);
+				v1 = curDev.arrVar.addFromOther(v, srcDev);
 				if (v1 != null)
 				{
 					r.pnAlarmAddr = v1.lMBAddr;
@@ -311,7 +311,7 @@ namespace Configuratore
 			v = srcDev.arrVar.FirstOrDefault(p => p.sTag == tmpName);
 			if (v != null)
 			{
-				v1 = (CManager.Variabile) curDev.arrVar.addFromOther(v, srcDev);
+				v1 = curDev.arrVar.addFromOther(v, srcDev);
 				if (v1 != null)
 				{
 					r.psvarName = v1.sTag;
