@@ -113,13 +113,13 @@ namespace Configuratore
 						if (frmTmp.importRemote != null)
 						{
 							TreeNode origin = (TreeNode) frmTmp.importRemote;
-							 nodeType v = getNodeType(origin.Name);
+							 nodeType originType = getNodeType(origin.Name);
 							bool createVars = false;
 							// The question is asked only for external networks, devices, frames
 							// and variables, because tasks and communication networks go through
 							// no createVar; any answer but No copies the referenced variables into
 							// curDev.
-							if (v != nodeType.COMRETE && v != nodeType.COMTASK)
+							if (originType != nodeType.COMRETE && originType != nodeType.COMTASK)
 							{
 								if (MessageBox.Show("Creare anche le variabili?\r\nIn dubbio rispondere sì.", "Rainbow", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.No)
 								{
@@ -127,7 +127,7 @@ namespace Configuratore
 								}
 							}
 							
-							switch (v)
+							switch (originType)
 							{
 								case nodeType.EXTRETE:
 									{
@@ -206,8 +206,8 @@ namespace Configuratore
 										// A task is appended to the protocol list of the
 										// communication network held by the target node's Tag.
 										CComunicazione r1 = (CComunicazione) ((TreeNode) ((Button) sender).Tag).Tag;
-										CComunicazione.CProtocolloApplicativo dev = (CComunicazione.CProtocolloApplicativo) origin.Tag;
-										r1.mvarpcProtAppl.Add(dev);
+										CComunicazione.CProtocolloApplicativo protocollo = (CComunicazione.CProtocolloApplicativo) origin.Tag;
+										r1.mvarpcProtAppl.Add(protocollo);
 										break;
 									}
 							}
