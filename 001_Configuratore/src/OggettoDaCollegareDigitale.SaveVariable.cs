@@ -88,7 +88,7 @@ namespace Configuratore
                     // A picture is kept only when its JPEG bytes match neither the generic digital
                     // nor the generic counter image, so a form that still shows a default picture
                     // stores no image at all.
-                    if ((!((IEnumerable<byte>)member.ToArray()).SequenceEqual(stream2.ToArray())) && (!((IEnumerable<byte>)member.ToArray()).SequenceEqual(stream3.ToArray())))
+                    if ((!member.ToArray().SequenceEqual(stream2.ToArray())) && (!member.ToArray().SequenceEqual(stream3.ToArray())))
                     {
                         ClsVariabile.img = (Bitmap)pcbSensore.Image;
                     }
