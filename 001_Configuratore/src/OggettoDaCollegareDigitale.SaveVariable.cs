@@ -523,7 +523,7 @@ namespace Configuratore
                     ClsVariabile.bAllarme = tlogic != CVariabile.ECanTypeLog.DO ? chbAllarmato.Checked : false;
                     // Only digital outputs are writable from the HMI; all other types are set
                     // read-only here.
-                    ClsVariabile.bWriteableHMI = tlogic == CVariabile.ECanTypeLog.DO ? true : false;
+                    ClsVariabile.bWriteableHMI = tlogic == CVariabile.ECanTypeLog.DO;
 
                     // Normally-closed flag, temporary alarm disabling and activation delay go into
                     // the digital alarm parameters.
