@@ -73,22 +73,22 @@ namespace Configuratore
                 }
                 // The three streams hold JPEG encodings of the shown picture and of the two
                 // built-in default pictures, so they can be compared byte for byte.
-                MemoryStream member = new MemoryStream();
-                MemoryStream stream2 = new MemoryStream();
-                MemoryStream stream3 = new MemoryStream();
+                MemoryStream imageStream = new MemoryStream();
+                MemoryStream digitalDefaultStream = new MemoryStream();
+                MemoryStream counterDefaultStream = new MemoryStream();
                 if (pcbSensore.Image == null)
                 {
                     ClsVariabile.img = null;
                 }
                 else
                 {
-                    ((Bitmap)pcbSensore.Image).Save(member, System.Drawing.Imaging.ImageFormat.Jpeg);
-                    Properties.Resources.generic_digital.Save(stream2, System.Drawing.Imaging.ImageFormat.Jpeg);
-                    Properties.Resources.generic_counter.Save(stream3, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    ((Bitmap)pcbSensore.Image).Save(imageStream, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    Properties.Resources.generic_digital.Save(digitalDefaultStream, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    Properties.Resources.generic_counter.Save(counterDefaultStream, System.Drawing.Imaging.ImageFormat.Jpeg);
                     // A picture is kept only when its JPEG bytes match neither the generic digital
                     // nor the generic counter image, so a form that still shows a default picture
                     // stores no image at all.
-                    if ((!member.ToArray().SequenceEqual(stream2.ToArray())) && (!member.ToArray().SequenceEqual(stream3.ToArray())))
+                    if ((!imageStream.ToArray().SequenceEqual(digitalDefaultStream.ToArray())) && (!imageStream.ToArray().SequenceEqual(counterDefaultStream.ToArray())))
                     {
                         ClsVariabile.img = (Bitmap)pcbSensore.Image;
                     }
@@ -346,8 +346,8 @@ namespace Configuratore
 
                     // The unweighted total is stored on the counter itself in psHist[2], not on
                     // derived[0], and uses the LNG type.
-                    ref CVariabile.PSHist psHistDer1 = ref ClsVariabile.psHist[2];
-                    psHistDer1.enabled = (chbAttivaStotici.Checked && this.chbTotalNonPesato.Checked);
+                    ref CVariabile.PSHist psHistTotNonPesato = ref ClsVariabile.psHist[2];
+                    psHistTotNonPesato.enabled = (chbAttivaStotici.Checked && this.chbTotalNonPesato.Checked);
                     ClsVariabile.psHist[2].plTimeIntervalStore = CVariabile.EFreqStorfromCombo(cmbTotNonPesatoFreqStor);
                     ClsVariabile.psHist[2].plDurata = CVariabile.EDurStorfromIndex(cmbTotNonPesatoDurata.SelectedIndex);
                     ClsVariabile.psHist[2].type = CVariabile.EHistType.IST;
@@ -613,20 +613,20 @@ namespace Configuratore
                     bool tagEx = false;
                     // One flag per tag family: the base tag, then total, average derivative,
                     // positive total and negative total.
-                    bool tagBarra5Ex = false;
-                    bool tagCorrExc = false;
-                    bool tagTotalExc = false;
-                    bool tagNegativeExc = false;
+                    bool tagTotEx = false;
+                    bool tagMedEx = false;
+                    bool tagTotPosEx = false;
+                    bool tagTotNegEx = false;
                     // Every alarm action is checked on its own; the flags are reset for each one
                     // so a match in one action never triggers changes in the next.
                     foreach (CManager.Azioni_Allarme azAlm in Device.azioniAlm)
                     {
                         //verifica su allarmi
                         tagEx = false;
-                        tagBarra5Ex = false;
-                        tagCorrExc = false;
-                        tagTotalExc = false;
-                        tagNegativeExc = false;
+                        tagTotEx = false;
+                        tagMedEx = false;
+                        tagTotPosEx = false;
+                        tagTotNegEx = false;
                         // The list is only scanned here; removing and adding happen after the
                         // loop, so the collection is not changed while it is being enumerated.
                         foreach (CManager.Variabile ClsVar in azAlm.varAll)
@@ -641,19 +641,19 @@ namespace Configuratore
                             {
                                 if (ClsVar.sTag == totDerivedTag)
                                 {
-                                    tagBarra5Ex = true;
+                                    tagTotEx = true;
                                 }
                                 else if (ClsVar.sTag == medDerivedTag)
                                 {
-                                    tagCorrExc = true;
+                                    tagMedEx = true;
                                 }
                                 else if (ClsVar.sTag == totposDerivedTag)
                                 {
-                                    tagTotalExc = true;
+                                    tagTotPosEx = true;
                                 }
                                 else if (ClsVar.sTag == totnegDerivedTag)
                                 {
-                                    tagNegativeExc = true;
+                                    tagTotNegEx = true;
                                 }
                             }
 
@@ -669,7 +669,7 @@ namespace Configuratore
                                 azAlm.varAll.Add(ClsVariabile);
                             }
                         }
-                        if (tagBarra5Ex)
+                        if (tagTotEx)
                         {
                             // Same swap for the total: it is removed by its old derived tag and
                             // re-added only when derived[0] still has its alarm enabled.
@@ -679,7 +679,7 @@ namespace Configuratore
                                 azAlm.varAll.Add(ClsVariabile.psParam.CNT.derived[0]);
                             }
                         }
-                        if (tagCorrExc)
+                        if (tagMedEx)
                         {
                             azAlm.varAll.Remove(medDerivedTag);
                             if (ClsVariabile.psParam.CNT.derived[1].bAllarme)
@@ -687,7 +687,7 @@ namespace Configuratore
                                 azAlm.varAll.Add(ClsVariabile.psParam.CNT.derived[1]);
                             }
                         }
-                        if (tagTotalExc)
+                        if (tagTotPosEx)
                         {
                             azAlm.varAll.Remove(totposDerivedTag);
                             if (ClsVariabile.psParam.CNT.derived[2].bAllarme)
@@ -695,7 +695,7 @@ namespace Configuratore
                                 azAlm.varAll.Add(ClsVariabile.psParam.CNT.derived[2]);
                             }
                         }
-                        if (tagNegativeExc)
+                        if (tagTotNegEx)
                         {
                             azAlm.varAll.Remove(totnegDerivedTag);
                             if (ClsVariabile.psParam.CNT.derived[3].bAllarme)
@@ -708,10 +708,10 @@ namespace Configuratore
                         azAlm.varAll.Sort();
                         //verifica su ritardo di rientro
                         tagEx = false;
-                        tagBarra5Ex = false;
-                        tagCorrExc = false;
-                        tagTotalExc = false;
-                        tagNegativeExc = false;
+                        tagTotEx = false;
+                        tagMedEx = false;
+                        tagTotPosEx = false;
+                        tagTotNegEx = false;
                         // The same scan, swap and sort is repeated for varRit, the action's list
                         // of variables that take part in the return-delay handling.
                         foreach (CManager.Variabile ClsVar in azAlm.varRit)
@@ -724,19 +724,19 @@ namespace Configuratore
                             {
                                 if (ClsVar.sTag == totDerivedTag)
                                 {
-                                    tagBarra5Ex = true;
+                                    tagTotEx = true;
                                 }
                                 else if (ClsVar.sTag == medDerivedTag)
                                 {
-                                    tagCorrExc = true;
+                                    tagMedEx = true;
                                 }
                                 else if (ClsVar.sTag == totposDerivedTag)
                                 {
-                                    tagTotalExc = true;
+                                    tagTotPosEx = true;
                                 }
                                 else if (ClsVar.sTag == totnegDerivedTag)
                                 {
-                                    tagNegativeExc = true;
+                                    tagTotNegEx = true;
                                 }
                             }
                         }
@@ -750,7 +750,7 @@ namespace Configuratore
                                 azAlm.varRit.Add(ClsVariabile);
                             }
                         }
-                        if (tagBarra5Ex)
+                        if (tagTotEx)
                         {
                             azAlm.varRit.Remove(totDerivedTag);
                             if (ClsVariabile.psParam.CNT.derived[0].bAllarme)
@@ -758,7 +758,7 @@ namespace Configuratore
                                 azAlm.varRit.Add(ClsVariabile.psParam.CNT.derived[0]);
                             }
                         }
-                        if (tagCorrExc)
+                        if (tagMedEx)
                         {
                             azAlm.varRit.Remove(medDerivedTag);
                             if (ClsVariabile.psParam.CNT.derived[1].bAllarme)
@@ -766,7 +766,7 @@ namespace Configuratore
                                 azAlm.varRit.Add(ClsVariabile.psParam.CNT.derived[1]);
                             }
                         }
-                        if (tagTotalExc)
+                        if (tagTotPosEx)
                         {
                             azAlm.varRit.Remove(totposDerivedTag);
                             if (ClsVariabile.psParam.CNT.derived[2].bAllarme)
@@ -774,7 +774,7 @@ namespace Configuratore
                                 azAlm.varRit.Add(ClsVariabile.psParam.CNT.derived[2]);
                             }
                         }
-                        if (tagNegativeExc)
+                        if (tagTotNegEx)
                         {
                             azAlm.varRit.Remove(totnegDerivedTag);
                             if (ClsVariabile.psParam.CNT.derived[3].bAllarme)
