@@ -39,7 +39,7 @@ namespace Configuratore
                     break;
             }
 
-            if (ClsVariabile?.img != null) pcbSensore.Image = (Image)ClsVariabile.img;
+            if (ClsVariabile?.img != null) pcbSensore.Image = ClsVariabile.img;
 
             // The output panel starts hidden for every kind; only the DO branch below shows it
             // again, and only on devices where isAqlLike holds.
