@@ -234,16 +234,16 @@ namespace Configuratore
                     // leaves arrVar. The same suffix rule applies, again chosen by tlogic.
                     if (Device.blocks != null)
                     {
-                        foreach (object item2 in Device.blocks)
+                        foreach (CBlocks.cBlock item2 in Device.blocks)
                         {
-                            CUtility.DeleteBlocksVar((CBlocks.cBlock)item2, clsVar.sTag);
+                            CUtility.DeleteBlocksVar(item2, clsVar.sTag);
                             if (tlogic == CVariabile.ECanTypeLog.CNT)
                             {
-                                CUtility.DeleteBlocksVar((CBlocks.cBlock)item2, clsVar.sTag + "_WS");
-                                CUtility.DeleteBlocksVar((CBlocks.cBlock)item2, clsVar.sTag + "_ADOT");
-                                CUtility.DeleteBlocksVar((CBlocks.cBlock)item2, clsVar.sTag + "_TOTP");
-                                CUtility.DeleteBlocksVar((CBlocks.cBlock)item2, clsVar.sTag + "_TOTN");
-                                CUtility.DeleteBlocksVar((CBlocks.cBlock)item2, clsVar.sTag + "_IS");
+                                CUtility.DeleteBlocksVar(item2, clsVar.sTag + "_WS");
+                                CUtility.DeleteBlocksVar(item2, clsVar.sTag + "_ADOT");
+                                CUtility.DeleteBlocksVar(item2, clsVar.sTag + "_TOTP");
+                                CUtility.DeleteBlocksVar(item2, clsVar.sTag + "_TOTN");
+                                CUtility.DeleteBlocksVar(item2, clsVar.sTag + "_IS");
                             }
                         }
                     }
@@ -526,9 +526,9 @@ namespace Configuratore
                 {
                     cmbTotIstDurata.SelectedIndex = 0;
                 }
-                foreach (object item in panelTotIst.Controls)
+                foreach (Control item in panelTotIst.Controls)
                 {
-                    ((Control)item).Enabled = chbTotalIst.Checked;
+                    item.Enabled = chbTotalIst.Checked;
                 }
             }
             catch (Exception ex)
@@ -1058,9 +1058,9 @@ namespace Configuratore
                 cmbDelta.Checked = false;
                 MessageBox.Show(Resources.Impossibile_utilizzare_contemp);
             }
-            foreach (object item in panelIstantaneo.Controls)
+            foreach (Control item in panelIstantaneo.Controls)
             {
-                ((Control)item).Enabled = cmbDelta.Checked;
+                item.Enabled = cmbDelta.Checked;
             }
             if (cmbDeltaDurata.SelectedIndex < 0)
             {
