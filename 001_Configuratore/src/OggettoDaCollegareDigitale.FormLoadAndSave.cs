@@ -194,10 +194,10 @@ namespace Configuratore
 				ctrl.Enabled = false;
 			}
 			TimerClickEnable.Interval = 250;
-			TimerClickEnable.Tick += new System.EventHandler(Timer1_Tick);
+			TimerClickEnable.Tick += new System.EventHandler(TimerClickEnable_Tick);
 			TimerClickEnable.Start();
 		}
-		private void Timer1_Tick(object sender, System.EventArgs e)
+		private void TimerClickEnable_Tick(object sender, System.EventArgs e)
 		{
 			// Stopping first makes the re-enable happen once per start.
 			TimerClickEnable.Stop();
