@@ -381,8 +381,8 @@ namespace Configuratore
                 // 3 as blank FV placeholders, and matches beyond the fourth are ignored.
                 if (tlogic == CVariabile.ECanTypeLog.CNT)
                 {
-                    List<Variabile> clsWae = new List<Variabile>();
-                    CManager.Device.GetAllVariabile(Device.nTipoDevice, ref Program.m_clsDBManager, ref clsWae, -255, CVariabile.ECanTypeLog.FV, "");
+                    List<Variabile> wzdDerived = new List<Variabile>();
+                    CManager.Device.GetAllVariabile(Device.nTipoDevice, ref Program.m_clsDBManager, ref wzdDerived, -255, CVariabile.ECanTypeLog.FV, "");
                     foreach (Variabile clsW in wzdSegnali)
                     {
                         int j = 0;
@@ -399,7 +399,7 @@ namespace Configuratore
                             }
                         }
                         j = 0;
-                        foreach (Variabile clsDrv in clsWae.FindAll(p => p.idWzdDerivedSource == clsW.nID_Variabile))
+                        foreach (Variabile clsDrv in wzdDerived.FindAll(p => p.idWzdDerivedSource == clsW.nID_Variabile))
                         {
                             clsW.psParam.CNT.derived[j] = clsDrv;
                             clsW.psParam.CNT.derived[j].varTypeLogic = CVariabile.ECanTypeLog.FV;
