@@ -198,7 +198,7 @@ namespace Configuratore
                     // variable, the channel is shown as linked to that counter's terminal: its tag
                     // goes in the label and instrument selection, wizard save/delete and delete
                     // are turned off.
-                    if (ClsVariabile.varTypeLogic == 0 && Device.arrVar.retcntFather(ClsVariabile.lMBAddr) != null)
+                    if (ClsVariabile.varTypeLogic == CVariabile.ECanTypeLog.DI && Device.arrVar.retcntFather(ClsVariabile.lMBAddr) != null)
                         try
                         {
                             lblLinkMorsetto.Text = Properties.Resources.Link_Morsetto + Device.arrVar.retcntFather(ClsVariabile.lMBAddr).sTag;
