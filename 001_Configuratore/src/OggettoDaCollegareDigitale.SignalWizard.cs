@@ -496,7 +496,7 @@ namespace Configuratore
             // Index 2 shows only the pulse-duration field, index 0 hides every extra field, and
             // any other index shows the repetition and counter-terminal fields. For example, index
             // 1 shows the factor and terminal and hides the duration.
-            if (cmbDOFunc.SelectedIndex == 2)
+            if (cmbDOFunc.SelectedIndex == (int)CVariabile.ETipoUscitaDigitale_ACQ.IMPULSO)
             {
                 txtDurataImpulso.Visible = true;
                 lblDurataImpulso.Visible = true;
@@ -508,11 +508,11 @@ namespace Configuratore
             }
             else
             {
-                this.txtDO_Ripetiz.Visible = (cmbDOFunc.SelectedIndex != 0);
+                this.txtDO_Ripetiz.Visible = (cmbDOFunc.SelectedIndex != (int)CVariabile.ETipoUscitaDigitale_ACQ.ATTIV_MANUALE);
 
-                this.cmbDOMorsContatore.Visible = (cmbDOFunc.SelectedIndex != 0);
-                this.lblDOFattore.Visible = (cmbDOFunc.SelectedIndex != 0);
-                this.lblDOMorsetto.Visible = (cmbDOFunc.SelectedIndex != 0);
+                this.cmbDOMorsContatore.Visible = (cmbDOFunc.SelectedIndex != (int)CVariabile.ETipoUscitaDigitale_ACQ.ATTIV_MANUALE);
+                this.lblDOFattore.Visible = (cmbDOFunc.SelectedIndex != (int)CVariabile.ETipoUscitaDigitale_ACQ.ATTIV_MANUALE);
+                this.lblDOMorsetto.Visible = (cmbDOFunc.SelectedIndex != (int)CVariabile.ETipoUscitaDigitale_ACQ.ATTIV_MANUALE);
 
                 txtDurataImpulso.Visible = false;
                 lblDurataImpulso.Visible = false;
