@@ -1,5 +1,5 @@
 /*
- * The entry points and state of CUtility.MessageBoxHelper (CUtility.6.cs has the work): Show with
+ * The entry points and state of CUtility.MessageBoxHelper (CUtility.MessageBoxHelper.ShowInternal.cs has the work): Show with
  * or without an owner, SetMainOwnerForm, the main owner form and the UI SynchronizationContext the
  * helper captures, the MB_DEFBUTTON flags and the user32 calls BringWindowToForeground makes.
  * Show records the calling thread's context, then runs ShowInternal on the UI thread.
