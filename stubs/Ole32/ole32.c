@@ -1,6 +1,6 @@
 /*
  * Stand-in for ole32.dll's Running Object Table, which the program searches for a running LogicLab
- * (GetRunningObjectTable, then IEnumMoniker.Next over the table: CUtilityDesktop.5.cs, SearchROTObject).
+ * (GetRunningObjectTable, then IEnumMoniker.Next over the table: CUtilityDesktop.CentralExport.cs, SearchROTObject).
  * Mono has no ole32, and it cannot hand a running object through that lookup: it calls a native table's
  * methods, but does not copy back the [Out] IMoniker[] that IEnumMoniker.Next fills, so the program's moniker
  * stays null whatever a table lists. This stand-in therefore answers "no running object table" (E_NOTIMPL, no
