@@ -438,7 +438,7 @@ namespace Configuratore
 											objStreamWriter.Write(Program.gblSet.pSeparatoreCSV);
 											objStreamWriter.Write(Program.gblSet.pSeparatoreCSV);
 											objStreamWriter.Write(Program.gblSet.pSeparatoreCSV);
-											objStreamWriter.Write(65528 + CCan.lMBAddr);
+											objStreamWriter.Write(CMappatore.numeroStoricoHFStart + CCan.lMBAddr);
 											objStreamWriter.Write(Program.gblSet.pSeparatoreCSV);
 											objStreamWriter.Write(Program.gblSet.pSeparatoreCSV);
 											objStreamWriter.Write(CCan.psParam.ANL.dFondoScala_min);
