@@ -198,7 +198,7 @@ namespace Configuratore
                                 Thread.Sleep(1000);
                                 _ = ll.CallFunction("logiclab.Close");
                                 Thread.Sleep(1000);
-                                ll.SendWindowsMessage(0x10, 0, false);
+                                ll.SendWindowsMessage((uint)CUtilityWinSystem.WindowMessage.WM_CLOSE, 0, false);
 
                                 ll = null;
 
@@ -235,7 +235,7 @@ namespace Configuratore
                         {
                             ll.CallFunction("logiclab.Close");
                             Thread.Sleep(1000);
-                            ll.SendWindowsMessage(0x10, 0, false);
+                            ll.SendWindowsMessage((uint)CUtilityWinSystem.WindowMessage.WM_CLOSE, 0, false);
                         }
                         if (llproc != null)
                         {
