@@ -262,7 +262,7 @@ namespace Configuratore
                                     nestedDev = nestedDev + info.Name + (((info.FieldType.ToString().Contains("[]")) || (varInner is IList) || (varInner.GetType().IsArray == true)) ? "[0]" : "") + ".";
                                     retVal = retVal + fillIstructionCloneXls(varInner, nestedDev); //Richiama la funzione rientrando all'interno della classe DispositivoCorrente.Boot.etc.etc.
                                  
-                                    nestedDev = nestedDev = nestedDevBackup;
+                                    nestedDev = nestedDevBackup;
                                 }
 
                             }
@@ -548,7 +548,7 @@ namespace Configuratore
                                         nestedDev = p.Name + (((p.PropertyType.ToString().Contains("[]")) || (varInner is IList) || (varInner.GetType().IsArray == true)) ? "[0]" : "") + ".";
                                         retVal = retVal + fillIstructionCloneXls(varInner, nestedDev); //Richiama la funzione rientrando all'interno della classe DispositivoCorrente.Boot.etc.etc.
 
-                                        nestedDev = nestedDev = nestedDevBackup;
+                                        nestedDev = nestedDevBackup;
                                     }
                                 }
 
