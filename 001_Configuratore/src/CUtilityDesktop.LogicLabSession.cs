@@ -96,7 +96,6 @@ public static partial class CUtilityDesktop
 					{
 						AlCOMInterface LIntf = (AlCOMInterface)llIntf;
 						bool bSuccess = false;
-						bSuccess = false;
 						//Limit the number of attempt to 30 to avoid dead loop
 						for ( int i= 0; i<30; i++ )
 						{
