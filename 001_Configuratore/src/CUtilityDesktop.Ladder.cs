@@ -147,7 +147,7 @@ namespace Configuratore
                         exePath += " \"" + Device.nID.ToString() + "\"";
                         exePath += " \"" + Device.tag + "\"";
                         exePath += " \"" + (Device.pbPublic && !string.IsNullOrEmpty(Device.psPublic) ? CUtility.getIpFromDns(Device.psPublic) : string.IsNullOrEmpty(Device.psIPaddr) ? "192.168.0.234" : Device.psIPaddr) + "\"";
-                        exePath += " \"" + ((int)(Device.nIdRtuAddr & 0xFF)).ToString() + "\"";
+                        exePath += " \"" + (Device.nIdRtuAddr & 0xFF).ToString() + "\"";
                         exePath += " \"" + Device.password3 + "\"";
                         exePath += " \"" + (Device.pbPublic ? Device.pnPublicMODBUS : 502).ToString() + "\"";
                         SI.Arguments = exePath;
@@ -397,7 +397,7 @@ namespace Configuratore
                         }
                         break;
                     case "%L":
-                        if (((int)(nT)) >= 16)
+                        if (nT >= 16)
                         {
                             tlogic = CVariabile.ECanTypeLog.LV;
                             nT = ((nT - 16) * 2) + 1024;
