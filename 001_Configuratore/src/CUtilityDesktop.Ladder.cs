@@ -281,7 +281,7 @@ namespace Configuratore
                                         if (idx2 > idx + def.Length)
                                         {
                                             int nn = (int)SimulateVal.Val(sLine.Substring(idx + def.Length, idx2 - (idx + def.Length)));
-                                            nn = ((nn - 16) * 2) + 1024;
+                                            nn = ((nn - 16) * 2) + CMappatore.LadderAddrLVStart1;
                                             if (!usedHR.Contains(nn))
                                                 usedHR.Add(nn);
                                         }
@@ -295,7 +295,7 @@ namespace Configuratore
                                         if (idx2 > idx + def.Length)
                                         {
                                             int nn = (int)SimulateVal.Val(sLine.Substring(idx + def.Length, idx2 - (idx + def.Length)));
-                                            nn = (nn * 2) + 4000;
+                                            nn = (nn * 2) + CMappatore.AItoFVstart;
                                             if (!usedHR.Contains(nn))
                                                 usedHR.Add(nn);
                                         }
@@ -324,7 +324,7 @@ namespace Configuratore
                                         if (idx2 > idx + def.Length)
                                         {
                                             int nn = (int)SimulateVal.Val(sLine.Substring(idx + def.Length, idx2 - (idx + def.Length)));
-                                            nn = nn + 1024;
+                                            nn = nn + CMappatore.LadderAddrBVStart1;
                                             if (!usedCO.Contains(nn))
                                                 usedCO.Add(nn);
                                         }
@@ -387,20 +387,20 @@ namespace Configuratore
                 {
                     case "%B":
                         tlogic = CVariabile.ECanTypeLog.BV;
-                        nT += 1024;
+                        nT += CMappatore.LadderAddrBVStart1;
                         break;
                     case "%F":
                         if (nT >= CMappatore.GetNumMorsettiFromDevice(dev.nTipoDevice, CVariabile.ECanTypeLog.AI, 0))
                         {
                             tlogic = CVariabile.ECanTypeLog.FV;
-                            nT = (nT * 2) + 4000;
+                            nT = (nT * 2) + CMappatore.AItoFVstart;
                         }
                         break;
                     case "%L":
                         if (nT >= 16)
                         {
                             tlogic = CVariabile.ECanTypeLog.LV;
-                            nT = ((nT - 16) * 2) + 1024;
+                            nT = ((nT - 16) * 2) + CMappatore.LadderAddrLVStart1;
                         }
                         break;
                 }
