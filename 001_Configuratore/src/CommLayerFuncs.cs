@@ -1294,8 +1294,8 @@ namespace Configuratore
                     bmsg[1] = 0x00;
                     // Every payload starts with a command byte and a zero, then the RTU address
                     // low byte first: 0x1234 gives 34 12.
-                    bmsg[2] = (byte)LOBYTE(nRTUAddress);
-                    bmsg[3] = (byte)HIBYTE(nRTUAddress);
+                    bmsg[2] = LOBYTE(nRTUAddress);
+                    bmsg[3] = HIBYTE(nRTUAddress);
                     // Four strings go to offsets 4, 20, 52 and 68, giving fields of 16, 32, 16 and
                     // 16 bytes. A longer string runs into the next field, and the next copy
                     // overwrites part of it. A string running past byte 139 throws
@@ -1312,8 +1312,8 @@ namespace Configuratore
 							              [2] = EndTime */
                     bmsg[0] = 0x20;
                     bmsg[1] = 0x00;
-                    bmsg[2] = (byte)LOBYTE(nRTUAddress);
-                    bmsg[3] = (byte)HIBYTE(nRTUAddress);
+                    bmsg[2] = LOBYTE(nRTUAddress);
+                    bmsg[3] = HIBYTE(nRTUAddress);
                     // Both ends must match dd/MM/yyyy HH:mm exactly, with the culture's date
                     // separator. On failure their six bytes stay zero and no error is raised. The
                     // year is stored high byte first, unlike the address.
@@ -1323,8 +1323,8 @@ namespace Configuratore
                         bmsg[5] = (byte)txtdata.Minute;
                         bmsg[6] = (byte)txtdata.Day;
                         bmsg[7] = (byte)txtdata.Month;
-                        bmsg[8] = (byte)HIBYTE(txtdata.Year);
-                        bmsg[9] = (byte)LOBYTE(txtdata.Year);
+                        bmsg[8] = HIBYTE(txtdata.Year);
+                        bmsg[9] = LOBYTE(txtdata.Year);
 
                     }
                     if(System.DateTime.TryParseExact(sParam2, "dd/MM/yyyy HH:mm", ci, System.Globalization.DateTimeStyles.None,out txtdata2))
@@ -1333,8 +1333,8 @@ namespace Configuratore
                         bmsg[11] = (byte)txtdata2.Minute;
                         bmsg[12] = (byte)txtdata2.Day;
                         bmsg[13] = (byte)txtdata2.Month;
-                        bmsg[14] = (byte)HIBYTE(txtdata2.Year);
-                        bmsg[15] = (byte)LOBYTE(txtdata2.Year);
+                        bmsg[14] = HIBYTE(txtdata2.Year);
+                        bmsg[15] = LOBYTE(txtdata2.Year);
 
                     }
                     bmsg[16] = 0x01;
@@ -1346,8 +1346,8 @@ namespace Configuratore
 								            [4] = portNr; */
                     bmsg[0] = 0x21;
                     bmsg[1] = 0x00;
-                    bmsg[2] = (byte)LOBYTE(nRTUAddress);
-                    bmsg[3] = (byte)HIBYTE(nRTUAddress);
+                    bmsg[2] = LOBYTE(nRTUAddress);
+                    bmsg[3] = HIBYTE(nRTUAddress);
                     bmsg[4] = 0x03;
                     System.Net.IPAddress ip;
                     // A parsed address is stored with each 16-bit half swapped: a.b.c.d goes to
@@ -1363,8 +1363,8 @@ namespace Configuratore
                     // The port goes big-endian into bytes 9 and 10, and sParam3 into byte 20 as
                     // one byte. Convert throws on non-numeric or out-of-range text, such as a port
                     // of 70000, and the exception leaves setSmsPdu.
-                    bmsg[9] = (byte)HIBYTE(Convert.ToUInt16(sParam2));
-                    bmsg[10] = (byte)LOBYTE(Convert.ToUInt16(sParam2));
+                    bmsg[9] = HIBYTE(Convert.ToUInt16(sParam2));
+                    bmsg[10] = LOBYTE(Convert.ToUInt16(sParam2));
                     bmsg[20] = Convert.ToByte(sParam3);
                     break;
                 /***************************************************************************************/
@@ -1375,8 +1375,8 @@ namespace Configuratore
                     // one item from each list.
                     bmsg[0] = 0x30;
                     bmsg[1] = 0x00;
-                    bmsg[2] = (byte)LOBYTE(nRTUAddress);
-                    bmsg[3] = (byte)HIBYTE(nRTUAddress);
+                    bmsg[2] = LOBYTE(nRTUAddress);
+                    bmsg[3] = HIBYTE(nRTUAddress);
                     x = 4;
 
                     // x < 122 keeps the largest entry, an 18-byte REP, inside the payload: started
@@ -1401,8 +1401,8 @@ namespace Configuratore
                         if (sData == "FV")
                         {
                             bmsg[x++] = 0xC4;	// words array
-                            bmsg[x++] = (byte)HIBYTE(Val);
-                            bmsg[x++] = (byte)LOBYTE(Val);
+                            bmsg[x++] = HIBYTE(Val);
+                            bmsg[x++] = LOBYTE(Val);
 
                             // Windows systems seems to correctly use the current culture for
                             // conversions from/to string but fails when the current culture uses
@@ -1423,8 +1423,8 @@ namespace Configuratore
                             // An LV entry has the same 7-byte layout with a 32-bit integer, parsed
                             // with the current culture.
                             bmsg[x++] = 0xC4;	// words array
-                            bmsg[x++] = (byte)HIBYTE(Val);
-                            bmsg[x++] = (byte)LOBYTE(Val);
+                            bmsg[x++] = HIBYTE(Val);
+                            bmsg[x++] = LOBYTE(Val);
 
                             Buffer.BlockCopy(BitConverter.GetBytes(int.Parse(sValue)), 0, bmsg, x, 4);
                             x = (byte)(x + 4);
@@ -1434,8 +1434,8 @@ namespace Configuratore
                             // A BV entry takes 4 bytes, and the value byte is 1 only for the exact
                             // text "1".
                             bmsg[x++] = 0x41;	// bin array
-                            bmsg[x++] = (byte)HIBYTE(Val);
-                            bmsg[x++] = (byte)LOBYTE(Val);
+                            bmsg[x++] = HIBYTE(Val);
+                            bmsg[x++] = LOBYTE(Val);
                             bmsg[x++] = (byte)((sValue == "1") ? 1 : 0);
                         }
 
@@ -1464,8 +1464,8 @@ namespace Configuratore
 										              [3] = endDate; */
                     bmsg[0] = 0x40;
                     bmsg[1] = 0x00;
-                    bmsg[2] = (byte)LOBYTE(nRTUAddress);
-                    bmsg[3] = (byte)HIBYTE(nRTUAddress);
+                    bmsg[2] = LOBYTE(nRTUAddress);
+                    bmsg[3] = HIBYTE(nRTUAddress);
                     // [x] date1 (year-2000, month, day)
                     // [y] date2 (year-2000, month, day)
                     Array.Clear(VettReceipt, 0, 6);
