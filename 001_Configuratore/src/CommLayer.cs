@@ -636,7 +636,7 @@ namespace Configuratore
                     step = 5;
                     FCharacteristics = null;
 
-                    wclGattService S = (wclGattService)FServices[2];
+                    wclGattService S = FServices[2];
                     int res = Client.ReadCharacteristics(S, wclGattOperationFlag.goReadFromDevice, out FCharacteristics);
                     if (res != wclErrors.WCL_E_SUCCESS)
                     {
