@@ -499,7 +499,6 @@ namespace Configuratore
 			}
 			if (obj.GetType() == typeof(Tutto))
 			{
-				_ = (Tutto)obj;
 				index++;
 				return "PARAM" + index;
 			}
