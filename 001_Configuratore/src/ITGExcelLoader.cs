@@ -99,53 +99,53 @@ namespace Configuratore
 				ICell cell = row.GetCell(3);
 				cell.CellStyle = cellStyle;
 				cell.SetCellType(CellType.String);
-				List<string> list = new List<string>();
-				List<string> list2 = new List<string>();
-				List<string> list3 = new List<string>();
-				List<string> list4 = new List<string>();
-				List<string> list5 = new List<string>();
+				List<string> infoPropertyNames = new List<string>();
+				List<string> idPropertyNames = new List<string>();
+				List<string> coptPropertyNames = new List<string>();
+				List<string> wakeupPropertyNames = new List<string>();
+				List<string> protocolConfigPropertyNames = new List<string>();
 				PropertyInfo[] properties = info.GetType().GetProperties();
 				foreach (PropertyInfo propertyInfo in properties)
 				{
-					list.Add(propertyInfo.Name);
+					infoPropertyNames.Add(propertyInfo.Name);
 				}
 				properties = iD.GetType().GetProperties();
 				foreach (PropertyInfo propertyInfo2 in properties)
 				{
-					list2.Add(propertyInfo2.Name);
+					idPropertyNames.Add(propertyInfo2.Name);
 				}
 				properties = cOPT.GetType().GetProperties();
 				foreach (PropertyInfo propertyInfo3 in properties)
 				{
-					list3.Add(propertyInfo3.Name);
+					coptPropertyNames.Add(propertyInfo3.Name);
 				}
 				properties = wakeup.GetType().GetProperties();
 				foreach (PropertyInfo propertyInfo4 in properties)
 				{
-					list4.Add(propertyInfo4.Name);
+					wakeupPropertyNames.Add(propertyInfo4.Name);
 				}
 				properties = protocolConfig.GetType().GetProperties();
 				foreach (PropertyInfo propertyInfo5 in properties)
 				{
-					list5.Add(propertyInfo5.Name);
+					protocolConfigPropertyNames.Add(propertyInfo5.Name);
 				}
-				if (list.Contains(item.Key.Split('.')[0]))
+				if (infoPropertyNames.Contains(item.Key.Split('.')[0]))
 				{
 					cell.SetCellValue(GetValue(info, item.Key));
 				}
-				else if (list2.Contains(item.Key.Split('.')[0]))
+				else if (idPropertyNames.Contains(item.Key.Split('.')[0]))
 				{
 					cell.SetCellValue(GetValue(iD, item.Key));
 				}
-				else if (list3.Contains(item.Key.Split('.')[0]))
+				else if (coptPropertyNames.Contains(item.Key.Split('.')[0]))
 				{
 					cell.SetCellValue(GetValue(cOPT, item.Key));
 				}
-				else if (list4.Contains(item.Key.Split('.')[0]))
+				else if (wakeupPropertyNames.Contains(item.Key.Split('.')[0]))
 				{
 					cell.SetCellValue(GetValue(wakeup, item.Key));
 				}
-				else if (list5.Contains(item.Key.Split('.')[0]))
+				else if (protocolConfigPropertyNames.Contains(item.Key.Split('.')[0]))
 				{
 					cell.SetCellValue(GetValue(protocolConfig, item.Key));
 				}
