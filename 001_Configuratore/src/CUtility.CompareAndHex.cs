@@ -744,10 +744,10 @@ namespace Configuratore
         {
             try
             {
-                FileStream _z1 = new FileStream(fileName, FileMode.Open);
-                byte[] buffer = new byte[_z1.Length];
-                _z1.Read(buffer, 0, (int)_z1.Length);
-                _z1.Close();
+                FileStream fileStream = new FileStream(fileName, FileMode.Open);
+                byte[] buffer = new byte[fileStream.Length];
+                fileStream.Read(buffer, 0, (int)fileStream.Length);
+                fileStream.Close();
                 encriptByte(ref buffer);
                 return ByteArrayToStringHex(buffer);
             }
@@ -769,9 +769,9 @@ namespace Configuratore
             {
                 byte[] buffer = StringHexToByteArray(hexString);
                 decriptByte(ref buffer);
-                FileStream _z1 = new FileStream(fileName, FileMode.Create);
-                _z1.Write(buffer, 0, buffer.Length);
-                _z1.Close();
+                FileStream fileStream = new FileStream(fileName, FileMode.Create);
+                fileStream.Write(buffer, 0, buffer.Length);
+                fileStream.Close();
                 return true;
             }
             catch (OutOfMemoryException)
@@ -900,9 +900,9 @@ namespace Configuratore
 
         public static string getThisVersion()
         {
-            string aa = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
-            string aa1 = Path.GetFileName(System.Reflection.Assembly.GetExecutingAssembly().Location);
-            FileVersionInfo myFileVersionInfo = FileVersionInfo.GetVersionInfo(aa + "\\" + aa1);
+            string exeFolder = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
+            string exeName = Path.GetFileName(System.Reflection.Assembly.GetExecutingAssembly().Location);
+            FileVersionInfo myFileVersionInfo = FileVersionInfo.GetVersionInfo(exeFolder + "\\" + exeName);
             return (myFileVersionInfo.FileVersion);
         }
         public static string FileVersionInfo_toString(FileVersionInfo aa)
