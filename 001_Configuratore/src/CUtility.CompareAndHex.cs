@@ -185,7 +185,7 @@ namespace Configuratore
             String sRet = String.Empty;
             try
             {
-                sRet = new StringBuilder(JsonConvert.SerializeObject(obj, Formatting.Indented)).ToString();
+                sRet = JsonConvert.SerializeObject(obj, Formatting.Indented);
             }
             catch (OutOfMemoryException)
             {
