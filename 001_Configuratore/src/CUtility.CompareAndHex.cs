@@ -48,13 +48,13 @@ namespace Configuratore
                 stemp = stemp.Replace("'", "");
                 stemp = stemp.Replace("<", "lt");
                 stemp = stemp.Replace(">", "gt");
-                if (var.FieldType.FullName.ToString() == "System.String")
+                if (var.FieldType.FullName == "System.String")
                     var.SetValue(Dev, stemp);
-                else if (var.FieldType.FullName.ToString() == "System.Double")
+                else if (var.FieldType.FullName == "System.Double")
                     var.SetValue(Dev, SimulateVal.Val(stemp));
-                else if (var.FieldType.FullName.ToString() == "System.Single")
+                else if (var.FieldType.FullName == "System.Single")
                     var.SetValue(Dev, (float)SimulateVal.Val(stemp));
-                else if (var.FieldType.FullName.ToString() == "System.Boolean")
+                else if (var.FieldType.FullName == "System.Boolean")
                 {
                     if (stemp.Contains("1") || stemp.ToUpper().Contains("TRUE") || stemp.ToUpper().Contains("VERO") ||
                         stemp.ToUpper() == "V" || stemp.ToUpper() == "T" || stemp.ToUpper() == "Y" || stemp.ToUpper() == "S")
@@ -62,17 +62,17 @@ namespace Configuratore
                     else
                         var.SetValue(Dev, false);
                 }
-                else if (var.FieldType.FullName.ToString() == "System.Int32")
+                else if (var.FieldType.FullName == "System.Int32")
                     var.SetValue(Dev, (int)SimulateVal.Val(stemp));
-                else if (var.FieldType.FullName.ToString() == "System.Byte")
+                else if (var.FieldType.FullName == "System.Byte")
                     var.SetValue(Dev, (byte)SimulateVal.Val(stemp));
-                else if (var.FieldType.FullName.ToString() == "System.Int64")
+                else if (var.FieldType.FullName == "System.Int64")
                     var.SetValue(Dev, (Int64)SimulateVal.Val(stemp));
-                else if (var.FieldType.FullName.ToString() == "System.Int16")
+                else if (var.FieldType.FullName == "System.Int16")
                     var.SetValue(Dev, (Int16)SimulateVal.Val(stemp));
-                else if (var.FieldType.FullName.ToString() == "System.UInt16")
+                else if (var.FieldType.FullName == "System.UInt16")
                     var.SetValue(Dev, (UInt16)SimulateVal.Val(stemp));
-                else if (var.FieldType.FullName.ToString() == "System.DateTime")
+                else if (var.FieldType.FullName == "System.DateTime")
                 {
                     if (DateTime.TryParse(stemp, out dtd))
                         var.SetValue(Dev, dtd);
@@ -95,9 +95,9 @@ namespace Configuratore
                         var.SetValue(Dev, enumvals.GetValue(enumIndex));
                     else
                     {
-                        if (!modifiche.Contains(var.Name.ToString() + ": " + stemp + " " + Properties.Resources.Non_inizializzato))
+                        if (!modifiche.Contains(var.Name + ": " + stemp + " " + Properties.Resources.Non_inizializzato))
                         {
-                            modifiche += (var.Name.ToString() + ": " + stemp + " " + Properties.Resources.Non_inizializzato + "\r\n");
+                            modifiche += (var.Name + ": " + stemp + " " + Properties.Resources.Non_inizializzato + "\r\n");
                         }
                     }
                 }
@@ -119,13 +119,13 @@ namespace Configuratore
                 stemp = stemp.Replace("'", "");
                 stemp = stemp.Replace("<", "lt");
                 stemp = stemp.Replace(">", "gt");
-                if (var.PropertyType.FullName.ToString() == "System.String")
+                if (var.PropertyType.FullName == "System.String")
                     var.SetValue(Dev, stemp);
-                else if (var.PropertyType.FullName.ToString() == "System.Double")
+                else if (var.PropertyType.FullName == "System.Double")
                     var.SetValue(Dev, SimulateVal.Val(stemp));
-                else if (var.PropertyType.FullName.ToString() == "System.Single")
+                else if (var.PropertyType.FullName == "System.Single")
                     var.SetValue(Dev, (float)SimulateVal.Val(stemp));
-                else if (var.PropertyType.FullName.ToString() == "System.Boolean")
+                else if (var.PropertyType.FullName == "System.Boolean")
                 {
                     if (stemp.Contains("1") || stemp.ToUpper().Contains("TRUE") || stemp.ToUpper().Contains("VERO") ||
                        stemp.ToUpper() == "V" || stemp.ToUpper() == "T" || stemp.ToUpper() == "Y" || stemp.ToUpper() == "S")
@@ -133,17 +133,17 @@ namespace Configuratore
                     else
                         var.SetValue(Dev, false);
                 }
-                else if (var.PropertyType.FullName.ToString() == "System.Int32")
+                else if (var.PropertyType.FullName == "System.Int32")
                     var.SetValue(Dev, (int)SimulateVal.Val(stemp));
-                else if (var.PropertyType.FullName.ToString() == "System.Byte")
+                else if (var.PropertyType.FullName == "System.Byte")
                     var.SetValue(Dev, (byte)SimulateVal.Val(stemp));
-                else if (var.PropertyType.FullName.ToString() == "System.Int64")
+                else if (var.PropertyType.FullName == "System.Int64")
                     var.SetValue(Dev, (Int64)SimulateVal.Val(stemp));
-                else if (var.PropertyType.FullName.ToString() == "System.Int16")
+                else if (var.PropertyType.FullName == "System.Int16")
                     var.SetValue(Dev, (Int16)SimulateVal.Val(stemp));
-                else if (var.PropertyType.FullName.ToString() == "System.UInt16")
+                else if (var.PropertyType.FullName == "System.UInt16")
                     var.SetValue(Dev, (UInt16)SimulateVal.Val(stemp));
-                else if (var.PropertyType.FullName.ToString() == "System.DateTime")
+                else if (var.PropertyType.FullName == "System.DateTime")
                 {
                     if (DateTime.TryParse(stemp, out dtd))
                         var.SetValue(Dev, dtd);
@@ -166,9 +166,9 @@ namespace Configuratore
                         var.SetValue(Dev, enumvals.GetValue(enumIndex));
                     else
                     {
-                        if (!modifiche.Contains(var.Name.ToString() + ": " + stemp + " " + Properties.Resources.Non_inizializzato))
+                        if (!modifiche.Contains(var.Name + ": " + stemp + " " + Properties.Resources.Non_inizializzato))
                         {
-                            modifiche += (var.Name.ToString() + ": " + stemp + " " + Properties.Resources.Non_inizializzato + "\r\n");
+                            modifiche += (var.Name + ": " + stemp + " " + Properties.Resources.Non_inizializzato + "\r\n");
                         }
                     }
                 }
