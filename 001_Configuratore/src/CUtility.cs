@@ -215,8 +215,8 @@ namespace Configuratore
 					var errTask = proc.StandardError.ReadToEndAsync();
 					if (proc.WaitForExit(Timeout))
 					{
-						result = outTask.Result.ToString();
-						errr = errTask.Result.ToString();
+						result = outTask.Result;
+						errr = errTask.Result;
 					}
 					Console.WriteLine(@"Process Result = " + result);
 					ExitCode = proc.ExitCode;
@@ -433,14 +433,14 @@ namespace Configuratore
 
 				if (bVariabile)
 				{
-					if (field.FieldType.FullName.ToString() == "System.String" ||
-						field.FieldType.FullName.ToString() == "System.Double" ||
-						field.FieldType.FullName.ToString() == "System.Single" ||
-						field.FieldType.FullName.ToString() == "System.Boolean" ||
-						field.FieldType.FullName.ToString() == "System.Int32" ||
-						field.FieldType.FullName.ToString() == "System.Byte" ||
-						field.FieldType.FullName.ToString() == "System.Int64" ||
-						field.FieldType.FullName.ToString() == "System.Int16")
+					if (field.FieldType.FullName == "System.String" ||
+						field.FieldType.FullName == "System.Double" ||
+						field.FieldType.FullName == "System.Single" ||
+						field.FieldType.FullName == "System.Boolean" ||
+						field.FieldType.FullName == "System.Int32" ||
+						field.FieldType.FullName == "System.Byte" ||
+						field.FieldType.FullName == "System.Int64" ||
+						field.FieldType.FullName == "System.Int16")
 					{
 						if (!firstObject)
 						{
