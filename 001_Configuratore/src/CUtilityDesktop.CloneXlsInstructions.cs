@@ -61,12 +61,12 @@ namespace Configuratore
                             bool isArray = false;
                             bool isArray2 = false;
                             string sType = string.Empty;
-                            if (info.FieldType.FullName.ToString().Contains("System.String"))
+                            if (info.FieldType.FullName.Contains("System.String"))
                             {
                                 sType = "a";
-                                if (info.FieldType.FullName.ToString().Contains("["))
+                                if (info.FieldType.FullName.Contains("["))
                                 {
-                                    if (info.FieldType.FullName.ToString().Contains(","))
+                                    if (info.FieldType.FullName.Contains(","))
                                     {
                                         isArray2 = true;
                                     }
@@ -76,12 +76,12 @@ namespace Configuratore
                                     }
                                 }
                             }
-                            else if (info.FieldType.FullName.ToString().Contains("System.Double"))
+                            else if (info.FieldType.FullName.Contains("System.Double"))
                             {
                                 sType = "0";
-                                if (info.FieldType.FullName.ToString().Contains("["))
+                                if (info.FieldType.FullName.Contains("["))
                                 {
-                                    if (info.FieldType.FullName.ToString().Contains(","))
+                                    if (info.FieldType.FullName.Contains(","))
                                     {
                                         isArray2 = true;
                                     }
@@ -91,12 +91,12 @@ namespace Configuratore
                                     }
                                 }
                             }
-                            else if (info.FieldType.FullName.ToString().Contains("System.Single"))
+                            else if (info.FieldType.FullName.Contains("System.Single"))
                             {
                                 sType = "0";
-                                if (info.FieldType.FullName.ToString().Contains("["))
+                                if (info.FieldType.FullName.Contains("["))
                                 {
-                                    if (info.FieldType.FullName.ToString().Contains(","))
+                                    if (info.FieldType.FullName.Contains(","))
                                     {
                                         isArray2 = true;
                                     }
@@ -106,12 +106,12 @@ namespace Configuratore
                                     }
                                 }
                             }
-                            else if (info.FieldType.FullName.ToString().Contains("System.Boolean"))
+                            else if (info.FieldType.FullName.Contains("System.Boolean"))
                             {
                                 sType = "False";
-                                if (info.FieldType.FullName.ToString().Contains("["))
+                                if (info.FieldType.FullName.Contains("["))
                                 {
-                                    if (info.FieldType.FullName.ToString().Contains(","))
+                                    if (info.FieldType.FullName.Contains(","))
                                     {
                                         isArray2 = true;
                                     }
@@ -121,12 +121,12 @@ namespace Configuratore
                                     }
                                 }
                             }
-                            else if (info.FieldType.FullName.ToString().Contains("System.Int32"))
+                            else if (info.FieldType.FullName.Contains("System.Int32"))
                             {
                                 sType = "0";
-                                if (info.FieldType.FullName.ToString().Contains("["))
+                                if (info.FieldType.FullName.Contains("["))
                                 {
-                                    if (info.FieldType.FullName.ToString().Contains(","))
+                                    if (info.FieldType.FullName.Contains(","))
                                     {
                                         isArray2 = true;
                                     }
@@ -136,12 +136,12 @@ namespace Configuratore
                                     }
                                 }
                             }
-                            else if (info.FieldType.FullName.ToString().Contains("System.Byte"))
+                            else if (info.FieldType.FullName.Contains("System.Byte"))
                             {
                                 sType = "0";
-                                if (info.FieldType.FullName.ToString().Contains("["))
+                                if (info.FieldType.FullName.Contains("["))
                                 {
-                                    if (info.FieldType.FullName.ToString().Contains(","))
+                                    if (info.FieldType.FullName.Contains(","))
                                     {
                                         isArray2 = true;
                                     }
@@ -151,12 +151,12 @@ namespace Configuratore
                                     }
                                 }
                             }
-                            else if (info.FieldType.FullName.ToString().Contains("System.SByte"))
+                            else if (info.FieldType.FullName.Contains("System.SByte"))
                             {
                                 sType = "0";
-                                if (info.FieldType.FullName.ToString().Contains("["))
+                                if (info.FieldType.FullName.Contains("["))
                                 {
-                                    if (info.FieldType.FullName.ToString().Contains(","))
+                                    if (info.FieldType.FullName.Contains(","))
                                     {
                                         isArray2 = true;
                                     }
@@ -166,12 +166,12 @@ namespace Configuratore
                                     }
                                 }
                             }
-                            else if (info.FieldType.FullName.ToString().Contains("System.Int64"))
+                            else if (info.FieldType.FullName.Contains("System.Int64"))
                             {
                                 sType = "0";
-                                if (info.FieldType.FullName.ToString().Contains("["))
+                                if (info.FieldType.FullName.Contains("["))
                                 {
-                                    if (info.FieldType.FullName.ToString().Contains(","))
+                                    if (info.FieldType.FullName.Contains(","))
                                     {
                                         isArray2 = true;
                                     }
@@ -181,12 +181,12 @@ namespace Configuratore
                                     }
                                 }
                             }
-                            else if (info.FieldType.FullName.ToString().Contains("System.Int16"))
+                            else if (info.FieldType.FullName.Contains("System.Int16"))
                             {
                                 sType = "0";
-                                if (info.FieldType.FullName.ToString().Contains("["))
+                                if (info.FieldType.FullName.Contains("["))
                                 {
-                                    if (info.FieldType.FullName.ToString().Contains(","))
+                                    if (info.FieldType.FullName.Contains(","))
                                     {
                                         isArray2 = true;
                                     }
@@ -196,12 +196,12 @@ namespace Configuratore
                                     }
                                 }
                             }
-                            else if (info.FieldType.FullName.ToString().Contains("System.UInt16"))
+                            else if (info.FieldType.FullName.Contains("System.UInt16"))
                             {
                                 sType = "0";
-                                if (info.FieldType.FullName.ToString().Contains("["))
+                                if (info.FieldType.FullName.Contains("["))
                                 {
-                                    if (info.FieldType.FullName.ToString().Contains(","))
+                                    if (info.FieldType.FullName.Contains(","))
                                     {
                                         isArray2 = true;
                                     }
@@ -211,12 +211,12 @@ namespace Configuratore
                                     }
                                 }
                             }
-                            else if (info.FieldType.FullName.ToString().Contains("System.DateTime"))
+                            else if (info.FieldType.FullName.Contains("System.DateTime"))
                             {
                                 sType = DateTime.Now.ToString();
-                                if (info.FieldType.FullName.ToString().Contains("["))
+                                if (info.FieldType.FullName.Contains("["))
                                 {
-                                    if (info.FieldType.FullName.ToString().Contains(","))
+                                    if (info.FieldType.FullName.Contains(","))
                                     {
                                         isArray2 = true;
                                     }
@@ -351,12 +351,12 @@ namespace Configuratore
                                 bool isArray = false;
                                 bool isArray2 = false;
                                 string sType = string.Empty;
-                                if (p.PropertyType.FullName.ToString().Contains("System.String"))
+                                if (p.PropertyType.FullName.Contains("System.String"))
                                 {
                                     sType = "a";
-                                    if (p.PropertyType.FullName.ToString().Contains("["))
+                                    if (p.PropertyType.FullName.Contains("["))
                                     {
-                                        if (p.PropertyType.FullName.ToString().Contains(","))
+                                        if (p.PropertyType.FullName.Contains(","))
                                         {
                                             isArray2 = true;
                                         }
@@ -366,12 +366,12 @@ namespace Configuratore
                                         }
                                     }
                                 }
-                                else if (p.PropertyType.FullName.ToString().Contains("System.Double"))
+                                else if (p.PropertyType.FullName.Contains("System.Double"))
                                 {
                                     sType = "0";
-                                    if (p.PropertyType.FullName.ToString().Contains("["))
+                                    if (p.PropertyType.FullName.Contains("["))
                                     {
-                                        if (p.PropertyType.FullName.ToString().Contains(","))
+                                        if (p.PropertyType.FullName.Contains(","))
                                         {
                                             isArray2 = true;
                                         }
@@ -381,12 +381,12 @@ namespace Configuratore
                                         }
                                     }
                                 }
-                                else if (p.PropertyType.FullName.ToString().Contains("System.Single"))
+                                else if (p.PropertyType.FullName.Contains("System.Single"))
                                 {
                                     sType = "0";
-                                    if (p.PropertyType.FullName.ToString().Contains("["))
+                                    if (p.PropertyType.FullName.Contains("["))
                                     {
-                                        if (p.PropertyType.FullName.ToString().Contains(","))
+                                        if (p.PropertyType.FullName.Contains(","))
                                         {
                                             isArray2 = true;
                                         }
@@ -396,12 +396,12 @@ namespace Configuratore
                                         }
                                     }
                                 }
-                                else if (p.PropertyType.FullName.ToString().Contains("System.Boolean"))
+                                else if (p.PropertyType.FullName.Contains("System.Boolean"))
                                 {
                                     sType = "False";
-                                    if (p.PropertyType.FullName.ToString().Contains("["))
+                                    if (p.PropertyType.FullName.Contains("["))
                                     {
-                                        if (p.PropertyType.FullName.ToString().Contains(","))
+                                        if (p.PropertyType.FullName.Contains(","))
                                         {
                                             isArray2 = true;
                                         }
@@ -411,12 +411,12 @@ namespace Configuratore
                                         }
                                     }
                                 }
-                                else if (p.PropertyType.FullName.ToString().Contains("System.Int32"))
+                                else if (p.PropertyType.FullName.Contains("System.Int32"))
                                 {
                                     sType = "0";
-                                    if (p.PropertyType.FullName.ToString().Contains("["))
+                                    if (p.PropertyType.FullName.Contains("["))
                                     {
-                                        if (p.PropertyType.FullName.ToString().Contains(","))
+                                        if (p.PropertyType.FullName.Contains(","))
                                         {
                                             isArray2 = true;
                                         }
@@ -426,12 +426,12 @@ namespace Configuratore
                                         }
                                     }
                                 }
-                                else if (p.PropertyType.FullName.ToString().Contains("System.Byte"))
+                                else if (p.PropertyType.FullName.Contains("System.Byte"))
                                 {
                                     sType = "0";
-                                    if (p.PropertyType.FullName.ToString().Contains("["))
+                                    if (p.PropertyType.FullName.Contains("["))
                                     {
-                                        if (p.PropertyType.FullName.ToString().Contains(","))
+                                        if (p.PropertyType.FullName.Contains(","))
                                         {
                                             isArray2 = true;
                                         }
@@ -441,12 +441,12 @@ namespace Configuratore
                                         }
                                     }
                                 }
-                                else if (p.PropertyType.FullName.ToString().Contains("System.SByte"))
+                                else if (p.PropertyType.FullName.Contains("System.SByte"))
                                 {
                                     sType = "0";
-                                    if (p.PropertyType.FullName.ToString().Contains("["))
+                                    if (p.PropertyType.FullName.Contains("["))
                                     {
-                                        if (p.PropertyType.FullName.ToString().Contains(","))
+                                        if (p.PropertyType.FullName.Contains(","))
                                         {
                                             isArray2 = true;
                                         }
@@ -456,12 +456,12 @@ namespace Configuratore
                                         }
                                     }
                                 }
-                                else if (p.PropertyType.FullName.ToString().Contains("System.Int64"))
+                                else if (p.PropertyType.FullName.Contains("System.Int64"))
                                 {
                                     sType = "0";
-                                    if (p.PropertyType.FullName.ToString().Contains("["))
+                                    if (p.PropertyType.FullName.Contains("["))
                                     {
-                                        if (p.PropertyType.FullName.ToString().Contains(","))
+                                        if (p.PropertyType.FullName.Contains(","))
                                         {
                                             isArray2 = true;
                                         }
@@ -471,12 +471,12 @@ namespace Configuratore
                                         }
                                     }
                                 }
-                                else if (p.PropertyType.FullName.ToString().Contains("System.Int16"))
+                                else if (p.PropertyType.FullName.Contains("System.Int16"))
                                 {
                                     sType = "0";
-                                    if (p.PropertyType.FullName.ToString().Contains("["))
+                                    if (p.PropertyType.FullName.Contains("["))
                                     {
-                                        if (p.PropertyType.FullName.ToString().Contains(","))
+                                        if (p.PropertyType.FullName.Contains(","))
                                         {
                                             isArray2 = true;
                                         }
@@ -486,12 +486,12 @@ namespace Configuratore
                                         }
                                     }
                                 }
-                                else if (p.PropertyType.FullName.ToString().Contains("System.UInt16"))
+                                else if (p.PropertyType.FullName.Contains("System.UInt16"))
                                 {
                                     sType = "0";
-                                    if (p.PropertyType.FullName.ToString().Contains("["))
+                                    if (p.PropertyType.FullName.Contains("["))
                                     {
-                                        if (p.PropertyType.FullName.ToString().Contains(","))
+                                        if (p.PropertyType.FullName.Contains(","))
                                         {
                                             isArray2 = true;
                                         }
@@ -501,12 +501,12 @@ namespace Configuratore
                                         }
                                     }
                                 }
-                                else if (p.PropertyType.FullName.ToString().Contains("System.DateTime"))
+                                else if (p.PropertyType.FullName.Contains("System.DateTime"))
                                 {
                                     sType = DateTime.Now.ToString();
-                                    if (p.PropertyType.FullName.ToString().Contains("["))
+                                    if (p.PropertyType.FullName.Contains("["))
                                     {
-                                        if (p.PropertyType.FullName.ToString().Contains(","))
+                                        if (p.PropertyType.FullName.Contains(","))
                                         {
                                             isArray2 = true;
                                         }
