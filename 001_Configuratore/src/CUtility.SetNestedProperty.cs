@@ -51,7 +51,6 @@ namespace Configuratore
                         // Intermediate segments are looked up as fields; the cast throws if the
                         // member is a property.
                         FieldInfo ca = (FieldInfo)NestedDev.GetType().GetMember(a)[0];
-                        System.Type _ins = ca.FieldType;
                         dynamic array = ca.GetValue(NestedDev);
                         var count = 0;
                         var yes = false;
@@ -88,7 +87,6 @@ namespace Configuratore
                         // becomes the next object. If no field matches, ca is null, and the next
                         // line throws into the catch.
                         FieldInfo ca = (FieldInfo)NestedDev.GetType().GetMember(a).FirstOrDefault();
-                        System.Type _inss = ca.FieldType;
                         var sub = ca.GetValue(NestedDev);
                         setNestedProperty(value, b, sub, ref modifiche);
                     }
