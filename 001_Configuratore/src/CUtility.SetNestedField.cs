@@ -40,7 +40,6 @@ namespace Configuratore {
                         // when the member is not a field; both cases end in the catch, which
                         // reports the path.
                         FieldInfo fieldattr = (FieldInfo)NestedDev.GetType().GetMember(field)[0];
-                        Type nested_field = fieldattr.FieldType;
                         dynamic nested_value = fieldattr.GetValue(NestedDev);
                         int len = 0;
                         bool index_exist = false;
