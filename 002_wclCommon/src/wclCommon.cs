@@ -692,7 +692,7 @@ namespace wclCommon
             // window identifies a drain request.
             FMsg = wclWinAPI.RegisterWindowMessage(WCL_MESSAGING_MESSAGE);
             if (FMsg == 0)
-                return 0x00011004;
+                return wclErrors.WCL_E_MR_UNABLE_REGISTER_SYNC_OBJ;
 
             int res;
             if (FKind == wclMessageSynchronizationKind.skNone)
@@ -700,7 +700,7 @@ namespace wclCommon
                 FWndThreadResult = 0;
                 FWndThreadEvent = wclWinAPI.CreateEvent(IntPtr.Zero, true, false, null);
                 if (FWndThreadEvent == IntPtr.Zero)
-                    res = 0x00011005;
+                    res = wclErrors.WCL_E_MR_UNABLE_CREATE_SYNC_OBJ;
                 else
                 {
                     try
@@ -712,7 +712,7 @@ namespace wclCommon
                         FWndThread = null;
                     }
                     if (FWndThread == null)
-                        res = 0x00011005;
+                        res = wclErrors.WCL_E_MR_UNABLE_CREATE_SYNC_OBJ;
                     else
                     {
                         FWndThreadId = FWndThread.ManagedThreadId;
@@ -754,7 +754,7 @@ namespace wclCommon
         {
             FWnd = wclWinAPI.wclCreateWindow("WindowForMessage");
             if (FWnd == IntPtr.Zero)
-                return 0x00011005;
+                return wclErrors.WCL_E_MR_UNABLE_CREATE_SYNC_OBJ;
 
             FWndProc = new wclWinAPI.WindowProc(WndProc);
             FOldWndProc = wclWinAPI.SetWindowLong(FWnd, wclWinAPI.GWLP_WNDPROC, Marshal.GetFunctionPointerForDelegate(FWndProc));
@@ -811,7 +811,7 @@ namespace wclCommon
                 FWnd = IntPtr.Zero;
                 return wclWinAPI.ERROR_SUCCESS;
             }
-            return 0x00011006;
+            return wclErrors.WCL_E_MR_SYNC_OBJ_NOT_CREATED;
         }
 
         /// <summary>
@@ -823,7 +823,7 @@ namespace wclCommon
             if (wclWinAPI.PostMessage(FWnd, FMsg, WCL_MESSAGE_POST, IntPtr.Zero))
                 return wclWinAPI.ERROR_SUCCESS;
             else
-                return 0x00011003;
+                return wclErrors.WCL_E_MR_UNABLE_SYNCHRONIZE;
         }
 
         /// <summary>
@@ -912,7 +912,7 @@ namespace wclCommon
         public int Close()
         {
             if (!FListening)
-                return 0x00011000;
+                return wclErrors.WCL_E_MR_CLOSED;
 
             lock (FMessagesCS)
             {
@@ -940,7 +940,7 @@ namespace wclCommon
         public int Open()
         {
             if (FListening)
-                return 0x00011001;
+                return wclErrors.WCL_E_MR_OPENED;
 
             int res = CreateSyncObj();
 
@@ -971,12 +971,12 @@ namespace wclCommon
         public int Post(wclMessage Message, bool Sync = false)
         {
             if (Message == null)
-                return 0x00010000;
+                return wclErrors.WCL_E_INVALID_ARGUMENT;
 
             lock (FMessagesCS)
             {
                 if (!FListening)
-                    return 0x00011002;
+                    return wclErrors.WCL_E_MR_NOT_OPENED;
 
                 if (Sync && (Thread.CurrentThread.ManagedThreadId == FThreadId))
                 {
