@@ -2204,7 +2204,7 @@ namespace wclCommon
             if (_RoInitialize != null)
                 return _RoInitialize(InitType);
 
-            return wclHelpers.HResultFromWin32((int)wclSystemErrors.ERROR_INVALID_FUNCTION);
+            return wclHelpers.HResultFromWin32(wclSystemErrors.ERROR_INVALID_FUNCTION);
         }
 
         private static void RoUninitialize()
@@ -2220,7 +2220,7 @@ namespace wclCommon
             if (_RoActivateInstance != null)
                 return _RoActivateInstance(activatableClassId, out instance);
 
-            return wclHelpers.HResultFromWin32((int)wclSystemErrors.ERROR_INVALID_FUNCTION);
+            return wclHelpers.HResultFromWin32(wclSystemErrors.ERROR_INVALID_FUNCTION);
         }
 
         private static int RoGetActivationFactory(IntPtr activatableClassId, ref Guid iid, out IInspectable factory)
@@ -2230,7 +2230,7 @@ namespace wclCommon
             if (_RoGetActivationFactory != null)
                 return _RoGetActivationFactory(activatableClassId, ref iid, out factory);
 
-            return wclHelpers.HResultFromWin32((int)wclSystemErrors.ERROR_INVALID_FUNCTION);
+            return wclHelpers.HResultFromWin32(wclSystemErrors.ERROR_INVALID_FUNCTION);
         }
 
         private static int WindowsCreateString(string sourceString, uint length, out IntPtr Str)
@@ -2240,7 +2240,7 @@ namespace wclCommon
             if (_WindowsCreateString != null)
                 return _WindowsCreateString(sourceString, length, out Str);
 
-            return wclHelpers.HResultFromWin32((int)wclSystemErrors.ERROR_INVALID_FUNCTION);
+            return wclHelpers.HResultFromWin32(wclSystemErrors.ERROR_INVALID_FUNCTION);
         }
 
         private static int WindowsDeleteString(IntPtr Str)
@@ -2248,7 +2248,7 @@ namespace wclCommon
             if (_WindowsDeleteString != null)
                 return _WindowsDeleteString(Str);
 
-            return wclHelpers.HResultFromWin32((int)wclSystemErrors.ERROR_INVALID_FUNCTION);
+            return wclHelpers.HResultFromWin32(wclSystemErrors.ERROR_INVALID_FUNCTION);
         }
 
         private static IntPtr WindowsGetStringRawBuffer(IntPtr str, out UInt32 len)
