@@ -258,7 +258,7 @@ namespace Configuratore
             string psEvent;
             DateTime ctTimestamp;
 
-            retevent = GetLogEvString(data.ToArray(), data.Skip(4).ToArray(), out psEvent, out ctTimestamp, langId, idCommerciale);
+            retevent = GetLogEvString(data, data.Skip(4).ToArray(), out psEvent, out ctTimestamp, langId, idCommerciale);
         }
 
         /* Get and Decode Modem status string from status & language Id */
