@@ -31,7 +31,7 @@ namespace Configuratore
         {
             using Process process = new Process();
             process.StartInfo.FileName = Program.gblSet.sRTUGEN;
-            bool writeOnsuoervisor = false;
+            bool writeOnSupervisor = false;
             if ((File.Exists(process.StartInfo.FileName)) | onlyCreateFile)
             {
                 bool bExportver = false;
@@ -76,17 +76,17 @@ namespace Configuratore
                     if (hasSupervisor)
                     {
                         if (!silent)
-                            writeOnsuoervisor = (MessageBox.Show(Resources.Scrivere_raggruppamenti_su_db_, Resources.Controllo, MessageBoxButtons.YesNo) == DialogResult.Yes);
+                            writeOnSupervisor = (MessageBox.Show(Resources.Scrivere_raggruppamenti_su_db_, Resources.Controllo, MessageBoxButtons.YesNo) == DialogResult.Yes);
                         else
-                            writeOnsuoervisor = true;
+                            writeOnSupervisor = true;
                     }
                     else
-                        writeOnsuoervisor = false;
+                        writeOnSupervisor = false;
                 }
                 else
                 {
                     bUseRun = false;
-                    writeOnsuoervisor = false;
+                    writeOnSupervisor = false;
                 }
 
                 string sXmlOut;
@@ -172,7 +172,7 @@ namespace Configuratore
                 }
             }
 
-            if (writeOnsuoervisor & !onlyCreateFile)
+            if (writeOnSupervisor & !onlyCreateFile)
             {
                 for (int i = 0; i < listDevice.Count; i++)
                 {
