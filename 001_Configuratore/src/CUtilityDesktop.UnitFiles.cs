@@ -5,7 +5,7 @@
  * Files[11] as the hex of a zip (ZipFolderToHexLogicLab / ZipHexToFolderLogicLab, editorLogicLab,
  * downloadLogiclab, selectFile_importaLogicLabOnHex); the ladder project in Files[8]
  * (selectFile_importaLadderOnHex); the VPN files in Files[1..7] (importaFileVpn, eliminaFileVpn);
- * spreadsheet sheets as DataTables (GetFileStream, NPOI); a zip of files (ZipFuncion2).
+ * spreadsheet sheets as DataTables (GetFileStream, NPOI); a zip of files (ZipFiles).
  */
 using System;
 using System.Collections.Generic;
@@ -453,7 +453,7 @@ namespace Configuratore
         /// empty, JZ_ and the UTC time. Returns the zip's path, or an empty string when there is
         /// nothing to pack or the zip cannot be written.
         /// </summary>
-        static string ZipFuncion2(List<string> files, string zipName)
+        static string ZipFiles(List<string> files, string zipName)
         {
             if (files == null || files.Count == 0)
                 return string.Empty;

@@ -140,7 +140,7 @@ namespace Configuratore
 				}
 
 				string zip;
-				zip = ZipFuncion2(files, "");
+				zip = ZipFiles(files, "");
 
 				Cursor.Current = Cursors.Default;
 				if (zip != string.Empty)
