@@ -1,5 +1,5 @@
 /*
- * CUtility helpers that the program calls and that no piece of the first commit declares; each is
+ * CUtility helpers that the program calls and that no other piece of the class declares; each is
  * written from its callers. Addresses: IsIP, IPtolong, getIpFromDns, LocalPublic. Text:
  * correctString, RemoveSpecialCharacters, isNOT_OPC_Char/isOPC_Char, CountOccurrences,
  * EstraiParole, incrementNumberInAString, RoundToSignificantDigitsStr. Data: Redim,

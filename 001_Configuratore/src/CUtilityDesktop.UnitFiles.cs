@@ -1,5 +1,5 @@
 /*
- * CUtilityDesktop helpers that the screens call and that no piece of the first commit declares;
+ * CUtilityDesktop helpers that the screens call and that no other piece of the class declares;
  * each is written from its callers. Working folders of a unit (getPathLadder, getPathLogicLab,
  * getEndPathLogicLab, getRootLogicLab) under Program.GetUserPath; the LogicLab project kept in
  * Files[11] as the hex of a zip (ZipFolderToHexLogicLab / ZipHexToFolderLogicLab, editorLogicLab,
