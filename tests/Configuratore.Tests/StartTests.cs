@@ -408,7 +408,7 @@ namespace Configuratore.Tests
                 string client = "--no-defaults --socket=" + sock + " -u root ";
                 for (int i = 0; i < 100 && Run("mariadb", client + "-e \"create database overland\"") != 0; i++)
                     Thread.Sleep(200);
-                Assert.Equal(0, Run("mariadb", client + "-D overland -e \"source " + RepoFile("001_Configuratore/src/Schema/OverlandDB.sql") + "\""));
+                Assert.Equal(0, Run("mariadb", client + "-D overland -e \"source " + RepoFile("Configuratore/src/Schema/OverlandDB.sql") + "\""));
 
                 int before = fx.LateMessages.Count;
                 using (frmImpostazioniGlobali f = new frmImpostazioniGlobali())

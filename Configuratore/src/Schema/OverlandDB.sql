@@ -1,6 +1,6 @@
 -- Overland DB (MySQL / MariaDB): the tables and columns OverlandUserManager's SQL names, for the
 -- database the global settings' Overland DB tab points at. Apply it to an empty database:
---   mariadb -u USER -p DATABASE < 001_Configuratore/src/Schema/OverlandDB.sql
+--   mariadb -u USER -p DATABASE < Configuratore/src/Schema/OverlandDB.sql
 -- The code names UTENTE as both Utente and UTENTE: the server needs lower_case_table_names=1
 -- (the default of MySQL on Windows).
 
