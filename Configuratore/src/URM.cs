@@ -640,6 +640,16 @@ namespace Configuratore
                 return sVar.Substring(1);
         }
 
+        private static CBlocks.cBlock findGroupBlock(CManager.Device newDevice, string sGrp)
+        {
+            foreach (CBlocks.cBlock b in newDevice.blocks)
+            {
+                if ((b.tipo == 1) && (b.nome == "Gruppo "+sGrp))
+                    return b;
+            }
+            return null;
+        }
+
         private static int importaGrpURM(string[] lines, int nStart, CManager.Device newDevice, Boolean bNew, CExtDevice.CTramaExt traDI, CExtDevice.CTramaExt traAI, CManager.Device oldDev)
         {
             CultureInfo culture = new CultureInfo("it-IT");// fix for different numeric format in other countries
@@ -669,15 +679,7 @@ namespace Configuratore
             String sGrp = lines[contLine++];
             bool newManual = false;
 
-            CBlocks.cBlock blockGrp = null;
-            foreach (CBlocks.cBlock b in newDevice.blocks)
-            {
-                if ((b.tipo == 1) && (b.nome == "Gruppo "+sGrp))
-                {
-                    blockGrp = b;
-                    break;
-                }
-            }
+            CBlocks.cBlock blockGrp = findGroupBlock(newDevice, sGrp);
             if (bNew || (blockGrp == null))
             {
                blockGrp = new CBlocks.cBlock("Gruppo " + sGrp, 0);
@@ -1310,18 +1312,7 @@ namespace Configuratore
             sVasca.Replace('_', '-');
             Boolean newManual = false;
 
-            CBlocks.cBlock blockGrp = newDevice.blocks[newDevice.blocks.Count-1];
-            if (!bNew)
-            {
-                foreach (CBlocks.cBlock g in newDevice.blocks)
-                {
-                    if ((g.tipo == 1) && (g.nome == "Gruppo " + sGrp))
-                    {
-                        blockGrp = g;
-                        break;
-                    }
-                }
-            }
+            CBlocks.cBlock blockGrp = (bNew ? null : findGroupBlock(newDevice, sGrp)) ?? newDevice.blocks[newDevice.blocks.Count-1];
             CBlocks.cBlock blockVasca = null;
             foreach (CBlocks.cBlock b in blockGrp.subBlocks)
             {
@@ -1692,18 +1683,7 @@ namespace Configuratore
             sPompa.Replace('_', '-');
             Boolean newManual = false;
 
-            CBlocks.cBlock blockGrp = newDevice.blocks[newDevice.blocks.Count - 1];
-            if (!bNew)
-            {
-                foreach (CBlocks.cBlock g in newDevice.blocks)
-                {
-                    if ((g.tipo == 1) && (g.nome == "Gruppo " + sGrp))
-                    {
-                        blockGrp = g;
-                        break;
-                    }
-                }
-            }
+            CBlocks.cBlock blockGrp = (bNew ? null : findGroupBlock(newDevice, sGrp)) ?? newDevice.blocks[newDevice.blocks.Count - 1];
             CBlocks.cBlock blockPompa = null;
             foreach (CBlocks.cBlock b in blockGrp.subBlocks)
             {
