@@ -422,11 +422,10 @@ namespace Configuratore {
         }
 
         /// <summary>
-        /// Cancels older pending jobs for omnia_id, reads the largest ID_JOB, then inserts the new
-        /// job under that value plus one; for example, a largest id of 41 gives the new job 42.
-        /// Because cancelling comes first, the new row is the only pending job for that server
-        /// device. Returns false when no maximum could be read or when the insert throws anything
-        /// other than out-of-memory.
+        /// Cancels older pending jobs for omnia_id, then inserts the new job under the largest
+        /// ID_JOB plus one, read in the same statement; for example, a largest id of 41 gives the
+        /// new job 42, and an empty table gives 1. Because cancelling comes first, the new row is
+        /// the only pending job for that server device. Returns false when the insert fails.
         /// </summary>
         public static bool InsertJob(
 			ref CSQLGlobal m_clsDBManager, 
@@ -445,19 +444,18 @@ namespace Configuratore {
             UpdateStato_CancellaVecchi( ref m_clsDBManager, omnia_id );
             
 
-            // Two callers that read the same maximum at the same time would both compute the same
-            // new id.
-            int MaxID_JOB = GetMaxID_JOB(ref m_clsDBManager);
-            if (MaxID_JOB < 0)
-                return false;
+            // The largest ID_JOB is read by the INSERT itself, so two clients adding jobs at the
+            // same time cannot both take the same id; on SQL Server the hints keep the rows read
+            // locked until the row is inserted.
+            string sLock = m_clsDBManager.GetSQLType() == CSQLGlobal.TypeDB.SqlClient ? " WITH (UPDLOCK, HOLDLOCK)" : "";
 
 
             if (m_clsDBManager.isOmnia()) {
 
                 sINSERT += "INSERT INTO t_f_server_jobs_rnb ";
                 sINSERT += "( ID_job,id_dev_srv,revision,id_dev_rnb,tipo,stato,commento,dataora,optmask,JSONDATA)";
-                sINSERT += " VALUES ( ";
-                sINSERT += CSQLGlobalDataReader.CWriter.Int32(MaxID_JOB + 1) + ",";
+                sINSERT += " SELECT ";
+                sINSERT += "COALESCE(MAX(ID_JOB), 0) + 1,";
                 sINSERT += CSQLGlobalDataReader.CWriter.Int64(omnia_id) + ",";
                 sINSERT += CSQLGlobalDataReader.CWriter.Int32(omnia_revision) + ",";
                 sINSERT += CSQLGlobalDataReader.CWriter.Int32(nIDDevice) + ",";
@@ -474,23 +472,25 @@ namespace Configuratore {
 					sINSERT += "," + CSQLGlobalDataReader.CWriter.String( ref m_clsDBManager, "{}" );
 				}
 				
-                sINSERT += " ) ";
+                sINSERT += " FROM t_f_server_jobs_rnb" + sLock;
 
             } else {
                 sINSERT += "Insert into SERVER_JOBS (ID_JOB,ID_DEVICE,TIPO,";
-                sINSERT += "STATO,COMMENTO,DATAORA,OPTMASK) Values(";
-                sINSERT += CSQLGlobalDataReader.CWriter.Int32(MaxID_JOB + 1) + ",";
+                sINSERT += "STATO,COMMENTO,DATAORA,OPTMASK) Select ";
+                sINSERT += "COALESCE(MAX(ID_JOB), 0) + 1,";
                 sINSERT += CSQLGlobalDataReader.CWriter.Int32(nIDDevice) + ",";
                 sINSERT += CSQLGlobalDataReader.CWriter.Int16((byte)Tipo) + ",";
                 sINSERT += CSQLGlobalDataReader.CWriter.Int16((byte)Stato) + ",";
                 sINSERT += CSQLGlobalDataReader.CWriter.String(ref m_clsDBManager, sCommento) + ",";
                 sINSERT += CSQLGlobalDataReader.CWriter.DateTime(DateTime.UtcNow, true, false);
                 sINSERT += "," + CSQLGlobalDataReader.CWriter.Int32(OPTMASK);
-                sINSERT += ") ";
+                sINSERT += " FROM SERVER_JOBS" + sLock;
             }
 
             try {
-                m_clsDBManager.ExecuteNonQuery(sINSERT);
+                // The manager logs a failed statement and returns -1 instead of throwing.
+                if (m_clsDBManager.ExecuteNonQuery(sINSERT) < 0)
+                    return false;
             } catch (OutOfMemoryException) {
                 Logger.CheckOutOfMemory();
             } catch (Exception ex) {
@@ -499,37 +499,6 @@ namespace Configuratore {
             }
 
             return true;
-        }
-
-        /// <summary>
-        /// Returns -1 when the query gives no reader or no row; otherwise it returns the single MAX
-        /// value, and the loop keeps the last row read.
-        /// </summary>
-        static private int GetMaxID_JOB(ref CSQLGlobal m_clsDBManager) {
-            string sSELECT = string.Empty;
-            int MaxID_JOB = -1;
-
-            if (!m_clsDBManager.IsConnected()) {
-                m_clsDBManager.Connect();
-            }
-
-            if (m_clsDBManager.isOmnia()) {
-                sSELECT += " SELECT MAX(ID_JOB) AS MAX FROM t_f_server_jobs_rnb ";
-            } else {
-                sSELECT += " SELECT MAX(ID_JOB) AS MAX FROM SERVER_JOBS ";
-            }
-
-            CSQLGlobalDataReader reader = m_clsDBManager.Query(sSELECT, -1);
-            if (reader != null) {
-                while (reader.Read()) {
-                    MaxID_JOB = (int)CSQLGlobalDataReader.CReader.Int32(reader, "MAX");
-                }
-                reader.Close();
-                reader.Dispose();
-            }
-
-            return MaxID_JOB;
-
         }
 
 

@@ -690,6 +690,35 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void Two_clients_adding_jobs_at_once_get_different_job_ids()
+        {
+            ProjectScreensEnv.Sta(ui =>
+            {
+                ProjectScreensEnv.NewDb("jobsrace");
+                CSQLGlobal db = Program.m_clsDBManager, other = new CSQLGlobal(CSQLGlobal.TypeDB.SqlCe, Program.m_strConnPUBB);
+                // The other client adds its job inside a transaction it holds open, so its row is not yet
+                // seen while this client adds a job for unit 2; it commits a second later.
+                other.ExecuteNonQuery("BEGIN IMMEDIATE");
+                Assert.True(Server_Job.InsertJob(ref other, 1, -1, -1, CommandCFG.VERSO.RECV, Server_Job.STATO.NEW, "unit 1", 0));
+                bool added = false;
+                Thread t = new Thread(() => added = Server_Job.InsertJob(ref db, 2, -1, -1, CommandCFG.VERSO.SEND, Server_Job.STATO.NEW, "unit 2", 0));
+                t.Start();
+                Thread.Sleep(1000);
+                other.ExecuteNonQuery("COMMIT");
+                Assert.True(t.Join(30000));
+                other.Disconnect();
+                Assert.True(added);
+                CSQLGlobalDataReader dr = db.Query("SELECT ID_JOB FROM SERVER_JOBS ORDER BY ID_DEVICE", -1);
+                foreach (int id in new[] { 1, 2 })
+                {
+                    Assert.True(dr.Read());
+                    Assert.Equal(id, CSQLGlobalDataReader.CReader.Int32(dr, "ID_JOB"));
+                }
+                dr.Close();
+            });
+        }
+
+        [Fact]
         public void A_device_is_committed_to_and_downloaded_from_the_omnia_server()
         {
             ProjectScreensEnv.Sta(ui =>
