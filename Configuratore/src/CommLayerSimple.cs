@@ -105,6 +105,8 @@ namespace Configuratore
 			m_RxTimeout = msTimeout;
 			m_Socket = sck;
 			m_Layer = Layertype.TCPIP;
+			// Armed once here and on connect: ReceiveCallback re-arms it after each read.
+			try { m_Socket.BeginReceive(m_rxBuffer, 0, MAX_BUF_LEN, System.Net.Sockets.SocketFlags.None, new AsyncCallback(ReceiveCallback), null); } catch { }
 		}
 
 		#region Public methods
@@ -213,6 +215,7 @@ namespace Configuratore
 					if (m_Socket.Connected)
 					{
 						m_Layer = Layertype.TCPIP;
+						m_Socket.BeginReceive(m_rxBuffer, 0, MAX_BUF_LEN, System.Net.Sockets.SocketFlags.None, new AsyncCallback(ReceiveCallback), null);
 						return true;
 					}
 					else
@@ -235,6 +238,7 @@ namespace Configuratore
 							{
 								m_Socket = socky;
 								m_Layer = Layertype.TCPIP;
+								m_Socket.BeginReceive(m_rxBuffer, 0, MAX_BUF_LEN, System.Net.Sockets.SocketFlags.None, new AsyncCallback(ReceiveCallback), null);
 								return true;
 							}
 						}
@@ -391,8 +395,6 @@ namespace Configuratore
 				}
 				else if ((m_Layer == Layertype.TCPIP) && (count == m_Socket.Send(Buf, count, System.Net.Sockets.SocketFlags.None)))
 				{
-					m_Socket.BeginReceive(m_rxBuffer, 0, MAX_BUF_LEN, System.Net.Sockets.SocketFlags.None,
-						new AsyncCallback(ReceiveCallback), null);
 					return true;
 				}
 			}

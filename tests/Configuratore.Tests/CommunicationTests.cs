@@ -283,6 +283,33 @@ namespace Configuratore.Tests
             }
         }
 
+        [Fact]
+        public void RepliesToSeveralSendsOverTcp_ArriveWholeInOrderOnce()
+        {
+            TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            CommLayerSimple layer = new CommLayerSimple(3000);
+            Assert.True(layer.tcpConnect("127.0.0.1", ((IPEndPoint)server.LocalEndpoint).Port));
+            using (Socket unit = server.AcceptSocket())
+            {
+                // Twenty requests, then the unit's replies in 1 KB writes.
+                for (int i = 0; i < 20; i++)
+                    Assert.True(layer.Send(new byte[] { (byte)i }));
+                byte[] replies = Enumerable.Range(0, 64 * 1024).Select(i => (byte)(i % 251)).ToArray();
+                for (int off = 0; off < replies.Length; off += 1024)
+                    unit.Send(replies, off, 1024, SocketFlags.None);
+                byte[] got = new byte[2 * replies.Length];
+                int n = 0;
+                for (DateTime end = DateTime.Now.AddSeconds(10); n < replies.Length && DateTime.Now < end; Thread.Sleep(10))
+                    n += layer.Receive(got, n, got.Length - n);
+                Thread.Sleep(500);
+                n += layer.Receive(got, n, got.Length - n);
+                Assert.Equal(replies, got.Take(n).ToArray());
+            }
+            layer.closeAll();
+            server.Stop();
+        }
+
         /// <summary>A new configuration database from the program's template, as Program.newDB makes it.</summary>
         private static void NewDb(string dir)
         {
