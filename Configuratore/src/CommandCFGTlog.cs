@@ -418,8 +418,9 @@ namespace Configuratore
                         while (true)
                         {
                             // The layer's mutex is held for each poll of the serial line and
-                            // released before its sleep (and before the session a CONNECT starts),
-                            // so a thread closing the layer gets it within one poll.
+                            // released before its sleep (and before the session a CONNECT starts, or
+                            // the worker ends on a closed port), so a thread closing the layer gets
+                            // it within one poll.
                             tlogLayer.mut.WaitOne();
 
                             if (tlogLayer == null)
@@ -434,6 +435,7 @@ namespace Configuratore
                                 // with no device.
                                 if (!tlogLayer.isSerialOpen())
                                 {
+                                    tlogLayer.mut.ReleaseMutex();
                                     Server_Job.InsertJob(ref m_clsDBManager, -1, -1, -1, CommandCFG.VERSO.NONE, Server_Job.STATO.CANCEL, "tloglayer interrotto", 0, null, 0);
                                     return;
                                 }

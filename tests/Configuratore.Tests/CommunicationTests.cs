@@ -266,6 +266,24 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void TlogListener_EndingOnAClosedPort_LeavesTheLayerFree()
+        {
+            NewDb(TempDir());
+            // The job list closed the port (under the layer's mutex) before the listener's next poll.
+            CTLogLayer t = new CTLogLayer(3000);
+            t.closeAll();
+            BackgroundWorker bw = Worker();
+            new CommandCFGTlog(ref Program.m_clsDBManager, ref Program.m_SuperVisor, true, ref bw, ref t);
+            Run(bw, new List<string>(), 60);
+            // File > Exit and the job list take the mutex on their own thread.
+            bool taken = false;
+            Thread other = new Thread(() => { try { taken = t.mut.WaitOne(2000); } catch (AbandonedMutexException) { } if (taken) t.mut.ReleaseMutex(); });
+            other.Start();
+            other.Join();
+            Assert.True(taken);
+        }
+
+        [Fact]
         public void LivePoll_ReturnsTheValuesOfTheRtu()
         {
             using (StandIn rtu = StandIn.Python("RtuStandIn/rtu_standin.py", "--tcp 0 --password " + PWD + " --hr 1030=4321 --co 1400=1"))
