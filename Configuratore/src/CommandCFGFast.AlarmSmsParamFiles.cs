@@ -787,10 +787,13 @@ namespace Configuratore
                                     }
                                     else if (tabNode.Name.Trim() == "numCol")
                                     {
-                                        blk2.numeroColonne = (int)SimulateVal.Val(XMLUtil.innerText(tabNode));
+                                        // numeroColonne holds the rows of a tipo 11 table and the columns of any other
+                                        if (blk2.tipo != 11)
+                                            blk2.numeroColonne = (int)SimulateVal.Val(XMLUtil.innerText(tabNode));
                                     } else if (tabNode.Name.Trim() == "numRows")
                                     {
-                                        blk2.numeroColonne = (int)SimulateVal.Val(XMLUtil.innerText(tabNode));
+                                        if (blk2.tipo == 11)
+                                            blk2.numeroColonne = (int)SimulateVal.Val(XMLUtil.innerText(tabNode));
                                     }
                                     else if (tabNode.Name.Trim() == "descCol")
                                     {

@@ -454,6 +454,23 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void PageFileTables_KeepTheirRowOrColumnCount_WhenNumRowsAndNumColDiffer()
+        {
+            // A tipoTab 2 table counts its rows, a tipoTab 3 table its columns, in the one count the block keeps.
+            string dir = TempDir() + "/";
+            Directory.CreateDirectory(dir + "var/www/htdocs");
+            Directory.CreateDirectory(dir + "root/app");
+            File.WriteAllText(dir + "var/www/htdocs/conftab1.xml", "<tabelle><tipoPag>1</tipoPag><idPag>P1</idPag>"
+                + "<tabella2><tipoTab>2</tipoTab><idTab>T2</idTab><numRows>5</numRows><numCol>3</numCol></tabella2>"
+                + "<tabella3><tipoTab>3</tipoTab><idTab>T3</idTab><numCol>4</numCol><numRows>6</numRows></tabella3></tabelle>");
+            CManager.Device dev = new CManager.Device(CManager.Device_Tipo.idCommerciale.SB2);
+            CommandCFGFast.readPages(ref dev, dir);
+            List<CBlocks.cBlock> tabs = dev.blocks.Single(b => b.nome == "P1").subBlocks;
+            Assert.Equal(5, tabs.Single(t => t.nome == "T2").numeroColonne);
+            Assert.Equal(4, tabs.Single(t => t.nome == "T3").numeroColonne);
+        }
+
+        [Fact]
         public void WrongPassword_IsRefused_WithTheAuthenticationMessage()
         {
             using (StandIn rtu = StandIn.Python("RtuStandIn/rtu_standin.py", "--tcp 0 --password " + PWD))
