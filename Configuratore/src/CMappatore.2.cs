@@ -2200,7 +2200,9 @@ namespace Configuratore
                 {
                     foreach (CManager.Device.TL_Config_Main eTyp in Enum.GetValues(typeof(CManager.Device.TL_Config_Main)))
                     {
-                        localreturn = localreturn + GetNumMorsettiFromDevice(Typ, eTyp);
+                        // TL_5, TL_15 e TL_20 si escludono: conta solo quella impostata
+                        if ((eTyp != CManager.Device.TL_Config_Main.TL_5 && eTyp != CManager.Device.TL_Config_Main.TL_15 && eTyp != CManager.Device.TL_Config_Main.TL_20) || CManager.Device.has_TLGTW_Exp(eTyp, gLogExp))
+                            localreturn = localreturn + GetNumMorsettiFromDevice(Typ, eTyp);
                     }
                 }
             }

@@ -3697,13 +3697,15 @@ namespace Configuratore
             else if (CManager.Device_Tipo.gethwv(commerciale) == CManager.DeviceMainInfo.HWV.TL_GATEWAY)
             {
                 // TL_GATEWAY has no terminals of its own; with gLogExp positive it sums the counts
-                // of every TL_Config_Main value.
+                // of the main configuration set in gLogExp (TL_5, TL_15 and TL_20 exclude each
+                // other) and of every other TL_Config_Main value, fitted or not.
                 nmorsetti = 0;
                 if (gLogExp > 0)
                 {
                     foreach (CManager.Device.TL_Config_Main val in Enum.GetValues(typeof(CManager.Device.TL_Config_Main)))
                     {
-                        nmorsetti += GetNumMorsettiFromDevice(Typ, val);
+                        if ((val != CManager.Device.TL_Config_Main.TL_5 && val != CManager.Device.TL_Config_Main.TL_15 && val != CManager.Device.TL_Config_Main.TL_20) || CManager.Device.has_TLGTW_Exp(val, gLogExp))
+                            nmorsetti += GetNumMorsettiFromDevice(Typ, val);
                     }
 
                 }

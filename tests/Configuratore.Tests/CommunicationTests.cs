@@ -471,6 +471,13 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void TlGatewayInputCount_TakesOnlyTheMainConfigurationSet()
+        {
+            // TL_5 has 8 inputs; the four T_MON expansions keep 16 + 16 + 16 + 14 numbers fitted or not.
+            Assert.Equal(70, CMappatore.GetNumMorsettiFromDevice(CManager.Device_Tipo.idCommerciale.TL_GATEWAY, CVariabile.ECanTypeLog.DI, (int)CManager.Device.TL_Config_Main.TL_5));
+        }
+
+        [Fact]
         public void WrongPassword_IsRefused_WithTheAuthenticationMessage()
         {
             using (StandIn rtu = StandIn.Python("RtuStandIn/rtu_standin.py", "--tcp 0 --password " + PWD))
