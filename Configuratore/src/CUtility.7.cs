@@ -358,7 +358,7 @@ namespace Configuratore
                                     trama1.pnNumDati = Int32.Parse(words[i + 4]);
                                     extDev.pcolTrame.Add(trama1);
                                 }
-                                //WRITE
+                                //ANALOGICI: letti come input register (traAI di importaGrpURM), non scritti
                                 if (!words[i + 6].Equals("0")) {
                                     trama2 = new CExtDevice.CTramaExt();
                                     trama2.peTipoTrama = (long)CExtDevice.CTramaExt.ETipoTrama.TRE_TT_CONTINUA_TANTO_LETTURA;
