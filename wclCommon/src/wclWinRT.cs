@@ -694,7 +694,7 @@ namespace wclCommon
             [MethodImpl(MethodImplOptions.PreserveSig)]
             int IndexOf([In, MarshalAs(UnmanagedType.Interface)] IDeviceInformation item, out UInt32 index, out bool found);
             [MethodImpl(MethodImplOptions.PreserveSig)]
-            int GetMany([In] UInt32 startIndex, [In] UInt32 capacity, [In, Out, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.Interface, SizeParamIndex = 1)] ref IDeviceInformation items, out UInt32 actual);
+            int GetMany([In] UInt32 startIndex, [In] UInt32 capacity, [Out, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.Interface, SizeParamIndex = 1)] IDeviceInformation[] items, out UInt32 actual);
         }
 
         [Guid("F717FC56-DE6B-487F-8376-0180ACA69963")]
