@@ -174,7 +174,7 @@ namespace wclCommon
             [MethodImpl(MethodImplOptions.PreserveSig)]
             int IndexOf([In, MarshalAs(UnmanagedType.Interface)] IBuffer item, out UInt32 index, out bool found);
             [MethodImpl(MethodImplOptions.PreserveSig)]
-            int GetMany([In] UInt32 startIndex, [In] UInt32 capacity, [In, Out, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.Interface, SizeParamIndex = 1)] ref IBuffer[] items, out UInt32 actual);
+            int GetMany([In] UInt32 startIndex, [In] UInt32 capacity, [Out, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.Interface, SizeParamIndex = 1)] IBuffer[] items, out UInt32 actual);
         }
 
         [Guid("e5198cc8-2873-55f5-b0a1-84ff9e4aad62")]
@@ -941,7 +941,7 @@ namespace wclCommon
             [MethodImpl(MethodImplOptions.PreserveSig)]
             int MoveNext(out bool hasCurrent);
             [MethodImpl(MethodImplOptions.PreserveSig)]
-            int GetMany([In] UInt32 capacity, [In, Out, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.Interface, SizeParamIndex = 0)] ref IEndpointPair[] items, out UInt32 actual);
+            int GetMany([In] UInt32 capacity, [Out, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.Interface, SizeParamIndex = 0)] IEndpointPair[] items, out UInt32 actual);
         }
 
         [Guid("8780a851-6d48-5006-9288-81f3d7045a96")]
@@ -959,7 +959,7 @@ namespace wclCommon
             [MethodImpl(MethodImplOptions.PreserveSig)]
             int IndexOf([In, MarshalAs(UnmanagedType.Interface)] IEndpointPair item, out uint index, out bool found);
             [MethodImpl(MethodImplOptions.PreserveSig)]
-            int GetMany([In] UInt32 startIndex, [In] UInt32 capacity, [In, Out, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.Interface, SizeParamIndex = 1)] ref IEndpointPair[] items, out UInt32 actual);
+            int GetMany([In] UInt32 startIndex, [In] UInt32 capacity, [Out, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.Interface, SizeParamIndex = 1)] IEndpointPair[] items, out UInt32 actual);
         }
 
         [Guid("482e676d-b913-5ec1-afa8-5f96922e94ae")]
@@ -991,7 +991,7 @@ namespace wclCommon
             [MethodImpl(MethodImplOptions.PreserveSig)]
             int Clear();
             [MethodImpl(MethodImplOptions.PreserveSig)]
-            int GetMany([In] UInt32 startIndex, [In] UInt32 capacity, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)] ref Guid[] items, out UInt32 actual);
+            int GetMany([In] UInt32 startIndex, [In] UInt32 capacity, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)] Guid[] items, out UInt32 actual);
             [MethodImpl(MethodImplOptions.PreserveSig)]
             int ReplaceAll([In] UInt32 count, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 0)] Guid[] value);
         }
@@ -1011,7 +1011,7 @@ namespace wclCommon
             [MethodImpl(MethodImplOptions.PreserveSig)]
             int IndexOf([In] Guid item, out UInt32 index, out bool found);
             [MethodImpl(MethodImplOptions.PreserveSig)]
-            int GetMany([In] UInt32 startIndex, [In] UInt32 capacity, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)] ref Guid[] items, out UInt32 actual);
+            int GetMany([In] UInt32 startIndex, [In] UInt32 capacity, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)] Guid[] items, out UInt32 actual);
         }
 
         [Guid("e2fcc7c1-3bfc-5a0b-b2b0-72e769d1cb7e")]
@@ -1041,7 +1041,7 @@ namespace wclCommon
             [MethodImpl(MethodImplOptions.PreserveSig)]
             int MoveNext(out bool hasCurrent);
             [MethodImpl(MethodImplOptions.PreserveSig)]
-            int GetMany([In] UInt32 capacity, [In, Out, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.SysInt, SizeParamIndex = 0)] ref IntPtr[] items, out UInt32 actual);
+            int GetMany([In] UInt32 capacity, [Out, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.SysInt, SizeParamIndex = 0)] IntPtr[] items, out UInt32 actual);
         }
 
         [Guid("bb78502a-f79d-54fa-92c9-90c5039fdf7e")]
@@ -1091,7 +1091,7 @@ namespace wclCommon
             [MethodImpl(MethodImplOptions.PreserveSig)]
             int Clear();
             [MethodImpl(MethodImplOptions.PreserveSig)]
-            int GetMany([In] UInt32 startIndex, [In] UInt32 capacity, [In, Out, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.SysInt, SizeParamIndex = 1)] ref IntPtr[] items, out UInt32 actual);
+            int GetMany([In] UInt32 startIndex, [In] UInt32 capacity, [Out, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.SysInt, SizeParamIndex = 1)] IntPtr[] items, out UInt32 actual);
             [MethodImpl(MethodImplOptions.PreserveSig)]
             int ReplaceAll([In] UInt32 count, [In, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.SysInt, SizeParamIndex = 0)] IntPtr[] value);
         }
@@ -1111,7 +1111,7 @@ namespace wclCommon
             [MethodImpl(MethodImplOptions.PreserveSig)]
             int IndexOf([In] IntPtr /* HSTRING* */ item, out UInt32 index, out bool found);
             [MethodImpl(MethodImplOptions.PreserveSig)]
-            int GetMany([In] UInt32 startIndex, [In] UInt32 capacity, [In, Out, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.SysInt, SizeParamIndex = 1)] ref IntPtr[] items, out UInt32 actual);
+            int GetMany([In] UInt32 startIndex, [In] UInt32 capacity, [Out, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.SysInt, SizeParamIndex = 1)] IntPtr[] items, out UInt32 actual);
         }
 
         [Guid("BF8ECAAD-ED96-49A7-9084-D416CAE88DCB")]
@@ -1452,7 +1452,7 @@ namespace wclCommon
             [MethodImpl(MethodImplOptions.PreserveSig)]
             int IndexOf([In, MarshalAs(UnmanagedType.Interface)] IRadio item, out UInt32 index, out bool found);
             [MethodImpl(MethodImplOptions.PreserveSig)]
-            int GetMany([In] UInt32 startIndex, [In] UInt32 capacity, [In, Out, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.Interface, SizeParamIndex = 1)] ref IRadio[] items, out UInt32 actual);
+            int GetMany([In] UInt32 startIndex, [In] UInt32 capacity, [Out, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.Interface, SizeParamIndex = 1)] IRadio[] items, out UInt32 actual);
         }
 
         [Guid("CC254827-4B3D-438F-9232-10C76BC7E038")]
