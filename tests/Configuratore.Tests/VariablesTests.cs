@@ -353,6 +353,47 @@ namespace Configuratore.Tests
             Assert.Equal(31, d.tLogparam.TData.GiornoCollegamentoLOG);
         }
 
+        // --- polynomial pressure sensor -------------------------------------------------------------
+
+        [Fact]
+        public void Polynomial_offset_typed_in_mbar_is_added_in_bar_on_a_bar_sensor()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "pol_" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(file, "SNPres: 1234567\nFS: 10\nA: 1.5;0.1\n");
+            SensorePol s = new SensorePol(SensorePol.Marca.GEMS, SensorePol.Scala.BAR);
+            System.Windows.Forms.DialogResult r = System.Windows.Forms.DialogResult.None;
+            VariablesEnv.Sta(() =>
+            {
+                Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+                // Yes to "select the polynomial file?", the file in the file dialog, 5 (mbar) as offset
+                using (VariablesUi ui = new VariablesUi(System.Windows.Forms.DialogResult.Yes))
+                {
+                    ui.Play = form =>
+                    {
+                        System.Windows.Forms.TextBox t = form.Controls.OfType<System.Windows.Forms.TextBox>().FirstOrDefault();
+                        if (t != null && form.Text == Properties.Resources.Offset_polinomio)
+                        {
+                            t.Text = "5";
+                            form.DialogResult = System.Windows.Forms.DialogResult.OK;
+                            return true;
+                        }
+                        System.Windows.Forms.Button open = form.Controls.OfType<System.Windows.Forms.Button>().FirstOrDefault(b => b.Text == "Open");
+                        if (open == null) return false;
+                        form.Controls.OfType<System.Windows.Forms.ComboBox>().First(c => c.GetType() == typeof(System.Windows.Forms.ComboBox) && c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown).Text = file;
+                        form.BeginInvoke((Action)(() => open.PerformClick()));
+                        return true;
+                    };
+                    r = SensorePol.LoadPol(ref s, false);
+                }
+            });
+            File.Delete(file);
+            Assert.Equal(System.Windows.Forms.DialogResult.OK, r);
+            Assert.True(s.calibra);
+            Assert.Equal(10f, s.fondoScala);
+            Assert.Equal(1.505f, s.a[0]);
+            Assert.Equal(0.1f, s.a[1]);
+        }
+
         // --- rtugen.xml -----------------------------------------------------------------------------
 
         [Fact]
