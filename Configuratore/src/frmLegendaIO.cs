@@ -4197,8 +4197,9 @@ namespace Configuratore
 
         /// <summary>
         /// Designer layout and event wiring. The list's KeyDown event is bound to listView1_KeyUp,
-        /// btEdiXls binds both MouseClick and MouseDown to one handler, and the list has MouseDown,
-        /// MouseClick and MouseDoubleClick handlers, all of which can reach the edit path.
+        /// btEdiXls binds both MouseClick and MouseDown to one handler, and the list reaches the edit
+        /// path only from MouseDown with two clicks (a double click also raises MouseDoubleClick, which
+        /// is left unbound so the editor opens once).
         /// </summary>
         private void InitializeComponent()
         {
@@ -4259,7 +4260,6 @@ namespace Configuratore
             this.listView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.listView1_KeyUp);
             this.listView1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.listView1_KeyPress);
             this.listView1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.listView1_MouseClick);
-            this.listView1.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.listView1_MouseDoubleClick);
             this.listView1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.list_MouseDown);
             // 
             // label1

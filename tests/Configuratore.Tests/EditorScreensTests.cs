@@ -311,6 +311,27 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void IoListDoubleClickOpensTheEditorOnce()
+        {
+            EditorEnv.NewDb();
+            CManager.Device d = EditorEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "RTU_DBL");
+            d.arrVar.addnewVarVirtual(CVariabile.ECanTypeLog.BV, "DBL_A", true, d);
+            using (var f = new frmLegendaIO())
+            {
+                f.currDev = d;
+                f.Show();
+                ListView lv = EditorEnv.Field<ListView>(f, "listView1");
+                ListViewItem it = lv.Items.Cast<ListViewItem>().First(x => ((CManager.Variabile)x.Tag).sTag == "DBL_A");
+                it.Selected = true;
+                // What a double click on the row raises: MouseDown with two clicks, then MouseDoubleClick.
+                var me = new MouseEventArgs(MouseButtons.Left, 2, it.Bounds.X + 2, it.Bounds.Y + 2, 0);
+                EditorEnv.Call(lv, "OnMouseDown", me);
+                EditorEnv.Call(lv, "OnMouseDoubleClick", me);
+            }
+            Assert.Single(ui.Others, o => o.StartsWith("frmEditVar"));
+        }
+
+        [Fact]
         public void IoListMovedVariablesKeepTheirNetworkReferences()
         {
             EditorEnv.NewDb();
