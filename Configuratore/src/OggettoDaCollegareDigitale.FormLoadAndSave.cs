@@ -207,6 +207,11 @@ namespace Configuratore
 			}
 		}
 		/// <summary>
+		/// The AI that Load adds for an SB3 terminal above 8; the closing handler removes it when
+		/// nothing is saved. It stays null when no AI was added.
+		/// </summary>
+		private Variabile varai;
+		/// <summary>
 		/// Order matters: the combos and unit list must be filled before the variable's values are
 		/// loaded into them, and tlogic is settled before a new variable is built from it.
 		/// </summary>
@@ -299,7 +304,7 @@ namespace Configuratore
 							}							
 							else
 							{
-								Variabile varai = Device.arrVar.addnewVarHardwired(CVariabile.ECanTypeLog.AI, "DI" + nMorsetto.ToString("00") + "_ON_AI" + (nMorsetto - 8).ToString("00") + "_", false, nMorsetto - 8 - 1, false);
+								varai = Device.arrVar.addnewVarHardwired(CVariabile.ECanTypeLog.AI, "DI" + nMorsetto.ToString("00") + "_ON_AI" + (nMorsetto - 8).ToString("00") + "_", false, nMorsetto - 8 - 1, false);
 								varai.psParam.ANL.dFondoScala_max = 100;
 								varai.psParam.ANL.dFondoScala_min = 0;
 								varai.sUmis = "%";

@@ -191,8 +191,9 @@ namespace Configuratore
 
         /// <summary>
         /// The variable created for this dialog is discarded. On an SB3 with a non-DO type above
-        /// terminal 8, the companion AI variable at nMorsetto - 8 is removed too, so terminal 11
-        /// also drops AI 3. bIsOk tells whether the variable was kept.
+        /// terminal 8, the AI that Load added at nMorsetto - 8 is removed too; an AI that was
+        /// already there (the terminal was refused, or this is a counter's direction input) stays.
+        /// bIsOk tells whether the variable was kept.
         /// </summary>
         private void OggettoDaCollegareDigitale_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -201,8 +202,7 @@ namespace Configuratore
                 Device.arrVar.Remove(clsVar);
                 if (tlogic != CVariabile.ECanTypeLog.DO && Device.hwv == DeviceMainInfo.HWV.SB3 && nMorsetto > 8)
                 {
-                    CManager.Variabile clsVar2 = Device.GetSingleVariable(nMorsetto - 8, CVariabile.ECanTypeLog.AI);
-                    Device.arrVar.Remove(clsVar2);
+                    Device.arrVar.Remove(varai);
                 }
 
                 bIsOk = false;

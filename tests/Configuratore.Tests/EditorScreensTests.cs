@@ -152,6 +152,31 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void Sb3TerminalOnAnAnalogInputAddsNoAnalogWhenNotSaved()
+        {
+            // Terminal 10 is no counter on SB3, so the dialog opens without a prompt and is closed.
+            EditorEnv.NewDb();
+            CManager.Device d = EditorEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SBSMART, "RTU_SB3");
+            int before = d.arrVar.Count;
+            using (var f = new OggettoDaCollegareDigitale { Device = d, nMorsetto = 10, tlogic = CVariabile.ECanTypeLog.DI })
+                f.ShowDialog();
+            Assert.Equal(before, d.arrVar.Count);
+            Assert.Null(d.GetSingleVariable(2, CVariabile.ECanTypeLog.AI));
+        }
+
+        [Fact]
+        public void Sb3TerminalRefusedKeepsTheExistingAnalogInput()
+        {
+            EditorEnv.NewDb();
+            CManager.Device d = EditorEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SBSMART, "RTU_SB3AI");
+            d.arrVar.addnewVarHardwired(CVariabile.ECanTypeLog.AI, "LEVEL", true, 1);
+            using (var f = new OggettoDaCollegareDigitale { Device = d, nMorsetto = 10, tlogic = CVariabile.ECanTypeLog.DI })
+                f.ShowDialog();
+            Assert.Contains(ui.Messages, m => m.Contains("AI02"));
+            Assert.Equal("LEVEL", d.GetSingleVariable(2, CVariabile.ECanTypeLog.AI)?.sTag);
+        }
+
+        [Fact]
         public void AnalogTerminalSetUpAndSaved()
         {
             EditorEnv.NewDb();
