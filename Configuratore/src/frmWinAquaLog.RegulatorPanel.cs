@@ -336,8 +336,8 @@ namespace Configuratore
 				b.Width = 45;
 				b.Click += new EventHandler(SP4_20_Click);
 				pnlRegolatorePressione.Controls.Add(b);
-				index += 20;
 			}
+			index += 20;
 			//Remote Hist
 			l = new Label();
 			l.Height = 16;

@@ -459,6 +459,24 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void The_regulator_panel_gives_the_remote_history_its_own_row_on_a_unit_without_SP_from_4_20mA()
+        {
+            SessionEnv.Sta(() =>
+            {
+                SessionEnv.NewDb();
+                CManager.Device d = SessionEnv.NewDevice(CManager.Device_Tipo.idCommerciale.G_LOG, "PUMP_REG", 25);
+                d.version = "2015-01-27 A0";
+                using (frmWinAquaLog f = new frmWinAquaLog { gcCurrentUnit = d.clone() })
+                {
+                    SessionEnv.Call(f, "firstloadRegolatore");
+                    Panel page = Ctl<Panel>(f, "pnlRegolatorePressione");
+                    Func<string, int> top = tag => page.Controls.OfType<Label>().Single(l => (l.Tag as string) == tag).Top;
+                    Assert.Equal(top("lblSP4_20") + 20, top("lblRemHist"));
+                }
+            });
+        }
+
+        [Fact]
         public void Stored_history_is_shown_in_frmGrafici_and_a_comment_is_saved()
         {
             SessionEnv.Sta(() =>
