@@ -297,6 +297,37 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void LadderKeptWhenDeletedWhileItsEditorRuns()
+        {
+            EditorEnv.NewDb();
+            CManager.Device d = EditorEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "RTU_LD");
+            string clp = CUtility.ByteArrayToStringHex(System.Text.Encoding.ASCII.GetBytes("LADDER PROJECT 1"));
+            d.Files[(int)CManager.FileId.LADDER] = clp;
+            CManagerDB.savetoDB(ref Program.m_clsDBManager, ref d);
+            Program.usedName = new List<string>();
+            Program.usedPublicIP = new List<string>();
+            Program.usedIdRtu = new List<int>();
+            // A program named as the ladder editor, still running while the user deletes the ladder.
+            string exe = Path.Combine(Program.path, "LADDER_STARBOX");
+            System.Diagnostics.Process.Start("cp", "/bin/sleep " + exe).WaitForExit();
+            using (System.Diagnostics.Process editor = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(exe, "120") { UseShellExecute = false }))
+            using (var f = new frmRTU { Device = d })
+            {
+                try
+                {
+                    EditorEnv.Load(f, "AcqualogMonitor_Load");
+                    f.ladderProject_None_Close_Open = 2;
+                    EditorEnv.Load(f, "eliminaLadderToolStripMenuItem_Click");
+                    Assert.Contains(ui.Messages, m => m.Contains("LADDER_STARBOX"));
+                    Assert.Equal(2, f.ladderProject_None_Close_Open);
+                    Assert.Equal(clp, f.Device.Files[(int)CManager.FileId.LADDER]);
+                }
+                finally { editor.Kill(); }
+            }
+            Assert.Equal(clp, EditorEnv.Reopen(d).Files[(int)CManager.FileId.LADDER]);
+        }
+
+        [Fact]
         public void IoListFilteredVariableEditedAndCloned()
         {
             EditorEnv.NewDb();
