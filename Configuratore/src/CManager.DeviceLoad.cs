@@ -799,7 +799,7 @@ namespace Configuratore
                 // there before, and only after the first reader has been closed.
                 foreach (CManager.Variabile var1 in lstVar)
                 {
-                    GetAllStoriciDevice(ref db, var1);
+                    GetAllStoriciDevice(ref db, var1, ID);
                 }
                 // Discrete values for the whole device are ordered by variable and then by value,
                 // so that rows for the same variable arrive together for the grouping reader

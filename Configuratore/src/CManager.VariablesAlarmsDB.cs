@@ -396,8 +396,9 @@ namespace Configuratore
             /// </summary>
             /// <param name="m_clsDBManager"></param>
             /// <param name="VARIABILE"></param>
+            /// <param name="nIDDevice">device the variable belongs to</param>
             /// <remarks></remarks>
-            public static void GetAllStoriciDevice(ref CSQLGlobal m_clsDBManager, Variabile VARIABILE)
+            public static void GetAllStoriciDevice(ref CSQLGlobal m_clsDBManager, Variabile VARIABILE, int nIDDevice)
             {
                 // Reloads all history slots of one variable from STORICI into its psHist array.
                 // Slots with no row stay disabled.
@@ -406,11 +407,13 @@ namespace Configuratore
 
                 strSQL += " SELECT ID_DEVICE,ID_VARIABILE,ID_STORICO,ASTRAZIONE,TIPO,FREQUENZA,DURATA,TEMPO_CAMPIONAMENTO,INDICE_STORICO,OR_NCAMPIONI,VAR_TYPE,MODBUS_ADDRESS FROM STORICI ";
                 strSQL = strSQL + " WHERE STORICI.ID_VARIABILE = " + VARIABILE.nID_Variabile.ToString();
+                strSQL = strSQL + " and STORICI.ID_DEVICE = " + nIDDevice.ToString();
 
                 strSQL += " ORDER BY ID_DEVICE, ID_VARIABILE, ID_STORICO ";
 
-                // Rows are filtered only by ID_VARIABILE and ordered by slot, so the slot with the
-                // highest ID_STORICO is read last.
+                // Rows are filtered by variable and device, since another device can hold a
+                // variable with the same id, and ordered by slot, so the slot with the highest
+                // ID_STORICO is read last.
                 CSQLGlobalDataReader VARSTORICI = m_clsDBManager.Query(strSQL);
 
                 //resetto variabiles

@@ -159,6 +159,36 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void History_of_another_device_variable_with_the_same_id_is_not_read_back()
+        {
+            VariablesEnv.Ui(() =>
+            {
+                VariablesEnv.NewDb();
+                CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "OWN");
+                d.arrVar.regenMap(d);
+                d.arrVar.addnewVarVirtual(CVariabile.ECanTypeLog.LV, "LEVEL1", true, d);
+                CManagerDB.savetoDB(ref Program.m_clsDBManager, ref d);
+                List<CManager.Variabile> saved = new List<CManager.Variabile>();
+                CManager.Device.GetAllVariabile(d.nTipoDevice, ref Program.m_clsDBManager, ref saved, d.nID);
+                CManager.Variabile own = saved.Single(v => v.sTag == "LEVEL1");
+                bool[] before = own.psHist.Select(h => h.enabled).ToArray();
+                int slot = Array.IndexOf(before, false);
+                Assert.True(slot >= 0);
+
+                // another device holds a clone with the same id, with that history slot on
+                CManager.Device o = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "OTHER");
+                o.arrVar.regenMap(o);
+                CManager.Variabile same = own.clone(o);
+                same.psHist[slot].enabled = true;
+                CManager.Device.InsertVariabile(ref Program.m_clsDBManager, same, o.nID, o, true);
+
+                List<CManager.Variabile> back = new List<CManager.Variabile>();
+                CManager.Device.GetAllVariabile(d.nTipoDevice, ref Program.m_clsDBManager, ref back, d.nID);
+                Assert.Equal(before, back.Single(v => v.sTag == "LEVEL1").psHist.Select(h => h.enabled).ToArray());
+            });
+        }
+
+        [Fact]
         public void A_clone_of_a_variable_keeps_the_original_history_samples()
         {
             List<string> shown = VariablesEnv.Ui(() =>
