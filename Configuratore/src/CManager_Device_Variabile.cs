@@ -466,13 +466,14 @@ namespace Configuratore
                 sqlQuery += "," + CSQLGlobalDataReader.CWriter.Int32(clsVar.psParamAlm.ALMPRIORITY);
                 sqlQuery += " ) ";
 
-                // An execution failure is logged and not rethrown. The history and discrete-value
-                // inserts below are then skipped, and the caller gets no signal.
-                try { m_clsDBManager.ExecuteNonQuery(sqlQuery); }
+                // ExecuteNonQuery returns -1 for a failed insert instead of throwing. That failure
+                // is logged and thrown to the caller, and the history and discrete-value inserts
+                // below are skipped.
+                try { if (m_clsDBManager.ExecuteNonQuery(sqlQuery) < 0) throw new Exception(m_clsDBManager.getLastErr()); }
                 catch (OutOfMemoryException) { Logger.CheckOutOfMemory(); }
                 catch(Exception ex) {
                     Logger.Log(System.Reflection.MethodBase.GetCurrentMethod(), ex);
-                    return;
+                    throw;
                 }
 
                 // History rows are written only when bStorici() is true, and discrete values only

@@ -189,6 +189,26 @@ namespace Configuratore.Tests
         }
 
         [Fact]
+        public void Saving_a_variable_whose_insert_fails_fails_and_writes_no_history_for_it()
+        {
+            VariablesEnv.Ui(() =>
+            {
+                VariablesEnv.NewDb();
+                CManager.Device d = VariablesEnv.NewDevice(CManager.Device_Tipo.idCommerciale.SB2, "BAD");
+                d.arrVar.regenMap(d);
+                CManager.Variabile lv = d.arrVar.addnewVarVirtual(CVariabile.ECanTypeLog.LV, "LEVEL1", true, d);
+                lv.psHist[0].enabled = true;
+                lv.psParamAlm.FLOAT.pfSogliaAlm[0] = double.NaN; // no SQL literal: the VARIABILE insert fails
+
+                Assert.ThrowsAny<Exception>(() => CManager.Device.InsertVariabile(ref Program.m_clsDBManager, lv, d.nID, d));
+                CSQLGlobalDataReader rdr = Program.m_clsDBManager.Query("SELECT COUNT(*) AS N FROM STORICI WHERE ID_DEVICE = " + d.nID);
+                Assert.True(rdr.Read());
+                Assert.Equal(0, (int)CSQLGlobalDataReader.CReader.Int32(rdr, "N"));
+                rdr.Close();
+            });
+        }
+
+        [Fact]
         public void A_clone_of_a_variable_keeps_the_original_history_samples()
         {
             List<string> shown = VariablesEnv.Ui(() =>
