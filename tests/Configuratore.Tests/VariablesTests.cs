@@ -115,6 +115,17 @@ namespace Configuratore.Tests
         }
 
         public void Dispose() { timer.Stop(); timer.Dispose(); }
+
+        /// <summary>Types path into Mono's file dialog and opens it; false when form is no file dialog.</summary>
+        public static bool OpenFile(System.Windows.Forms.Form form, string path)
+        {
+            System.Windows.Forms.Button open = form.Controls.OfType<System.Windows.Forms.Button>().FirstOrDefault(b => b.Text == "Open");
+            if (open == null) return false;
+            form.Controls.OfType<System.Windows.Forms.ComboBox>().First(c => c.GetType() == typeof(System.Windows.Forms.ComboBox) && c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown).Text = path;
+            // after this tick returns, so that the dialogs the click opens are seen by later ticks
+            form.BeginInvoke((Action)(() => open.PerformClick()));
+            return true;
+        }
     }
 
     [Collection("Program state")]
@@ -427,11 +438,7 @@ namespace Configuratore.Tests
                             form.DialogResult = System.Windows.Forms.DialogResult.OK;
                             return true;
                         }
-                        System.Windows.Forms.Button open = form.Controls.OfType<System.Windows.Forms.Button>().FirstOrDefault(b => b.Text == "Open");
-                        if (open == null) return false;
-                        form.Controls.OfType<System.Windows.Forms.ComboBox>().First(c => c.GetType() == typeof(System.Windows.Forms.ComboBox) && c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown).Text = file;
-                        form.BeginInvoke((Action)(() => open.PerformClick()));
-                        return true;
+                        return VariablesUi.OpenFile(form, file);
                     };
                     r = SensorePol.LoadPol(ref s, false);
                 }
@@ -651,11 +658,7 @@ namespace Configuratore.Tests
                             form.BeginInvoke((Action)(() => ((System.Windows.Forms.Button)field(form, "bt_MPI")).PerformClick()));
                             return true;
                         }
-                        System.Windows.Forms.Button open = form.Controls.OfType<System.Windows.Forms.Button>().FirstOrDefault(b => b.Text == "Open");
-                        if (open == null) return false;
-                        form.Controls.OfType<System.Windows.Forms.ComboBox>().First(c => c.GetType() == typeof(System.Windows.Forms.ComboBox) && c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown).Text = xls;
-                        form.BeginInvoke((Action)(() => open.PerformClick()));
-                        return true;
+                        return VariablesUi.OpenFile(form, xls);
                     };
                     f.Device = d;
                     typeof(frmRTU).GetMethod("AcqualogMonitor_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
