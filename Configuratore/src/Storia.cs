@@ -144,7 +144,7 @@ namespace Configuratore
                         dataGridView1.DataSource = elog.OrderByDescending(s => s.codicelogVis).ToList();
                         return;
                     case 1:
-                        dataGridView1.DataSource = elog.OrderByDescending(s => s.dataoraVis).ToList();
+                        dataGridView1.DataSource = elog.OrderByDescending(s => s.dataora).ToList();
                         return;
                     case 3:
                         dataGridView1.DataSource = elog.OrderByDescending(s => s.LOGMVIS).ToList();
@@ -177,7 +177,7 @@ namespace Configuratore
                         dataGridView1.DataSource = elog.OrderBy(s => s.codicelogVis).ToList();
                         return;
                     case 1:
-                        dataGridView1.DataSource = elog.OrderBy(s => s.dataoraVis).ToList();
+                        dataGridView1.DataSource = elog.OrderBy(s => s.dataora).ToList();
                         return;
                     case 3:
                         dataGridView1.DataSource = elog.OrderBy(s => s.LOGMVIS).ToList();

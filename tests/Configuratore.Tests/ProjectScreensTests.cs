@@ -484,6 +484,12 @@ namespace Configuratore.Tests
                 ProjectScreensEnv.Call(s, "Storia_Load", s, EventArgs.Empty);
                 Assert.Contains(s.elog, l => l.codicelog == CManager.Device.codiceLog.CREATO);
                 Assert.Equal(s.elog.Count, ProjectScreensEnv.Get<DataGridView>(s, "dataGridView1").Rows.Count);
+                // A header click on the date column sorts by date, across a year's end too.
+                s.elog.Add(new CManager.Device.Evnt_log { dataora = new DateTime(2025, 12, 20) });
+                s.elog.Add(new CManager.Device.Evnt_log { dataora = new DateTime(2026, 1, 5) });
+                ProjectScreensEnv.Call(s, "dataGridView1_ColumnHeaderMouseClick", s, new DataGridViewCellMouseEventArgs(1, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                List<CManager.Device.Evnt_log> shown = (List<CManager.Device.Evnt_log>)ProjectScreensEnv.Get<DataGridView>(s, "dataGridView1").DataSource;
+                Assert.Equal(shown.Select(l => l.dataora).OrderBy(d => d), shown.Select(l => l.dataora));
             });
         }
 
